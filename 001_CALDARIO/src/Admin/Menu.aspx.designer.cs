@@ -1,0 +1,7 @@
+namespace CALDARIO.Admin
+{
+    public partial class Menu
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

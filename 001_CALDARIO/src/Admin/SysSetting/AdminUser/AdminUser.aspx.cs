@@ -1,0 +1,266 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using DataLayer.Components;
+using DataLayer.Content;
+using DataLayer;
+
+namespace CALDARIO.Admin.SysSetting.AdminUser
+{
+    public partial class AdminUser : DataLayer.AdminBasePage
+    {
+        DataLayer.Content.Admin ad = null;
+        AdminRoles ar = null;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            ad = new DataLayer.Content.Admin();
+            ar = new AdminRoles();
+            if (!IsPostBack)
+            {
+                BindDataList();
+            }
+        }
+
+        /// <summary>
+        /// 取得字段列表
+        /// </summary>
+        private void BindDataList()
+        {
+            QueryParam qp = new QueryParam();
+            qp.Where = this.SearchTerms;
+            qp.PageIndex = AspNetPager1.CurrentPageIndex;
+            qp.PageSize = AspNetPager1.PageSize;
+            qp.Orderfld = Orderfld;
+            qp.OrderType = OrderType;
+
+            int iCount = 0;
+            List<AdminEntity> TableList = ad.GetAdminList(qp, ref iCount);
+
+            GridView1.DataSource = TableList;
+            GridView1.DataBind();
+
+            AspNetPager1.RecordCount = iCount;
+        }
+
+        /// <summary>
+        /// 用于网页中DataGrid中的过滤查询值 默认值 空
+        /// </summary>
+        private string SearchTerms
+        {
+            get
+            {
+                if (ViewState["SearchTerms"] == null)
+                    ViewState["SearchTerms"] = " Where 1=1 ";
+                return ViewState["SearchTerms"].ToString();
+            }
+            set
+            {
+                ViewState["SearchTerms"] = value;
+            }
+        }
+        protected void GridView1_Sorting(object sender, GridViewSortEventArgs e)
+        {
+            if (Orderfld == e.SortExpression)
+            {
+                if (OrderType == (int)EnumHelper.OrderType.Asc)
+                {
+                    OrderType = (int)EnumHelper.OrderType.Desc;
+                }
+                else
+                {
+                    OrderType = (int)EnumHelper.OrderType.Asc;
+                }
+            }
+            Orderfld = e.SortExpression;
+            BindDataList();
+        }
+
+
+        /// <summary>
+        /// 用于网页中DataGrid中的按某列排序  默认值 ID
+        /// </summary>
+        public string Orderfld
+        {
+            get
+            {
+                //将查询数据库的排序字段值保存到视图状态中
+                if (ViewState["sortOrderfld"] == null)
+                    ViewState["sortOrderfld"] = "ID";
+                return ViewState["sortOrderfld"].ToString();
+            }
+            set
+            {
+                //用视图状态保存类字段
+                ViewState["sortOrderfld"] = value;
+            }
+        }
+
+        /// <summary>
+        /// 升序排在降序排列 标志 默认值 降序
+        /// </summary>
+        public int OrderType
+        {
+            get
+            {
+                //将查询数据库的排序字段值保存到视图状态中
+                if (ViewState["sortOrderType"] == null)
+                    ViewState["sortOrderType"] = (int)EnumHelper.OrderType.Desc;
+                return (int)ViewState["sortOrderType"];
+            }
+            set
+            {
+                //用视图状态保存类字段
+                ViewState["sortOrderType"] = value;
+            }
+        }
+
+        protected void GridView1_RowCreated(object sender, GridViewRowEventArgs e)
+        {
+            int i = 0;
+            if (e.Row.RowType == DataControlRowType.Header)
+            {
+                Button2.Visible = true;
+                TableCell cell = new TableCell();
+                cell.Width = Unit.Pixel(5);
+                cell.Text = " <input id='CheckboxAll' value='0' type='checkbox' onclick='SelectAll()'/>";
+                e.Row.Cells.AddAt(0, cell);
+
+                foreach (TableCell item in e.Row.Cells)
+                {
+                    if (item.Controls.Count > 0)
+                    {
+                        if (item.Controls[0] is LinkButton)
+                        {
+                            string sortOrder = (item.Controls[0] as LinkButton).CommandArgument;
+                            if (sortOrder == Orderfld)
+                            {
+                                LinkButton btn = (LinkButton)item.Controls[0];
+                                btn.Text += string.Format("<img src='{0}' border='0'>", OrderType == (int)EnumHelper.OrderType.Asc ? Page.ResolveUrl("~/Admin/images/sort_asc.gif") : Page.ResolveUrl("~/Admin/images/sort_desc.gif"));
+                            }
+                        }
+
+                    }
+                }
+            }
+            else
+            {
+                i = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
+                TableCell cell1 = new TableCell();
+                cell1.Width = Unit.Pixel(5);
+                cell1.Text = string.Format(" <input name='Checkbox' id='Checkbox' value='{0}' type='checkbox' />", i);
+                e.Row.Cells.AddAt(0, cell1);
+            }
+        }
+
+        protected void Button2_Click(object sender, EventArgs e)
+        {
+            CheckCurrentRole("LJ0024", PopedomType.Canceled);
+
+            string strid = Common.sink("Checkbox", MethodType.Post, 2000, MessageType.Normal, DataType.Str) as string;
+            string[] ids = strid.Split(',');
+            int iid = 0;
+            for (int i = 0; i < ids.Length; i++)
+            {
+                if (int.TryParse(ids[i], out iid))
+                {
+                    AdminEntity ae = new AdminEntity();
+                    ae.DataTable_Action_ = DataLayer.DataTable_Action.Delete;
+                    ae.ID = iid;
+                    ad.RUD_AdminEntity(ae);
+                }
+            }
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", strid), Icon_Type.Correct, Common.GetHomeBaseUrl("AdminUser.aspx"));
+        }
+        
+        /// <summary>
+        /// 取得职位名称
+        /// </summary>
+        /// <param name="id"></param>
+        /// <returns></returns>
+        public string ReturnRoleName(int id)
+        {
+            return ar.GetAdminRoleName(id);
+        }
+
+        protected void AspNetPager1_PageChanged1(object sender, EventArgs e)
+        {
+            BindDataList();
+        }
+
+    }
+
+
+
+
+    public partial class AddAdminUser : DataLayer.AdminBasePage
+    {
+        DataLayer.Content.Admin ad = null;
+        AdminRoles ar = null;
+
+        int AdminId = Convert.ToInt32(Common.sink("AdminId", MethodType.Get, 255, 0, DataType.Num));//管理员ID
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            ad = new DataLayer.Content.Admin();
+            ar = new AdminRoles();
+            if (!IsPostBack)
+            {
+                OnStart();
+            }
+        }
+
+        private void OnStart()
+        {
+            AdminEntity ae = ad.GetAdminEntity(AdminId);
+            OnStartData(ae);
+        }
+        private void OnStartData(AdminEntity ae)
+        {
+            //获得职位列表
+            int iCount = 0;
+            List<AdminRolesEntity> icList = ar.GetAdminRolesList(new QueryParam(), ref iCount);
+            drRole.DataSource = icList;
+            drRole.DataTextField = "RoleName";
+            drRole.DataValueField = "ID";
+            drRole.DataBind();
+            drRole.SelectedValue = ae.RoleId.ToString();
+
+        }
+        protected void Button2_Click(object sender, EventArgs e)
+        {
+            CheckCurrentRole("LJ0024", PopedomType.Insert);
+
+            AdminEntity ae = new AdminEntity();
+            ae.UserName = Common.sink(UserName_Input.UniqueID, MethodType.Post, 20, MessageType.Normal, DataType.Str) as string;
+            string strPwd1 = Common.sink(PassWord_Input1.UniqueID, MethodType.Post, 20, MessageType.Normal, DataType.Str) as string;
+            string strPwd2 = Common.sink(PassWord_Input2.UniqueID, MethodType.Post, 20, MessageType.Normal, DataType.Str) as string;
+            string strRole = Common.sink(drRole.UniqueID, MethodType.Post, 20, MessageType.Normal, DataType.Str) as string;
+            ae.RoleId = Convert.ToInt32(strRole);
+            ae.IsLock = 0;
+            ae.LastLoginTime = DateTime.Now;
+            if (!strPwd1.Equals(strPwd2))
+            {
+                EventMessage.MessageBox((int)MessageType.Error, "操作失败", "两次密码不相同", Icon_Type.Error, "history.back();", UrlType.Js);
+            }
+            bool IsHave = ad.CheckAdminUserName(ae.UserName);//是否有此用户名
+            if (!IsHave)
+            {
+                ae.PassWord = Common.md5(strPwd1, 16);
+            }
+            else
+            {
+                EventMessage.MessageBox((int)MessageType.Error, "操作失败", "用户名已经被注册", Icon_Type.Error, "history.back();", UrlType.Js);
+            }
+            ae.DataTable_Action_ = DataLayer.DataTable_Action.Insert;
+            ad.RUD_AdminEntity(ae);
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加用户成功", Icon_Type.Correct, Common.GetHomeBaseUrl("AdminUser.aspx"));
+        }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace CALDARIO.Admin.SysSetting.Flash
+{
+    public partial class FlashsList
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

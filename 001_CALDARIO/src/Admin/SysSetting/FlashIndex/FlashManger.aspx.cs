@@ -1,0 +1,146 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.Content;
+using DataLayer.Components;
+using DataLayer.Plugins;
+using DataLayer.WebControls;
+
+namespace CALDARIO.Admin.SysSetting.FlashIndex
+{
+    public class FlashManger : DataLayer.AdminBasePage
+    {
+        private FlashPic fpc;
+        protected HeadMenuWebControls HeadMenuWebControls1;
+        protected TabOptionWebControls TabOptionWebControls1;
+        protected TabOptionItem TabOptionItem1;
+        protected TextBox PicTitle_Input;
+        protected TextBox PicUrl_Input;
+        protected HtmlInputButton Buttonb;
+        protected TextBox PicHref_Input;
+        protected HtmlTable PostButton;
+        protected Button Button1;
+
+        private int FlashId = Common.sink("FlashId", MethodType.QueryString, 10, 0, DataType.Integer);
+        private string CMD = Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            CheckCurrentRole("LJ0031", PopedomType.Browse);
+            fpc = new FlashPic();
+            if (!this.IsPostBack)
+            {
+                OnStart();
+            }
+        }
+
+        private void OnStart()
+        {
+            FlashPicEntity fpe = fpc.GetFlashPicEntity(FlashId);
+            OnStartData(fpe);
+            switch (CMD)
+            {
+                case "List":
+                    PostButton.Visible = false;
+                    AddEditButton();
+                    break;
+                case "New":
+                    break;
+                case "Edit":
+                    AddDeleteButton();
+                    break;
+                case "Delete":
+                    DelData(FlashId);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 添加编辑按钮
+        /// </summary>
+        private void AddEditButton()
+        {
+            HeadMenuButtonItem h = new HeadMenuButtonItem();
+            h.ButtonPopedom = PopedomType.Modify;
+            h.ButtonName = "图片";
+            h.ButtonUrl = string.Format("?CMD=Edit&FlashId={0}", FlashId);
+            HeadMenuWebControls1.ButtonList.Add(h);
+        }
+
+        /// <summary>
+        /// 添加删除按钮
+        /// </summary>
+        private void AddDeleteButton()
+        {
+            HeadMenuButtonItem h = new HeadMenuButtonItem();
+            h.ButtonPopedom = PopedomType.Del;
+            h.ButtonName = "图片";
+            h.ButtonUrlType = UrlType.Javascript;
+            h.ButtonUrl = string.Format("DelData('?CMD=Delete&FlashId={0}')", FlashId);
+            HeadMenuWebControls1.ButtonList.Add(h);
+
+            HeadMenuButtonItem h1 = new HeadMenuButtonItem();
+            h1.ButtonPopedom = PopedomType.Browse;
+            h1.ButtonIcon = "back.gif";
+            h1.ButtonName = "返回";
+            h1.ButtonUrl = string.Format("?CMD=List&FlashId={0}", FlashId);
+            HeadMenuWebControls1.ButtonList.Add(h1);
+        }
+
+        private void OnStartData(FlashPicEntity fpe)
+        {
+            PicTitle_Input.Text = fpe.PicTitle;
+            PicUrl_Input.Text = fpe.PicUrl;
+
+            PicHref_Input.Text = fpe.PicHref;
+        }
+
+        protected void Button1_Click(object sender, EventArgs e)
+        {
+            FlashPicEntity fpe = fpc.GetFlashPicEntity(FlashId);
+            fpe.PicTitle = Common.sink(PicTitle_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+            fpe.PicUrl = Common.sink(PicUrl_Input.UniqueID, MethodType.Post, 200, 1, DataType.String);
+            fpe.PicHref = Common.sink(PicHref_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+
+            //如果操作命令存在,则放行.
+            if (CMD == "New")
+            {
+                CheckCurrentRole("LJ0031", PopedomType.Read);
+                fpe.DataTable_Action_ = DataTable_Action.Insert;
+                fpc.RUD_FlashPicEntity(fpe);
+                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("FlashList.aspx"));
+            }
+            else if (CMD == "Edit")
+            {
+                CheckCurrentRole("LJ0031", PopedomType.Modify);
+                fpe.DataTable_Action_ = DataTable_Action.Modify;
+                fpe.ID = FlashId;
+                fpc.RUD_FlashPicEntity(fpe);
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("FlashList.aspx"));
+            }
+            else
+            {
+                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.No, Common.GetHomeBaseUrl("FlashList.aspx"));
+            }
+        }
+
+        private void DelData(int id)
+        {
+            CheckCurrentRole("LJ0031", PopedomType.Del);
+            int i = 0;
+            FlashPicEntity fpe = new FlashPicEntity();
+            fpe.ID = FlashId;
+            fpe.DataTable_Action_ = DataTable_Action.Delete;
+            i = fpc.RUD_FlashPicEntity(fpe);
+            if (i > 0)
+            {
+                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("FlashList.aspx"));
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace CALDARIO.Admin.SysSetting.Menu
+{
+    public partial class MenuList
+    {
+        protected global::DataLayer.WebControls.HeadMenuWebControls HeadMenuWebControls1;
+        protected global::DataLayer.WebControls.TabOptionWebControls TabOptionWebControls1;
+        protected global::DataLayer.WebControls.TabOptionItem TabOptionItem1;
+        protected global::System.Web.UI.WebControls.GridView GridView1;
+        protected global::DataLayer.WebControls.AspNetPager AspNetPager1;
+        protected global::System.Web.UI.WebControls.Button Button2;
+        protected global::DataLayer.WebControls.TabOptionItem TabOptionItem2;
+        protected global::System.Web.UI.WebControls.ListBox OrderByListItems;
+        protected global::System.Web.UI.WebControls.Button Button1;
+    }
+}

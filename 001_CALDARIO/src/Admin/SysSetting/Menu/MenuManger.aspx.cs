@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using DataLayer;
+using DataLayer.Components;
+
+namespace CALDARIO.Admin.SysSetting.Menu
+{
+    public class MenuManger : DataLayer.AdminBasePage 
+    {
+        private DataLayer.Content.MenuClass mc;
+        protected DataLayer.WebControls.HeadMenuWebControls HeadMenuWebControls1;
+        protected DataLayer.WebControls.TabOptionWebControls TabOptionWebControls1;
+        protected DataLayer.WebControls.TabOptionItem TabOptionItem1;
+        protected TextBox Title_Input;
+        protected TextBox Url_Input;
+        protected CheckBox rdMState;
+        protected CheckBox rdlanguage;
+        protected System.Web.UI.HtmlControls.HtmlTable PostButton;
+        protected Button Button1;
+        private int MId = (int)Common.sink("MId",MethodType.QueryString,10,0, DataType.Int);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.str);
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            CheckCurrentRole("LJ0035", PopedomType.View);
+            mc = new DataLayer.Content.MenuClass();
+            if (!this.IsPostBack)
+            {
+                OnStart();
+            }
+        }
+
+        private void OnStart()
+        {
+            MenuClassEntity obj = mc.GetMenuClassEntity(MId);
+            OnStartData(obj);
+            switch (CMD)
+            {
+                case "List":
+                    PostButton.Visible = false;
+                    AddEditButton();
+                    break;
+                case "New":
+                    
+                    break;
+                case "Edit":
+
+                    AddDeleteButton();
+                    break;
+                case "Delete":
+
+                    DelData(MId);
+                    break;
+            }
+        }
+        /// <summary>
+        /// 添加修改删除按钮
+        /// </summary>
+        private void AddEditButton()
+        {
+            DataLayer.WebControls.HeadMenuButtonItem sv = new DataLayer.WebControls.HeadMenuButtonItem();
+            sv.ButtonPopedom = PopedomType.Modify;
+            sv.ButtonName = "网站";
+            sv.ButtonUrl = string.Format("?CMD=Edit&MId={0}", MId );
+            HeadMenuWebControls1.ButtonList.Add(sv);
+        }
+        private void AddDeleteButton()
+        {
+            DataLayer.WebControls.HeadMenuButtonItem sv = new DataLayer.WebControls.HeadMenuButtonItem();
+            sv.ButtonPopedom = PopedomType.Delete;
+            sv.ButtonName = "网站";
+            sv.ButtonUrlType = UrlType.clickEvent;
+            sv.ButtonUrl = string.Format("DelData('?CMD=Delete&MId={0}')",  MId);
+            HeadMenuWebControls1.ButtonList.Add(sv);
+
+
+            DataLayer.WebControls.HeadMenuButtonItem sv_Back = new DataLayer.WebControls.HeadMenuButtonItem();
+            sv_Back.ButtonPopedom = PopedomType.View;
+            sv_Back.ButtonIcon = "back.gif";
+            sv_Back.ButtonName = "返回";
+            sv_Back.ButtonUrl = string.Format("?CMD=List&MId={0}",  MId);
+            HeadMenuWebControls1.ButtonList.Add(sv_Back);
+        }
+        private void OnStartData(MenuClassEntity mce)
+        {
+            this.Title_Input.Text = mce.Title;
+            this.Url_Input.Text = mce.Url;
+            this.rdlanguage.Checked = mce.Mlanguage == 1 ? true : false;
+            this.rdMState.Checked = mce.MState == 1 ? true : false;
+        }
+        protected void Button1_Click(object sender, EventArgs e)
+        {
+            MenuClassEntity mce = mc.GetMenuClassEntity(MId);
+            mce.Title = (string)Common.sink(this.Title_Input.UniqueID, MethodType.Form, 200, 1, DataType.str);
+            mce.Url = (string)Common.sink(this.Url_Input.UniqueID, MethodType.Form,200,0, DataType.str);
+            mce.Mlanguage = this.rdlanguage.Checked ? 1 : 0;
+            mce.MState = this.rdMState.Checked ? 1 : 0;
+            if (CMD == "New")
+            {
+                CheckCurrentRole("LJ0035", PopedomType.Add);
+                mce.Mtype = 0;
+                mce.DataTable_Action_ = DataTable_Action.Add;
+                mc.RUD_MenuClassEntity(mce);
+                DataLayer.EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.message, Common.GetHomeBaseUrl("MenuList.aspx"));
+            }
+            else if (CMD == "Edit")
+            {
+                CheckCurrentRole("LJ0035", PopedomType.Modify);
+                mce.DataTable_Action_ = DataTable_Action.Modify;
+                mce.ID = MId;
+                mc.RUD_MenuClassEntity(mce);
+                DataLayer.EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.message, Common.GetHomeBaseUrl("MenuList.aspx"));
+
+            }
+            else
+            {
+                DataLayer.EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.error, Common.GetHomeBaseUrl("MenuList.aspx"));
+            }
+           
+           
+        }
+        private void DelData(int id)
+        {
+            int rusult = 0;
+            MenuClassEntity mce = new MenuClassEntity();
+            mce.ID = MId;
+            mce.DataTable_Action_ = DataTable_Action.Delete;
+            rusult = mc.RUD_MenuClassEntity(mce);
+            if (rusult > 0)
+            {
+                DataLayer.EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.message, Common.GetHomeBaseUrl("MenuList.aspx"));
+            }
+        }
+        
+    }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.Content;
+using DataLayer.Components;
+using DataLayer.WebControls;
+
+namespace CALDARIO.Admin.SysSetting.Photo
+{
+    public partial class PhotoList : System.Web.UI.Page
+    {
+        Photos ps;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            ps = new Photos();
+            if (!IsPostBack)
+            {
+                BindDataList();
+            }
+        }
+
+        private void BindDataList()
+        {
+            QueryParam qp = new QueryParam();
+            qp.PageIndex = AspNetPager1.CurrentPageIndex;
+            qp.PageSize = AspNetPager1.PageSize;
+            qp.Orderfld = "AddDate";
+            qp.OrderType = 1;
+            int total = 0;
+
+            List<PhotoEntity> PhotoEn = ps.GetPhotoList(qp, ref total);
+
+            GridView1.DataSource = PhotoEn;
+            GridView1.DataBind();
+            AspNetPager1.RecordCount = total;
+        }
+
+        protected void AspNetPager1_PageChanged(object sender, EventArgs e)
+        {
+            BindDataList();
+        }
+        private string SearchTerms
+        {
+            get
+            {
+                if (this.ViewState["SearchTerms"] == null)
+                    this.ViewState["SearchTerms"] = " Where 1=1 ";
+                return (string)this.ViewState["SearchTerms"];
+            }
+            set
+            {
+                this.ViewState["SearchTerms"] = value;
+            }
+        }
+        protected void GridView1_RowCreated(object sender, GridViewRowEventArgs e)
+        {
+            int id = 0;
+            TableCell TableCell;
+            if (e.Row.RowType == DataControlRowType.Header)
+            {
+                Button2.Visible = true;
+                TableCell = new TableCell();
+                TableCell.Width = Unit.Pixel(5);
+                TableCell.Text = " <input id='CheckboxAll' value='0' type='checkbox' onclick='SelectAll()'/>";
+                e.Row.Cells.AddAt(0, TableCell);
+            }
+            else
+            {
+                id = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
+                TableCell = new TableCell();
+                TableCell.Width = Unit.Pixel(5);
+                TableCell.Text = string.Format(" <input name='Checkbox' id='Checkbox' value='{0}' type='checkbox' />", id);
+                e.Row.Cells.AddAt(0, TableCell);
+            }
+        }
+
+        protected void Button2_Click(object sender, EventArgs e)
+        {
+            string key = (string)Common.sink("Checkbox", MethodType.Post, 2000, true, DataType.Str);
+            string[] value = key.Split(',');
+            int n = 0;
+            for (int i = 0; i < value.Length; i++)
+            {
+
+                if (int.TryParse(value[i], out n))
+                {
+                    PhotoEntity pe = new PhotoEntity();
+                    pe.DataTable_Action_ = DataTable_Action.Delete;
+                    pe.ID = n;
+                    ps.RUD_PhotoEntity(pe);
+                }
+            }
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", key), Icon_Type.Success, Common.GetHomeBaseUrl("PhotoList.aspx"));
+        }
+
+        public string ReturnImgSrc(string urlstr)
+        {
+            if (Common.CheckHttp(urlstr)) return urlstr;
+            return string.Format("{0}{1}", Page.ResolveUrl("~/"), urlstr);
+        }
+
+
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.Components;
+using DataLayer.Content;
+using DataLayer.WebControls;
+
+namespace CALDARIO.Admin.SysSetting.Photo
+{
+    public partial class PhotoManger : System.Web.UI.Page
+    {
+        Photos ps;
+
+        private int PId = (int)Common.sink("PId", MethodType.Get, 10, 0, DataType.Num);
+        private string CMD = (string)Common.sink("CMD", MethodType.Get, 10, 1, DataType.Str);
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            ps = new Photos();
+            if (!IsPostBack)
+            {
+                OnStart();
+            }
+        }
+
+        private void OnStart()
+        {
+            PhotoEntity pe = ps.GetPhotoEntity(PId);
+            OnStartData(pe);
+            switch (CMD)
+            {
+                case "List":
+                    PostButton.Visible = false;
+                    AddEditButton();
+                    break;
+                case "New":
+
+                    break;
+                case "Edit":
+                    AddDeleteButton();
+                    break;
+                case "Delete":
+                    DelData(PId);
+                    break;
+            }
+        }
+
+        private void AddEditButton()
+        {
+            HeadMenuButtonItem HeadMenu_Edit = new HeadMenuButtonItem();
+            HeadMenu_Edit.ButtonPopedom = PopedomType.Edit;
+            HeadMenu_Edit.ButtonName = "图片";
+            HeadMenu_Edit.ButtonUrl = string.Format("?CMD=Edit&PId={0}", PId);
+            HeadMenuWebControls1.ButtonList.Add(HeadMenu_Edit);
+        }
+
+        private void AddDeleteButton()
+        {
+            HeadMenuButtonItem HeadMenu_Del = new HeadMenuButtonItem();
+            HeadMenu_Del.ButtonPopedom = PopedomType.Del;
+            HeadMenu_Del.ButtonName = "图片";
+            HeadMenu_Del.ButtonUrlType = UrlType.Script;
+            HeadMenu_Del.ButtonUrl = string.Format("DelData('?CMD=Delete&PId={0}')", PId);
+            HeadMenuWebControls1.ButtonList.Add(HeadMenu_Del);
+
+            HeadMenuButtonItem HeadMenu_Back = new HeadMenuButtonItem();
+            HeadMenu_Back.ButtonPopedom = PopedomType.Brower;
+            HeadMenu_Back.ButtonIcon = "back.gif";
+            HeadMenu_Back.ButtonName = "返回";
+            HeadMenu_Back.ButtonUrl = string.Format("?CMD=List&PId={0}", PId);
+            HeadMenuWebControls1.ButtonList.Add(HeadMenu_Back);
+        }
+
+        private void OnStartData(PhotoEntity pe)
+        {
+            PhotoName_Input.Text = pe.PhotoName;
+            PhotoPath_Input.Text = pe.PhotoPath;
+            PhotoUrl_Input.Text = pe.PhotoUrl;
+            PhotoDescp_Input.Text = pe.PhotoDescp;
+            AddDate_Input.Text = Common.formatDate(pe.AddDate);
+        }
+
+        protected void Button1_Click(object sender, EventArgs e)
+        {
+            PhotoEntity pe = ps.GetPhotoEntity(PId);
+
+            pe.PhotoName = (string)Common.sink(PhotoName_Input.UniqueID, MethodType.Post, 200, 1, DataType.Str);
+            pe.PhotoPath = (string)Common.sink(PhotoPath_Input.UniqueID, MethodType.Post, 200, 1, DataType.Str);
+            pe.PhotoUrl = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Post, 200, 0, DataType.Str);
+            pe.PhotoDescp = (string)Common.sink(PhotoDescp_Input.UniqueID, MethodType.Post, 200, 0, DataType.Str);
+            pe.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Post, 20, 0, DataType.Date);
+
+            if (CMD == "New")
+            {
+                pe.DataTable_Action_ = DataTable_Action.Add;
+                ps.RUD_PhotoEntity(pe);
+                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Hand, Common.GetHomeBaseUrl("PhotoList.aspx"));
+            }
+            else if (CMD == "Edit")
+            {
+                pe.DataTable_Action_ = DataTable_Action.Edit;
+                pe.ID = PId;
+                ps.RUD_PhotoEntity(pe);
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Hand, Common.GetHomeBaseUrl("PhotoList.aspx"));
+            }
+            else
+                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
+        }
+
+        private void DelData(int id)
+        {
+            int result = 0;
+            PhotoEntity pe = new PhotoEntity();
+            pe.ID = id;
+            pe.DataTable_Action_ = DataTable_Action.Del;
+            result = ps.RUD_PhotoEntity(pe);
+            if (result > 0)
+            {
+                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Hand, Common.GetHomeBaseUrl("PhotoList.aspx"));
+            }
+        }
+    }
+}

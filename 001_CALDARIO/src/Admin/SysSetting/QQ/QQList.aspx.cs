@@ -1,0 +1,129 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.Content;
+using DataLayer.Components;
+using DataLayer.Plugins;
+using DataLayer.WebControls;
+using System.Collections.Generic;
+
+namespace CALDARIO.Admin.SysSetting.QQ
+{
+    public class QQList : AdminBasePage
+    {
+        protected HeadMenuWebControls HeadMenuWebControls1;
+        protected TabOptionWebControls TabOptionWebControls1;
+        protected TabOptionItem TabOptionItem1;
+        protected GridView GridView1;
+        protected AspNetPager AspNetPager1;
+        protected Button Button2;
+        protected TabOptionItem TabOptionItem2;
+        protected TextBox Num_Input;
+        protected TextBox AsName_Input;
+        protected TextBox OnLine_Input;
+        protected TextBox UnLine_Input;
+        protected Button Button1;
+
+        private QQSet qs;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            qs = new QQSet();
+            if (!this.IsPostBack)
+            {
+                BindDataList();
+            }
+        }
+
+        private void BindDataList()
+        {
+            QueryParam qp = new QueryParam();
+            qp.PageIndex = AspNetPager1.CurrentPageIndex;
+            qp.PageSize = AspNetPager1.PageSize;
+            qp.OrderType = 1;
+            qp.Where = " where CType = 1";
+            int RecordCount = 0;
+            List<QQContactEntity> qce = qs.GetQQContactList(qp, out RecordCount);
+            GridView1.DataSource = qce;
+            GridView1.DataBind();
+            AspNetPager1.RecordCount = RecordCount;
+
+            QQContactEntity q = qs.GetMsnEntity();
+            Num_Input.Text = q.Num;
+            AsName_Input.Text = q.AsName;
+            OnLine_Input.Text = q.OnLine;
+            UnLine_Input.Text = q.UnLine;
+        }
+
+        protected void AspNetPager1_PageChanged(object sender, EventArgs e)
+        {
+            BindDataList();
+        }
+
+        protected void GridView1_RowCreated(object sender, GridViewRowEventArgs e)
+        {
+            int uid = 0;
+            TableCell tc;
+            if (e.Row.RowType == DataControlRowType.Header)
+            {
+                Button2.Visible = true;
+                tc = new TableCell();
+                tc.Width = Unit.Pixel(5);
+                tc.Text = " <input id='CheckboxAll' value='0' type='checkbox' onclick='SelectAll()'/>";
+                e.Row.Cells.AddAt(0, tc);
+            }
+            else
+            {
+                uid = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
+                tc = new TableCell();
+                tc.Width = Unit.Pixel(5);
+                tc.Text = string.Format(" <input name='Checkbox' id='Checkbox' value='{0}' type='checkbox' />", uid);
+                e.Row.Cells.AddAt(0, tc);
+            }
+        }
+
+        protected void Button2_Click(object sender, EventArgs e)
+        {
+            CheckCurrentRole("LJ0032", PopedomType.Del);
+            string idList = Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.String);
+            string[] sIDs = idList.Split(',');
+            int m = 0;
+            for (int i = 0; i < sIDs.Length; i++)
+            {
+                if (int.TryParse(sIDs[i], out m))
+                {
+                    QQContactEntity q = new QQContactEntity();
+                    q.DataTable_Action_ = DataTable_Action.Delete;
+                    q.ID = m;
+                    qs.RUD_QQContactEntity(q);
+                }
+            }
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", idList), Icon_Type.Ok, Common.GetHomeBaseUrl("QQList.aspx"));
+        }
+
+        protected void button1_Click(object sender, EventArgs e)
+        {
+            CheckCurrentRole("LJ0032", PopedomType.Modify);
+            QQContactEntity q = qs.GetMsnEntity();
+            q.Num = Common.sink(Num_Input.UniqueID, MethodType.Post, 20, 1, DataType.String);
+            q.AsName = Common.sink(AsName_Input.UniqueID, MethodType.Post, 20, 0, DataType.String);
+            q.OnLine = Common.sink(OnLine_Input.UniqueID, MethodType.Post, 20, 0, DataType.String);
+            q.UnLine = Common.sink(UnLine_Input.UniqueID, MethodType.Post, 20, 0, DataType.String);
+
+            q.State = 1;
+            q.Skin = "1";
+            q.CType = 2;
+            int m = 0;
+            m = qs.Insert_Update_MsnEntity(q);
+            if (m > 0)
+            {
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("QQList.aspx"));
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace CALDARIO.Admin.en.Abouts
+{
+    public partial class EnAdminAbouts
+    {
+        protected global::DataLayer.WebControls.HeadMenuWebControls HeadMenuWebControls1;
+        protected global::DataLayer.WebControls.TabOptionWebControls TabOptionWebControls1;
+        protected global::DataLayer.WebControls.TabOptionItem TabOptionItem1;
+        protected global::System.Web.UI.WebControls.GridView GridView1;
+        protected global::DataLayer.WebControls.AspNetPager AspNetPager1;
+        protected global::System.Web.UI.WebControls.Button Button2;
+        protected global::DataLayer.WebControls.TabOptionItem TabOptionItem2;
+        protected global::System.Web.UI.WebControls.Label CatListTitle;
+        protected global::System.Web.UI.WebControls.ListBox OrderByListItems;
+        protected global::System.Web.UI.WebControls.Button Button1;
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer.Components;
+using DataLayer.Content;
+using DataLayer;
+using DataLayer.WebControls;
+
+namespace CALDARIO.Admin.en.Affiche
+{
+public class EnAfficheManger : AdminBasePage
+{
+
+    protected HeadMenuWebControls HeadMenuWebControls1;
+    protected TabOptionWebControls TabOptionWebControls1;
+    protected TabOptionItem TabOptionItem1;
+    protected TextBox Title_Input;
+    protected TextBox AddDate_Input;
+    protected TextBox AContent_Input;
+    protected FredCK.FCKeditorV2.FCKeditor AboutUs_Input;
+    protected HtmlTable PostButton;
+    protected Button Button2;
+
+    EnAffiche affc;
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        //权限判断栏,如果没有权限将返回或抛出异常
+        CheckCurrentRole("LJ0030", PopedomType.List);
+
+
+        affc = new EnAffiche();
+
+
+        if (!IsPostBack)
+        {
+
+
+            BindData();
+
+
+        }
+    }
+
+
+    private void BindData()
+    {
+
+        EnAfficheEntity entity=affc.GetEnAfficheEntity();
+
+
+        Title_Input.Text = entity.EnTitle;
+        AddDate_Input.Text = DataLayer.Common.formatDate(entity.AddDate);
+        AContent_Input.Text = entity.EnContent;
+
+
+        AboutUs_Input.Value = entity.EnAboutUs;
+
+
+
+    }
+
+
+    /// <summary>
+    /// 插入操作
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    protected void Button1_Click(object sender, EventArgs e)
+    {
+        //权限判断栏,如果没有权限将返回或抛出异常
+        CheckCurrentRole("LJ0030", PopedomType.Edit);
+
+
+        int count = 0;
+
+        //实体实例化
+        EnAfficheEntity entity = new EnAfficheEntity();
+
+
+        entity.EnTitle = (string)DataLayer.Common.sink(this.Title_Input.UniqueID, MethodType.POST, 200, 0, DataType.STR);
+        entity.AddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, MethodType.POST, 20, 0, DataType.DATATIME);
+        entity.EnContent = (string)DataLayer.Common.sink(this.AContent_Input.UniqueID, MethodType.POST, 0, 0, DataType.STR);
+
+        entity.EnAboutUs = (string)AboutUs_Input.Value;
+
+
+        count = affc.RUD_EnAfficheEntity(entity);
+
+
+        if (count > 0)
+        {
+            EventMessage.MessageBox(EventMessageType.Ture, "操作成功", "保存成功!", Icon_Type.Done, Common.GetHomeBaseUrl("EnAfficheManger.aspx"));
+        }
+        else
+            EventMessage.MessageBox(EventMessageType.Error, "操作失败", "保存失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EnafficheManger.aspx"));
+
+
+    }
+
+}
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+using DataLayer;
+using DataLayer.Components;
+using DataLayer.WebControls;
+using DataLayer.Content;
+
+namespace CALDARIO.Admin.en.New {
+    /// <summary>
+    /// 新闻分类列表
+    /// </summary>
+    public class EnAdminOrderByNewClass : System.Web.UI.Page {
+        protected HeadMenuWebControls HeadMenuWebControls1;
+        protected TabOptionWebControls TabOptionWebControls1;
+        protected TabOptionItem TabOptionItem1;
+        protected Label CatListTitle;
+        protected ListBox OrderByListItems;
+        protected Button Button2;
+        private EnNewClass nc;
+        public string OrderByListItems_UniqueID;
+
+        private int EnNewClassID = (int)Common.sink("EnNewClassID", MethodType.Get, 255, 1, DataType.Num);
+        protected void Page_Load(object sender, EventArgs e) {
+            //实例化
+            nc = new EnNewClass();
+            OrderByListItems_UniqueID = OrderByListItems.UniqueID.Replace("$", "_");
+            Button2.OnClientClick = string.Format("selectAll({0})", OrderByListItems_UniqueID);
+
+            OnBindButton();
+            if (!Page.IsPostBack) {
+                OnStart();
+            }
+        }
+
+        /// <summary>
+        /// 返回按钮
+        /// </summary>
+        private void OnBindButton() {
+            HeadMenuButtonItem hmbt = new HeadMenuButtonItem();
+            hmbt.ButtonIcon = "back.gif";
+            hmbt.ButtonName = "返回";
+            hmbt.ButtonPopedom = PopedomType.Search;
+            hmbt.ButtonUrl = string.Format("EnAdminNewClass.aspx?EnNewClassID={0}", EnNewClassID);
+            HeadMenuWebControls1.ButtonList.Add(hmbt);
+        }
+
+        private void OnStart() {
+            int recordCount = 0;
+            QueryParam qp = new QueryParam();
+            qp.Orderfld = "EnClassLeaf,EnClassOrder";
+            qp.OrderType = 0;
+            qp.Where = string.Format("Where EnClassParentId={0}",EnNewClassID);
+            List<EnNewClassEntity> ncs = nc.GetEnNewClassList(qp, ref recordCount);
+            OrderByListItems.DataSource = ncs;
+            OrderByListItems.DataTextField = "EnClassName";
+            OrderByListItems.DataValueField = "ID";
+            OrderByListItems.DataBind();
+            if(ncs.Count>0) OrderByListItems.Rows = ncs.Count;
+            CatListTitle.Text = string.Format("<a href='EnAdminNewClass.aspx'>新闻分类列表</a>{0}", nc.GetEnNewClassTitlePath(EnNewClassID, "EnAdminEditNewClass.aspx?EnNewClassID"));
+        }
+
+        protected void Button2_Click(object sender, EventArgs e) {
+            string data = Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, 1, DataType.Str).ToString();
+            if (data.Length > 0) {
+                string[] ids = data.Split(',');
+                int i;
+                for (i = 0; i < ids.Length; i++) {
+                    int id;
+                    if (int.TryParse(ids[i], out id)) {
+                        nc.UpdateEnNewClass(string.Format("EnClassOrder={0}", i + 1),string.Format("ID={0}",id));
+                    }
+                }
+            }
+            EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Succeed, Common.GetHomeBaseUrl(string.Format("EnAdminNewClass.aspx?NewClassID={0}", EnNewClassID)));
+        }
+    }
+
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+using DataLayer;
+using DataLayer.Content;
+using DataLayer.WebControls;
+using DataLayer.Components;
+
+namespace CALDARIO.Admin.en.Others
+{
+    public partial class EnAdminEditOtherClass : AdminBasePage
+    {
+        int EnOtherClassID = (int)Common.sink("EnOtherClassID", MethodType.Get, 255, 1, DataType.Num);
+        string CMD = (string)Common.sink("CMD", MethodType.Get, 255, 0, DataType.Str);
+
+        EnOtherClass oc;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            oc = new EnOtherClass();
+            BindButton();
+            if (!this.Page.IsPostBack)
+            {
+                OnStart();
+            }
+        }
+
+        private void OnStart()
+        {
+            EnOtherClassEntity ocColEntitiy = oc.GetEnOtherClassEntity(EnOtherClassID);
+            ClassName_Input.Text = ocColEntitiy.EnClassName;
+            if (ocColEntitiy.EnClassParentId == 0)
+                ClassParentName.Text = "信息分类列表";
+            else
+                ClassParentName.Text = oc.GetEnOtherClassTitle(ocColEntitiy.EnClassParentId);
+
+            ClassKey_Input.Text = ocColEntitiy.EnClassKey;
+            ClassTpath_Input.Text = ocColEntitiy.EnClassTpath;
+            ClassDescp_Input.Text = ocColEntitiy.EnClassDescp;
+
+            this.CatListTitle.Text = string.Format("<a href='EnAdminOtherClass.aspx'>信息分类列表</a>{0}", oc.GetEnOtherClassTitlePath(EnOtherClassID, "EnAdminEditOtherClass.aspx?EnOtherClassID"));
+
+            if (CMD == "Delete")
+            {
+
+                DeleteCat(EnOtherClassID);
+
+                ocColEntitiy.DataTable_Action_ = DataTable_Action.Del;
+                oc.RUD_EnOtherClassEntity(ocColEntitiy);
+
+                if (ocColEntitiy.EnClassParentId != 0)
+                {
+                    //操作上级顶级分类
+                    oc.UpdateEnOtherClass("EnClassChildCount=EnClassChildCount-1", string.Format("ID = {0}", ocColEntitiy.EnClassParentId));
+
+                    //删除后,顺便排序
+                    int Total = 0;
+                    QueryParam qp = new QueryParam();
+                    qp.Where = string.Format("Where EnClassParentId={0}", ocColEntitiy.EnClassParentId);
+                    qp.Orderfld = "EnClassLeaf,EnClassOrder";
+                    qp.OrderType = 0;
+                    List<EnOtherClassEntity> ocElist = oc.GetEnOtherClassList(qp, ref Total);
+                    int a = 1;
+                    foreach (EnOtherClassEntity e1 in ocElist)
+                    {
+                        oc.UpdateEnOtherClass(string.Format("EnClassOrder={0}", a), string.Format("ID={0}", e1.ID));
+                        a++;
+                    }
+                }
+                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", ocColEntitiy.EnClassName), Icon_Type.Hand, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"), Common.BuildJs);
+            }
+        }
+
+        private void BindButton()
+        {
+            HeadMenuButtonItem HeadMenu_Del = new HeadMenuButtonItem();
+            HeadMenu_Del.ButtonPopedom = PopedomType.Del;
+            HeadMenu_Del.ButtonUrl = string.Format("DelData('?CMD=Delete&EnOtherClassID={0}')", EnOtherClassID);
+            HeadMenu_Del.ButtonUrlType = UrlType.Script;
+            this.HeadMenuWebControls1.ButtonList.Add(HeadMenu_Del);
+
+            HeadMenuButtonItem HeadMenu_Menu_Back = new HeadMenuButtonItem();
+            HeadMenu_Menu_Back.ButtonIcon = "back.gif";
+            HeadMenu_Menu_Back.ButtonName = "返回";
+            HeadMenu_Menu_Back.ButtonPopedom = PopedomType.Brower;
+            HeadMenu_Menu_Back.ButtonUrl = "EnAdminOtherClass.aspx";
+            this.HeadMenuWebControls1.ButtonList.Add(HeadMenu_Menu_Back);
+        }
+
+        /// <summary>
+        /// 修改提交
+        /// </summary>
+        protected void Button1_Click(object sender, EventArgs e)
+        {
+            CheckCurrentRole("LJ0017", PopedomType.Edit);
+
+            EnOtherClassEntity ocElist = oc.GetEnOtherClassEntity(EnOtherClassID);
+
+            ocElist.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Post, 50, 1, DataType.Str);
+            ocElist.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
+            ocElist.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
+            ocElist.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
+            ocElist.DataTable_Action_ = DataTable_Action.Edit;
+
+            oc.RUD_EnOtherClassEntity(ocElist);
+
+            EventMessage.MessageBox(1, "操作成功", string.Format("修改信息分类ID({0})成功!", ocElist.ID), Icon_Type.Hand, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
+        }
+
+        private void DeleteCat(int EnOtherClassID)
+        {
+            CheckCurrentRole("LJ0017", PopedomType.Del);
+
+            int Total = 0;
+            QueryParam qp = new QueryParam();
+            qp.Where = string.Format("Where EnClassParentId={0}", EnOtherClassID);
+            List<EnOtherClassEntity> ocElist = oc.GetEnOtherClassList(qp, ref Total);
+            foreach (EnOtherClassEntity e1 in ocElist)
+            {
+                e1.DataTable_Action_ = DataTable_Action.Del;
+                oc.RUD_EnOtherClassEntity(e1);
+
+                DeleteCat(e1.ID);
+            }
+        }
+    }
+}

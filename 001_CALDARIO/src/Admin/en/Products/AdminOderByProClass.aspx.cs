@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+using DataLayer;
+using DataLayer.Components;
+using DataLayer.Content;
+using DataLayer.WebControls;
+
+namespace CALDARIO.Admin.en.Products
+{
+    public partial class AdminOderByProClass : System.Web.UI.Page
+    {
+        int ProClassID = (int)Common.sink("ProClassID", MethodType.Get, 255, 1, DataType.Num);
+        EnProClass pc;
+        public string OrderByListItems_UniqueID;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            pc = new EnProClass();
+
+            OrderByListItems_UniqueID = OrderByListItems.UniqueID.Replace("$", "_");
+            Button2.OnClientClick = string.Format("selectAll({0})", OrderByListItems_UniqueID);
+
+            OnBindButton();
+
+            if (!this.Page.IsPostBack)
+            {
+                OnStart();
+            }
+        }
+
+        private void OnBindButton()
+        {
+            HeadMenuButtonItem menu_Back = new HeadMenuButtonItem();
+            menu_Back.ButtonIcon = "back.gif";
+            menu_Back.ButtonName = "返回";
+            menu_Back.ButtonPopedom = PopedomType.Brower;
+            menu_Back.ButtonUrl = string.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID);
+            this.HeadMenuWebControls1.ButtonList.Add(menu_Back);
+        }
+
+        private void OnStart()
+        {
+            int Total = 0;
+            QueryParam qp=new QueryParam ();
+            qp.Orderfld ="EnClassLeaf,EnClassOrder";
+            qp.OrderType =0;
+            qp.Where =string.Format("Where EnClassParentId={0}",ProClassID);
+
+            List<EnProClassEntity> pcelist = pc.GetEnProClassList(qp, ref Total);
+            OrderByListItems.DataSource = pcelist;
+            OrderByListItems.DataTextField = "EnClassName";
+            OrderByListItems.DataValueField = "ID";
+            OrderByListItems.DataBind();
+
+            if (pcelist.Count > 0)
+                OrderByListItems.Rows = pcelist.Count;
+
+
+            CatListTitle.Text = string.Format("<a href='EnAdminProClass.aspx'>产品分类列表</a>{0}", pc.GetEnProClassTitlePath(ProClassID, "EnAdminEditProClass.aspx?ProClassID"));
+        }
+
+        protected void Button2_Click(object sender, EventArgs e)
+        {
+            string lst = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, 1, DataType.Str);
+            if (lst.Length > 0)
+            {
+                string[] IDs = lst.Split(',');
+
+                for (int i = 0; i < IDs.Length; i++)
+                {
+                    int id;
+                    if (int.TryParse(IDs[i], out id))
+                    {
+                        pc.UpdateEnProClass(string.Format("EnClassOrder={0}", i + 1), string.Format("ID={0}", id));
+                    }
+                }
+            }
+            EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Hand, Common.GetHomeBaseUrl(string.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID)));
+        }
+    }
+}

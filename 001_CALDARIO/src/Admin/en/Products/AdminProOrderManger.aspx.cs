@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using DataLayer;
+using DataLayer.Cell;
+using DataLayer.Components;
+using DataLayer.Content;
+using DataLayer.Novel;
+using DataLayer.Config;
+using DataLayer.Forum;
+using DataLayer.Manage;
+using DataLayer.Sale;
+using DataLayer.WebControls;
+using DataLayer.User;
+using DataLayer.Inquiry;
+using DataLayer.Recycle;
+using DataLayer.Other;
+
+namespace CALDARIO.Admin.en.Products
+{
+    //OrderDetail  OrderList
+    public partial class EnAdminOrderManger : AdminBasePage
+    {
+        int OrderId = (int)Common.sink("OrderId", MethodType.Get, 10, 0, DataType.Num);
+        string OrderNum = (string)Common.sink("OrderNum", MethodType.Get, 21, 0, DataType.Str);
+
+        DataLayer.Content.OrderDetail odl;
+        DataLayer.Content.EnPro enpro;
+        DataLayer.Content.OrderList ol;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            this.CheckCurrentRole("LJ0038", PopedomType.Browse);
+            odl = new DataLayer.Content.OrderDetail();
+            enpro = new DataLayer.Content.EnPro();
+            ol = new DataLayer.Content.OrderList();
+            if (!IsPostBack)
+                BindDataList();
+        }
+        private void BindDataList()
+        {
+            QueryParam q = new QueryParam();
+            q.PageIndex = AspNetPager1.CurrentPageIndex;
+            q.PageSize = AspNetPager1.PageSize;
+            q.Where = string.Format(" where OrderNum = '{0}' and Olanguage = {1}", (OrderNum ?? "").Replace("'", "''"), 0);
+
+            int count = 0;
+            List<OrderDetailEntity> nel = odl.GetOrderDetailList(q, ref count);
+
+            this.GridView1.DataSource = nel;
+            this.GridView1.DataBind();
+            this.AspNetPager1.RecordCount = count;
+
+            switch (ol.GetOrderListEntity(OrderId).OState)
+            {
+                case 1:
+                    rd1.Checked = true;
+                    break;
+                case 2:
+                    rd2.Checked = true;
+                    break;
+                case 3:
+                    rd3.Checked = true;
+                    break;
+                default:
+                    rd1.Checked = true;
+                    break;
+            }
+        }
+
+
+        protected void AspNetPager1_PageChanged(
+         object sender, EventArgs e)
+        {
+            this.BindDataList();
+        }
+
+        public string GetProMessage(int ProId,int typeint)
+        {
+
+            /**
+             * 参数:
+             * ProId 产品id
+             * typeint 请求方式：1 产品编号 2 短简介
+             * **/
+            EnProductsEntity ne = enpro.GetEnProductsEntity(ProId);
+            string backstr = "";
+            if (typeint == 1)
+            {
+                backstr = ne.EnProNum;
+            }
+            if (typeint == 2)
+            {
+                backstr = ne.EnProShortName;
+            }
+
+            return backstr;
+        }
+
+        protected void Button1_Click(object sender, EventArgs e)
+        {
+            this.CheckCurrentRole("LJ0038", PopedomType.edit);
+
+            int a = 0;
+           OrderListEntity ae=ol.GetOrderListEntity(OrderId);
+           if (rd1.Checked) ae.OState = 1;
+           if (rd2.Checked) ae.OState = 2;
+           if (rd3.Checked) ae.OState = 3;
+           ae.DataTable_Action_ = DataTable_Action.Edit;
+           a=ol.RUD_OrderListEntity(ae);
+           if (a > 0)
+           {
+               EventMessage.MessageBox(1, "操作成功", "处理成功!", Icon_Type.OK, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+           }
+           else
+           {
+               EventMessage.MessageBox(1, "操作错误", "处理失败!", Icon_Type.ErroR, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+           }
+
+
+
+
+        }
+
+    }
+}

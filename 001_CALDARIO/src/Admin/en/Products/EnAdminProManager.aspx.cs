@@ -1,0 +1,484 @@
+using System;
+using System.Web;
+using DataLayer;
+using DataLayer.DBManager;
+using DataLayer.Content;
+using DataLayer.Components;
+using DataLayer.WebControls;
+using System.Collections.Generic;
+
+namespace CALDARIO.Admin.en.Products
+{
+    public partial class EnAdminProManager : AdminBasePage
+    {
+        private int EnProId = (int)Common.sink("EnProId", MethodType.Get, 10, 0, DataType.IntType);
+        private string CMD = (string)Common.sink("CMD", MethodType.Get, 10, 1, DataType.StrType);
+        private EnPro pro;
+        private EnProClass pc;
+        private EnNews ns;
+        private UserRoles us;
+        private RolesPrice rp;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            pro = new EnPro();
+            pc = new EnProClass();
+            ns = new EnNews();
+            us = new UserRoles();
+            rp = new RolesPrice();
+            //执行事件
+            if (!IsPostBack)
+            {
+                OnStart();
+            }
+        }
+
+        private void OnStart()
+        {
+            EnProductsEntity proe = pro.GetEnProductsEntity(EnProId);
+            OnStartData(proe);
+            switch (CMD)
+            {
+                //新增
+                case "New":
+                    
+                    break;
+                //列出
+                case "List":
+                    PostButton.Visible = false;
+                    AddEditButton();
+                    break;
+                //编辑
+                case "Edit":
+                    AddDeleteButton();
+                    break;
+                //删除
+                case "Delete":
+                    DelData(EnProId);
+                    EventMessage.MessageBox(1, "操作成功", string.Format("删除ID({0})成功!", EnProId), Icon_Type.info, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    break;
+                //提示
+                default:
+                    EventMessage.MessageBox(2, "不存在操作字符串!", "不存在操作字符串!", Icon_Type.error, Common.GetHomeBaseUrl("Default.aspx"));
+                    break;
+            }
+        }
+        /// <summary>
+        /// 增加修改按钮
+        /// </summary>
+        private void AddEditButton()
+        {
+            HeadMenuButtonItem itemmenu = new HeadMenuButtonItem();
+            itemmenu.ButtonPopedom = PopedomType.Edit;
+            itemmenu.ButtonName = "产品";
+            itemmenu.ButtonUrl = string.Format("?CMD=Edit&EnProId={0}", EnProId);
+            HeadMenuWebControls1.ButtonList.Add(itemmenu);
+        }
+        /// <summary>
+        /// 添加删除按钮
+        /// </summary>
+        private void AddDeleteButton()
+        {
+            HeadMenuButtonItem itemmenu = new HeadMenuButtonItem();
+            itemmenu.ButtonPopedom = PopedomType.Delete;
+            itemmenu.ButtonName = "产品";
+
+            itemmenu.ButtonUrlType = UrlType.Java;
+            itemmenu.ButtonUrl = string.Format("DelData('?CMD=Delete&EnProId={0}')", EnProId);
+            HeadMenuWebControls1.ButtonList.Add(itemmenu);
+
+            HeadMenuButtonItem itemmenu2 = new HeadMenuButtonItem();
+            itemmenu2.ButtonPopedom = PopedomType.Back;
+            itemmenu2.ButtonIcon = "back.gif";
+            itemmenu2.ButtonName = "返回";
+            itemmenu2.ButtonUrl = string.Format("EnPro.aspx?CMD=List&EnProId={0}", EnProId);
+            HeadMenuWebControls1.ButtonList.Add(itemmenu2);
+        }
+        /// <summary>
+        /// 绑定相关控件文本
+        /// </summary>
+        /// <param name="proe"></param>
+        public void OnStartData(EnProductsEntity proe)
+        {
+            ProLongName_Input.Text = proe.EnProLongName;
+            ProShortName_Input.Text = proe.EnProShortName;
+            HFProClassId.Value = proe.EnProClassId.ToString();
+            ProClassId_Input.Text = pc.GetEnProClassTitle(proe.EnProClassId);
+            ProNum_Input.Text = proe.EnProNum;
+            ProGuChun_Input.Text = proe.EnProGuChun.ToString();
+            ProIsHot_Input.Checked = proe.EnProIsHot == 1 ? true : false;
+            ProIsNew_Input.Checked = proe.EnProIsNew == 1 ? true : false;
+            ProIsRec_Input.Checked = proe.EnProIsRec == 1 ? true : false;
+            ProIsSpec_Input.Checked = proe.EnProIsSpec == 1 ? true : false;
+            ProIsUp_Input.Checked = proe.EnProIsUp == 1 ? true : false;
+            ProLookCount_Input.Text = proe.EnProLookCount.ToString();
+            ProSortOrder_Input.Text = proe.EnProSortOrder.ToString();
+            ProJF_Input.Text = proe.EnProJF.ToString();
+            ProTemPath_Input.Text = proe.EnProTemPath;
+            ProAddDate_Input.Text = proe.EnProAddDate.ToShortDateString();
+            ProContent_Input.Value = proe.EnProContent;
+            ProBigPic_Value.Text = proe.EnProBigPic;
+            ProSmallPic_Value.Text = proe.EnProSmallPic;
+            ProKey_Input.Text = proe.EnProKey;
+            ProDescp_Input.Text = proe.EnProDescp;
+            ProPrice_Input.Text = proe.EnProPrice.ToString("0.00");
+            ProPPice_Input.Text = proe.EnProPPice.ToString("0.00");
+            BindAddProId();
+            BindAddNewId();
+            BindRolesLook();
+            AddASPLit();
+            AddUserPirce();
+            BindProNum();
+        }
+        /// <summary>
+        /// 绑定新闻
+        /// </summary>
+        private void BindAddNewId()
+        {
+            int count = 0;
+            List<EnNewsEntity> itemlist = ns.GetEnNewsListShort(new QueryParam(), out count);
+            MultiListBox2.FirstListBox.DataSource = itemlist;
+            MultiListBox2.DataTextField = "EnTitle";
+            MultiListBox2.DataValueField = "ID";
+            MultiListBox2.DataBind();
+            //已选项
+            string[] list = pro.GetEnProAddNews(EnProId);
+            if (list != null && list.Length > 0)
+            {
+                for (int i = 0; i < list.Length; i++)
+                {
+                    System.Web.UI.WebControls.ListItem li = new System.Web.UI.WebControls.ListItem();
+                    li = MultiListBox2.FirstListBox.Items.FindByValue(list[i]);
+                    if (li != null)
+                    {
+                        MultiListBox2.FirstListBox.Items.Remove(li);
+                        MultiListBox2.SecondListBox.Items.Add(li);
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// 绑定
+        /// </summary>
+        private void BindAddProId()
+        {
+            int count = 0;
+            List<EnProductsEntity> itemlist = pro.GetEnProductsListShort(new QueryParam(), out count);
+            MultiListBox1.FirstListBox.DataSource = itemlist;
+            MultiListBox1.DataTextField = "EnProShortName";
+            MultiListBox1.DataValueField = "ID";
+            MultiListBox1.DataBind();
+            //已选项
+            string[] list = pro.GetEnProAddPros(EnProId);
+            if (list != null && list.Length > 0)
+            {
+                for (int i = 0; i < list.Length; i++)
+                {
+                    System.Web.UI.WebControls.ListItem li = new System.Web.UI.WebControls.ListItem();
+                    li = MultiListBox1.FirstListBox.Items.FindByValue(list[i]);
+                    if (li != null)
+                    {
+                        MultiListBox1.FirstListBox.Items.Remove(li);
+                        MultiListBox1.SecondListBox.Items.Add(li);
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// 绑定权限
+        /// </summary>
+        private void BindRolesLook()
+        {
+            List<RolesEntity> relist = new List<RolesEntity>();
+           
+            RolesEntity r1 = new RolesEntity();
+            r1.ID = 0;
+            r1.RoleName = "匿名用户";
+            r1.Description = "匿名用户";
+            relist.Add(r1);
+            int count = 0;
+            QueryParam qp = new QueryParam();
+            List<RolesEntity> list = us.GetRolesList(qp, out count);
+            foreach (RolesEntity r in list)
+            {
+                relist.Add(r);
+            }
+            string unitem = pro.GetEnProductsEntity(EnProId).EnProRole;
+            string aUp = "";
+            if (relist.Count > 0)
+            {
+                for (int i = 0; i < relist.Count; i++)
+                {
+                    string rid = "," + relist[i].ID + ",";
+                    string boolunit = "";
+                    if (string.IsNullOrEmpty(unitem))
+                    {
+                        if (i == 0)
+                            boolunit = "checked";
+                        else
+                            boolunit = "";
+                    }
+                    else
+                    {
+                        if (unitem.Contains(rid))
+                        {
+                            boolunit = "checked";
+                        }
+                        else
+                        {
+                            boolunit = "";
+                        }
+                    }
+                    aUp += string.Format("<input type='checkbox' name='checkbox1' id='checkbox1' value='{0}' {1} />{2}", relist[i].ID, boolunit, HttpUtility.HtmlEncode(relist[i].RoleName));
+                }
+            }
+            LiProRole.Text = aUp;
+        }
+        /// <summary>
+        /// 绑定属性
+        /// </summary>
+        private void AddASPLit()
+        {
+            EnProductsEntity pea = pro.GetEnProductsEntity(EnProId);
+            string unit = pea.EnProAttName;
+            string unit1 = pea.EnProAttValue;
+            if (!string.IsNullOrEmpty(unit) && !string.IsNullOrEmpty(unit1))
+            {
+                string[] unitarr, unit1arr;
+                unitarr = unit.Split('§');
+                unit1arr = unit1.Split('§');
+                if (unitarr.Length > 0 && unit1arr.Length > 0)
+                {
+                    Num.Text = (unitarr.Length - 1).ToString();
+                    for (int i = 0; i < unitarr.Length - 1; i++)
+                    {
+                        aspLit.Text += string.Format("属性：<input type='text' id='proAtt{0}' name='proAtt{0}' value=\"{1}\"/>值：<input type='text' id='proAttValue{0}' name='proAttValue{0}' value=\"{2}\"/><br/>", i + 1, HttpUtility.HtmlEncode(unitarr[i]), HttpUtility.HtmlEncode(unit1arr[i]));
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// 用户价值
+        /// </summary>
+        private void AddUserPirce()
+        {
+            int index = 0;
+            QueryParam qp = new QueryParam();
+            List<RolesEntity> relist = us.GetRolesList(qp, out index);
+            string scode = "<table>{0}</table>";
+            string actU = "";
+            foreach (RolesEntity r in relist)
+            {
+                string scodeU = rp.GetRolesPriceEntityBy(r.ID, EnProId, 1).Price.ToString("0.00");
+                actU += string.Format("<tr><td><input name=\"uprice{0}\" id=\"uprice{0}\"  value=\"{1}\"/>{2}</td></tr>", r.ID, scodeU, HttpUtility.HtmlEncode(r.RoleName));
+            }
+            if (actU != "")
+            {
+                LiUR.Text = string.Format(scode, actU);
+            }
+        }
+        /// <summary>
+        /// 绑定产品编号
+        /// </summary>
+        private void BindProNum()
+        {
+            if (CMD == "New")
+            {
+                bool stype = true;
+                string rudnum = "";
+                while (stype)
+                {
+                    rudnum =string.Format("P-{0}",Common.sRndNum(5));
+                    stype = BoolNum(rudnum);
+                }
+                ProNum_Input.Text = rudnum;
+            }
+        }
+        private bool BoolNum(string rudnum)
+        {
+            QueryParam qp = new QueryParam();
+            qp.Where = string.Format("where EnProNum = '{0}'", rudnum);
+            int count = 0;
+            pro.GetEnProductsList(qp, out count);
+            if (count > 0)
+                return true;
+            else
+                return false;
+        }
+        /// <summary>
+        /// 保存
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        protected void Button1_Click(object sender, EventArgs e)
+        {
+            EnProductsEntity proe = new EnProductsEntity();
+            proe.EnProNum = (string)Common.sink(ProNum_Input.UniqueID, MethodType.Post, 30, 1, DataType.StrType);
+            string LongName = (string)Common.sink(ProLongName_Input.UniqueID, MethodType.Post, 200, 1, DataType.StrType);
+            string ShortName = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Post, 200, 1, DataType.StrType);
+            proe.EnProLongName = Common.inSQL(LongName.Replace(",", " "));
+            proe.EnProShortName = Common.inSQL(ShortName.Replace(",", " "));
+            proe.EnProJF = (int)Common.sink(ProJF_Input.UniqueID, MethodType.Post, 20, 0, DataType.IntType);
+            proe.EnProGuChun = (int)Common.sink(ProGuChun_Input.UniqueID, MethodType.Post, 20, 0, DataType.IntType);
+            proe.EnProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Post, 20, 0, DataType.BoolType);
+            proe.EnProIsNew = (int)Common.sink(ProIsNew_Input.UniqueID, MethodType.Post, 20, 0, DataType.BoolType);
+            proe.EnProIsRec = (int)Common.sink(ProIsRec_Input.UniqueID, MethodType.Post, 20, 0, DataType.BoolType);
+            proe.EnProIsSpec = (int)Common.sink(ProIsSpec_Input.UniqueID, MethodType.Post, 20, 0, DataType.BoolType);
+            proe.EnProIsUp = (int)Common.sink(ProIsUp_Input.UniqueID, MethodType.Post, 20, 0, DataType.BoolType);
+            proe.EnProLookCount = (int)Common.sink(ProLookCount_Input.UniqueID, MethodType.Post, 20, 0, DataType.IntType);
+            proe.EnProSortOrder = (int)Common.sink(ProSortOrder_Input.UniqueID, MethodType.Post, 20, 0, DataType.IntType);
+            proe.EnProClassId = (int)Common.sink(HFProClassId.UniqueID, MethodType.Post, 10, 1, DataType.IntType);
+            proe.EnProTemPath = (string)Common.sink(ProTemPath_Input.UniqueID, MethodType.Post, 200, 0, DataType.StrType);
+            proe.EnProAddDate = (DateTime)Common.sink(ProAddDate_Input.UniqueID, MethodType.Post, 12, 1, DataType.DataType);
+            proe.EnProContent = ProContent_Input.Value;
+            proe.EnProBigPic = (string)Common.sink(ProBigPic_Value.UniqueID, MethodType.Post, 200, 1, DataType.StrType);
+            proe.EnProSmallPic = (string)Common.sink(ProSmallPic_Value.UniqueID, MethodType.Post, 200, 1, DataType.StrType);
+            proe.EnProKey = (string)Common.sink(ProKey_Input.UniqueID, MethodType.Post, 500, 0, DataType.StrType);
+            proe.EnProDescp = (string)Common.sink(ProDescp_Input.UniqueID, MethodType.Post, 500, 0, DataType.StrType);
+            proe.EnProRole = string.Format(",{0},", (string)Common.sink("checkbox1", MethodType.Post, 100, 0, DataType.StrType));
+            proe.EnProPrice = decimal.Parse(Common.sink(ProPrice_Input.UniqueID, MethodType.Post, 20, 1, DataType.MoneyType).ToString());
+            proe.EnProPPice = decimal.Parse(Common.sink(ProPPice_Input.UniqueID, MethodType.Post, 20, 1, DataType.MoneyType).ToString());
+            proe.EnProClassPath = pc.GetEnProClassEntity(proe.EnProClassId).EnClassPath;
+            proe.EnProNews = SaveAddNews();
+            proe.EnProIds = SaveAddPro();
+            proe.EnProAttName = SaveAttName();
+            proe.EnProAttValue = SaveAttValue();
+            switch (CMD)
+            {
+                //新增
+                case "New":
+                    CheckCurrentRole("LJ0014", PopedomType.Add);
+                    proe.DataTable_Action_ = DataTable_Action.AddNew;
+                    //保存值
+                    int id = pro.RUD_EnProductsEntity(proe);
+                    //保存价格
+                    if (id > 0) SaveRolePrice(id);
+                    EventMessage.MessageBox(1, "操作成功", string.Format("添加ID({0})成功!", id), Icon_Type.info, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    break;
+                //编辑
+                case "Edit":
+                    CheckCurrentRole("LJ0014", PopedomType.Edit);
+                    proe.DataTable_Action_ = DataTable_Action.Modify;
+                    proe.ID = EnProId;
+                    //保存值
+                    int nid = pro.RUD_EnProductsEntity(proe);
+                    if (nid > 0) SaveRolePrice(EnProId);
+                    EventMessage.MessageBox(1, "操作成功", string.Format("修改ID({0})成功!", EnProId), Icon_Type.info, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    break;
+                //提示
+                default:
+                    EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.error, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 删除数据
+        /// </summary>
+        private void DelData(int id)
+        {
+            CheckCurrentRole("LJ0014", PopedomType.Delete);
+            int index = 0;
+            EnProductsEntity proe = new EnProductsEntity();
+            proe.ID = EnProId;
+            proe.DataTable_Action_ = DataTable_Action.Delete;
+            index = pro.RUD_EnProductsEntity(proe);
+            //删除价格
+            if(index>0)
+            {
+                List<RolesPriceEntity> rlist = rp.GetRolesPriceListByProId(EnProId, 1);
+                foreach(RolesPriceEntity rpe in rlist)
+                {
+                    rp.RUD_RolesPriceEntity(rpe);
+                }
+            }
+        }
+
+        private string SaveAttName()
+        {
+            string arr = "";
+            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Post, 10, 0, DataType.IntType);
+            if (numindex > 0)
+            {
+                for (int i = 0; i < numindex; i++)
+                {
+                    string unit = (string)Common.sink(string.Format("ProAtt{0}", i + 1), MethodType.Post, 20, 0, DataType.StrType);
+                    arr += string.Format("{0}§", unit);
+                }
+            }
+            return arr;
+        }
+
+        private string SaveAttValue()
+        {
+            string arr = "";
+            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Post, 10, 0, DataType.IntType);
+            if (numindex > 0)
+            {
+                for (int i = 0; i < numindex; i++)
+                {
+                    string unit = (string)Common.sink(string.Format("ProAttValue{0}", i + 1), MethodType.Post, 20, 0, DataType.StrType);
+                    arr += string.Format("{0}§", unit);
+                }
+            }
+            return arr;
+        }
+        /// <summary>
+        /// 保存相关价格
+        /// </summary>
+        /// <param name="id"></param>
+        private void SaveRolePrice(int id)
+        {
+            int index = 0;
+            QueryParam qp = new QueryParam();
+            List<RolesEntity> relist = us.GetRolesList(qp, out index);
+            if (index > 0)
+            {
+                foreach (RolesEntity r in relist)
+                {
+                    decimal price = decimal.Parse(Common.sink(string.Format("uprice{0}", r.ID), MethodType.Post, 10, 0, DataType.MoneyType).ToString());
+                    RolesPriceEntity rpe = rp.GetRolesPriceEntityBy(r.ID, id, 1);
+                    if (rpe.ID > 0)
+                    {
+                        rpe.DataTable_Action_ = DataTable_Action.Delete;
+                        rp.RUD_RolesPriceEntity(rpe);
+                    }
+                    rpe.RoleId = r.ID;
+                    rpe.ProId = id;
+                    rpe.Price = price;
+                    rpe.Language = 1;
+                    rpe.DataTable_Action_ = DataTable_Action.AddNew;
+                    rp.RUD_RolesPriceEntity(rpe);
+                }
+            }
+        }
+
+        private string SaveAddPro()
+        {
+            string arr = "";
+            foreach (System.Web.UI.WebControls.ListItem li in MultiListBox1.SecondListBox.Items)
+            {
+                arr += string.Format(",{0}", li.Value);
+            }
+            if (!arr.Equals(""))
+            {
+                arr += ",";
+            }
+            return arr;
+        }
+
+        private string SaveAddNews()
+        {
+            string arr = "";
+            foreach (System.Web.UI.WebControls.ListItem li in MultiListBox2.SecondListBox.Items)
+            {
+                arr += string.Format(",{0}", li.Value);
+            }
+            if (!arr.Equals(""))
+            {
+                arr += ",";
+            }
+            return arr;
+        }
+
+    }
+}

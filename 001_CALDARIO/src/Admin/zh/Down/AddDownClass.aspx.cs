@@ -1,0 +1,104 @@
+#region
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.Content;
+using DataLayer.WebControls;
+using DataLayer.Components;
+using System.Globalization;
+#endregion
+
+namespace CALDARIO.Admin.zh.Down
+{
+    public partial class AddDownClass : AdminBasePage
+    {
+        int DownClassID = 0;
+        DownClass nc;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            DownClassID = (int)Common.sink("DownClassID", MethodType.Get, 255, IsNullType.YesEmpty, DataType.Int);
+            nc = new DownClass();
+            BindButton();
+            if (!this.Page.IsPostBack)
+            {
+                OnStart();
+            }
+
+        }
+
+        private void BindButton()
+        {
+            HeadMenuButtonItem mbc = new HeadMenuButtonItem();
+            mbc.ButtonIcon = "back.gif";
+            mbc.ButtonName = "返回";
+            mbc.ButtonPopedom = PopedomType.List;
+            mbc.ButtonUrl = string.Format("AdminDownClass.aspx?DownClassID={0}", DownClassID);
+            HeadMenuWebControls1.ButtonList.Add(mbc);
+        }
+
+        private void OnStart()
+        {
+            //读取出上级分类
+            if (DownClassID == 0)
+            {
+                HFClassID.Value = "0";
+                ClassParentName.Text = "下载分类列表";
+            }
+            else
+            {
+                HFClassID.Value = DownClassID.ToString();
+                ClassParentName.Text = nc.GetDownClassTitle(DownClassID);
+            }
+            CatListTitle.Text = string.Format("<a href='AdminDownClass.aspx'>分类列表</a>{0}", nc.GetDownClassTitlePath(DownClassID, "AddDownClass.aspx?DownClassID"));
+        }
+        protected void Button1_Click(object sender, EventArgs e)
+        {
+            //popedom edi
+            CheckCurrentRole("LJ0006", PopedomType.Insert);
+            int total=0;
+            int parentid=0;
+            int.TryParse(this.HFClassID.Value,out parentid);
+            DownClassEntity newsbean = nc.GetDownClassEntity(parentid);
+
+            newsbean.ClassName = (string)Common.sink(this.ClassName_Input.UniqueID, MethodType.Post, 50, IsNullType.No, DataType.String);
+
+            if (newsbean.ID == 0)
+            {
+                newsbean.ClassLeaf = 1;
+                nc.GetDownClassList(new QueryParam(), out total);
+                //order
+                newsbean.ClassOrder = total + 1;
+                //path
+                newsbean.ClassPath = string.Format(",{0},", DateTime.Now.ToString("yyyyMMddHHmmssffff"));
+            }
+            else
+            {
+                newsbean.ClassLeaf = newsbean.ClassLeaf + 1;
+                //order
+                newsbean.ClassOrder = newsbean.ClassChildCount + 1;
+                //子节点清零
+                newsbean.ClassChildCount = 0;
+                //上级分类ID
+                newsbean.ClassParentId = parentid;
+                //路径增加
+                newsbean.ClassPath = string.Format("{0}{1},", newsbean.ClassPath, DateTime.Now.ToString("yyyyMMddHHmmssffff"));
+            }
+
+            newsbean.ClassTpath = (string)Common.sink(this.ClassTpath_Input.UniqueID, MethodType.Post, 50, IsNullType.YesEmpty, DataType.String);
+            newsbean.ClassKey = (string)Common.sink(this.ClassKey_Input.UniqueID, MethodType.Post, 500, IsNullType.YesEmpty, DataType.String);
+            newsbean.ClassDescp = (string)Common.sink(this.ClassDescp_Input.UniqueID, MethodType.Post, 500, IsNullType.No, DataType.String);
+            newsbean.DataTable_Action_ = DataTable_Action.insert;
+            nc.RUD_DownClassEntity(newsbean);
+
+           //上级子记录加1
+            nc.UpdateDownClass("ClassChildCount=ClassChildCount+1", string.Format("ID={0}", (int)parentid));
+            EventMessage.MessageBox(1, "操作成功", string.Format(CultureInfo.InvariantCulture, "增加下载分类({0})成功!", newsbean.ClassName), Icon_Type.pic_correct, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}",parentid)));
+        }
+    }
+}

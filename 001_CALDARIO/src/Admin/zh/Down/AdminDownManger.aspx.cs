@@ -1,0 +1,188 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.Plugins;
+using DataLayer.Content;
+using DataLayer.Components;
+using DataLayer.WebControls;
+
+namespace CALDARIO.Admin.zh.Down
+{
+    public class AdminDownManger : AdminBasePage
+    {
+        protected HeadMenuWebControls HeadMenuWebControls1;
+        protected TabOptionWebControls TabOptionWebControls1;
+        protected TabOptionItem TabOptionItem1;
+        protected HiddenField HFClassID;
+        protected TextBox DClassID_Input;
+        protected TextBox DName_Input;
+        protected TextBox Softclass_Input;
+        protected TextBox Language_Input;
+        protected TextBox DSystem_Input;
+        protected TextBox Hits_Input;
+        protected TextBox DTemplate_Input;
+        protected TextBox AddDate_Input;
+        protected FredCK.FCKeditorV2.FCKeditor DContent_Input;
+        protected TabOptionItem TabOptionItem2;
+        protected TextBox PhotoUrl_Input;
+        protected HtmlInputButton Buttonb;
+        protected TextBox DownloadUrl_Input;
+        protected TextBox FileSize_Input;
+        protected TabOptionItem TabOptionItem3;
+        protected TextBox DKey_Input;
+        protected TextBox DDescp_Input;
+        protected HtmlTable PostButton;
+        protected Button Button1;
+
+        private int DownId = Common.sink("DownId", MethodType.QueryString, 10, 0, DataType.Integer);
+        private string CMD = Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        private DownClass dc;
+        private Downs ds;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            CheckCurrentRole("LJ0008", PopedomType.Browse);
+            ds = new Downs();
+            dc = new DownClass();
+            if (!this.IsPostBack)
+            {
+                OnStart();
+            }
+        }
+
+        private void OnStart()
+        {
+            DownsEntity de = ds.GetDownsEntity(DownId);
+            OnStartData(de);
+            switch (CMD)
+            {
+                case "List":
+                    PostButton.Visible = false;
+                    AddEditButton();
+                    break;
+                case "New":
+                    break;
+                case "Edit":
+                    AddDeleteButton();
+                    break;
+                case "Delete":
+                    DelData(DownId);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 添加编辑按钮
+        /// </summary>
+        private void AddEditButton()
+        {
+            HeadMenuButtonItem h = new HeadMenuButtonItem();
+            h.ButtonPopedom = PopedomType.Modify;
+            h.ButtonName = "下载";
+            h.ButtonUrl = string.Format("?CMD=Edit&DownId={0}", DownId);
+            HeadMenuWebControls1.ButtonList.Add(h);
+        }
+
+        /// <summary>
+        /// 添加删除按钮
+        /// </summary>
+        private void AddDeleteButton()
+        {
+            HeadMenuButtonItem h = new HeadMenuButtonItem();
+            h.ButtonPopedom = PopedomType.Del;
+            h.ButtonName = "下载";
+            h.ButtonUrlType = UrlType.Javascript;
+            h.ButtonUrl = string.Format("DelData('?CMD=Delete&DownId={0}')", DownId);
+            HeadMenuWebControls1.ButtonList.Add(h);
+
+            HeadMenuButtonItem h1 = new HeadMenuButtonItem();
+            h1.ButtonPopedom = PopedomType.Browse;
+            h1.ButtonIcon = "back.gif";
+            h1.ButtonName = "返回";
+            h1.ButtonUrl = string.Format("?CMD=List&DownId={0}", DownId);
+            HeadMenuWebControls1.ButtonList.Add(h1);
+        }
+
+        private void OnStartData(DownsEntity de)
+        {
+            DName_Input.Text = de.DName;
+            DSystem_Input.Text = de.DSystem;
+            DTemplate_Input.Text = de.DTemplate;
+            DownloadUrl_Input.Text = de.DownloadUrl;
+            DKey_Input.Text = de.DKey;
+            DDescp_Input.Text = de.DDescp;
+            AddDate_Input.Text = Common.formatDate(de.AddDate);
+            HFClassID.Value = de.DClassID.ToString();
+            DClassID_Input.Text = dc.GetDownClassTitle(de.DClassID);
+
+            Softclass_Input.Text = de.Softclass;
+            Hits_Input.Text = de.Hits.ToString();
+            Language_Input.Text = de.Language;
+            DownloadUrl_Input.Text = de.DownloadUrl;
+            FileSize_Input.Text = de.FileSize;
+            DContent_Input.Value = de.DContent;
+            PhotoUrl_Input.Text = de.PhotoUrl;
+        }
+
+        protected void Button1_Click(object sender, EventArgs e)
+        {
+            DownsEntity de = ds.GetDownsEntity(DownId);
+            de.DClassID = Common.sink(HFClassID.UniqueID, MethodType.Post, 10, 1, DataType.Integer);
+            de.DContent = DContent_Input.Value;
+            de.DKey = Common.sink(DKey_Input.UniqueID, MethodType.Post, 500, 0, DataType.String);
+            de.DDescp = Common.sink(DDescp_Input.UniqueID, MethodType.Post, 500, 0, DataType.String);
+            de.DName = Common.sink(DName_Input.UniqueID, MethodType.Post, 200, 1, DataType.String);
+            de.FileSize = Common.sink(FileSize_Input.UniqueID, MethodType.Post, 10, 0, DataType.String);
+            de.DownloadUrl = Common.sink(DownloadUrl_Input.UniqueID, MethodType.Post, 500, 1, DataType.String);
+            de.DSystem = Common.sink(DSystem_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+            de.DTemplate = Common.sink(DTemplate_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+            de.Hits = Common.sink(Hits_Input.UniqueID, MethodType.Post, 10, 0, DataType.Integer);
+            de.Language = Common.sink(Language_Input.UniqueID, MethodType.Post, 20, 0, DataType.String);
+            de.PhotoUrl = Common.sink(PhotoUrl_Input.UniqueID, MethodType.Post, 500, 1, DataType.String);
+            de.Softclass = Common.sink(Softclass_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+
+            de.DTemplate = Common.sink(DTemplate_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+            de.DClassPath = dc.GetDownClassEntity(de.DClassID).ClassPath;
+            //如果操作命令存在,则放行.
+            if (CMD == "New")
+            {
+                CheckCurrentRole("LJ0008", PopedomType.Read);
+                de.DataTable_Action_ = DataTable_Action.Insert;
+                ds.RUD_DownsEntity(de);
+                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("Down.aspx"));
+            }
+            else if (CMD == "Edit")
+            {
+                CheckCurrentRole("LJ0008", PopedomType.Modify);
+                de.DataTable_Action_ = DataTable_Action.Modify;
+                de.ID = DownId;
+                ds.RUD_DownsEntity(de);
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("Down.aspx"));
+            }
+            else
+            {
+                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.No, Common.GetHomeBaseUrl("Down.aspx"));
+            }
+        }
+
+        private void DelData(int id)
+        {
+            CheckCurrentRole("LJ0008", PopedomType.Del);
+            int i = 0;
+            DownsEntity de = new DownsEntity();
+            de.ID = DownId;
+            de.DataTable_Action_ = DataTable_Action.Delete;
+            i = ds.RUD_DownsEntity(de);
+            if (i > 0)
+            {
+                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("Down.aspx"));
+            }
+        }
+
+    }
+}

@@ -1,0 +1,142 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.Content;
+using DataLayer.Components;
+using DataLayer.WebControls;
+
+namespace CALDARIO.Admin.zh.Others
+{
+    public partial class OtherManger : AdminBasePage
+    {
+        int OtherId = (int)Common.sink("OtherId", MethodType.Get, 10, false, DataType.Int);
+        string CMD = (string)Common.sink("CMD", MethodType.Get, 10, true, DataType.Str);
+        OtherClass oc;
+        OtherInfo oi;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            this.CheckCurrentRole("LJ0018", PopedomType.Show);
+            oc = new OtherClass();
+            oi = new OtherInfo();
+            if (!this.IsPostBack)
+            {
+                OnStart();
+            }
+        }
+
+        void OnStart()
+        {
+            OtherInfoEntity oie = oi.GetOtherInfoEntity(OtherId);
+            OnStartData(oie);
+
+            switch (CMD)
+            {
+                case "List":
+                    PostButton.Visible = false;
+                    AddEditButton();
+                    break;
+                case "New":
+                    break;
+                case "Edit":
+                    AddDeleteButton();
+                    break;
+                case "Delete":
+                    DelData(OtherId);
+                    break;
+
+            }
+        }
+
+        void AddEditButton()
+        {
+            HeadMenuButtonItem hi = new HeadMenuButtonItem();
+            hi.ButtonPopedom = DataLayer.Components.PopedomType.Edit;
+            hi.ButtonName = "其他信息";
+            hi.ButtonUrl = string.Format("?CMD=Edit&OtherId={0}", OtherId);
+            HeadMenuWebControls1.ButtonList.Add(hi);
+        }
+
+        void AddDeleteButton()
+        {
+            HeadMenuButtonItem hi = new HeadMenuButtonItem();
+            hi.ButtonPopedom = DataLayer.Components.PopedomType.Delete;
+            hi.ButtonName = "其他信息";
+            hi.ButtonUrlType = UrlType.JavaScript;
+            hi.ButtonUrl = string.Format("DelData('?CMD=Delete&OtherId={0}')", OtherId);
+            HeadMenuWebControls1.ButtonList.Add(hi);
+
+            HeadMenuButtonItem him = new HeadMenuButtonItem();
+            him.ButtonPopedom = DataLayer.Components.PopedomType.Show;
+            him.ButtonIcon = "back.gif";
+            him.ButtonName = "返回";
+            him.ButtonUrl = string.Format("?CMD=List&OtherId={0}", OtherId);
+            HeadMenuWebControls1.ButtonList.Add(him);
+        }
+
+        void OnStartData(OtherInfoEntity oi)
+        {
+            OtherTitle_Input.Text = oi.OtherTitle;
+            OtherKey_Input.Text = oi.OtherKey;
+            OtherDescp_Input.Text = oi.OtherDescp;
+            HFOtherClassId.Value = oi.OtherClassId.ToString();
+            OtherClassId_Input.Text = oc.GetOtherClassTitle(oi.OtherClassId);
+            FCKOtherContent.Value = oi.OtherContent;
+            AddDate_Input.Text = Common.formatDate(oi.AddDate);
+            OtherTPlath_Input.Text = oi.OtherTPlath;
+        }
+
+        protected void Button1_Click(object sender, EventArgs e)
+        {
+
+            OtherInfoEntity oie = oi.GetOtherInfoEntity(OtherId);
+            oie.OtherClassId = (int)Common.sink("选择分类", HFOtherClassId.UniqueID, MethodType.Post, 10, true, DataType.Int);
+            oie.OtherClassPath = oc.GetOtherClassEntity(oie.OtherClassId).ClassPath;
+
+            oie.OtherTitle = (string)Common.sink("信息标题", OtherTitle_Input.UniqueID, MethodType.Post, 500, true, DataType.Str);
+            oie.OtherContent = FCKOtherContent.Value;
+            oie.OtherKey = (string)Common.sink("信息关键字", OtherKey_Input.UniqueID, MethodType.Post, 500, false, DataType.Str);
+            oie.OtherDescp = (string)Common.sink("信息描述", OtherDescp_Input.UniqueID, MethodType.Post, 500, false, DataType.Str);
+            oie.OtherTPlath = (string)Common.sink("信息模板", OtherTPlath_Input.UniqueID, MethodType.Post, 250, false, DataType.Str);
+            oie.AddDate = (DateTime)Common.sink("添加时间", AddDate_Input.UniqueID, MethodType.Post, 20, false, DataType.Date);
+
+            if (CMD == "New")
+            {
+                this.CheckCurrentRole("LJ0018", PopedomType.Add);
+                oie.DataTable_Action_ = DataTable_Action.Insert;
+                oi.RUD_OtherInfoEntity(oie);
+                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("OtherList.aspx"));
+            }
+            else if (CMD == "Edit")
+            {
+                this.CheckCurrentRole("LJ0018", PopedomType.Edit);
+                oie.DataTable_Action_ = DataTable_Action.Update;
+                oie.ID = OtherId;
+                oi.RUD_OtherInfoEntity(oie);
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("OtherList.aspx"));
+            }
+            else
+            {
+                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("OtherList.aspx"));
+            }
+
+        }
+
+        void DelData(int id)
+        {
+            this.CheckCurrentRole("LJ0018", PopedomType.Delete);
+            int result = 0;
+            OtherInfoEntity ole = new OtherInfoEntity();
+            ole.ID = id;
+            ole.DataTable_Action_ = DataTable_Action.Delete;
+            result = oi.RUD_OtherInfoEntity(ole);
+            if (result > 0)
+            {
+                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("OtherList.aspx"));
+            }
+        }
+    }
+}

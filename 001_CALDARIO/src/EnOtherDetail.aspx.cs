@@ -1,0 +1,24 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using DataLayer.Content;
+using DataLayer.Components;
+using CALDARIO.en.Module;
+
+namespace CALDARIO
+{
+    public class EnOtherDetail : System.Web.UI.Page
+    {
+        protected UserLogin userloginmod;
+        protected OtherClass otherclassmod;
+        protected OtherDetail otherdetailmod;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,64 @@
+namespace CALDARIO
+{
+    using System;
+    using DataLayer;
+    using DataLayer.BasePage;
+    using DataLayer.Content;
+    using DataLayer.Components;
+    public class IfarmeRegister : UserPage
+    {
+        private users us;
+        private UserRoles urs;
+        protected System.Web.UI.HtmlControls.HtmlForm form1;
+        protected System.Web.UI.WebControls.TextBox imgcode;
+        protected System.Web.UI.WebControls.Button btnPwdModify;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            us = new users();
+            urs = new UserRoles();
+        }
+        protected void btnPwdModify_Click(object sender, EventArgs e)
+        {
+            UsersEntity u = new UsersEntity();
+            u.UserName = (string)Common.sink("UserName_Input", MethodType.post, 10, 1, DataType.TypeString);
+            u.Receiver = (string)Common.sink("Receiver_Input", MethodType.post, 20, 1, DataType.TypeString);
+            u.Sex = (int)Common.sink("Sex_Input", MethodType.post, 2, 1, DataType.TypeInt);
+            u.Question = (string)Common.sink("Question_Input", MethodType.post, 50, 1, DataType.TypeString);
+            u.Answer = (string)Common.sink("Answer_Input", MethodType.post, 50, 1, DataType.TypeString);
+            u.CompanyName = (string)Common.sink("CompanyName_Input", MethodType.post, 50, 1, DataType.TypeString);
+            u.UAdd = (string)Common.sink("UAdd_Input", MethodType.post, 50, 1, DataType.TypeString);
+            u.PostCode = (string)Common.sink("PostCode_Input", MethodType.post, 10, 1, DataType.TypeString);
+            u.Phone = (string)Common.sink("Phone_Input", MethodType.post, 20, 0, DataType.TypeString);
+            u.Mobile = (string)Common.sink("Mobile_Input", MethodType.post, 20, 0, DataType.TypeString);
+            u.LoginIp = Common.GetIPAddress();
+            u.LockUser = 0;
+            u.LastLoginTime = DateTime.Now;
+            u.HomePage = (string)Common.sink("HomePage_Input", MethodType.post, 50, 0, DataType.TypeString);
+            u.Fax = (string)Common.sink("Fax_Input", MethodType.post, 20, 0, DataType.TypeString);
+            u.Email = (string)Common.sink("Email_Input", MethodType.post, 20, 0, DataType.TypeString);
+            u.UserJF = 0;
+            string pwd = (string)Common.sink("PassWord_Input1", MethodType.post, 10, 1, DataType.TypeString);
+            string pwd2 = (string)Common.sink("PassWord_Input2", MethodType.post, 10, 1, DataType.TypeString);
+            string pwd72 = "";
+            if (Session["CheckCode"] != null) pwd72 = Session["CheckCode"].ToString();
+            if (imgcode.Text.Trim() != pwd72)
+            {
+                Common.MessBox("验证码错误!!!", "IfarmeRegister.aspx", System.Web.HttpContext.Current);
+            }
+            if (us.CheckUser(u.UserName))
+                Common.MessBox("用户名已经注册!!", "IfarmeRegister.aspx", System.Web.HttpContext.Current);
+            if (pwd == pwd2)
+            {
+                int i = 0;
+                u.PassWord = Common.md5(pwd,16);
+                u.RoleId = urs.GetDefaultRoles();
+                i = us.RUD_UsersEntity(u);
+                if (i > 0)
+                {
+                    Common.MessBox("注册成功,请登录", "Default.aspx", System.Web.HttpContext.Current);
+                }
+                Common.MessBox("注册失败,重新注册", "IfarmeRegister.aspx", System.Web.HttpContext.Current);
+            }
+        }
+    }
+}

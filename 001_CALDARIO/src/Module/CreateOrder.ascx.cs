@@ -1,0 +1,160 @@
+namespace CALDARIO.Module
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Web;
+    using DataLayer;
+    using DataLayer.BasePage;
+    using DataLayer.Components;
+    using DataLayer.Content;
+
+    public class CreateOrder:UserAscx
+    {
+        protected System.Web.UI.WebControls.TextBox txtUserName;
+        protected System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator1;
+        protected System.Web.UI.WebControls.TextBox txtUserAddress;
+        protected System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator2;
+        protected System.Web.UI.WebControls.TextBox txtUserPostCode;
+        protected System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator3;
+        protected System.Web.UI.WebControls.TextBox txtUserTel;
+        protected System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator4;
+        protected System.Web.UI.WebControls.Button bnOK;
+        private OrderList ol;
+        private OrderDetail od;
+        private SCart sc;
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            ol = new OrderList();
+            od = new OrderDetail();
+            sc = new SCart();
+            if (!IsPostBack)
+            {
+                BindData();
+            }
+        }
+        private void BindData()
+        {
+            if (Ue.ID != 0)
+            {
+               txtUserAddress.Text=Ue.UAdd;
+               txtUserName.Text = Ue.UserName;
+               txtUserPostCode.Text = Ue.PostCode;
+               txtUserTel.Text = Ue.Phone;
+            }
+        }
+        protected void bnOK_Click(object sender, EventArgs e)
+        {
+            if (Ue.ID!=0)
+            {
+                OrderListEntity ole = new OrderListEntity();
+                ole.OrderAdd = txtUserAddress.Text.Trim();
+                ole.Orderlanguage = 1;
+                ole.OrderNum = string.Format("O-{0}", Common.sRndNum(5));
+                ole.OrderPhone = txtUserTel.Text.Trim();
+                ole.OrderPostCode = txtUserPostCode.Text.Trim();
+                ole.OrderUserName = Ue.UserName;
+                ole.OState = 1;
+                ole.UserId = Ue.ID;
+                ole.OPriceCount=GetPriceCount();
+                ole.DataTable_Action_ = DataTable_Action.DataTable_New_;
+                ol.RUD_OrderListEntity(ole);
+                List<int> productidlist = SplitProSession();
+                List<int> count = SplitCountSession();
+                List<decimal> pircelist = SplitPrice();
+                decimal counts = GetPriceCount();
+                for (int i = 0; i < productidlist.Count; i++)
+                {
+                    OrderDetailEntity ode = new OrderDetailEntity();
+                    ode.DataTable_Action_ = DataTable_Action.DataTable_New_;
+                    ode.Olanguage = 1;
+                    ode.OrderNum = ole.OrderNum;
+                    ode.Product_Id = productidlist[i];
+                    ode.Product_Num = count[i];
+                    ode.Price = pircelist[i];
+                    od.RUD_OrderDetailEntity(ode);
+                }
+                DelCart();
+                Response.Redirect("OrderList.aspx");
+            }
+        }
+        private void DelCart()
+        {
+            if (Ue.ID != 0)
+            {
+                List<SCartEntity> sce = sc.GetSCartEntityBy(Ue.ID);
+                for (int i = 0; i < sce.Count; i++)
+                {
+                    SCartEntity sc1 = new SCartEntity();
+                    sc1.ID = sce[i].ID;
+                    sc1.DataTable_Action_ = DataTable_Action.DataTable_Del_;
+                    sc.RUD_SCartEntity(sc1);
+                }
+            }
+ 
+        }
+        private List<int> SplitProSession()
+        {
+            List<int> idlist = new List<int>();
+            if (Session["productids"] != null)
+            {
+                string[] strarray = Session["productids"].ToString().Split(',');
+                for (int i = 0; i < strarray.Length; i++)
+                {
+                    bool b = false;
+                    int id = 0;
+                    b = int.TryParse(strarray[i], out id);
+                    if (b) idlist.Add(id);
+                }
+
+            }
+            return idlist;
+        }
+        private List<int> SplitCountSession()
+        {
+            List<int> idlist = new List<int>();
+            if (Session["count"] != null)
+            {
+                string[] strarray = Session["count"].ToString().Split(',');
+                for (int i = 0; i < strarray.Length; i++)
+                {
+                    bool b = false;
+                    int id = 0;
+                    b = int.TryParse(strarray[i], out id);
+                    if (b) idlist.Add(id);
+                }
+            }
+            return idlist;
+        }
+        private decimal  GetPriceCount()
+        {
+            decimal count = 0.00m;
+            if (Session["pricecount"] != null)
+            {
+                decimal dd = 0.00m;
+                bool  bidd = false;
+                bidd = decimal.TryParse(Session["pricecount"].ToString(), out dd);
+                if(bidd)
+                {
+                    count = dd;
+                }
+            }
+            return count;
+        }
+        private List<decimal> SplitPrice()
+        {
+            List<decimal> pircelist = new List<decimal>();
+            if (Session["price"] != null)
+            {
+                string[] strarray = Session["price"].ToString().Split(',');
+                for (int i = 0; i < strarray.Length; i++)
+                {
+                    bool b = false;
+                    decimal id = 0.00m;
+                    b = decimal.TryParse(strarray[i], out id);
+                    if (b) pircelist.Add(id);
+                }
+            }
+            return pircelist;        
+        }
+    }
+}

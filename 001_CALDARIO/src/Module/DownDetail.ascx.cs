@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.BasePage;
+using DataLayer.Components;
+using DataLayer.Content;
+
+namespace CALDARIO.Module
+{
+    /// <summary>
+    /// 下载详细页
+    /// </summary>
+	public class DownDetail : UserAscx
+	{
+        protected Repeater rpDownDetail;
+
+        #region 事件
+        private Downs ds;
+        private DownClass dc;
+        private int DId = (int)Common.sink("DId", MethodType.Get, 10, 0, DataType.Num);
+        /// <summary>
+        /// 下载分类路
+        /// </summary>
+        public string DownClassPath = "";
+
+        /// <summary>
+        /// 事件：Page_Load
+        /// </summary>
+		protected void Page_Load(object sender, EventArgs e)
+        {
+            ds = new Downs();
+            dc = new DownClass();
+            if (!IsPostBack)
+            {
+                BindData();
+            }
+        }
+
+        /// <summary>
+        /// 操作：BindData
+        /// </summary>
+        private void BindData()
+        {
+            DownsEntity sor = new DownsEntity();
+            List<DownsEntity> soryal = new List<DownsEntity>();
+            sor = ds.GetDownsEntity(DId);
+            soryal.Add(sor);
+            rpDownDetail.DataSource = soryal;
+            rpDownDetail.DataBind();
+            //下载分类路径
+            DownClassPath = string.Format("<a href=\"DownIndex.aspx\" >所有下载</a>{0}", dc.GetDownClassTitlePath(sor.DClassID, "DownIndex.aspx?DownClassId"));
+            SetTitle(sor.DName, sor.DKey, sor.DDescp, 1);
+            if (soryal.Count != 0)
+            {
+                DownsEntity sc = soryal[0];
+                sc.Hits += 1;
+                ds.RUD_DownsEntity(sc);
+            }
+        }
+        #endregion
+}
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.Content;
+using DataLayer.Components;
+
+namespace CALDARIO.Module
+{
+    public class NewList : DataLayer.BasePage.UserAscx
+    {
+        protected Repeater rpNewList;
+        protected DataLayer.WebControls.AspNetPager newlistpager;
+        private int NewClasssId = (int)Common.sink("NewClassId", DataLayer.MethodType.Get, 10, 0, DataLayer.DataType.Int);
+        private DataLayer.Content.NewClass nc;
+        private DataLayer.Content.News ns;
+        public string NewClassPath = "";
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            nc = new DataLayer.Content.NewClass();
+            ns = new DataLayer.Content.News();
+            if (!IsPostBack)
+            {
+                BindData();
+            }
+        }
+        private void BindData()
+        {
+            newlistpager.PageSize = Common.GetSysSettingCache().FontNewsNum;
+            List<NewsEntity> nsl = new List<NewsEntity>();
+            QueryParam qp = new QueryParam();
+            qp.PageIndex = newlistpager.CurrentPageIndex;
+            qp.PageSize = newlistpager.PageSize;
+            int Num = 0;
+            if (NewClasssId == 0)
+            {
+                nsl = ns.GetNewsList(qp, out Num);
+            }
+            else
+            {
+                nsl = ns.GetNewsListAllByClassId(NewClasssId, qp, out Num);
+
+            }
+            rpNewList.DataSource = nsl;
+            rpNewList.DataBind();
+            newlistpager.RecordCount = Num;
+            NewClassPath = string.Format("<a href=\"NewIndex.aspx\">所有新闻</a>{0}", nc.GetNewClassTitlePath(NewClasssId, "NewIndex.aspx?NewClassId"));
+            string title = nc.GetNewClassTitle(NewClasssId);
+            SetTitle(title, "", "", 1);
+        }
+
+        protected void newlistpager_Changed(object sender, EventArgs e)
+        {
+            BindData();
+        }
+
+        public string ReturnIsPic(int ispic)
+        {
+            string PicUrl = "";
+            if (ispic == 1)
+            {
+                PicUrl = "<img src=\"Images/icon-viewpic.gif\"/>";
+            }
+            return PicUrl;
+
+        }
+
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using DataLayer.Content;
+using DataLayer.BasePage;
+using DataLayer;
+using DataLayer.Components;
+using System.Collections.Generic;
+
+namespace CALDARIO.Module
+{
+    public partial class OtherList : UserAscx
+    {
+
+        #region 初始化变量
+
+        private int OtherClasssId = Common.sink<int>("OtherClassId", MethodType.Get, 10, 0, DataType.Integer);
+        public string OtherClassPath="";
+        OtherClass oc;
+        OtherInfo oi;
+
+        #endregion
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            oc = new OtherClass();
+            oi = new OtherInfo();
+            if (!IsPostBack)
+            {
+                BindData();
+            }
+        }
+
+        private void BindData()
+        {
+            otherlistpager.PageSize = Common.GetSysSettingCache().FontOthersNum;
+            List<OtherInfoEntity> list=new List<OtherInfoEntity>();
+            QueryParam Qp = new QueryParam();
+            Qp.PageIndex = otherlistpager.CurrentPageIndex;
+            Qp.PageSize = otherlistpager.PageSize;
+
+            int totle = 0;
+            if (OtherClasssId == 0)
+            {
+                list = oi.GetOtherInfoList(Qp, ref totle);
+            }
+            else
+            {
+                list = oi.GetOtherInfoListAllByClassId(OtherClasssId, Qp, ref totle);
+            }
+            rpOtherList.DataSource = list;
+            rpOtherList.DataBind();
+            otherlistpager.RecordCount = totle;
+            OtherClassPath = string.Format("<a href=\"OtherIndex.aspx\">所有其他信息</a>{0}", oc.GetOtherClassTitlePath(OtherClasssId, "OtherIndex.aspx?OtherClassId"));
+            string ClassTitle = oc.GetOtherClassTitle(OtherClasssId);
+            SetTitle(ClassTitle, "", "", 1);
+        }
+
+
+
+
+        protected void otherlistpager_Changed(object sender, EventArgs e)
+        {
+            BindData();
+        }
+
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.Content;
+using DataLayer.Components;
+
+namespace CALDARIO.Module
+{
+    public class ProComment : System.Web.UI.UserControl
+    {
+        protected Repeater rpcommentlist;
+        protected Button btSub;
+
+        //url传递产品ID
+        private int ProId = (int)Common.sink("ProId", MethodType.Get, 10, 0, DataType.Num);
+
+        //产品评论对象
+        private DataLayer.Content.ProComment pct;
+
+        /*----加载页面----*/
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            //实例化产品评论
+            pct = new DataLayer.Content.ProComment();
+
+
+            if (!IsPostBack)
+            {
+                //绑定留言版的数据
+                BindCommentData();
+
+            }
+        }
+
+        /*----绑定留言----*/
+        private void BindCommentData()
+        {
+
+            QueryParam Qp = new QueryParam();
+            Qp.Orderfld = "PAddDate desc";
+            Qp.OrderType = 1;
+
+
+
+            int DataCount = 0; //返回记录数
+
+            //进行查询
+            List<ProCommentEntity> ProducList = pct.GetProCommentList(Qp, out DataCount);
+
+            rpcommentlist.DataSource = ProducList;
+            rpcommentlist.DataBind();
+        }
+
+        //留言版插入控制
+        protected void btSub_Click(object sender, EventArgs e)
+        {
+
+            //返回
+            int retsql = 0;
+            //实例化
+            ProCommentEntity pce = new ProCommentEntity();
+
+
+            pce.PTitle = (string)Common.sinkFont("主题", "PTitle_Input", MethodType.Post, 100, DataRequire.NotNull, DataType.Str);//标题
+            pce.PUserName = (string)Common.sinkFont("用户名", "PUserName_Input", MethodType.Post, 10, DataRequire.NotNull, DataType.Str);//用户
+            pce.PEmail = (string)Common.sinkFont("Email", "PEmail_Input", MethodType.Post, 100, DataRequire.NotNull, DataType.Email);//用户Email
+            pce.PLanguang = 1; //语言版本
+            pce.PContent = (string)Common.sinkFont("内容", "PContent_Input", MethodType.Post, 400, DataRequire.NotNull, DataType.Str);//用户内容
+            pce.ProId = ProId;  //产品ID
+            pce.PAddDate = DateTime.Now; //提交的时间
+            pce.PUsserIp = Common.GetIPAddress(); //用户IP
+            pce.DataTable_Action_ = DataTable_Action.Insert;
+            retsql = pct.RUD_ProCommentEntity(pce);
+            if (retsql > 0)
+            {
+                Common.MessBox("提交成功", string.Format("ProDetail.aspx?ProId={0}", ProId), HttpContext.Current);
+            }
+
+
+
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CALDARIO.Module
+{
+    public partial class ProDetail
+    {
+        protected global::System.Web.UI.WebControls.ImageButton imgbutton;
+        protected global::System.Web.UI.WebControls.Literal LiContent;
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+using DataLayer;
+using DataLayer.BasePage;
+using DataLayer.Components;
+using DataLayer.Content;
+
+namespace CALDARIO.Module
+{
+    /// <summary>
+    /// 购物车
+    /// </summary>
+	public class ShoppingCart : UserAscx
+	{
+        protected Repeater rpcartlist;
+        protected Button updatecount;
+        protected Button clearcount;
+        protected Button orderbt;
+
+        /// <summary>
+        /// 购物车商品类型数量
+        /// </summary>
+        public string ProKind = "0";
+        /// <summary>
+        /// 购物车商品总数量
+        /// </summary>
+        public int ProCount = 0;
+        /// <summary>
+        /// 购物车商品总价
+        /// </summary>
+        public decimal PriceCount = 0.00M;
+
+        #region 事件
+        private SCart sc;
+        /// <summary>
+        /// 事件：Page_Load
+        /// </summary>
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            sc = new SCart();
+            if (!IsPostBack)
+            {
+                BindData();
+                Session["pricecount"] = PriceCount;
+            }
+        }
+
+        /// <summary>
+        /// 操作：BindData
+        /// </summary>
+        private void BindData()
+        {
+            List<ShoppingCartEntity> sc = this.sc.GetShoppingCartList(Ue.ID);
+            rpcartlist.DataSource = sc;
+            rpcartlist.DataBind();
+            ProKind = sc.Count.ToString();
+            
+            SetTitle("购物车", "", "", 1);          
+           
+        }
+
+        /// <summary>
+        /// 事件：选择商品
+        /// </summary>
+        protected void rpcartlist_ItemCommand(object source, RepeaterCommandEventArgs e)
+        {
+            int sid = 0;
+            if(int.TryParse(e.CommandArgument.ToString(),out sid))
+            {
+                SCartEntity scToEntity = new SCartEntity();
+                scToEntity.ID = sid;
+                scToEntity.DataTable_Action_ = DataTable_Action.RUD_2;
+                sc.RUD_SCartEntity(scToEntity);
+                BindData();
+            }
+        }
+
+        /// <summary>
+        /// 事件：更新选择商品
+        /// </summary>
+        protected void updatecount_Click1(object sender, EventArgs e)
+        {
+            List<int> ccount = new List<int>();
+            List<int> sid = new List<int>();
+            foreach (RepeaterItem rpi in rpcartlist.Items)
+            {
+                bool bolr = false;
+                bool bolsid = false;
+                int cr;
+                int sidr;
+                TextBox tbcount = rpi.FindControl("tbcount") as TextBox;
+                HiddenField HFcartid = rpi.FindControl("HFcartid") as HiddenField;
+                bolr = int.TryParse(tbcount.Text.Trim(), out cr);
+                bolsid = int.TryParse(HFcartid.Value, out sidr);
+                if (bolr && bolsid)
+                {
+                    ccount.Add(Math.Abs(cr));
+                    sid.Add(sidr);
+                }
+            }
+            for (int i = 0; i < sid.Count; i++)
+            {
+                SCartEntity rcTup = sc.GetSCartEntity(sid[i]);
+                rcTup.Count = ccount[i];
+                rcTup.DataTable_Action_ = DataTable_Action.RUD_1;
+                sc.RUD_SCartEntity(rcTup);
+            }
+            Response.Redirect("ShoppingCart.aspx");
+        }
+
+        /// <summary>
+        /// 事件：清空选择商品
+        /// </summary>
+        protected void clearcount_Click(object sender, EventArgs e)
+        {
+            List<int> sid = new List<int>();
+            foreach (RepeaterItem rpi in rpcartlist.Items)
+            {
+                bool bolsid = false;
+                int sidr;
+                HiddenField HFcartid = rpi.FindControl("HFcartid") as HiddenField;
+                bolsid = int.TryParse(HFcartid.Value, out sidr);
+                if (bolsid)
+                {
+                    sid.Add(sidr);
+                }
+            }
+            for (int i = 0; i < sid.Count; i++)
+            {
+                SCartEntity rcTup = sc.GetSCartEntity(sid[i]);
+                rcTup.DataTable_Action_ = DataTable_Action.RUD_2;
+                sc.RUD_SCartEntity(rcTup);
+            }
+            Response.Redirect("ShoppingCart.aspx");
+        }
+
+        protected void rpcartlist_ItemDataBound(object sender, RepeaterItemEventArgs e)
+        {
+            if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
+            {
+                ShoppingCartEntity sce = e.Item.DataItem as ShoppingCartEntity;
+                ProCount += sce.ProCount;
+                PriceCount += sce.ProCountPrice;
+               
+            }
+        }
+
+        /// <summary>
+        /// 事件：订单
+        /// </summary>
+        protected void orderbt_Click(object sender, EventArgs e)
+        {
+            if (rpcartlist.Items.Count > 0)
+            {
+                StringBuilder proids = new StringBuilder();
+                StringBuilder count = new StringBuilder();
+                StringBuilder price = new StringBuilder();
+                foreach (RepeaterItem rpi in rpcartlist.Items)
+                {
+                    HiddenField proid = rpi.FindControl("HFid") as HiddenField;
+                    proids.Append(",");
+                    proids.Append(proid.Value);
+                    TextBox proco = rpi.FindControl("tbcount") as TextBox;
+                    count.Append(",");
+                    count.Append(proco.Text.Trim());
+                    Label prl = rpi.FindControl("lbPrice") as Label;
+                    price.Append(",");
+                    price.Append(prl.Text.Trim());
+                }
+                Session["count"] = count.ToString();
+                Session["productids"] = proids.ToString();
+                Session["price"] = price.ToString();
+                Response.Redirect("CreatOrder.aspx");
+            }
+        }
+
+        /// <summary>
+        /// 返回货币格式
+        /// </summary>
+        /// <param name="decstr"></param>
+        /// <returns></returns>
+        public string DecToString(decimal decstr)
+        {
+            return decstr.ToString("f2");
+        }
+        #endregion
+}
+}

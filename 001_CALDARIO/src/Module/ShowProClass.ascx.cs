@@ -1,0 +1,44 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DataLayer;
+using DataLayer.Component;
+using DataLayer.Content;
+using System.Collections.Generic;
+using DataLayer.Components;
+
+namespace CALDARIO.Module
+{
+    public class ShowProClass : System.Web.UI.UserControl
+    {
+        int ProClassId = (int)Common.sink("ProClassId", MethodType.Get, 10, TemplateAttribute.Normal,DataType.DataInt);
+        ProClass pc;
+        protected Repeater rpProClass;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            pc = new ProClass();
+            if (!IsPostBack)
+            {
+                BindData();
+            }
+        }
+
+        private void BindData()
+        {
+            QueryParam qp = new QueryParam();
+            qp.ReturnFields = "ClassName";
+            qp.Orderfld = "ClassOrder";
+            qp.OrderType = 0;
+
+            int rc = 0;
+            List<ProClassEntity> list = pc.GetProClassChildList(ProClassId,ref rc);
+            rpProClass.DataSource = list;
+            rpProClass.DataBind();
+        }
+    }
+}

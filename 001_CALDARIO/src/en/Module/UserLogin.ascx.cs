@@ -1,0 +1,28 @@
+using System;
+using System.Web;
+
+namespace CALDARIO.en.Module
+{
+    public partial class UserLogin : System.Web.UI.UserControl
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+        protected void btLogin_Click(object sender, EventArgs e)
+        {
+
+        }
+        protected void btnRegister_Click(object sender, EventArgs e)
+        {
+            DataLayer.Common.ResponseTo("EnIfarmeRegister.aspx", 2);
+
+        }
+
+        protected void btnPostMessage_Click(object sender, EventArgs e)
+        {
+            DataLayer.Common.ResponseTo("EnIfarmeMessage.aspx", 2);
+
+        }
+    }
+}
