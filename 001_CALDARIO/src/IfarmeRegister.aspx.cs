@@ -20,25 +20,25 @@ namespace CALDARIO
         protected void btnPwdModify_Click(object sender, EventArgs e)
         {
             UsersEntity u = new UsersEntity();
-            u.UserName = (string)Common.sink("UserName_Input", MethodType.post, 10, 1, DataType.TypeString);
-            u.Receiver = (string)Common.sink("Receiver_Input", MethodType.post, 20, 1, DataType.TypeString);
-            u.Sex = (int)Common.sink("Sex_Input", MethodType.post, 2, 1, DataType.TypeInt);
-            u.Question = (string)Common.sink("Question_Input", MethodType.post, 50, 1, DataType.TypeString);
-            u.Answer = (string)Common.sink("Answer_Input", MethodType.post, 50, 1, DataType.TypeString);
-            u.CompanyName = (string)Common.sink("CompanyName_Input", MethodType.post, 50, 1, DataType.TypeString);
-            u.UAdd = (string)Common.sink("UAdd_Input", MethodType.post, 50, 1, DataType.TypeString);
-            u.PostCode = (string)Common.sink("PostCode_Input", MethodType.post, 10, 1, DataType.TypeString);
-            u.Phone = (string)Common.sink("Phone_Input", MethodType.post, 20, 0, DataType.TypeString);
-            u.Mobile = (string)Common.sink("Mobile_Input", MethodType.post, 20, 0, DataType.TypeString);
+            u.UserName = (string)Common.sink("UserName_Input", MethodType.Form, 10, 1, DataType.String);
+            u.Receiver = (string)Common.sink("Receiver_Input", MethodType.Form, 20, 1, DataType.String);
+            u.Sex = (int)Common.sink("Sex_Input", MethodType.Form, 2, 1, DataType.Int32);
+            u.Question = (string)Common.sink("Question_Input", MethodType.Form, 50, 1, DataType.String);
+            u.Answer = (string)Common.sink("Answer_Input", MethodType.Form, 50, 1, DataType.String);
+            u.CompanyName = (string)Common.sink("CompanyName_Input", MethodType.Form, 50, 1, DataType.String);
+            u.UAdd = (string)Common.sink("UAdd_Input", MethodType.Form, 50, 1, DataType.String);
+            u.PostCode = (string)Common.sink("PostCode_Input", MethodType.Form, 10, 1, DataType.String);
+            u.Phone = (string)Common.sink("Phone_Input", MethodType.Form, 20, 0, DataType.String);
+            u.Mobile = (string)Common.sink("Mobile_Input", MethodType.Form, 20, 0, DataType.String);
             u.LoginIp = Common.GetIPAddress();
             u.LockUser = 0;
             u.LastLoginTime = DateTime.Now;
-            u.HomePage = (string)Common.sink("HomePage_Input", MethodType.post, 50, 0, DataType.TypeString);
-            u.Fax = (string)Common.sink("Fax_Input", MethodType.post, 20, 0, DataType.TypeString);
-            u.Email = (string)Common.sink("Email_Input", MethodType.post, 20, 0, DataType.TypeString);
+            u.HomePage = (string)Common.sink("HomePage_Input", MethodType.Form, 50, 0, DataType.String);
+            u.Fax = (string)Common.sink("Fax_Input", MethodType.Form, 20, 0, DataType.String);
+            u.Email = (string)Common.sink("Email_Input", MethodType.Form, 20, 0, DataType.String);
             u.UserJF = 0;
-            string pwd = (string)Common.sink("PassWord_Input1", MethodType.post, 10, 1, DataType.TypeString);
-            string pwd2 = (string)Common.sink("PassWord_Input2", MethodType.post, 10, 1, DataType.TypeString);
+            string pwd = (string)Common.sink("PassWord_Input1", MethodType.Form, 10, 1, DataType.String);
+            string pwd2 = (string)Common.sink("PassWord_Input2", MethodType.Form, 10, 1, DataType.String);
             string pwd72 = "";
             if (Session["CheckCode"] != null) pwd72 = Session["CheckCode"].ToString();
             if (imgcode.Text.Trim() != pwd72)

@@ -18,7 +18,7 @@ namespace CALDARIO.Module
     {
         Abouts abs;     //聚合关于我们类
 
-        int AboutId = (int)DataLayer.Common.sink("AboutId", DataLayer.MethodType.QueryString, 10, 0,DataLayer.DataType.Int);
+        int AboutId = (int)DataLayer.Common.sink("AboutId", DataLayer.MethodType.QueryString, 10, 0,DataLayer.DataType.Int32);
         public string AboutTitle = "";
         public string AboutContent = "";
 

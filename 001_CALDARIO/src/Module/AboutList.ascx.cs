@@ -25,7 +25,7 @@ namespace CALDARIO.Module
         {
             DataLayer.Components.QueryParam q = new DataLayer.Components.QueryParam();
             q.Orderfld = "AOrder";
-            q.OrderType = OrderType.asc;
+            q.OrderType = (int)EnumHelper.OrderType.Asc;
             int totalcount = 0;
             List<DataLayer.Components.AboutsEntity> l = abs.GetAboutsList(q, out totalcount);
             this.rpaboutlist.DataSource = l;

@@ -44,7 +44,7 @@ namespace CALDARIO.Module
         {
             QueryParam p = new QueryParam();
             p.Orderfld = "AddDate desc";
-            p.OrderType = OrderType.desc;
+            p.OrderType = (int)EnumHelper.OrderType.Desc;
             p.Where = " where Languangs = 1";
             int count = 0;
 
@@ -72,7 +72,7 @@ namespace CALDARIO.Module
             ce.CContent = PContent_Input.Text.Trim();
             ce.AddDate = DateTime.Now;
             ce.UsserIp = DataLayer.Common.GetIPAddress();
-            ce.DataTable_Action_ = DataTable_Action.Add;
+            ce.DataTable_Action_ = DataTable_Action.Insert;
 
             iResult = cs.RUD_CommentEntity(ce);
 

@@ -56,7 +56,7 @@ namespace CALDARIO.Module
                 ole.OState = 1;
                 ole.UserId = Ue.ID;
                 ole.OPriceCount=GetPriceCount();
-                ole.DataTable_Action_ = DataTable_Action.DataTable_New_;
+                ole.DataTable_Action_ = DataTable_Action.Insert;
                 ol.RUD_OrderListEntity(ole);
                 List<int> productidlist = SplitProSession();
                 List<int> count = SplitCountSession();
@@ -65,7 +65,7 @@ namespace CALDARIO.Module
                 for (int i = 0; i < productidlist.Count; i++)
                 {
                     OrderDetailEntity ode = new OrderDetailEntity();
-                    ode.DataTable_Action_ = DataTable_Action.DataTable_New_;
+                    ode.DataTable_Action_ = DataTable_Action.Insert;
                     ode.Olanguage = 1;
                     ode.OrderNum = ole.OrderNum;
                     ode.Product_Id = productidlist[i];
@@ -86,7 +86,7 @@ namespace CALDARIO.Module
                 {
                     SCartEntity sc1 = new SCartEntity();
                     sc1.ID = sce[i].ID;
-                    sc1.DataTable_Action_ = DataTable_Action.DataTable_Del_;
+                    sc1.DataTable_Action_ = DataTable_Action.Delete;
                     sc.RUD_SCartEntity(sc1);
                 }
             }

@@ -23,7 +23,7 @@ namespace CALDARIO.Module
         #region 事件
         private Downs ds;
         private DownClass dc;
-        private int DId = (int)Common.sink("DId", MethodType.Get, 10, 0, DataType.Num);
+        private int DId = (int)Common.sink("DId", MethodType.QueryString, 10, 0, DataType.Int32);
         /// <summary>
         /// 下载分类路
         /// </summary>

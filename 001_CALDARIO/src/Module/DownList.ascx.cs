@@ -16,7 +16,7 @@ namespace CALDARIO.Module
     {
         DownClass dc;
         Downs ds;
-        int DownClassId = (int)Common.sink("DownClassId", MethodType.Get, 10, IsNullType.YesEmpty, DataType.Int);
+        int DownClassId = (int)Common.sink("DownClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string DownClassPath = "";
         public string DownCount = "";
         protected void Page_Load(object sender, EventArgs e)

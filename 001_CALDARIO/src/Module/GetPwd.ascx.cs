@@ -36,7 +36,7 @@ namespace CALDARIO.Module
             {
                 DataLayer.Components.UsersEntity ue = l[0];
                 ue.PassWord =  Common.md5(PassWord, 16);
-                ue.DataTable_Action_ = DataLayer.DataTable_Action.Modify;
+                ue.DataTable_Action_ = DataLayer.DataTable_Action.Update;
                 us.RUD_UsersEntity(ue);
                
                 Common.MessBox("您的密码为："+PassWord, "BackPwd.aspx", System.Web.HttpContext.Current);

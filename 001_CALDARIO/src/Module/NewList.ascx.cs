@@ -16,7 +16,7 @@ namespace CALDARIO.Module
     {
         protected Repeater rpNewList;
         protected DataLayer.WebControls.AspNetPager newlistpager;
-        private int NewClasssId = (int)Common.sink("NewClassId", DataLayer.MethodType.Get, 10, 0, DataLayer.DataType.Int);
+        private int NewClasssId = (int)Common.sink("NewClassId", DataLayer.MethodType.QueryString, 10, 0, DataLayer.DataType.Int32);
         private DataLayer.Content.NewClass nc;
         private DataLayer.Content.News ns;
         public string NewClassPath = "";

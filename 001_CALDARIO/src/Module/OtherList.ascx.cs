@@ -18,7 +18,7 @@ namespace CALDARIO.Module
 
         #region 初始化变量
 
-        private int OtherClasssId = Common.sink<int>("OtherClassId", MethodType.Get, 10, 0, DataType.Integer);
+        private int OtherClasssId = Common.sink<int>("OtherClassId", MethodType.QueryString, 10, 0, DataType.Int32);
         public string OtherClassPath="";
         OtherClass oc;
         OtherInfo oi;

@@ -46,7 +46,7 @@ namespace CALDARIO.Module
             QueryParam p = new QueryParam();
 
             p.Orderfld = "ClassLeaf,ClassOrder";
-            p.OrderType = OrderType.asc;
+            p.OrderType = (int)EnumHelper.OrderType.Asc;
 
             List<ProClassEntity> list = pc.GetProClassList(p, ref count);
 

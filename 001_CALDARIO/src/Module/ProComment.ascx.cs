@@ -18,7 +18,7 @@ namespace CALDARIO.Module
         protected Button btSub;
 
         //url传递产品ID
-        private int ProId = (int)Common.sink("ProId", MethodType.Get, 10, 0, DataType.Num);
+        private int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10, 0, DataType.Int32);
 
         //产品评论对象
         private DataLayer.Content.ProComment pct;
@@ -67,11 +67,11 @@ namespace CALDARIO.Module
             ProCommentEntity pce = new ProCommentEntity();
 
 
-            pce.PTitle = (string)Common.sinkFont("主题", "PTitle_Input", MethodType.Post, 100, DataRequire.NotNull, DataType.Str);//标题
-            pce.PUserName = (string)Common.sinkFont("用户名", "PUserName_Input", MethodType.Post, 10, DataRequire.NotNull, DataType.Str);//用户
-            pce.PEmail = (string)Common.sinkFont("Email", "PEmail_Input", MethodType.Post, 100, DataRequire.NotNull, DataType.Email);//用户Email
+            pce.PTitle = (string)Common.sinkFont("主题", "PTitle_Input", MethodType.Form, 100, (int)DataRequired.Required, DataType.String);//标题
+            pce.PUserName = (string)Common.sinkFont("用户名", "PUserName_Input", MethodType.Form, 10, (int)DataRequired.Required, DataType.String);//用户
+            pce.PEmail = (string)Common.sinkFont("Email", "PEmail_Input", MethodType.Form, 100, (int)DataRequired.Required, DataType.Email);//用户Email
             pce.PLanguang = 1; //语言版本
-            pce.PContent = (string)Common.sinkFont("内容", "PContent_Input", MethodType.Post, 400, DataRequire.NotNull, DataType.Str);//用户内容
+            pce.PContent = (string)Common.sinkFont("内容", "PContent_Input", MethodType.Form, 400, (int)DataRequired.Required, DataType.String);//用户内容
             pce.ProId = ProId;  //产品ID
             pce.PAddDate = DateTime.Now; //提交的时间
             pce.PUsserIp = Common.GetIPAddress(); //用户IP

@@ -17,7 +17,7 @@ namespace CALDARIO.Module
         /// <summary>
         /// Read from the query string "ProId" when the control is constructed, before Page_Load.
         /// </summary>
-        int ProId = (int)Common.sink("ProId", MethodType.Get, 10, 0, DataType.Int);
+        int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10, 0, DataType.Int32);
         public string ProLongName = "";
         public string ProGuChun = "";
         public string ProLookCount = "";
@@ -74,7 +74,7 @@ namespace CALDARIO.Module
             ProClassPath = string.Format("<a href=\"ProList.aspx\">所有商品</a>{0}", pc.GetProClassTitlePath(pro_e.ProClassId, "ProList.aspx?ProClassId"));
             base.SetTitle(pro_e.ProLongName, pro_e.ProKey, pro_e.ProDescp, 1);
             // The loaded entity is written back unchanged except for ProLookCount.
-            pro_e.DataTable_Action_ = DataTable_Action.Edit;
+            pro_e.DataTable_Action_ = DataTable_Action.Update;
             pro_e.ProLookCount += 1;
             pro.RUD_ProductsEntity(pro_e);
         }
@@ -97,7 +97,7 @@ namespace CALDARIO.Module
                 se.CheckOut = 0;
                 if (sc.IsInCart(ProId, Ue.ID, 1))
                 {
-                    se.DataTable_Action_ = DataTable_Action.Edit;
+                    se.DataTable_Action_ = DataTable_Action.Update;
                     se.Count += 1;
                 }
                 else
@@ -105,7 +105,7 @@ namespace CALDARIO.Module
                     se.ProId = ProId;
                     se.UserId = Ue.ID;
                     se.Count = 1;
-                    se.DataTable_Action_ = DataTable_Action.Add;
+                    se.DataTable_Action_ = DataTable_Action.Insert;
                 }
 
                 rowid = sc.RUD_SCartEntity(se);

@@ -77,7 +77,7 @@ namespace CALDARIO.Module
             {
                 SCartEntity scToEntity = new SCartEntity();
                 scToEntity.ID = sid;
-                scToEntity.DataTable_Action_ = DataTable_Action.RUD_2;
+                scToEntity.DataTable_Action_ = DataTable_Action.Delete;
                 sc.RUD_SCartEntity(scToEntity);
                 BindData();
             }
@@ -110,7 +110,7 @@ namespace CALDARIO.Module
             {
                 SCartEntity rcTup = sc.GetSCartEntity(sid[i]);
                 rcTup.Count = ccount[i];
-                rcTup.DataTable_Action_ = DataTable_Action.RUD_1;
+                rcTup.DataTable_Action_ = DataTable_Action.Update;
                 sc.RUD_SCartEntity(rcTup);
             }
             Response.Redirect("ShoppingCart.aspx");
@@ -136,7 +136,7 @@ namespace CALDARIO.Module
             for (int i = 0; i < sid.Count; i++)
             {
                 SCartEntity rcTup = sc.GetSCartEntity(sid[i]);
-                rcTup.DataTable_Action_ = DataTable_Action.RUD_2;
+                rcTup.DataTable_Action_ = DataTable_Action.Delete;
                 sc.RUD_SCartEntity(rcTup);
             }
             Response.Redirect("ShoppingCart.aspx");

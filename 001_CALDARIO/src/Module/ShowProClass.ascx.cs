@@ -15,7 +15,7 @@ namespace CALDARIO.Module
 {
     public class ShowProClass : System.Web.UI.UserControl
     {
-        int ProClassId = (int)Common.sink("ProClassId", MethodType.Get, 10, TemplateAttribute.Normal,DataType.DataInt);
+        int ProClassId = (int)Common.sink("ProClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired,DataType.Int32);
         ProClass pc;
         protected Repeater rpProClass;
 

@@ -100,7 +100,7 @@ namespace CALDARIO.Module
             ue.CompanyName = CompanyName_Input.Text.Trim();
             ue.UAdd = UAdd_Input.Text.Trim();
 
-            ue.DataTable_Action_ = DataLayer.DataTable_Action.U;
+            ue.DataTable_Action_ = DataLayer.DataTable_Action.Update;
             count = us.RUD_UsersEntity(ue);
             if (count > 0)
             {

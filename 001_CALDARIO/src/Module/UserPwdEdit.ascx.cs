@@ -41,7 +41,7 @@ namespace CALDARIO.Module
                     UsersEntity userinfo = Ue;
                     int tt = 0;
                     userinfo.PassWord = Common.md5(txtPwdConfirm.Text.Trim(), 16);
-                    userinfo.DataTable_Action_ = DataTable_Action.update;
+                    userinfo.DataTable_Action_ = DataTable_Action.Update;
                     tt = us.RUD_UsersEntity(userinfo);
                     if (tt > 0)
                     {

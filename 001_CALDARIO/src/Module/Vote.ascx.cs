@@ -93,7 +93,7 @@ namespace CALDARIO.Module
                     //累加 该投票数
                     VoteEntity ve = vts.GetVoteEntity(vid);
                     ve.Count += 1;
-                    ve.DataTable_Action_ = DataTable_Action.Modify;
+                    ve.DataTable_Action_ = DataTable_Action.Update;
                     vts.RUD_VoteEntity(ve);
                 }
             }

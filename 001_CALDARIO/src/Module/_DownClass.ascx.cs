@@ -17,7 +17,7 @@ namespace CALDARIO.Module
         /// <summary>
         /// Read from the query string when the control is created.
         /// </summary>
-        int DownClassId = Common.sink<int>("DownClassId", MethodType.Get, 10, XssFilter.Allow, DataType.Int);
+        int DownClassId = Common.sink<int>("DownClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         DataLayer.Content.DownClass dc;
         protected System.Web.UI.WebControls.Literal ShowScript;
         

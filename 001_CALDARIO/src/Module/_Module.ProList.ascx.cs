@@ -25,7 +25,7 @@ namespace CALDARIO.Module
             if (!IsPostBack)
                 BindData();
         }
-        private int ProClassId = Common.sink<int>("ProClassId", MethodType.QueryString, 10, 0, DataType.IntType);
+        private int ProClassId = Common.sink<int>("ProClassId", MethodType.QueryString, 10, 0, DataType.Int32);
 
         private void BindData()
         {

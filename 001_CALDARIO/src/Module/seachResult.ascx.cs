@@ -16,8 +16,8 @@ namespace CALDARIO.Module
 {
     public class seachResult : DataLayer.BasePage.UserAscx
     {
-        private string prokey = (string)Common.sink("key", MethodType.Get, 200, TemplateAttribute.Normal,DataType.DataString);
-        public int seachtype = (int)Common.sink("seachtype", MethodType.Get, 200, TemplateAttribute.Normal, DataType.DataInt);
+        private string prokey = (string)Common.sink("key", MethodType.QueryString, 200, (int)DataRequired.NoRequired,DataType.String);
+        public int seachtype = (int)Common.sink("seachtype", MethodType.QueryString, 200, (int)DataRequired.NoRequired, DataType.Int32);
 
         Pro pro;
         News ns;

@@ -14,7 +14,7 @@ namespace CALDARIO.en.Module
 {
     public class AboutDetail : DataLayer.BasePage.UserAscx
     {
-        private int AboutId = (int)Common.sink("AboutId", DataLayer.MethodType.Get, 10, 0, DataLayer.DataType.Int);
+        private int AboutId = (int)Common.sink("AboutId", DataLayer.MethodType.QueryString, 10, 0, DataLayer.DataType.Int32);
         private DataLayer.Content.EnAbouts abs;
         public string AboutTitle = "";
         public string AboutContent = "";

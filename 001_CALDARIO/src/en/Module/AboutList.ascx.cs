@@ -24,7 +24,7 @@ namespace CALDARIO.en.Module
         {
             DataLayer.Components.QueryParam q = new DataLayer.Components.QueryParam();
             q.Orderfld = "EnOrderBy";
-            q.OrderType = OrderType.asc;
+            q.OrderType = (int)EnumHelper.OrderType.Asc;
             int totalcount = 0;
             List<DataLayer.Components.EnAboutsEntity> l = abs.GetEnAboutsList(q, out totalcount);
             this.rpaboutlist.DataSource = l;

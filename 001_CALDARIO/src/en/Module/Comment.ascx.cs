@@ -76,7 +76,7 @@ namespace CALDARIO.en.Module
             ce.CContent = PContent_Input.Text.Trim();
             ce.AddDate = DateTime.Now;
             ce.UsserIp = DataLayer.Common.GetIPAddress();
-            ce.DataTable_Action_ = DataLayer.DataTable_Action.C;
+            ce.DataTable_Action_ = DataLayer.DataTable_Action.Insert;
             count = cs.RUD_CommentEntity(ce);
             if (count > 0)
             {

@@ -68,7 +68,7 @@ namespace CALDARIO.en.Module
                 // The total is taken from session "pricecount" rather than summed from the detail
                 // prices. It is 0 when that value is missing or does not parse.
                 ols.OPriceCount = GetPriceCount();
-                ols.DataTable_Action_ = DataTable_Action.Add;
+                ols.DataTable_Action_ = DataTable_Action.Insert;
                 ol.RUD_OrderListEntity(ols);
 
 
@@ -85,7 +85,7 @@ namespace CALDARIO.en.Module
                 for (int i = 0; i < proids.Count; i++)
                 {
                     OrderDetailEntity ode = new OrderDetailEntity();
-                    ode.DataTable_Action_ = DataTable_Action.Add;
+                    ode.DataTable_Action_ = DataTable_Action.Insert;
                     ode.Olanguage = 0;
                     ode.OrderNum = ols.OrderNum;
                     ode.Product_Id = proids[i];
@@ -115,7 +115,7 @@ namespace CALDARIO.en.Module
                 {
                     SCartEntity scae = new SCartEntity();
                     scae.ID = Scart[n].ID;
-                    scae.DataTable_Action_ = DataTable_Action.Del;
+                    scae.DataTable_Action_ = DataTable_Action.Delete;
                     sc.RUD_SCartEntity(scae);
                 }
             }

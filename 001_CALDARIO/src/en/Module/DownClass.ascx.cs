@@ -15,7 +15,7 @@ namespace CALDARIO.en.Module
     public class DownClass : System.Web.UI.UserControl
     {
         protected Literal ShowScript;
-        private int DownClassId = (int)Common.sink("DownClassId", DataLayer.MethodType.Get, 10, 0, DataLayer.DataType.Int);
+        private int DownClassId = (int)Common.sink("DownClassId", DataLayer.MethodType.QueryString, 10, 0, DataLayer.DataType.Int32);
         private DataLayer.Content.EnDownClass dc;
         protected void Page_Load(object sender, EventArgs e)
         {

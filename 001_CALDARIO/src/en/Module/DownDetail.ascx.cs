@@ -19,7 +19,7 @@ namespace CALDARIO.en.Module
         /// <summary>
         /// 当前下载ID
         /// </summary>
-        private int DId = (int)Common.sink("DId", MethodType.QueryString, 10, 0, DataType.Int);
+        private int DId = (int)Common.sink("DId", MethodType.QueryString, 10, 0, DataType.Int32);
         public string DownClassPath = "";
         protected void Page_Load(object sender, EventArgs e)
         {

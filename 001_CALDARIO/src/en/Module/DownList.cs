@@ -16,7 +16,7 @@ namespace CALDARIO.en.Module
 {
     public class DownList : DataLayer.BasePage.UserAscx
     {
-        int DownClassId = (int)DataLayer.Common.sink("DownClassId", DataLayer.MethodType.QueryString, 10, 0,DataLayer.DataType.Int);      //栏目ID
+        int DownClassId = (int)DataLayer.Common.sink("DownClassId", DataLayer.MethodType.QueryString, 10, 0,DataLayer.DataType.Int32);      //栏目ID
 
         public String DownClassPath = "";
         public String DownCount = "";

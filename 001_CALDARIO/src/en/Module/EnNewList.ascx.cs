@@ -19,7 +19,7 @@ namespace CALDARIO.en.Module
         private EnNews ns;
         protected Repeater rpNewList;
         protected DataLayer.WebControls.AspNetPager newlistpager;
-        int NewClasssId = (int)Common.sink("NewClassId", MethodType.Get, 10, TemplateAttribute.Normal, DataType.DataInt);
+        int NewClasssId = (int)Common.sink("NewClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string NewClassPath = "";
         #endregion
 

@@ -35,7 +35,7 @@ namespace CALDARIO.en.Module
             {
                 DataLayer.Components.UsersEntity ue = l[0];
                 ue.PassWord =  DataLayer.Common.md5(PassWord, 16);
-                ue.DataTable_Action_ = DataLayer.DataTable_Action.Modify;
+                ue.DataTable_Action_ = DataLayer.DataTable_Action.Update;
                 us.RUD_UsersEntity(ue);
                 DataLayer.Common.MessBox("您的密码为："+PassWord, "BackPwd.aspx", System.Web.HttpContext.Current);
             }

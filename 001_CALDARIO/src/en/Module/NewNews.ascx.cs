@@ -26,7 +26,7 @@ namespace CALDARIO.en.Module
             q.PageIndex = 1;
             q.PageSize = 10;
             q.Orderfld = "AddDate";
-            q.OrderType = OrderType.desc;
+            q.OrderType = (int)EnumHelper.OrderType.Desc;
             int totalcount = 0;
             List<DataLayer.Components.NewsEntity> l = ns.GetNewsList(q, out totalcount);
             this.rpNewNews.DataSource = l;

@@ -36,7 +36,7 @@ namespace CALDARIO.en.Module
             QueryParam p = new QueryParam();
             p.ReturnFields = "EnProLongName , EnProShortName , EnProDescp ,EnProPrice ,EnProPPice , EnProBigPic,EnProSmallPic";
             p.Orderfld = "EnProSortOrder";
-            p.OrderType = OrderType.desc;
+            p.OrderType = (int)EnumHelper.OrderType.Desc;
 
             int count = 0;
             List<EnProductsEntity> list = pro.GetEnProductsList(p, ref count);

@@ -14,7 +14,7 @@ namespace CALDARIO.en.Module
 {
     public class OtherDetail : DataLayer.BasePage.UserAscx
     {
-        private int OId = (int)Common.sink("OId", DataLayer.MethodType.Get, 10, 0, DataLayer.DataType.Int);
+        private int OId = (int)Common.sink("OId", DataLayer.MethodType.QueryString, 10, 0, DataLayer.DataType.Int32);
         private DataLayer.Content.EnOtherInfo oi;
         private DataLayer.Content.EnOtherClass oc;
         public string OtherTitle = "";

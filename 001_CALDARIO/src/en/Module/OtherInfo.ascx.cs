@@ -16,7 +16,7 @@ namespace CALDARIO.en.Module
     {
         protected System.Web.UI.WebControls.Repeater rpOtherList;
         protected DataLayer.WebControls.AspNetPager otherlistpager;
-        private int OtherClasssId = (int)DataLayer.Common.sink("OtherClassId", DataLayer.MethodType.Request, 10, 0, DataLayer.DataType.Int);
+        private int OtherClasssId = (int)DataLayer.Common.sink("OtherClassId", DataLayer.MethodType.Request, 10, 0, DataLayer.DataType.Int32);
         private DataLayer.Content.EnOtherClass oc;
         private DataLayer.Content.EnOtherInfo oi;
         public string OtherClassPath = "";

@@ -14,7 +14,7 @@
       {
           protected System.Web.UI.WebControls.Repeater rpcommentlist;
           protected System.Web.UI.WebControls.Button btSub;
-          private int ProId = (int)DataLayer.Common.sink("ProId", DataLayer.MethodType.Request, 10, 0, DataLayer.DataType.Int);
+          private int ProId = (int)DataLayer.Common.sink("ProId", DataLayer.MethodType.Request, 10, 0, DataLayer.DataType.Int32);
           private DataLayer.Content.ProComment pct;
           protected void Page_Load(object sender, EventArgs e)
           {
@@ -43,13 +43,13 @@
           {
               int result = 0;
               DataLayer.Components.ProCommentEntity pce = new DataLayer.Components.ProCommentEntity();
-              pce.PTitle = (string)DataLayer.Common.sinkFont("主题","PTitle_Input", DataLayer.MethodType.Form, 100,(int)DataLayer.DataRequired.Required, DataLayer.DataType.Str);
+              pce.PTitle = (string)DataLayer.Common.sinkFont("主题","PTitle_Input", DataLayer.MethodType.Form, 100,(int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
               // The user name is limited to 10 characters, much shorter than the other fields.
-              pce.PUserName = (string)DataLayer.Common.sinkFont("用户名", "PUserName_Input", DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Str);
+              pce.PUserName = (string)DataLayer.Common.sinkFont("用户名", "PUserName_Input", DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
               pce.PEmail = (string)DataLayer.Common.sinkFont("Email", "PEmail_Input", DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Email);
               // PLanguang 1 tags the comment as coming from the English pages.
               pce.PLanguang = 1;
-              pce.PContent = (string)DataLayer.Common.sinkFont("内容", "PContent_Input", DataLayer.MethodType.Form, 400, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Str);
+              pce.PContent = (string)DataLayer.Common.sinkFont("内容", "PContent_Input", DataLayer.MethodType.Form, 400, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
               pce.ProId = this.ProId;
               pce.PAddDate = DateTime.Now;
               pce.PUsserIp = DataLayer.Common.GetIPAddress();

@@ -17,7 +17,7 @@ namespace CALDARIO.en.Module
         /// <summary>
         /// Read from the query string "ProId" when the control is constructed, before Page_Load.
         /// </summary>
-        int ProId = (int)Common.sink("ProId", MethodType.Get, 10, 0, DataType.Int);
+        int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10, 0, DataType.Int32);
         public string ProLongName = "";
         public string ProGuChun = "";
         public string ProLookCount = "";
@@ -74,7 +74,7 @@ namespace CALDARIO.en.Module
             ProClassPath = string.Format("<a href=\"EnProList.aspx\">All Products</a>{0}", pc.GetEnProClassTitlePath(en_pro_e.EnProClassId, "EnProList.aspx?ProClassId"));
             base.SetTitle(en_pro_e.EnProLongName, en_pro_e.EnProKey, en_pro_e.EnProDescp, 0);
             // The loaded entity is written back unchanged except for EnProLookCount.
-            en_pro_e.DataTable_Action_ = DataTable_Action.Edit;
+            en_pro_e.DataTable_Action_ = DataTable_Action.Update;
             en_pro_e.EnProLookCount += 1;
             pro.RUD_EnProductsEntity(en_pro_e);
         }
@@ -97,7 +97,7 @@ namespace CALDARIO.en.Module
                 se.CheckOut = 0;
                 if (sc.IsInCart(ProId, Ue.ID, 0))
                 {
-                    se.DataTable_Action_ = DataTable_Action.Edit;
+                    se.DataTable_Action_ = DataTable_Action.Update;
                     se.Count += 1;
                 }
                 else
@@ -105,7 +105,7 @@ namespace CALDARIO.en.Module
                     se.ProId = ProId;
                     se.UserId = Ue.ID;
                     se.Count = 1;
-                    se.DataTable_Action_ = DataTable_Action.Add;
+                    se.DataTable_Action_ = DataTable_Action.Insert;
                 }
 
                 rowid = sc.RUD_SCartEntity(se);

@@ -24,7 +24,7 @@ namespace CALDARIO.en.Module
         private EnPro pro;
 
         //传递分类ID
-        int ProClassId = (int)Common.sink("ProClassId", MethodType.Get, 10, 0, DataType.Num);
+        int ProClassId = (int)Common.sink("ProClassId", MethodType.QueryString, 10, 0, DataType.Int32);
 
         //产品分类对象
         private EnProClass proc;

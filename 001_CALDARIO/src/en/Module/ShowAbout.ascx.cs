@@ -26,7 +26,7 @@ namespace CALDARIO.en.Module
         private void BindData()
         {
             DataLayer.Components.QueryParam q = new DataLayer.Components.QueryParam();
-            q.OrderType = OrderType.asc;
+            q.OrderType = (int)EnumHelper.OrderType.Asc;
             q.Orderfld = "EnOrderBy";
             q.PageSize = Common.GetSysSettingCache().IndexAboutNum;
             int totalcount = 0;

@@ -17,7 +17,7 @@ namespace CALDARIO.en.Module
         private DataLayer.Content.ProClass pc;
 
         //传递分类ID
-        private int ProClassId = (int)Common.sink("ProClassId", MethodType.Get, 10, 0, DataType.Num);
+        private int ProClassId = (int)Common.sink("ProClassId", MethodType.QueryString, 10, 0, DataType.Int32);
 
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -105,7 +105,7 @@ namespace CALDARIO.en.Module
             user.UAdd = UAdd_Input.Text.Trim();
 
 
-            user.DataTable_Action_ = DataTable_Action.Modify;
+            user.DataTable_Action_ = DataTable_Action.Update;
             retsql = us.RUD_UsersEntity(user);
             if (retsql > 0)
             {

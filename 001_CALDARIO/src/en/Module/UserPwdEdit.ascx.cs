@@ -67,7 +67,7 @@ namespace CALDARIO.en.Module
                     UsersEntity ue = Ue;                
                     int i = 0;
                     ue.PassWord = Common.md5(txtPwdConfirm.Text.Trim(), 16);
-                    ue.DataTable_Action_ = DataTable_Action.RUD_1;
+                    ue.DataTable_Action_ = DataTable_Action.Update;
                     i = us.RUD_UsersEntity(ue);
                     if (i > 0)
                     {

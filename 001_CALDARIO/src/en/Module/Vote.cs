@@ -84,7 +84,7 @@ namespace CALDARIO.en.Module
                 {
                     VoteEntity vete = vts.GetVoteEntity(vid);
                     vete.Count += 1;
-                    vete.DataTable_Action_ = DataLayer.DataTable_Action.U;
+                    vete.DataTable_Action_ = DataLayer.DataTable_Action.Update;
                     vts.RUD_VoteEntity(vete);
                 }
             }

@@ -22,7 +22,7 @@ namespace CALDARIO.en.Module
                 BindData();
         }
 
-        private int NewId = Common.sink<int>("NewId", MethodType.QueryString, 10, 0, DataType.IntType);
+        private int NewId = Common.sink<int>("NewId", MethodType.QueryString, 10, 0, DataType.Int32);
         public string NewTitle = "";
         public string NewAddDate = "";
         public string NewAutor = "";

@@ -24,8 +24,8 @@ namespace CALDARIO.en.Module
         protected DataLayer.WebControls.AspNetPager newlistpager;
         protected Repeater rpDownList;
         protected DataLayer.WebControls.AspNetPager downlistpager;
-        private string prokey = (string)Common.sink("key", MethodType.QueryString, 200, 0, DataType.str);
-        public int seachtype = (int)Common.sink("seachtype", MethodType.QueryString, 200, 0, DataType.Int);
+        private string prokey = (string)Common.sink("key", MethodType.QueryString, 200, 0, DataType.String);
+        public int seachtype = (int)Common.sink("seachtype", MethodType.QueryString, 200, 0, DataType.Int32);
         protected void Page_Load(object sender, EventArgs e)
         {
             prokey = Server.UrlDecode(prokey);
@@ -49,7 +49,7 @@ namespace CALDARIO.en.Module
                     q.Where = sb.ToString();
                     q.ReturnFields = "EnProLongName , EnProShortName , EnProDescp ,EnProPrice ,EnProPPice , EnProBigPic, EnProSmallPic";
                     q.Orderfld = "EnProSortOrder";
-                    q.OrderType = OrderType.desc;
+                    q.OrderType = (int)EnumHelper.OrderType.Desc;
                     q.PageIndex = prolistpager.CurrentPageIndex;
                     q.PageSize = prolistpager.PageSize;
                     List<DataLayer.Components.EnProductsEntity> l = pro.GetEnProductsList(q, out totalcount);

@@ -17,14 +17,14 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
     public partial class AdminPremissionManger : AdminBasePage
     {
         #region 初始化变量
-        private int RoleID = Common.sink<int>("RoleID", MethodType.Get, 255, 1, DataType.Integer);
-        private string CMD = Common.sink<string>("CMD", MethodType.Get, 255, 1, DataType.String);
+        private int RoleID = Common.sink<int>("RoleID", MethodType.QueryString, 255, 1, DataType.Int32);
+        private string CMD = Common.sink<string>("CMD", MethodType.QueryString, 255, 1, DataType.String);
         private AdminRoles ars;
         private AdminPremission adp;
         #endregion
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0025", PopedomType.Check);
+            CheckCurrentRole("LJ0025", PopedomType.Browse);
             ars = new AdminRoles();
             adp = new AdminPremission();
             BindButton();
@@ -59,7 +59,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
             //按钮一角色资料列表 返回AdminRoleList
             HeadMenuButtonItem Mybutton = new HeadMenuButtonItem();
             Mybutton.ButtonName = "角色资料";
-            Mybutton.ButtonPopedom = PopedomType.Check;
+            Mybutton.ButtonPopedom = PopedomType.Browse;
             Mybutton.ButtonUrl = "AdminRoleList.aspx";
             HeadMenuWebControls1.ButtonList.Add(Mybutton);
 
@@ -68,7 +68,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
                 //按钮二角色权限列表 返回?RoleID=roleid&CMD=Edit
                 Mybutton = new HeadMenuButtonItem();
                 Mybutton.ButtonName = "角色权限";
-                Mybutton.ButtonPopedom = PopedomType.Change;
+                Mybutton.ButtonPopedom = PopedomType.Edit;
                 Mybutton.ButtonUrl = string.Format("?RoleID={0}&CMD=Edit", RoleID);
                 HeadMenuWebControls1.ButtonList.Add(Mybutton);
             }
@@ -78,9 +78,9 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
                 HeadMenuButtonItem MyButton = new HeadMenuButtonItem();
                 MyButton.ButtonName = "返回";
                 MyButton.ButtonIcon = "back.gif";
-                MyButton.ButtonPopedom = PopedomType.Check;
+                MyButton.ButtonPopedom = PopedomType.Browse;
                 MyButton.ButtonUrl = "history.back(-1);";
-                MyButton.ButtonUrlType = UrlType.Js;
+                MyButton.ButtonUrlType = UrlType.JavaScript;
                 HeadMenuWebControls1.ButtonList.Add(MyButton);
             }
         }
@@ -142,7 +142,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         /// </summary>
         protected void Button1_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0025", PopedomType.Change);
+            CheckCurrentRole("LJ0025", PopedomType.Edit);
             adp.Move_AdminPremission(RoleID);
             string tempPageCode = "";
             string[] tempPvalue;
@@ -170,7 +170,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
                     }
                 }
             }
-            DataLayer.EventMessage.MessageBox(1, "操作成功", string.Format("修改角色({0})权限成功！", RoleID),Icon_Type.ok, Common.GetHomeBaseUrl(string.Format("AdminPremissionManger.aspx?RoleID={0}&CMD=List", RoleID)));
+            DataLayer.EventMessage.MessageBox(1, "操作成功", string.Format("修改角色({0})权限成功！", RoleID),Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminPremissionManger.aspx?RoleID={0}&CMD=List", RoleID)));
         }
     }
 }

@@ -160,9 +160,9 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0024", PopedomType.Canceled);
+            CheckCurrentRole("LJ0024", PopedomType.Delete);
 
-            string strid = Common.sink("Checkbox", MethodType.Post, 2000, MessageType.Normal, DataType.Str) as string;
+            string strid = Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.NoRequired, DataType.String) as string;
             string[] ids = strid.Split(',');
             int iid = 0;
             for (int i = 0; i < ids.Length; i++)
@@ -175,7 +175,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
                     ad.RUD_AdminEntity(ae);
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", strid), Icon_Type.Correct, Common.GetHomeBaseUrl("AdminUser.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", strid), Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
         }
         
         /// <summary>
@@ -203,7 +203,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         DataLayer.Content.Admin ad = null;
         AdminRoles ar = null;
 
-        int AdminId = Convert.ToInt32(Common.sink("AdminId", MethodType.Get, 255, 0, DataType.Num));//管理员ID
+        int AdminId = Convert.ToInt32(Common.sink("AdminId", MethodType.QueryString, 255, 0, DataType.Int32));//管理员ID
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -234,19 +234,19 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         }
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0024", PopedomType.Insert);
+            CheckCurrentRole("LJ0024", PopedomType.Add);
 
             AdminEntity ae = new AdminEntity();
-            ae.UserName = Common.sink(UserName_Input.UniqueID, MethodType.Post, 20, MessageType.Normal, DataType.Str) as string;
-            string strPwd1 = Common.sink(PassWord_Input1.UniqueID, MethodType.Post, 20, MessageType.Normal, DataType.Str) as string;
-            string strPwd2 = Common.sink(PassWord_Input2.UniqueID, MethodType.Post, 20, MessageType.Normal, DataType.Str) as string;
-            string strRole = Common.sink(drRole.UniqueID, MethodType.Post, 20, MessageType.Normal, DataType.Str) as string;
+            ae.UserName = Common.sink(UserName_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String) as string;
+            string strPwd1 = Common.sink(PassWord_Input1.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String) as string;
+            string strPwd2 = Common.sink(PassWord_Input2.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String) as string;
+            string strRole = Common.sink(drRole.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String) as string;
             ae.RoleId = Convert.ToInt32(strRole);
             ae.IsLock = 0;
             ae.LastLoginTime = DateTime.Now;
             if (!strPwd1.Equals(strPwd2))
             {
-                EventMessage.MessageBox((int)MessageType.Error, "操作失败", "两次密码不相同", Icon_Type.Error, "history.back();", UrlType.Js);
+                EventMessage.MessageBox((int)MessageType.Error, "操作失败", "两次密码不相同", Icon_Type.Error, "history.back();", UrlType.JavaScript);
             }
             bool IsHave = ad.CheckAdminUserName(ae.UserName);//是否有此用户名
             if (!IsHave)
@@ -255,11 +255,11 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
             }
             else
             {
-                EventMessage.MessageBox((int)MessageType.Error, "操作失败", "用户名已经被注册", Icon_Type.Error, "history.back();", UrlType.Js);
+                EventMessage.MessageBox((int)MessageType.Error, "操作失败", "用户名已经被注册", Icon_Type.Error, "history.back();", UrlType.JavaScript);
             }
             ae.DataTable_Action_ = DataLayer.DataTable_Action.Insert;
             ad.RUD_AdminEntity(ae);
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加用户成功", Icon_Type.Correct, Common.GetHomeBaseUrl("AdminUser.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加用户成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
         }
 
     }

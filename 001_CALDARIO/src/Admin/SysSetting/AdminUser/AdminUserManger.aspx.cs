@@ -12,12 +12,12 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
     {
         DataLayer.Content.Admin ad;
         AdminRoles ar;
-        int AdminId = Convert.ToInt32(Common.sink("AdminId", MethodType.url, 255, 0, DataType.Int));
-        string CMD = (string)Common.sink("CMD", MethodType.url, 255, 1, DataType.String);
+        int AdminId = Convert.ToInt32(Common.sink("AdminId", MethodType.QueryString, 255, 0, DataType.Int32));
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, 1, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0024", PopedomType.edit);
+            CheckCurrentRole("LJ0024", PopedomType.Edit);
             ad = new DataLayer.Content.Admin();
             ar = new AdminRoles();
             if (!IsPostBack)
@@ -55,7 +55,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         private void AddEditButton()
         {
             DataLayer.WebControls.HeadMenuButtonItem hb = new DataLayer.WebControls.HeadMenuButtonItem();
-            hb.ButtonPopedom = PopedomType.xie;
+            hb.ButtonPopedom = PopedomType.Edit;
             hb.ButtonName = "管理员";
             hb.ButtonUrl = string.Format("?CMD=Edit&AdminId={0}",AdminId);
             HeadMenuWebControls1.ButtonList.Add(hb);
@@ -64,14 +64,14 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         private void AddDeleteButton()
         {
             DataLayer.WebControls.HeadMenuButtonItem hb = new DataLayer.WebControls.HeadMenuButtonItem();
-            hb.ButtonPopedom = PopedomType.del;
+            hb.ButtonPopedom = PopedomType.Delete;
             hb.ButtonName = "管理员";
-            hb.ButtonUrlType = UrlType.JsFunctionUrl;
+            hb.ButtonUrlType = UrlType.JavaScript;
             hb.ButtonUrl = string.Format("DelData('?CMD=Delete&AdminId={0}')", AdminId);
             HeadMenuWebControls1.ButtonList.Add(hb);
 
             DataLayer.WebControls.HeadMenuButtonItem hb2 = new DataLayer.WebControls.HeadMenuButtonItem();
-            hb2.ButtonPopedom = PopedomType.edit;
+            hb2.ButtonPopedom = PopedomType.Edit;
             hb2.ButtonIcon = "back.gif";
             hb2.ButtonName = "返回";
             hb2.ButtonUrl = string.Format("?CMD=List&AdminId={0}", AdminId);
@@ -96,27 +96,27 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         {
             AdminEntity ae = ad.GetAdminEntity(AdminId);
             ae.UserName = UserName_Input.Text.Trim();
-            string PassWord_Old_ = (string)Common.sink(PassWord_Old.UniqueID, MethodType.form, 20, 1, DataType.String);
-            string PassWord_New1_ = (string)Common.sink(PassWord_New1.UniqueID, MethodType.form, 20, 1, DataType.String);
-            string PassWord_New2_ = (string)Common.sink(PassWord_New2.UniqueID, MethodType.form, 20, 1, DataType.String);
+            string PassWord_Old_ = (string)Common.sink(PassWord_Old.UniqueID, MethodType.Form, 20, 1, DataType.String);
+            string PassWord_New1_ = (string)Common.sink(PassWord_New1.UniqueID, MethodType.Form, 20, 1, DataType.String);
+            string PassWord_New2_ = (string)Common.sink(PassWord_New2.UniqueID, MethodType.Form, 20, 1, DataType.String);
             if (!PassWord_New1_.Equals(PassWord_New2_))
             {
-                EventMessage.MessageBox(2, "操作失败", "两次密码不相同", Icon_Type.failure, "history.back();", UrlType.JsFunctionUrl);
+                EventMessage.MessageBox(2, "操作失败", "两次密码不相同", Icon_Type.Error, "history.back();", UrlType.JavaScript);
             }
             if (CMD == "Edit")
             {
-                CheckCurrentRole("LJ0024", PopedomType.xie);
+                CheckCurrentRole("LJ0024", PopedomType.Edit);
                 bool isOk = ad.CheckAdminLogin(ae.UserName, PassWord_Old_);
                 if (isOk)
                 {
                     ae.PassWord = Common.md5(PassWord_New1_, 16);
-                    ae.DataTable_Action_ = DataTable_Action.update;
+                    ae.DataTable_Action_ = DataTable_Action.Update;
                     ad.RUD_AdminEntity(ae);
-                    EventMessage.MessageBox(1, "操作成功", "修改用户成功", Icon_Type.success, Common.GetHomeBaseUrl("AdminUser.aspx"));
+                    EventMessage.MessageBox(1, "操作成功", "修改用户成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
                 }
                 else
                 {
-                    EventMessage.MessageBox(2, "操作失败", "输入旧的密码不对", Icon_Type.failure, "history.back();", UrlType.JsFunctionUrl);
+                    EventMessage.MessageBox(2, "操作失败", "输入旧的密码不对", Icon_Type.Error, "history.back();", UrlType.JavaScript);
                 }
 
             }
@@ -127,12 +127,12 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         {
             if (CMD == "Edit")
             {
-                CheckCurrentRole("LJ0024", PopedomType.xie);
+                CheckCurrentRole("LJ0024", PopedomType.Edit);
                 AdminEntity ae = ad.GetAdminEntity(AdminId);
-                ae.IsLock = (int)Common.sink(IsLock.UniqueID, MethodType.form, 5, 0, DataType.Bool);
-                ae.DataTable_Action_ = DataTable_Action.update;
+                ae.IsLock = (int)Common.sink(IsLock.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
+                ae.DataTable_Action_ = DataTable_Action.Update;
                 ad.RUD_AdminEntity(ae);
-                EventMessage.MessageBox(1, "操作成功", "修改锁定成功", Icon_Type.success, Common.GetHomeBaseUrl("AdminUser.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "修改锁定成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
             }
         }
 
@@ -140,31 +140,31 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         {
             if (CMD == "Edit")
             {
-                CheckCurrentRole("LJ0024", PopedomType.xie);
+                CheckCurrentRole("LJ0024", PopedomType.Edit);
                 AdminEntity ae = ad.GetAdminEntity(AdminId);
-                string RoleId= Common.sink(drRole.UniqueID, MethodType.form, 20, 1, DataType.String) as string;
+                string RoleId= Common.sink(drRole.UniqueID, MethodType.Form, 20, 1, DataType.String) as string;
                 ae.RoleId = Convert.ToInt32(RoleId);
-                ae.DataTable_Action_ = DataTable_Action.update;
+                ae.DataTable_Action_ = DataTable_Action.Update;
                 ad.RUD_AdminEntity(ae);
-                EventMessage.MessageBox(1, "操作成功", "修改角色成功", Icon_Type.success, Common.GetHomeBaseUrl("AdminUser.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "修改角色成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
             }
         }
 
         private void DelData(int id)
         {
-            CheckCurrentRole("LJ0024", PopedomType.del);
+            CheckCurrentRole("LJ0024", PopedomType.Delete);
             int iresult = 0;
             AdminEntity ae = new AdminEntity();
             ae.ID = AdminId;
-            ae.DataTable_Action_ = DataTable_Action.delete;
+            ae.DataTable_Action_ = DataTable_Action.Delete;
             iresult = ad.RUD_AdminEntity(ae);
             if (iresult > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功", Icon_Type.success, Common.GetHomeBaseUrl("AdminUser.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "删除成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "操作成功", "删除失败", Icon_Type.failure, Common.GetHomeBaseUrl("AdminUser.aspx"));
+                EventMessage.MessageBox(2, "操作成功", "删除失败", Icon_Type.Error, Common.GetHomeBaseUrl("AdminUser.aspx"));
             }
         }
 

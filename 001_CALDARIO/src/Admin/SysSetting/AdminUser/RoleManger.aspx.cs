@@ -11,12 +11,12 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
     public partial class RoleManger : AdminBasePage
     {
         AdminRoles ar;
-        int RoleId = Convert.ToInt32(Common.sink("RoleId", MethodType.url, 10, 0, DataType.Int));
-        string CMD = (string)Common.sink("CMD", MethodType.url, 10, 1, DataType.String);
+        int RoleId = Convert.ToInt32(Common.sink("RoleId", MethodType.QueryString, 10, 0, DataType.Int32));
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0025", PopedomType.edit);
+            CheckCurrentRole("LJ0025", PopedomType.Edit);
             ar = new AdminRoles();
             if (!IsPostBack)
             {
@@ -51,7 +51,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         private void AddEditButton()
         {
             DataLayer.WebControls.HeadMenuButtonItem hb = new DataLayer.WebControls.HeadMenuButtonItem();
-            hb.ButtonPopedom = PopedomType.xie;
+            hb.ButtonPopedom = PopedomType.Edit;
             hb.ButtonName = "角色";
             hb.ButtonUrl = string.Format("?CMD=Edit&RoleId={0}", RoleId);
             HeadMenuWebControls1.ButtonList.Add(hb);
@@ -60,14 +60,14 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         private void AddDeleteButton()
         {
             DataLayer.WebControls.HeadMenuButtonItem hb = new DataLayer.WebControls.HeadMenuButtonItem();
-            hb.ButtonPopedom = PopedomType.del;
+            hb.ButtonPopedom = PopedomType.Delete;
             hb.ButtonName = "角色";
-            hb.ButtonUrlType = UrlType.JsFunctionUrl;
+            hb.ButtonUrlType = UrlType.JavaScript;
             hb.ButtonUrl = string.Format("DelData('?CMD=Delete&RoleId={0}')", RoleId);
             HeadMenuWebControls1.ButtonList.Add(hb);
 
             DataLayer.WebControls.HeadMenuButtonItem hb2 = new DataLayer.WebControls.HeadMenuButtonItem();
-            hb2.ButtonPopedom = PopedomType.edit;
+            hb2.ButtonPopedom = PopedomType.Edit;
             hb2.ButtonIcon = "back.gif";
             hb2.ButtonName = "返回";
             hb2.ButtonUrl = string.Format("?CMD=List&RoleId={0}", RoleId);
@@ -83,39 +83,39 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         protected void Button1_Click(object sender, EventArgs e)
         {
             AdminRolesEntity are = ar.GetAdminRolesEntity(RoleId);
-            are.RoleName = (string)Common.sink(RoleName_Input.UniqueID, MethodType.form, 20, 1, DataType.String);
-            are.RoleDiscp = (string)Common.sink(RoleDiscp_Input.UniqueID, MethodType.form, 200, 0, DataType.String);
+            are.RoleName = (string)Common.sink(RoleName_Input.UniqueID, MethodType.Form, 20, 1, DataType.String);
+            are.RoleDiscp = (string)Common.sink(RoleDiscp_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
             if (CMD == "New")
             {
-                CheckCurrentRole("LJ0025", PopedomType.add);
-                are.DataTable_Action_ = DataTable_Action.insert;
+                CheckCurrentRole("LJ0025", PopedomType.Add);
+                are.DataTable_Action_ = DataTable_Action.Insert;
                 ar.RUD_AdminRolesEnity(are);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
             }
             else if (CMD == "Edit")
             {
-                CheckCurrentRole("LJ0025", PopedomType.xie);
-                are.DataTable_Action_ = DataTable_Action.update;
+                CheckCurrentRole("LJ0025", PopedomType.Edit);
+                are.DataTable_Action_ = DataTable_Action.Update;
                 ar.RUD_AdminRolesEnity(are);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.failure, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
+                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
             }
         }
 
         private void DelData(int id)
         {
-            CheckCurrentRole("LJ0025", PopedomType.del);
+            CheckCurrentRole("LJ0025", PopedomType.Delete);
             int iresult = 0;
             AdminRolesEntity are = new AdminRolesEntity();
             are.ID = RoleId;
-            are.DataTable_Action_ = DataTable_Action.delete;
+            are.DataTable_Action_ = DataTable_Action.Delete;
             iresult = ar.RUD_AdminRolesEnity(are);
             if (iresult > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
             }
         }
     }

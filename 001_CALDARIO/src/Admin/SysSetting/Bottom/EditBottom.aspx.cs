@@ -73,7 +73,7 @@ namespace CALDARIO.Admin.SysSetting.Bottom
             RegisterCALDARIO Rl = rn.IsVali();
             if (Rl.IsVai)//判断用户是否为机构用户
             {
-                CheckCurrentRole("LJ0036", PopedomType.Change);
+                CheckCurrentRole("LJ0036", PopedomType.Edit);
                 int ReturnNum = 0;
                 SystemDataEntity ent = sd.GetSystemDataEntity();
                 ent.RegBottom = fckbottom.Value;
@@ -81,16 +81,16 @@ namespace CALDARIO.Admin.SysSetting.Bottom
                 ReturnNum = sd.RUD_SystemDataEntity(ent);
                 if (ReturnNum > 0)
                 {
-                    EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.ok, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                    EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EditBottom.aspx"));
                 }
                 else
                 {
-                    EventMessage.MessageBox(1, "操作失败", "修改失败!", Icon_Type.wrong, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                    EventMessage.MessageBox(1, "操作失败", "修改失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
                 }
             }
             else
             {
-                EventMessage.MessageBox(1, "操作失败", "对不起,未注册用户不能修改底部!!!", Icon_Type.wrong, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                EventMessage.MessageBox(1, "操作失败", "对不起,未注册用户不能修改底部!!!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
             }
         }
 
@@ -99,7 +99,7 @@ namespace CALDARIO.Admin.SysSetting.Bottom
             RegisterCALDARIO Rl = rn.IsVali();
             if (Rl.IsVai)//判断用户是否为机构用户
             {
-                CheckCurrentRole("LJ0036", PopedomType.Change);
+                CheckCurrentRole("LJ0036", PopedomType.Edit);
                 int ReturnNum = 0;
                 SystemDataEntity ent = sd.GetSystemDataEntity();
                 ent.UnRegBottom = fckenbottom.Value;
@@ -108,16 +108,16 @@ namespace CALDARIO.Admin.SysSetting.Bottom
 
                 if (ReturnNum > 0)
                 {
-                    EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.ok, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                    EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EditBottom.aspx"));
                 }
                 else
                 {
-                    EventMessage.MessageBox(1, "操作失败", "修改失败!", Icon_Type.wrong, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                    EventMessage.MessageBox(1, "操作失败", "修改失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
                 }
             }
             else
             {
-                EventMessage.MessageBox(1, "操作失败", "对不起,未注册用户不能修改底部!!!", Icon_Type.wrong, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                EventMessage.MessageBox(1, "操作失败", "对不起,未注册用户不能修改底部!!!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
             }
         }
 

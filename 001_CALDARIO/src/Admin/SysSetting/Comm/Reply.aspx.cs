@@ -15,11 +15,11 @@ namespace CALDARIO.Admin.SysSetting.Comm
     public partial class Reply : AdminBasePage
     {
         Comments cts;
-        int CommId = (int)Common.sink("CommId", MethodType.Get, 10, false, DataType.Int);
-        string CMD = (string)Common.sink("CMD", MethodType.Get, 10, true, DataType.Str);
+        int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
         protected void Page_Load(object sender, EventArgs e)
         {
-            this.CheckCurrentRole("LJ0022", PopedomType.Show);
+            this.CheckCurrentRole("LJ0022", PopedomType.Browse);
             cts = new Comments();
             if (!this.IsPostBack)
             {
@@ -67,7 +67,7 @@ namespace CALDARIO.Admin.SysSetting.Comm
             HeadMenuWebControls1.ButtonList.Add(hi);
 
             HeadMenuButtonItem him = new HeadMenuButtonItem();
-            him.ButtonPopedom = DataLayer.Components.PopedomType.Show;
+            him.ButtonPopedom = DataLayer.Components.PopedomType.Browse;
             him.ButtonIcon = "back.gif";
             him.ButtonName = "返回";
             him.ButtonUrl = string.Format("?CMD=List&CommId={0}", CommId);
@@ -91,7 +91,7 @@ namespace CALDARIO.Admin.SysSetting.Comm
             CommentEntity ce = cts.GetCommentEntity(CommId);
             if (ce.ID != 0)
             {
-                ce.ReContent = (string)Common.sink(ReContent_Input.UniqueID, MethodType.Post, 500, false, DataType.Str);
+                ce.ReContent = (string)Common.sink(ReContent_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
                 ce.DataTable_Action_ = DataTable_Action.Update;
                 cts.RUD_CommentEntity(ce);
                 EventMessage.MessageBox(1, "操作成功", "添加回复成功!", Icon_Type.Success, Common.GetHomeBaseUrl("WebComment.aspx"));

@@ -163,9 +163,9 @@ namespace CALDARIO.Admin.SysSetting.Comm
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0022", PopedomType.Canceled);
+            CheckCurrentRole("LJ0022", PopedomType.Delete);
 
-            string strid = Common.sink("Checkbox", MethodType.Post, 2000, MessageType.Normal, DataType.Str) as string;
+            string strid = Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.NoRequired, DataType.String) as string;
             string[] ids = strid.Split(',');
             int iid = 0;
             for (int i = 0; i < ids.Length; i++)
@@ -178,7 +178,7 @@ namespace CALDARIO.Admin.SysSetting.Comm
                     cts.RUD_CommentEntity(ee);
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", strid), Icon_Type.Correct, Common.GetHomeBaseUrl("WebComment.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", strid), Icon_Type.Success, Common.GetHomeBaseUrl("WebComment.aspx"));
         }
     }
 }

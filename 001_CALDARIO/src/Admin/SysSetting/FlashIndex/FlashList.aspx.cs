@@ -81,7 +81,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         protected void Button2_Click(object sender, EventArgs e)
         {
             this.CheckCurrentRole("LJ0031", PopedomType.Delete);
-            string key = (string)Common.sink("Checkbox", MethodType.Post, 2000, true, DataType.Str);
+            string key = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             string[] value = key.Split(',');
             int n = 0;
             for (int i = 0; i < value.Length; i++)

@@ -26,7 +26,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         protected HtmlTable PostButton;
         protected Button Button1;
 
-        private int FlashId = Common.sink("FlashId", MethodType.QueryString, 10, 0, DataType.Integer);
+        private int FlashId = Common.sink("FlashId", MethodType.QueryString, 10, 0, DataType.Int32);
         private string CMD = Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
@@ -66,7 +66,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         private void AddEditButton()
         {
             HeadMenuButtonItem h = new HeadMenuButtonItem();
-            h.ButtonPopedom = PopedomType.Modify;
+            h.ButtonPopedom = PopedomType.Edit;
             h.ButtonName = "图片";
             h.ButtonUrl = string.Format("?CMD=Edit&FlashId={0}", FlashId);
             HeadMenuWebControls1.ButtonList.Add(h);
@@ -78,9 +78,9 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         private void AddDeleteButton()
         {
             HeadMenuButtonItem h = new HeadMenuButtonItem();
-            h.ButtonPopedom = PopedomType.Del;
+            h.ButtonPopedom = PopedomType.Delete;
             h.ButtonName = "图片";
-            h.ButtonUrlType = UrlType.Javascript;
+            h.ButtonUrlType = UrlType.JavaScript;
             h.ButtonUrl = string.Format("DelData('?CMD=Delete&FlashId={0}')", FlashId);
             HeadMenuWebControls1.ButtonList.Add(h);
 
@@ -103,35 +103,35 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         protected void Button1_Click(object sender, EventArgs e)
         {
             FlashPicEntity fpe = fpc.GetFlashPicEntity(FlashId);
-            fpe.PicTitle = Common.sink(PicTitle_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
-            fpe.PicUrl = Common.sink(PicUrl_Input.UniqueID, MethodType.Post, 200, 1, DataType.String);
-            fpe.PicHref = Common.sink(PicHref_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+            fpe.PicTitle = Common.sink(PicTitle_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            fpe.PicUrl = Common.sink(PicUrl_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            fpe.PicHref = Common.sink(PicHref_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
 
             //如果操作命令存在,则放行.
             if (CMD == "New")
             {
-                CheckCurrentRole("LJ0031", PopedomType.Read);
+                CheckCurrentRole("LJ0031", PopedomType.Browse);
                 fpe.DataTable_Action_ = DataTable_Action.Insert;
                 fpc.RUD_FlashPicEntity(fpe);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("FlashList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
             }
             else if (CMD == "Edit")
             {
-                CheckCurrentRole("LJ0031", PopedomType.Modify);
-                fpe.DataTable_Action_ = DataTable_Action.Modify;
+                CheckCurrentRole("LJ0031", PopedomType.Edit);
+                fpe.DataTable_Action_ = DataTable_Action.Update;
                 fpe.ID = FlashId;
                 fpc.RUD_FlashPicEntity(fpe);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("FlashList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.No, Common.GetHomeBaseUrl("FlashList.aspx"));
+                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("FlashList.aspx"));
             }
         }
 
         private void DelData(int id)
         {
-            CheckCurrentRole("LJ0031", PopedomType.Del);
+            CheckCurrentRole("LJ0031", PopedomType.Delete);
             int i = 0;
             FlashPicEntity fpe = new FlashPicEntity();
             fpe.ID = FlashId;
@@ -139,7 +139,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
             i = fpc.RUD_FlashPicEntity(fpe);
             if (i > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("FlashList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
             }
         }
     }

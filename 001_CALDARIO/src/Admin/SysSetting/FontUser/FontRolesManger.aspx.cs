@@ -13,12 +13,12 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         /// Field initialisers run when the page object is built, so these query-string values are
         /// read once per request, before Page_Load.
         /// </summary>
-        int RoleId = (int)Common.sink("RoleId", MethodType.Get, 10, 0, DataType.Int);
-        string CMD = (string)Common.sink("CMD", MethodType.Get, 10, 1, DataType.String);
+        int RoleId = (int)Common.sink("RoleId", MethodType.QueryString, 10, 0, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0026", DataLayer.Components.PopedomType.Viwe);
+            CheckCurrentRole("LJ0026", DataLayer.Components.PopedomType.Browse);
             urs = new UserRoles();
             if (!IsPostBack)
             {
@@ -63,14 +63,14 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         private void AddDeleteButton()
         {
             HeadMenuButtonItem hmbi1 = new HeadMenuButtonItem();
-            hmbi1.ButtonPopedom = PopedomType.Del;
+            hmbi1.ButtonPopedom = PopedomType.Delete;
             hmbi1.ButtonName = "角色";
             hmbi1.ButtonUrlType = UrlType.JavaScript;
             hmbi1.ButtonUrl = string.Format("DelData('?CMD=Delete&RoleId={0}')", RoleId);
             HeadMenuWebControls1.ButtonList.Add(hmbi1);
 
             HeadMenuButtonItem hmbi2 = new HeadMenuButtonItem();
-            hmbi2.ButtonPopedom = PopedomType.Viwe;
+            hmbi2.ButtonPopedom = PopedomType.Browse;
             hmbi2.ButtonIcon = "back.gif";
             hmbi2.ButtonName = "返回";
             hmbi2.ButtonUrl = string.Format("?CMD=List&RoleId={0}", RoleId);
@@ -89,8 +89,8 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         protected void Button1_Click(object sender, EventArgs e)
         {
             RolesEntity are = urs.GetRolesEntity(RoleId);
-            are.RoleName = (string)Common.sink(RoleName_Input.UniqueID, MethodType.Post, 20, 1, DataType.String);
-            are.Description = (string)Common.sink(RoleDiscp_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+            are.RoleName = (string)Common.sink(RoleName_Input.UniqueID, MethodType.Form, 20, 1, DataType.String);
+            are.Description = (string)Common.sink(RoleDiscp_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
             are.IsDef = isdef.Checked ? 1 : 0;
             bool boolf = isdef.Checked;
             // When this role is not marked default, another default role must already exist.
@@ -108,9 +108,9 @@ namespace CALDARIO.Admin.SysSetting.FontUser
             if (CMD == "New")
             {
                 CheckCurrentRole("LJ0026", DataLayer.Components.PopedomType.Add);
-                are.DataTable_Action_ = DataTable_Action.Add;
+                are.DataTable_Action_ = DataTable_Action.Insert;
                 urs.RUD_RolesEntity(are);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.OK, Common.GetHomeBaseUrl("FontRoleList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FontRoleList.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -118,7 +118,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
                 CheckCurrentRole("LJ0026", DataLayer.Components.PopedomType.Edit);
                 are.DataTable_Action_ = DataTable_Action.Update;
                 urs.RUD_RolesEntity(are);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.OK, Common.GetHomeBaseUrl("FontRoleList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FontRoleList.aspx"));
             }
             else
             {
@@ -129,7 +129,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         //删除数据
         private void DelData(int id)
         {
-            CheckCurrentRole("LJ0026", PopedomType.Del);
+            CheckCurrentRole("LJ0026", PopedomType.Delete);
             int ret = 0;
             RolesEntity are = urs.GetRolesEntity(RoleId);
             // The ID is set from the query string again, so the delete targets RoleId even if the
@@ -140,7 +140,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
             // A zero or negative result shows nothing at all.
             if (ret > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.OK, Common.GetHomeBaseUrl("FontRoleList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FontRoleList.aspx"));
             }
         }
     }

@@ -134,7 +134,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0027", PopedomType.Delete);
-            string delids = (string)Common.sink("Checkbox", MethodType.Post, 2000, Restrict.NoSign, DataType.Str);
+            string delids = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.NoRequired, DataType.String);
             string[] arr = delids.Split(',');
             int idp = 0;
             for (int i = 0; i < arr.Length; i++)
@@ -153,7 +153,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         protected void Button1_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0027", PopedomType.Delete);
-            string delids = (string)Common.sink("Checkbox", MethodType.Post, 2000, Restrict.NoSign, DataType.Str);
+            string delids = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.NoRequired, DataType.String);
             string[] arr = delids.Split(',');
             int idp = 0;
             for (int i = 0; i < arr.Length; i++)

@@ -19,13 +19,13 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         protected DropDownList druserroles;
         protected HtmlTableRow PostButton;
         protected Button Button1;
-        int UserId = (int)Common.sink("UserId", MethodType.Get, 10, 0, DataType.Int);
-        string CMD = (string)Common.sink("CMD", MethodType.Get, 10, Restrict.NoSign, DataType.Str);
+        int UserId = (int)Common.sink("UserId", MethodType.QueryString, 10, 0, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.String);
         users us;
         UserRoles urs;
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0027", PopedomType.View);
+            CheckCurrentRole("LJ0027", PopedomType.Browse);
             us = new users();
             urs = new UserRoles();
             if (!IsPostBack)
@@ -59,7 +59,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         private void AddEditButton()
         {
             HeadMenuButtonItem bt = new HeadMenuButtonItem();
-            bt.ButtonPopedom = PopedomType.Modify;
+            bt.ButtonPopedom = PopedomType.Edit;
             bt.ButtonName = "用户";
             bt.ButtonUrl = string.Format("?CMD=Edit&UserId={0}", UserId);
             HeadMenuWebControls1.ButtonList.Add(bt);
@@ -72,7 +72,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
             HeadMenuButtonItem bt = new HeadMenuButtonItem();
             bt.ButtonPopedom = PopedomType.Delete;
             bt.ButtonName = "用户";
-            bt.ButtonUrlType = UrlType.Script;
+            bt.ButtonUrlType = UrlType.JavaScript;
             bt.ButtonUrl = string.Format("DelData('?CMD=Delete&UserId={0}')", UserId);
             HeadMenuWebControls1.ButtonList.Add(bt);
 
@@ -91,9 +91,9 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         }
         protected void Button1_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0027", PopedomType.Modify);
+            CheckCurrentRole("LJ0027", PopedomType.Edit);
             UsersEntity urse = us.GetUsersEntity(UserId);
-            string roleid = (string)Common.sink(druserroles.UniqueID, MethodType.Post, 20, Restrict.NoSign, DataType.Str);
+            string roleid = (string)Common.sink(druserroles.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
             int rid = int.Parse(roleid);
             urse.RoleId = rid;
             urse.DataTable_Action_ = DataTable_Action.Update;

@@ -30,7 +30,7 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0033", PopedomType.Query);
+            CheckCurrentRole("LJ0033", PopedomType.Browse);
             // This must be created on every request, because Button1_Click uses it on postback.
             flk = new FriendLinks();
             if (!Page.IsPostBack)
@@ -80,7 +80,7 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
         private void AddEditButton()
         {
             DataLayer.WebControls.HeadMenuButtonItem EditButton = new DataLayer.WebControls.HeadMenuButtonItem();
-            EditButton.ButtonPopedom = PopedomType.Modify;
+            EditButton.ButtonPopedom = PopedomType.Edit;
             EditButton.ButtonName = "网站";
             // A relative query string reopens this same page in edit mode.
             EditButton.ButtonUrl = string.Format("?CMD=Edit&FlId={0}", FlId);
@@ -97,12 +97,12 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
             DataLayer.WebControls.HeadMenuButtonItem DeleteButton = new DataLayer.WebControls.HeadMenuButtonItem();
             DeleteButton.ButtonPopedom = PopedomType.Delete;
             DeleteButton.ButtonName = "网站";
-            DeleteButton.ButtonUrlType = UrlType.Function;
+            DeleteButton.ButtonUrlType = UrlType.JavaScript;
             DeleteButton.ButtonUrl = string.Format("DelData('?CMD=Delete&FlId={0}')", FlId);
             HeadMenuWebControls1.ButtonList.Add(DeleteButton);
 
             DataLayer.WebControls.HeadMenuButtonItem BackButton = new DataLayer.WebControls.HeadMenuButtonItem();
-            BackButton.ButtonPopedom = PopedomType.Query;
+            BackButton.ButtonPopedom = PopedomType.Browse;
             BackButton.ButtonIcon = "back.gif";
             BackButton.ButtonName = "返回";
             // Back returns to this page in list mode for the same link, not to the list page.
@@ -137,22 +137,22 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
             // The stored entity is loaded first, so fields the form does not post keep their
             // stored values.
             FriendLinksEntity flEntity = flk.GetFrindLinksEntity(FlId);
-            flEntity.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Post, 200, 1, DataType.String);
+            flEntity.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
             // Pic may be empty (the fourth argument is 0). Title and Url are required (1).
-            flEntity.Pic = (string)Common.sink(Pic_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
-            flEntity.Url = (string)Common.sink(Url_Input.UniqueID, MethodType.Post, 200, 1, DataType.String);
+            flEntity.Pic = (string)Common.sink(Pic_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            flEntity.Url = (string)Common.sink(Url_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
             // Writes back the same 1/0 values that OnStartData reads.
             flEntity.Flanguage = rdlanguage.Checked ? 1 : 0;
             switch (CMD)
             {
                 case "New":
-                    CheckCurrentRole("LJ0033", PopedomType.New);
+                    CheckCurrentRole("LJ0033", PopedomType.Add);
                     flEntity.DataTable_Action_ = DataTable_Action.Insert;
                     flk.RUD_FriendLinksEntity(flEntity);
                     EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
                     break;
                 case "Edit":
-                    CheckCurrentRole("LJ0033", PopedomType.Modify);
+                    CheckCurrentRole("LJ0033", PopedomType.Edit);
                     flEntity.DataTable_Action_ = DataTable_Action.Update;
                     // The ID is set again from the request, so the update targets FlId.
                     flEntity.ID = FlId;

@@ -87,8 +87,8 @@ namespace CALDARIO.Admin.SysSetting.Menu
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0035", PopedomType.del);
-            string str = Common.sink("Checkbox", MethodType.form, 2000, 1, DataType.String) as string;
+            CheckCurrentRole("LJ0035", PopedomType.Delete);
+            string str = Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String) as string;
             string[] strArray = str.Split(',');
             int iresult = 0;
             string ids = "";
@@ -99,19 +99,19 @@ namespace CALDARIO.Admin.SysSetting.Menu
                 if (int.TryParse(strArray[i], out id))
                 {
                     MenuClassEntity e2 = mc.GetMenuClassEntity(id);
-                    e2.DataTable_Action_ = DataTable_Action.delete;
+                    e2.DataTable_Action_ = DataTable_Action.Delete;
                     e2.ID = id;
                     iresult = mc.RUD_MenuClassEntity(e2);
                     if (iresult > 0)
                         ids += string.Format("{0},", id);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.success, Common.GetHomeBaseUrl("MenuList.aspx"));
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Success, Common.GetHomeBaseUrl("MenuList.aspx"));
         }
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            string str = Common.sink(OrderByListItems.UniqueID, MethodType.form, 100000, 1, DataType.String) as string;
+            string str = Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String) as string;
             if (str.Length > 0)
             {
                 string[] strArray = str.Split(',');
@@ -122,7 +122,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
                         mc.Update_MenuClass(string.Format("MSort={0}", i + 1), string.Format("ID={0}", sortId));
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format("排序列表成功!"), Icon_Type.success, Common.GetHomeBaseUrl("MenuList.aspx"));
+            EventMessage.MessageBox(1, "操作成功", string.Format("排序列表成功!"), Icon_Type.Success, Common.GetHomeBaseUrl("MenuList.aspx"));
 
         }
     }

@@ -20,11 +20,11 @@ namespace CALDARIO.Admin.SysSetting.Menu
         protected CheckBox rdlanguage;
         protected System.Web.UI.HtmlControls.HtmlTable PostButton;
         protected Button Button1;
-        private int MId = (int)Common.sink("MId",MethodType.QueryString,10,0, DataType.Int);
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.str);
+        private int MId = (int)Common.sink("MId",MethodType.QueryString,10,0, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0035", PopedomType.View);
+            CheckCurrentRole("LJ0035", PopedomType.Browse);
             mc = new DataLayer.Content.MenuClass();
             if (!this.IsPostBack)
             {
@@ -61,7 +61,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
         private void AddEditButton()
         {
             DataLayer.WebControls.HeadMenuButtonItem sv = new DataLayer.WebControls.HeadMenuButtonItem();
-            sv.ButtonPopedom = PopedomType.Modify;
+            sv.ButtonPopedom = PopedomType.Edit;
             sv.ButtonName = "网站";
             sv.ButtonUrl = string.Format("?CMD=Edit&MId={0}", MId );
             HeadMenuWebControls1.ButtonList.Add(sv);
@@ -71,13 +71,13 @@ namespace CALDARIO.Admin.SysSetting.Menu
             DataLayer.WebControls.HeadMenuButtonItem sv = new DataLayer.WebControls.HeadMenuButtonItem();
             sv.ButtonPopedom = PopedomType.Delete;
             sv.ButtonName = "网站";
-            sv.ButtonUrlType = UrlType.clickEvent;
+            sv.ButtonUrlType = UrlType.JavaScript;
             sv.ButtonUrl = string.Format("DelData('?CMD=Delete&MId={0}')",  MId);
             HeadMenuWebControls1.ButtonList.Add(sv);
 
 
             DataLayer.WebControls.HeadMenuButtonItem sv_Back = new DataLayer.WebControls.HeadMenuButtonItem();
-            sv_Back.ButtonPopedom = PopedomType.View;
+            sv_Back.ButtonPopedom = PopedomType.Browse;
             sv_Back.ButtonIcon = "back.gif";
             sv_Back.ButtonName = "返回";
             sv_Back.ButtonUrl = string.Format("?CMD=List&MId={0}",  MId);
@@ -93,30 +93,30 @@ namespace CALDARIO.Admin.SysSetting.Menu
         protected void Button1_Click(object sender, EventArgs e)
         {
             MenuClassEntity mce = mc.GetMenuClassEntity(MId);
-            mce.Title = (string)Common.sink(this.Title_Input.UniqueID, MethodType.Form, 200, 1, DataType.str);
-            mce.Url = (string)Common.sink(this.Url_Input.UniqueID, MethodType.Form,200,0, DataType.str);
+            mce.Title = (string)Common.sink(this.Title_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            mce.Url = (string)Common.sink(this.Url_Input.UniqueID, MethodType.Form,200,0, DataType.String);
             mce.Mlanguage = this.rdlanguage.Checked ? 1 : 0;
             mce.MState = this.rdMState.Checked ? 1 : 0;
             if (CMD == "New")
             {
                 CheckCurrentRole("LJ0035", PopedomType.Add);
                 mce.Mtype = 0;
-                mce.DataTable_Action_ = DataTable_Action.Add;
+                mce.DataTable_Action_ = DataTable_Action.Insert;
                 mc.RUD_MenuClassEntity(mce);
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.message, Common.GetHomeBaseUrl("MenuList.aspx"));
+                DataLayer.EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Information, Common.GetHomeBaseUrl("MenuList.aspx"));
             }
             else if (CMD == "Edit")
             {
-                CheckCurrentRole("LJ0035", PopedomType.Modify);
-                mce.DataTable_Action_ = DataTable_Action.Modify;
+                CheckCurrentRole("LJ0035", PopedomType.Edit);
+                mce.DataTable_Action_ = DataTable_Action.Update;
                 mce.ID = MId;
                 mc.RUD_MenuClassEntity(mce);
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.message, Common.GetHomeBaseUrl("MenuList.aspx"));
+                DataLayer.EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Information, Common.GetHomeBaseUrl("MenuList.aspx"));
 
             }
             else
             {
-                DataLayer.EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.error, Common.GetHomeBaseUrl("MenuList.aspx"));
+                DataLayer.EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("MenuList.aspx"));
             }
            
            
@@ -130,7 +130,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
             rusult = mc.RUD_MenuClassEntity(mce);
             if (rusult > 0)
             {
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.message, Common.GetHomeBaseUrl("MenuList.aspx"));
+                DataLayer.EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("MenuList.aspx"));
             }
         }
         

@@ -15,8 +15,8 @@ namespace CALDARIO.Admin.SysSetting.Photo
     {
         Photos ps;
 
-        private int PId = (int)Common.sink("PId", MethodType.Get, 10, 0, DataType.Num);
-        private string CMD = (string)Common.sink("CMD", MethodType.Get, 10, 1, DataType.Str);
+        private int PId = (int)Common.sink("PId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -61,14 +61,14 @@ namespace CALDARIO.Admin.SysSetting.Photo
         private void AddDeleteButton()
         {
             HeadMenuButtonItem HeadMenu_Del = new HeadMenuButtonItem();
-            HeadMenu_Del.ButtonPopedom = PopedomType.Del;
+            HeadMenu_Del.ButtonPopedom = PopedomType.Delete;
             HeadMenu_Del.ButtonName = "图片";
-            HeadMenu_Del.ButtonUrlType = UrlType.Script;
+            HeadMenu_Del.ButtonUrlType = UrlType.JavaScript;
             HeadMenu_Del.ButtonUrl = string.Format("DelData('?CMD=Delete&PId={0}')", PId);
             HeadMenuWebControls1.ButtonList.Add(HeadMenu_Del);
 
             HeadMenuButtonItem HeadMenu_Back = new HeadMenuButtonItem();
-            HeadMenu_Back.ButtonPopedom = PopedomType.Brower;
+            HeadMenu_Back.ButtonPopedom = PopedomType.Browse;
             HeadMenu_Back.ButtonIcon = "back.gif";
             HeadMenu_Back.ButtonName = "返回";
             HeadMenu_Back.ButtonUrl = string.Format("?CMD=List&PId={0}", PId);
@@ -88,24 +88,24 @@ namespace CALDARIO.Admin.SysSetting.Photo
         {
             PhotoEntity pe = ps.GetPhotoEntity(PId);
 
-            pe.PhotoName = (string)Common.sink(PhotoName_Input.UniqueID, MethodType.Post, 200, 1, DataType.Str);
-            pe.PhotoPath = (string)Common.sink(PhotoPath_Input.UniqueID, MethodType.Post, 200, 1, DataType.Str);
-            pe.PhotoUrl = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Post, 200, 0, DataType.Str);
-            pe.PhotoDescp = (string)Common.sink(PhotoDescp_Input.UniqueID, MethodType.Post, 200, 0, DataType.Str);
-            pe.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Post, 20, 0, DataType.Date);
+            pe.PhotoName = (string)Common.sink(PhotoName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            pe.PhotoPath = (string)Common.sink(PhotoPath_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            pe.PhotoUrl = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            pe.PhotoDescp = (string)Common.sink(PhotoDescp_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            pe.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, 0, DataType.DateTime);
 
             if (CMD == "New")
             {
-                pe.DataTable_Action_ = DataTable_Action.Add;
+                pe.DataTable_Action_ = DataTable_Action.Insert;
                 ps.RUD_PhotoEntity(pe);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Hand, Common.GetHomeBaseUrl("PhotoList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
             }
             else if (CMD == "Edit")
             {
-                pe.DataTable_Action_ = DataTable_Action.Edit;
+                pe.DataTable_Action_ = DataTable_Action.Update;
                 pe.ID = PId;
                 ps.RUD_PhotoEntity(pe);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Hand, Common.GetHomeBaseUrl("PhotoList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
             }
             else
                 EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
@@ -116,11 +116,11 @@ namespace CALDARIO.Admin.SysSetting.Photo
             int result = 0;
             PhotoEntity pe = new PhotoEntity();
             pe.ID = id;
-            pe.DataTable_Action_ = DataTable_Action.Del;
+            pe.DataTable_Action_ = DataTable_Action.Delete;
             result = ps.RUD_PhotoEntity(pe);
             if (result > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Hand, Common.GetHomeBaseUrl("PhotoList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
             }
         }
     }

@@ -89,8 +89,8 @@ namespace CALDARIO.Admin.SysSetting.QQ
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0032", PopedomType.Del);
-            string idList = Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.String);
+            CheckCurrentRole("LJ0032", PopedomType.Delete);
+            string idList = Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
             string[] sIDs = idList.Split(',');
             int m = 0;
             for (int i = 0; i < sIDs.Length; i++)
@@ -103,17 +103,17 @@ namespace CALDARIO.Admin.SysSetting.QQ
                     qs.RUD_QQContactEntity(q);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", idList), Icon_Type.Ok, Common.GetHomeBaseUrl("QQList.aspx"));
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", idList), Icon_Type.Success, Common.GetHomeBaseUrl("QQList.aspx"));
         }
 
         protected void button1_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0032", PopedomType.Modify);
+            CheckCurrentRole("LJ0032", PopedomType.Edit);
             QQContactEntity q = qs.GetMsnEntity();
-            q.Num = Common.sink(Num_Input.UniqueID, MethodType.Post, 20, 1, DataType.String);
-            q.AsName = Common.sink(AsName_Input.UniqueID, MethodType.Post, 20, 0, DataType.String);
-            q.OnLine = Common.sink(OnLine_Input.UniqueID, MethodType.Post, 20, 0, DataType.String);
-            q.UnLine = Common.sink(UnLine_Input.UniqueID, MethodType.Post, 20, 0, DataType.String);
+            q.Num = Common.sink(Num_Input.UniqueID, MethodType.Form, 20, 1, DataType.String);
+            q.AsName = Common.sink(AsName_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
+            q.OnLine = Common.sink(OnLine_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
+            q.UnLine = Common.sink(UnLine_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
 
             q.State = 1;
             q.Skin = "1";
@@ -122,7 +122,7 @@ namespace CALDARIO.Admin.SysSetting.QQ
             m = qs.Insert_Update_MsnEntity(q);
             if (m > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("QQList.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("QQList.aspx"));
             }
         }
     }

@@ -75,7 +75,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
         {
             base.CheckCurrentRole("LJ0034", PopedomType.Delete);
             //批量删除
-            string ids = (string)Common.sink("Checkbox", MethodType.PostSql, 2000, 1, DataType.Str);
+            string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
             string[] ids_arr = (ids).Split(',');
             int id = 0;
             for (int i = 0; i < ids_arr.Length; i++)

@@ -14,8 +14,8 @@ namespace CALDARIO.Admin.SysSetting.Vote
 {
     public class VoteManger : AdminBasePage
     {
-        int VId = (int)Common.sink("VId", MethodType.Get, 10, 0, DataType.Int);
-        string CMD = (string)Common.sink("CMD", MethodType.Get, 10, Restrict.NoSign, DataType.Str);
+        int VId = (int)Common.sink("VId", MethodType.QueryString, 10, 0, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.String);
         Votes vt;
         protected HeadMenuWebControls HeadMenuWebControls1;
         protected TabOptionWebControls TabOptionWebControls1;
@@ -32,7 +32,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
         protected Button Button1;
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0034", PopedomType.View); vt = new Votes();
+            CheckCurrentRole("LJ0034", PopedomType.Browse); vt = new Votes();
             if (!IsPostBack)
             {
                 OnStart();
@@ -65,7 +65,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
         private void AddEditButton()
         {
             HeadMenuButtonItem bt = new HeadMenuButtonItem();
-            bt.ButtonPopedom = PopedomType.Modify;
+            bt.ButtonPopedom = PopedomType.Edit;
             bt.ButtonName = "调查";
             bt.ButtonUrl = string.Format("?CMD=Edit&VId={0}", VId);
             HeadMenuWebControls1.ButtonList.Add(bt);
@@ -78,11 +78,11 @@ namespace CALDARIO.Admin.SysSetting.Vote
             HeadMenuButtonItem bt = new HeadMenuButtonItem();
             bt.ButtonPopedom = PopedomType.Delete;
             bt.ButtonName = "调查";
-            bt.ButtonUrlType = UrlType.Script;
+            bt.ButtonUrlType = UrlType.JavaScript;
             bt.ButtonUrl = string.Format("DelData('?CMD=Delete&VId={0}')", VId);
             HeadMenuWebControls1.ButtonList.Add(bt);
             HeadMenuButtonItem bt2 = new HeadMenuButtonItem();
-            bt2.ButtonPopedom = PopedomType.View;
+            bt2.ButtonPopedom = PopedomType.Browse;
             bt2.ButtonIcon = "back.gif";
             bt2.ButtonName = "返回";
             bt2.ButtonUrl = string.Format("?CMD=List&VId={0}", VId);
@@ -130,7 +130,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
 
         private void SaveChildVote(int classid)
         {
-            int VCount = (int)Common.sink(Num.UniqueID, MethodType.Post, 10, 0, DataType.Int);
+            int VCount = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
             List<VoteEntity> childs = new List<VoteEntity>();
 
             if (VCount > 0)
@@ -138,8 +138,8 @@ namespace CALDARIO.Admin.SysSetting.Vote
                 for (int i = 0; i < VCount; i++)
                 {
                     VoteEntity entity = new VoteEntity();
-                    string question = (string)Common.sink(string.Format("VoteChild{0}", i + 1), MethodType.Post, 20, Restrict.NoSign, DataType.Str);
-                    int vcount = (int)Common.sink(string.Format("VoteCount{0}", i + 1), MethodType.Post, 20, Restrict.NoSign, DataType.Int);
+                    string question = (string)Common.sink(string.Format("VoteChild{0}", i + 1), MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
+                    int vcount = (int)Common.sink(string.Format("VoteCount{0}", i + 1), MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Int32);
                     entity.Question = question;
                     entity.Count = vcount;
                     entity.ClassId = classid;
@@ -160,7 +160,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
             vc.VoteType = (VoteType_1.Checked) ? 1 : 0;
             vc.VLanguage = (VLanguage1.Checked) ? 1 : 0;
             vc.VState = (VState1.Checked) ? 1 : 0;
-            vc.VoteTitle = (string)Common.sink(VoteTitle_Input.UniqueID, MethodType.Post, 200, Restrict.NoSign, DataType.Str);
+            vc.VoteTitle = (string)Common.sink(VoteTitle_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             int vcid = 0;
             if (vc.VState == 1)
             {
@@ -181,7 +181,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
             }
             else if (CMD == "Edit")
             {
-                CheckCurrentRole("LJ0034", PopedomType.Modify); 
+                CheckCurrentRole("LJ0034", PopedomType.Edit); 
                 vc.DataTable_Action_ = DataTable_Action.Update; vc.ID = VId;
                 vcid = vt.RUD_VoteClassEntity(vc);
                 if (vcid > 0)

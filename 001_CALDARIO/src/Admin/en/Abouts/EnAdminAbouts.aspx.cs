@@ -145,7 +145,7 @@ namespace CALDARIO.Admin.en.Abouts
         {
             //popedom edit
             CheckCurrentRole("LJ0021", PopedomType.Delete);
-            string Checkbox = (string)Common.sink("Checkbox", MethodType.Post, 2000, IsNullType.No, DataType.String);
+            string Checkbox = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
 
             string[] strid = Checkbox.Split(new char[] { ',' });
             //遍历数据
@@ -156,12 +156,12 @@ namespace CALDARIO.Admin.en.Abouts
                 if (int.TryParse(strid[i], out id))
                 {
                     EnAboutsEntity australian = new EnAboutsEntity();
-                    australian.DataTable_Action_ = DataTable_Action.delete;
+                    australian.DataTable_Action_ = DataTable_Action.Delete;
                     australian.ID = id;
                     ab.RUD_EnAboutsEntity(australian);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format(CultureInfo.InvariantCulture, "批量删除({0})成功!", Checkbox), Icon_Type.pic_correct, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
+            EventMessage.MessageBox(1, "批量删除成功", string.Format(CultureInfo.InvariantCulture, "批量删除({0})成功!", Checkbox), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
         }
 
         protected void AspNetPager1_PageChanged1(object sender, EventArgs e)
@@ -173,7 +173,7 @@ namespace CALDARIO.Admin.en.Abouts
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            string classid = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, IsNullType.No, DataType.String);
+            string classid = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
             if (classid.Length > 0)
             {
                 string[] strArray = classid.Split(',');
@@ -186,7 +186,7 @@ namespace CALDARIO.Admin.en.Abouts
                     }
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format(CultureInfo.InvariantCulture, "排序列表成功!"), Icon_Type.pic_correct, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
+            EventMessage.MessageBox(1, "操作成功", string.Format(CultureInfo.InvariantCulture, "排序列表成功!"), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
         }
     }
 }

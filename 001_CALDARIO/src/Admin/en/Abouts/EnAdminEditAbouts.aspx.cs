@@ -30,10 +30,10 @@ namespace CALDARIO.Admin.en.Abouts
         protected Button Button1;
 
         //传递参数分类ID
-        private int AboutID = (int)Common.sink("IDX", MethodType.Get, 255, 0, DataType.Num);
+        private int AboutID = (int)Common.sink("IDX", MethodType.QueryString, 255, 0, DataType.Int32);
 
         //操作类型
-        private string CMD = (string)Common.sink("CMD", MethodType.Get, 255, 1, DataType.Str);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, 1, DataType.String);
 
         //英文简介对象
         private EnAbouts ab;
@@ -42,7 +42,7 @@ namespace CALDARIO.Admin.en.Abouts
         protected void Page_Load(object sender, EventArgs e)
         {
             //检查是否有LJ0021的权限
-            CheckCurrentRole("LJ0021", PopedomType.Read_List);
+            CheckCurrentRole("LJ0021", PopedomType.Browse);
         
 
             //初始化按钮
@@ -52,7 +52,7 @@ namespace CALDARIO.Admin.en.Abouts
             HeadMenuButtonItem Button2 = new HeadMenuButtonItem();   
             Button2.ButtonIcon = "back.gif";
             Button2.ButtonName = "返回";
-            Button2.ButtonPopedom = PopedomType.Read_List;
+            Button2.ButtonPopedom = PopedomType.Browse;
             Button2.ButtonUrl = "EnAdminAbouts.aspx?IDX={0}";
             HeadMenuWebControls1.ButtonList.Add(Button2);
 
@@ -72,7 +72,7 @@ namespace CALDARIO.Admin.en.Abouts
         private void BindLookButton()
         {
             HeadMenuButtonItem addButton = new HeadMenuButtonItem();
-            addButton.ButtonPopedom = PopedomType.Change;
+            addButton.ButtonPopedom = PopedomType.Edit;
             addButton.ButtonName = "修改";
             addButton.ButtonUrl = string.Format("EnAdminEditAbouts.aspx?IDX={0}&CMD=Edit", AboutID);
             HeadMenuWebControls1.ButtonList.Add(addButton);
@@ -85,7 +85,7 @@ namespace CALDARIO.Admin.en.Abouts
             HeadMenuButtonItem del = new HeadMenuButtonItem();
             del.ButtonPopedom = PopedomType.Delete;
             del.ButtonUrl = string.Format("DelData('?CMD=Delete&IDX={0}')",AboutID);
-            del.ButtonUrlType = UrlType.Js;
+            del.ButtonUrlType = UrlType.JavaScript;
             HeadMenuWebControls1.ButtonList.Add(del);
         }
 
@@ -123,11 +123,11 @@ namespace CALDARIO.Admin.en.Abouts
             else if (CMD == "Delete")
             {
                 DeleteCat(AboutID);
-                EventMessage.MessageBox(DataOpType.Normal, "操作成功", string.Format("删除分类({0})成功!", ce.EnTitle), Icon_Type.Ask, Common.GetHomeBaseUrl("AdminAbouts.aspx"),Common.BuildJs);
+                EventMessage.MessageBox((int)MessageType.Information, "操作成功", string.Format("删除分类({0})成功!", ce.EnTitle), Icon_Type.Ask, Common.GetHomeBaseUrl("AdminAbouts.aspx"),Common.BuildJs);
             }
             else
             {
-                EventMessage.MessageBox(DataOpType.Normal, "错误", "没有这个指令!", Icon_Type.Ask, Common.GetHomeBaseUrl("AdminAbouts.aspx"), Common.BuildJs);
+                EventMessage.MessageBox((int)MessageType.Information, "错误", "没有这个指令!", Icon_Type.Ask, Common.GetHomeBaseUrl("AdminAbouts.aspx"), Common.BuildJs);
             }
         }
 
@@ -143,15 +143,15 @@ namespace CALDARIO.Admin.en.Abouts
 
             //获取数据
             ce.EnContent = AContent_Iput.Value;
-            ce.EnAddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Post, 255, DataRequire.NotNull, DataType.DateTimer);
-            ce.EnTitle = (string)Common.sink(Title_Input.UniqueID, MethodType.Post, 255, DataRequire.NotNull, DataType.Str);
-            ce.EnTemplate = (string)Common.sink(Template_Input.UniqueID, MethodType.Post, 255, DataRequire.IsNull, DataType.Str);
+            ce.EnAddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 255, (int)DataRequired.Required, DataType.DateTime);
+            ce.EnTitle = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 255, (int)DataRequired.Required, DataType.String);
+            ce.EnTemplate = (string)Common.sink(Template_Input.UniqueID, MethodType.Form, 255, (int)DataRequired.NoRequired, DataType.String);
             //执行SQL命令
             if (CMD == "New")
             {
 
                 //检查是否有LJ0021的权限
-                CheckCurrentRole("LJ0021", PopedomType.Insert);
+                CheckCurrentRole("LJ0021", PopedomType.Add);
 
 
                 //排序
@@ -162,7 +162,7 @@ namespace CALDARIO.Admin.en.Abouts
                 ab.RUD_EnAboutsEntity(ce);
 
                 //跳转
-                EventMessage.MessageBox(DataOpType.Normal, "添加成功", string.Format("添加({0})成功!", ce.ID), Icon_Type.Ask, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
+                EventMessage.MessageBox((int)MessageType.Information, "添加成功", string.Format("添加({0})成功!", ce.ID), Icon_Type.Ask, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
             }
 
 
@@ -171,14 +171,14 @@ namespace CALDARIO.Admin.en.Abouts
             {
 
                 //检查是否有LJ0021的权限
-                CheckCurrentRole("LJ0021", PopedomType.Change);
+                CheckCurrentRole("LJ0021", PopedomType.Edit);
 
-                ce.DataTable_Action_ = DataTable_Action.Modify;
+                ce.DataTable_Action_ = DataTable_Action.Update;
                 //进行修改
                 ab.RUD_EnAboutsEntity(ce);
 
                 //跳转
-                EventMessage.MessageBox(DataOpType.Normal, "修改成功", string.Format("修改({0})成功!", ce.ID), Icon_Type.Ask, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
+                EventMessage.MessageBox((int)MessageType.Information, "修改成功", string.Format("修改({0})成功!", ce.ID), Icon_Type.Ask, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
             }
 
 
@@ -203,11 +203,11 @@ namespace CALDARIO.Admin.en.Abouts
 
             if (IsOk == 1)
             {
-                EventMessage.MessageBox(DataOpType.Normal, "删除成功", string.Format("删除({0})成功!", AboutsID), Icon_Type.Ask, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
+                EventMessage.MessageBox((int)MessageType.Information, "删除成功", string.Format("删除({0})成功!", AboutsID), Icon_Type.Ask, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(DataOpType.Err, "删除失败", string.Format("删除({0})失败!", AboutsID), Icon_Type.Ask, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "删除失败", string.Format("删除({0})失败!", AboutsID), Icon_Type.Ask, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
             }
 
         }

@@ -29,7 +29,7 @@ public class EnAfficheManger : AdminBasePage
     protected void Page_Load(object sender, EventArgs e)
     {
         //权限判断栏,如果没有权限将返回或抛出异常
-        CheckCurrentRole("LJ0030", PopedomType.List);
+        CheckCurrentRole("LJ0030", PopedomType.Browse);
 
 
         affc = new EnAffiche();
@@ -81,9 +81,9 @@ public class EnAfficheManger : AdminBasePage
         EnAfficheEntity entity = new EnAfficheEntity();
 
 
-        entity.EnTitle = (string)DataLayer.Common.sink(this.Title_Input.UniqueID, MethodType.POST, 200, 0, DataType.STR);
-        entity.AddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, MethodType.POST, 20, 0, DataType.DATATIME);
-        entity.EnContent = (string)DataLayer.Common.sink(this.AContent_Input.UniqueID, MethodType.POST, 0, 0, DataType.STR);
+        entity.EnTitle = (string)DataLayer.Common.sink(this.Title_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+        entity.AddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, MethodType.Form, 20, 0, DataType.DateTime);
+        entity.EnContent = (string)DataLayer.Common.sink(this.AContent_Input.UniqueID, MethodType.Form, 0, 0, DataType.String);
 
         entity.EnAboutUs = (string)AboutUs_Input.Value;
 
@@ -93,10 +93,10 @@ public class EnAfficheManger : AdminBasePage
 
         if (count > 0)
         {
-            EventMessage.MessageBox(EventMessageType.Ture, "操作成功", "保存成功!", Icon_Type.Done, Common.GetHomeBaseUrl("EnAfficheManger.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "保存成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnAfficheManger.aspx"));
         }
         else
-            EventMessage.MessageBox(EventMessageType.Error, "操作失败", "保存失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EnafficheManger.aspx"));
+            EventMessage.MessageBox((int)MessageType.Error, "操作失败", "保存失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EnafficheManger.aspx"));
 
 
     }

@@ -62,9 +62,9 @@ namespace CALDARIO.Admin.en.Down
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0007", PopedomType.Canceled);
+            CheckCurrentRole("LJ0007", PopedomType.Delete);
 
-            string strid = Common.sink("Checkbox", MethodType.Post, 2000, MessageType.Normal, DataType.Str) as string;
+            string strid = Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.NoRequired, DataType.String) as string;
             string[] ids = strid.Split(',');
             int iid = 0;
             for (int i = 0; i < ids.Length; i++)
@@ -77,7 +77,7 @@ namespace CALDARIO.Admin.en.Down
                     dc.DeteteCatClass(ec);
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", strid), Icon_Type.Correct, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", strid), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"));
         }
 
         /// <summary>

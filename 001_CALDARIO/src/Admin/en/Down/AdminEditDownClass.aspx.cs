@@ -37,11 +37,11 @@ namespace CALDARIO.Admin.en.Down
         /// <summary>
         /// 下载分类ID
         /// </summary>
-        private int DownClassID = Common.sink<int>("DownClassID", MethodType.Get, 255, XssFilter.Deny, DataType.Int);
+        private int DownClassID = Common.sink<int>("DownClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
         /// <summary>
         /// 操作类型
         /// </summary>
-        private string CMD = Common.sink<string>("CMD", MethodType.Get, 255, XssFilter.Allow, DataType.String);
+        private string CMD = Common.sink<string>("CMD", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.String);
 
         EnDownClass nc;
         /// <summary>
@@ -53,7 +53,7 @@ namespace CALDARIO.Admin.en.Down
         {
             // Read permission is enough to view the page; changing and deleting check stronger
             // permissions in their own handlers.
-            this.CheckCurrentRole("LJ0007", PopedomType.Read);
+            this.CheckCurrentRole("LJ0007", PopedomType.Browse);
             nc = new EnDownClass();
             BindButton();
             if (!this.Page.IsPostBack)
@@ -126,7 +126,7 @@ namespace CALDARIO.Admin.en.Down
             //删除按钮
             HeadMenuButtonItem dbutton = new HeadMenuButtonItem();
             // The button needs delete permission, so users without it do not see it.
-            dbutton.ButtonPopedom = PopedomType.Canceled;
+            dbutton.ButtonPopedom = PopedomType.Delete;
             dbutton.ButtonUrl = string.Format("DelData('?CMD=Delete&DownClassID={0}')", DownClassID);
             dbutton.ButtonUrlType = UrlType.JavaScript;
             HeadMenuWebControls1.ButtonList.Add(dbutton);
@@ -135,7 +135,7 @@ namespace CALDARIO.Admin.en.Down
             HeadMenuButtonItem backbutton = new HeadMenuButtonItem();
             backbutton.ButtonIcon = "back.gif";
             backbutton.ButtonName = "返回";
-            backbutton.ButtonPopedom = PopedomType.Read;
+            backbutton.ButtonPopedom = PopedomType.Browse;
             backbutton.ButtonUrl = "EnAdminDownClass.aspx";
             HeadMenuWebControls1.ButtonList.Add(backbutton);
         }
@@ -145,15 +145,15 @@ namespace CALDARIO.Admin.en.Down
         protected void Button1_Click(object sender, EventArgs e)
         {
             // Saving needs modify permission even though viewing needed only read.
-            this.CheckCurrentRole("LJ0007", PopedomType.Modify);
+            this.CheckCurrentRole("LJ0007", PopedomType.Edit);
             EnDownClassEntity en = nc.GetEnDownClassEntity(DownClassID);
             // The name is capped at 50 characters with markup rejected; the other three fields
             // allow up to 500 characters and keep markup.
-            en.EnClassName = Common.sink(ClassName_Input.UniqueID, MethodType.Post, 50, XssFilter.Deny, DataType.String);
-            en.EnClassTpath = Common.sink(ClassTpath_Input.UniqueID, MethodType.Post, 500, XssFilter.Allow, DataType.String);
-            en.EnClassKey = Common.sink(ClassKey_Input.UniqueID, MethodType.Post, 500, XssFilter.Allow, DataType.String);
-            en.EnClassDescp = Common.sink(ClassDescp_Input.UniqueID, MethodType.Post, 500, XssFilter.Allow, DataType.String);
-            en.DataTable_Action_ = DataTable_Action.Modify;
+            en.EnClassName = Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
+            en.EnClassTpath = Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            en.EnClassKey = Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            en.EnClassDescp = Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            en.DataTable_Action_ = DataTable_Action.Update;
             nc.RUD_EnDownClassEntity(en);
             EventMessage.MessageBox(1, "操作成功", string.Format("修改下载分类ID({0})成功!", en.ID), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"));
         }
@@ -166,7 +166,7 @@ namespace CALDARIO.Admin.en.Down
         {
             // Depth-first delete: each child row is deleted, then its own children are found by
             // its ID and deleted the same way, so a whole subtree goes with one call.
-            this.CheckCurrentRole("LJ0007", PopedomType.Canceled);
+            this.CheckCurrentRole("LJ0007", PopedomType.Delete);
             //遍历子节点
             int PageCount = 0;
             QueryParam qp = new QueryParam();

@@ -18,7 +18,7 @@ namespace CALDARIO.Admin.en.Down
 {
     public partial class EnAdminOrderByDownClass : System.Web.UI.Page
     {
-        int DownClassID = (int)Common.sink("DownClassID", MethodType.Get, 255, IsNullType.No, DataType.Int);
+        int DownClassID = (int)Common.sink("DownClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
         EnDownClass nc;
         public string OrderByListItems_UniqueID;
         protected void Page_Load(object sender, System.EventArgs e)
@@ -38,7 +38,7 @@ namespace CALDARIO.Admin.en.Down
             HeadMenuButtonItem mbc = new HeadMenuButtonItem();
             mbc.ButtonIcon = "back.gif";
             mbc.ButtonName = "返回";
-            mbc.ButtonPopedom = PopedomType.List;
+            mbc.ButtonPopedom = PopedomType.Browse;
             mbc.ButtonUrl = string.Format("EnAdminDownClass.aspx?DownClassID={0}", DownClassID);
             HeadMenuWebControls1.ButtonList.Add(mbc);
         }
@@ -68,7 +68,7 @@ namespace CALDARIO.Admin.en.Down
 
         protected void Button2_Click(object sender, System.EventArgs e)
         {
-            string classid = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, IsNullType.No, DataType.String);
+            string classid = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
             if (classid.Length > 0)
             {
                 string[] strArray = classid.Split(',');
@@ -81,7 +81,7 @@ namespace CALDARIO.Admin.en.Down
                     }
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format(CultureInfo.InvariantCulture, "排序子分类成功!"), Icon_Type.pic_correct, Common.GetHomeBaseUrl(string.Format("EnAdminDownClass.aspx?EnDownClassID={0}", DownClassID)));
+            EventMessage.MessageBox(1, "操作成功", string.Format(CultureInfo.InvariantCulture, "排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("EnAdminDownClass.aspx?EnDownClassID={0}", DownClassID)));
         }
     }
 }

@@ -15,8 +15,8 @@ namespace CALDARIO.Admin.en.Down
 {
 public class EnAmminDownManger : AdminBasePage
 {
-    int DownId = (int)DataLayer.Common.sink("DownId", MethodType.GET, 10, 0, DataType.INT);//下载记录ID
-    string CMD = (string)DataLayer.Common.sink("CMD", MethodType.GET, 10, 1, DataType.STR); //操作命令   
+    int DownId = (int)DataLayer.Common.sink("DownId", MethodType.QueryString, 10, 0, DataType.Int32);//下载记录ID
+    string CMD = (string)DataLayer.Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String); //操作命令   
 
     protected HeadMenuWebControls HeadMenuWebControls1;
     protected TabOptionWebControls TabOptionWebControls1;
@@ -47,7 +47,7 @@ public class EnAmminDownManger : AdminBasePage
     protected void Page_Load(object sender, EventArgs e)
     {
         //权限判断栏,如果没有权限将返回或抛出异常
-        CheckCurrentRole("LJ0009", PopedomType.List);
+        CheckCurrentRole("LJ0009", PopedomType.Browse);
 
 
         ds = new EnDowns();
@@ -118,16 +118,16 @@ public class EnAmminDownManger : AdminBasePage
     private void AddDeleteButton()
     {
         HeadMenuButtonItem itembutton = new HeadMenuButtonItem();
-        itembutton.ButtonPopedom = PopedomType.Del;
+        itembutton.ButtonPopedom = PopedomType.Delete;
         itembutton.ButtonName = "下载";
-        itembutton.ButtonUrlType = UrlType.Js;
+        itembutton.ButtonUrlType = UrlType.JavaScript;
         itembutton.ButtonUrl = string.Format("DelData('?CMD=Delete&DownId={0}')", DownId);
 
         HeadMenuWebControls1.ButtonList.Add(itembutton);
 
 
         HeadMenuButtonItem itembutton2 = new HeadMenuButtonItem();
-        itembutton2.ButtonPopedom = DataLayer.Components.PopedomType.List;
+        itembutton2.ButtonPopedom = DataLayer.Components.PopedomType.Browse;
         itembutton2.ButtonIcon = "back.gif";
         itembutton2.ButtonName = "返回";
         itembutton2.ButtonUrl = string.Format("EnDown.aspx?CMD=List&DownId={0}",DownId);
@@ -185,22 +185,22 @@ public class EnAmminDownManger : AdminBasePage
 
 
         //设置实体
-        entity.EnDClassID = (int)DataLayer.Common.sink(this.HFClassID.UniqueID, MethodType.POST, 10, 1, DataType.INT);
+        entity.EnDClassID = (int)DataLayer.Common.sink(this.HFClassID.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
         entity.EnDContent = DContent_Input.Value;
-        entity.EnDKey = (string)DataLayer.Common.sink(this.DKey_Input.UniqueID, MethodType.POST, 500, 0, DataType.STR);
-        entity.EnDDescp = (string)DataLayer.Common.sink(this.DDescp_Input.UniqueID, MethodType.POST, 500, 0, DataType.STR);
-        entity.EnDName = (string)DataLayer.Common.sink(this.DName_Input.UniqueID, MethodType.POST, 200, 1, DataType.STR);
-        entity.EnFileSize = (string)DataLayer.Common.sink(this.FileSize_Input.UniqueID, MethodType.POST, 10, 0, DataType.STR);
-        entity.EnDownloadUrl = (string)DataLayer.Common.sink(this.DownloadUrl_Input.UniqueID, MethodType.POST, 500, 1, DataType.STR);
+        entity.EnDKey = (string)DataLayer.Common.sink(this.DKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+        entity.EnDDescp = (string)DataLayer.Common.sink(this.DDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+        entity.EnDName = (string)DataLayer.Common.sink(this.DName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+        entity.EnFileSize = (string)DataLayer.Common.sink(this.FileSize_Input.UniqueID, MethodType.Form, 10, 0, DataType.String);
+        entity.EnDownloadUrl = (string)DataLayer.Common.sink(this.DownloadUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
 
 
-        entity.EnDSystem = (string)DataLayer.Common.sink(this.DSystem_Input.UniqueID, MethodType.POST, 200, 0, DataType.STR);
-        entity.EnDTemplate = (string)DataLayer.Common.sink(this.DTemplate_Input.UniqueID, MethodType.POST, 200, 0, DataType.STR);
-        entity.EnHits = (int)DataLayer.Common.sink(this.Hits_Input.UniqueID, MethodType.POST, 10, 0, DataType.INT);
-        entity.EnLanguage = (string)DataLayer.Common.sink(this.Language_Input.UniqueID, MethodType.POST, 20, 0, DataType.STR);
-        entity.EnPhotoUrl = (string)DataLayer.Common.sink(this.PhotoUrl_Input.UniqueID, MethodType.POST, 500, 1, DataType.STR);
-        entity.EnSoftclass = (string)DataLayer.Common.sink(this.Softclass_Input.UniqueID, MethodType.POST, 200, 0, DataType.STR);
-        entity.EnDTemplate = (string)DataLayer.Common.sink(this.DTemplate_Input.UniqueID, MethodType.POST, 200, 0, DataType.STR);
+        entity.EnDSystem = (string)DataLayer.Common.sink(this.DSystem_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+        entity.EnDTemplate = (string)DataLayer.Common.sink(this.DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+        entity.EnHits = (int)DataLayer.Common.sink(this.Hits_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
+        entity.EnLanguage = (string)DataLayer.Common.sink(this.Language_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
+        entity.EnPhotoUrl = (string)DataLayer.Common.sink(this.PhotoUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+        entity.EnSoftclass = (string)DataLayer.Common.sink(this.Softclass_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+        entity.EnDTemplate = (string)DataLayer.Common.sink(this.DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
 
        
         entity.EnDClassPath = dc.GetEnDownClassEntity(Convert.ToInt16(entity.EnDClassID)).EnClassPath;
@@ -209,7 +209,7 @@ public class EnAmminDownManger : AdminBasePage
         {
              CheckCurrentRole("LJ0009", PopedomType.Add);
 
-            entity.DataTable_Action_ = DataTable_Action.Add;
+            entity.DataTable_Action_ = DataTable_Action.Insert;
             
 
             //加载实体
@@ -217,7 +217,7 @@ public class EnAmminDownManger : AdminBasePage
 
             ds.RUD_EnDownsEntity(entity);
 
-            EventMessage.MessageBox(EventMessageType.Ture, "操作成功", "添加成功!", Icon_Type.Done, Common.GetHomeBaseUrl("EnDown.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnDown.aspx"));
         }
         else if (CMD == "Edit")
         {
@@ -225,17 +225,17 @@ public class EnAmminDownManger : AdminBasePage
 
 
 
-            entity.DataTable_Action_ = DataTable_Action.Edit;
+            entity.DataTable_Action_ = DataTable_Action.Update;
             entity.ID = DownId;
 
             //加载实体
 
 
             ds.RUD_EnDownsEntity(entity);
-            EventMessage.MessageBox(EventMessageType.Ture, "操作成功", "修改成功!", Icon_Type.Done, Common.GetHomeBaseUrl("EnDown.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnDown.aspx"));
         }
         else
-            EventMessage.MessageBox(EventMessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("EnDown.aspx"));
+            EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("EnDown.aspx"));
 
 
 
@@ -249,13 +249,13 @@ public class EnAmminDownManger : AdminBasePage
     /// <param name="id"></param>
     private void DelData(int id)
     {
-         CheckCurrentRole("LJ0009", PopedomType.Del);
+         CheckCurrentRole("LJ0009", PopedomType.Delete);
          int count = 0;
 
          //实体实例化
          EnDownsEntity entity = new EnDownsEntity();
          entity.ID = DownId;
-         entity.DataTable_Action_ = DataTable_Action.Del;
+         entity.DataTable_Action_ = DataTable_Action.Delete;
 
          //加载实体
 
@@ -264,7 +264,7 @@ public class EnAmminDownManger : AdminBasePage
 
         if (count > 0)
         {
-            EventMessage.MessageBox(EventMessageType.Ture, "操作成功", "删除成功!", Icon_Type.Done, Common.GetHomeBaseUrl("EnDown.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnDown.aspx"));
         }
 
 

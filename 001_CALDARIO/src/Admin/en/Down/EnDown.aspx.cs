@@ -234,10 +234,10 @@ namespace CALDARIO.Admin.en.Down
 
 
             //权限判断栏,如果没有权限将返回或抛出异常
-            CheckCurrentRole("LJ0009", PopedomType.Del);
+            CheckCurrentRole("LJ0009", PopedomType.Delete);
 
 
-            string CommonID = (string)DataLayer.Common.sink("Checkbox", MethodType.POST, 2000, 1, DataType.STR);
+            string CommonID = (string)DataLayer.Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
 
 
             int ID = 0;
@@ -247,13 +247,13 @@ namespace CALDARIO.Admin.en.Down
                 if (int.TryParse(id[i], out ID))
                 {
                     DataLayer.Components.EnDownsEntity entity = new DataLayer.Components.EnDownsEntity();
-                    entity.DataTable_Action_ = DataTable_Action.Del;
+                    entity.DataTable_Action_ = DataTable_Action.Delete;
                     entity.ID = ID;
                     ds.RUD_EnDownsEntity(entity);
                 }
 
             }
-            DataLayer.EventMessage.MessageBox(DataLayer.EventMessageType.Ture, "批量删除成功", string.Format("批量删除({0})成功!", CommonID), Icon_Type.Done, Common.GetHomeBaseUrl("EnDown.aspx"));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", CommonID), Icon_Type.Success, Common.GetHomeBaseUrl("EnDown.aspx"));
 
         }
 

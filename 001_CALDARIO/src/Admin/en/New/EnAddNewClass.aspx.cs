@@ -44,7 +44,7 @@ namespace CALDARIO.Admin.en.New
         {
            
 
-            EnNewClassID = (int)DataLayer.Common.sink("EnNewClassID", MethodType.GET, 255, 0, DataType.INT); //接收新闻分类ID
+            EnNewClassID = (int)DataLayer.Common.sink("EnNewClassID", MethodType.QueryString, 255, 0, DataType.Int32); //接收新闻分类ID
             
             //实例化新闻分类
             nc = new EnNewClass();
@@ -62,7 +62,7 @@ namespace CALDARIO.Admin.en.New
             HeadMenuButtonItem itembutton = new HeadMenuButtonItem();
             itembutton.ButtonIcon = "back.gif";
             itembutton.ButtonName = "返回";
-            itembutton.ButtonPopedom = PopedomType.List;
+            itembutton.ButtonPopedom = PopedomType.Browse;
             itembutton.ButtonUrl = "EnAdminNewClass.aspx";
 
 
@@ -119,7 +119,7 @@ namespace CALDARIO.Admin.en.New
 
            
 
-            entity2.EnClassName = (string)DataLayer.Common.sink(this.ClassName_Input.UniqueID, MethodType.POST, 50, 1, DataType.STR);
+            entity2.EnClassName = (string)DataLayer.Common.sink(this.ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
 
 
             if (entity2.ID == 0)
@@ -142,14 +142,14 @@ namespace CALDARIO.Admin.en.New
 
             }
 
-            entity2.EnClassTpath = (string)DataLayer.Common.sink(this.ClassTpath_Input.UniqueID, MethodType.POST, 50, 0, DataType.STR);
-            entity2.EnClassKey = (string)DataLayer.Common.sink(this.ClassKey_Input.UniqueID, MethodType.POST, 500, 0, DataType.STR);
-            entity2.EnClassDescp = (string)DataLayer.Common.sink(this.ClassDescp_Input.UniqueID, MethodType.POST, 500, 1, DataType.STR);
+            entity2.EnClassTpath = (string)DataLayer.Common.sink(this.ClassTpath_Input.UniqueID, MethodType.Form, 50, 0, DataType.String);
+            entity2.EnClassKey = (string)DataLayer.Common.sink(this.ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            entity2.EnClassDescp = (string)DataLayer.Common.sink(this.ClassDescp_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
 
 
 
 
-            entity2.DataTable_Action_ = DataTable_Action.Add;
+            entity2.DataTable_Action_ = DataTable_Action.Insert;
 
 
             //加载实体
@@ -161,7 +161,7 @@ namespace CALDARIO.Admin.en.New
 
 
 
-            EventMessage.MessageBox(EventMessageType.Ture, "操作成功", string.Format("增加新闻分类({0})成功!", entity2.EnClassName), Icon_Type.Done, Common.GetHomeBaseUrl("EnAdminNewClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("增加新闻分类({0})成功!", entity2.EnClassName), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminNewClass.aspx"));
 
         }
 

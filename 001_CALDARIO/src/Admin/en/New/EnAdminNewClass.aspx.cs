@@ -69,9 +69,9 @@ namespace CALDARIO.Admin.en.New
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0002", PopedomType.Del);
+            CheckCurrentRole("LJ0002", PopedomType.Delete);
 
-            string p = (string)Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.Str);
+            string p = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
 
             string[] ListIDs = p.Split(',');
             int id = 0;
@@ -80,12 +80,12 @@ namespace CALDARIO.Admin.en.New
                 if (int.TryParse(ListIDs[i], out id))
                 {
                     EnNewClassEntity ennce = ennc.GetEnNewClassEntity(id);
-                    ennce.DataTable_Action_ = DataTable_Action.Del;
+                    ennce.DataTable_Action_ = DataTable_Action.Delete;
                     ennce.ID = id;
                     ennc.DeteteCatClass(ennce);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", p), Icon_Type.Hand, Common.GetHomeBaseUrl("EnAdminNewClass.aspx"));
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", p), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminNewClass.aspx"));
         }
 
         public string ReturnClassName(int id)

@@ -44,8 +44,8 @@
   		/// NewId is read from the request as an int of at most 10 characters; the 0 argument
   		/// appears to mark it as not required.
   		/// </summary>
-  		private int EnNewId = (int)DataLayer.Common.sink("NewId", DataLayer.MethodType.Request, 10, 0, DataLayer.DataType.Int);
-  		private string CMD = (string)DataLayer.Common.sink("CMD", DataLayer.MethodType.Request, 10, 1, DataLayer.DataType.Str);
+  		private int EnNewId = (int)DataLayer.Common.sink("NewId", DataLayer.MethodType.Request, 10, 0, DataLayer.DataType.Int32);
+  		private string CMD = (string)DataLayer.Common.sink("CMD", DataLayer.MethodType.Request, 10, 1, DataLayer.DataType.String);
   		private DataLayer.Content.EnNewClass nc;
   		private DataLayer.Content.EnNews ns;
   		private DataLayer.Content.EnPro pro;
@@ -98,7 +98,7 @@
   		private void AddEditButton()
   		{
   			DataLayer.WebControls.HeadMenuButtonItem editbutton = new DataLayer.WebControls.HeadMenuButtonItem();
-  			editbutton.ButtonPopedom = DataLayer.Components.PopedomType.Editor;
+  			editbutton.ButtonPopedom = DataLayer.Components.PopedomType.Edit;
   			editbutton.ButtonName = "产品";
   			editbutton.ButtonUrl = string.Format("?CMD=Edit&NewId={0}",EnNewId);
   			this.HeadMenuWebControls1.ButtonList.Add(editbutton);
@@ -108,7 +108,7 @@
   			DataLayer.WebControls.HeadMenuButtonItem delbutton = new DataLayer.WebControls.HeadMenuButtonItem();
   			delbutton.ButtonPopedom = DataLayer.Components.PopedomType.Delete;
   			delbutton.ButtonName = "产品";
-  			delbutton.ButtonUrlType = DataLayer.Components.UrlType.Js;
+  			delbutton.ButtonUrlType = DataLayer.Components.UrlType.JavaScript;
   			// ButtonUrlType Js makes this a script call, so DelData can run in the browser before
   			// the delete URL is requested.
   			delbutton.ButtonUrl = string.Format("DelData('?CMD=Delete&NewId={0}')",EnNewId);
@@ -275,30 +275,30 @@
   		protected void Button1_Click(object sender, System.EventArgs e)
   		{
   			DataLayer.Components.EnNewsEntity ne = new DataLayer.Components.EnNewsEntity();
-  			string Title = (string)DataLayer.Common.sink(this.Title_Input.UniqueID, DataLayer.MethodType.Form, 200, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Str);
+  			string Title = (string)DataLayer.Common.sink(this.Title_Input.UniqueID, DataLayer.MethodType.Form, 200, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
   			// Commas in the title are replaced with spaces before inSQL runs on it.
   			ne.EnTitle = DataLayer.Common.inSQL(Title.Replace(","," "));
-  			ne.EnPlusher = (string)DataLayer.Common.sink(this.Plusher_Input.UniqueID, DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Str);
-  			ne.EnNewSource = (string)DataLayer.Common.sink(this.NewSource_Input.UniqueID, DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Str);
-  			ne.EnCommCount = (int)DataLayer.Common.sink(this.CommCount_Input.UniqueID, DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int);
+  			ne.EnPlusher = (string)DataLayer.Common.sink(this.Plusher_Input.UniqueID, DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
+  			ne.EnNewSource = (string)DataLayer.Common.sink(this.NewSource_Input.UniqueID, DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
+  			ne.EnCommCount = (int)DataLayer.Common.sink(this.CommCount_Input.UniqueID, DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
   			ne.EnIsFirst = (int)DataLayer.Common.sink(this.IsFirst_Input.UniqueID, DataLayer.MethodType.Form, 5, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Bool);
   			ne.EnIsHot = (int)DataLayer.Common.sink(this.IsHot_Input.UniqueID, DataLayer.MethodType.Form, 5, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Bool);
   			ne.EnIsPic = (int)DataLayer.Common.sink(this.IsPic_Input.UniqueID, DataLayer.MethodType.Form, 5, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Bool);
   			ne.EnIsRec = (int)DataLayer.Common.sink(this.IsRec_Input.UniqueID, DataLayer.MethodType.Form, 5, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Bool);
   			ne.EnIsShowFont = (int)DataLayer.Common.sink(this.IsShowFont_Input.UniqueID, DataLayer.MethodType.Form, 5, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Bool);
   			ne.EnIsTop = (int)DataLayer.Common.sink(this.IsTop_Input.UniqueID, DataLayer.MethodType.Form, 5, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Bool);
-  			ne.EnSortNum = (int)DataLayer.Common.sink(this.SortNum_Input.UniqueID, DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int);
-  			ne.EnNewTpath = (string)DataLayer.Common.sink(this.NewTpath_Input.UniqueID, DataLayer.MethodType.Form, 200, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Str);
-  			ne.EnAddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, DataLayer.MethodType.Form, 20, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Date);
+  			ne.EnSortNum = (int)DataLayer.Common.sink(this.SortNum_Input.UniqueID, DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
+  			ne.EnNewTpath = (string)DataLayer.Common.sink(this.NewTpath_Input.UniqueID, DataLayer.MethodType.Form, 200, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
+  			ne.EnAddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, DataLayer.MethodType.Form, 20, (int)DataLayer.DataRequired.Required, DataLayer.DataType.DateTime);
   			ne.EnNewContent = this.NewContent_Input.Value;
-  			ne.EnNewDesp = (string)DataLayer.Common.sink(this.NewDesp_Input.UniqueID, DataLayer.MethodType.Form, 500, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Str);
-  			ne.EnNewKey = (string)DataLayer.Common.sink(this.NewKey_Input.UniqueID, DataLayer.MethodType.Form, 500, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Str);
-  			ne.EnNewReContent = (string)DataLayer.Common.sink(this.NewReContent_Input.UniqueID, DataLayer.MethodType.Form, 500, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Str);
+  			ne.EnNewDesp = (string)DataLayer.Common.sink(this.NewDesp_Input.UniqueID, DataLayer.MethodType.Form, 500, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
+  			ne.EnNewKey = (string)DataLayer.Common.sink(this.NewKey_Input.UniqueID, DataLayer.MethodType.Form, 500, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
+  			ne.EnNewReContent = (string)DataLayer.Common.sink(this.NewReContent_Input.UniqueID, DataLayer.MethodType.Form, 500, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
   			// The posted ids, such as "0,3", are wrapped to ",0,3," to match the lookup in
   			// BindRoleLook; with none checked the value becomes ",,".
-  			ne.EnRoleId = string.Format(",{0},", (string)DataLayer.Common.sink("checkbox1", DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Str));
-  			ne.EnClassId = (int)DataLayer.Common.sink(this.HFClassId.UniqueID, DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Int);
-  			ne.EnNewPic = (string)DataLayer.Common.sink(this.PhotoUrl_Input.UniqueID, DataLayer.MethodType.Form, 200, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Str);
+  			ne.EnRoleId = string.Format(",{0},", (string)DataLayer.Common.sink("checkbox1", DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String));
+  			ne.EnClassId = (int)DataLayer.Common.sink(this.HFClassId.UniqueID, DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Int32);
+  			ne.EnNewPic = (string)DataLayer.Common.sink(this.PhotoUrl_Input.UniqueID, DataLayer.MethodType.Form, 200, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
   			// The class path is copied from the chosen class, so a missing class id fails here
   			// before anything is saved.
   			ne.EnClassPath = nc.GetEnNewClassEntity(ne.EnClassId).EnClassPath;
@@ -311,20 +311,20 @@
   				this.CheckCurrentRole("LJ0004", DataLayer.Components.PopedomType.Add);
   				ne.DataTable_Action_ = DataLayer.DataTable_Action.Insert;
   				ns.RUD_EnNewsEntity(ne);
-  				DataLayer.EventMessage.MessageBox((int)DataLayer.EventMessage.MessageType.Info ,"操作成功","添加成功!",DataLayer.Components.Icon_Type.Info,DataLayer.Common.GetHomeBaseUrl("EnNews.aspx"));
+  				DataLayer.EventMessage.MessageBox((int)MessageType.Information,"操作成功","添加成功!",DataLayer.Components.Icon_Type.Information,DataLayer.Common.GetHomeBaseUrl("EnNews.aspx"));
   			}
   			else if(this.CMD == "Edit")
   			{
-  				this.CheckCurrentRole("LJ0004", DataLayer.Components.PopedomType.Editor);
+  				this.CheckCurrentRole("LJ0004", DataLayer.Components.PopedomType.Edit);
   				ne.DataTable_Action_ = DataLayer.DataTable_Action.Update;
   				// For an update the id comes from the query string, not from the form.
   				ne.ID = this.EnNewId;
   				ns.RUD_EnNewsEntity(ne);
-  				DataLayer.EventMessage.MessageBox((int)DataLayer.EventMessage.MessageType.Info ,"操作成功","修改成功!",DataLayer.Components.Icon_Type.Info,DataLayer.Common.GetHomeBaseUrl("EnNews.aspx"));
+  				DataLayer.EventMessage.MessageBox((int)MessageType.Information,"操作成功","修改成功!",DataLayer.Components.Icon_Type.Information,DataLayer.Common.GetHomeBaseUrl("EnNews.aspx"));
   			}
   			else
   			{
-  				 DataLayer.EventMessage.MessageBox((int)DataLayer.EventMessage.MessageType.Error ,"CMD值无效","无效操作命令!",DataLayer.Components.Icon_Type.Error,DataLayer.Common.GetHomeBaseUrl("EnNews.aspx"));
+  				 DataLayer.EventMessage.MessageBox((int)MessageType.Error,"CMD值无效","无效操作命令!",DataLayer.Components.Icon_Type.Error,DataLayer.Common.GetHomeBaseUrl("EnNews.aspx"));
   			}
   		}
   		/// <summary>
@@ -371,7 +371,7 @@
   			// nothing more.
   			if(result>0)
   			{
-  				DataLayer.EventMessage.MessageBox((int)DataLayer.EventMessage.MessageType.Info ,"操作成功","删除成功!",DataLayer.Components.Icon_Type.Info,DataLayer.Common.GetHomeBaseUrl("EnNews.aspx"));
+  				DataLayer.EventMessage.MessageBox((int)MessageType.Information,"操作成功","删除成功!",DataLayer.Components.Icon_Type.Information,DataLayer.Common.GetHomeBaseUrl("EnNews.aspx"));
   			}
   		}
   		#endregion

@@ -26,7 +26,7 @@ namespace CALDARIO.Admin.en.New {
         private EnNewClass nc;
         public string OrderByListItems_UniqueID;
 
-        private int EnNewClassID = (int)Common.sink("EnNewClassID", MethodType.Get, 255, 1, DataType.Num);
+        private int EnNewClassID = (int)Common.sink("EnNewClassID", MethodType.QueryString, 255, 1, DataType.Int32);
         protected void Page_Load(object sender, EventArgs e) {
             //实例化
             nc = new EnNewClass();
@@ -46,7 +46,7 @@ namespace CALDARIO.Admin.en.New {
             HeadMenuButtonItem hmbt = new HeadMenuButtonItem();
             hmbt.ButtonIcon = "back.gif";
             hmbt.ButtonName = "返回";
-            hmbt.ButtonPopedom = PopedomType.Search;
+            hmbt.ButtonPopedom = PopedomType.Browse;
             hmbt.ButtonUrl = string.Format("EnAdminNewClass.aspx?EnNewClassID={0}", EnNewClassID);
             HeadMenuWebControls1.ButtonList.Add(hmbt);
         }
@@ -67,7 +67,7 @@ namespace CALDARIO.Admin.en.New {
         }
 
         protected void Button2_Click(object sender, EventArgs e) {
-            string data = Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, 1, DataType.Str).ToString();
+            string data = Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String).ToString();
             if (data.Length > 0) {
                 string[] ids = data.Split(',');
                 int i;
@@ -78,7 +78,7 @@ namespace CALDARIO.Admin.en.New {
                     }
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Succeed, Common.GetHomeBaseUrl(string.Format("EnAdminNewClass.aspx?NewClassID={0}", EnNewClassID)));
+            EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("EnAdminNewClass.aspx?NewClassID={0}", EnNewClassID)));
         }
     }
 

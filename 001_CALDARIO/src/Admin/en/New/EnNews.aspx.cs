@@ -158,7 +158,7 @@ namespace CALDARIO.Admin.en.New
         {
             CheckCurrentRole("LJ0004", PopedomType.Delete);
             // The comma-joined IDs, for example "2,5", are limited to 2000 characters.
-            string CheckBoxCode = (string)Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.String);
+            string CheckBoxCode = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
 
             string[] cc = CheckBoxCode.Split(new char[] { ',' });
             int Code = 0;

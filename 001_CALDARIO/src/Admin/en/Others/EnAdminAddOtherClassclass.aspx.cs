@@ -50,7 +50,7 @@ namespace CALDARIO.Admin.en.Others
         /// <param name="e"></param>
         protected void Page_Load(object sender, EventArgs e)
         {
-            EnOtherClassID = (int)Common.sink("EnOtherClassID", MethodType.Get, 255, TemplateAttribute.Normal, DataType.DataInt);
+            EnOtherClassID = (int)Common.sink("EnOtherClassID", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32);
             oc = new EnOtherClass();
             BindButton();
             if (!this.Page.IsPostBack)
@@ -67,7 +67,7 @@ namespace CALDARIO.Admin.en.Others
             HeadMenuButtonItem back = new HeadMenuButtonItem();
             back.ButtonIcon = "back.gif";
             back.ButtonName = "返回";
-            back.ButtonPopedom = PopedomType.List;
+            back.ButtonPopedom = PopedomType.Browse;
             back.ButtonUrl = "EnAdminOtherClass.aspx";
             HeadMenuWebControls1.ButtonList.Add(back);
         }
@@ -104,7 +104,7 @@ namespace CALDARIO.Admin.en.Others
             int.TryParse(HFClassID.Value, out pCID);
             int rc = 0;
             EnOtherClassEntity od = oc.GetEnOtherClassEntity(pCID);
-            od.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Post, 50, TemplateAttribute.NotNull,DataType.DataString);
+            od.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required,DataType.String);
             if (od.ID == 0)
             {
                 od.EnClassLeaf = 1;
@@ -120,15 +120,15 @@ namespace CALDARIO.Admin.en.Others
                 od.EnClassParentId = pCID;
                 od.EnClassPath = string.Format("{0}{1},", od.EnClassPath, DateTime.Now.ToString("yyyyMMddHHmmssffff"));
             }
-            od.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Post, 50, TemplateAttribute.Normal, DataType.DataString);
-            od.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Post, 500, TemplateAttribute.Normal,DataType.DataString);
-            od.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Post, 500, TemplateAttribute.NotNull, DataType.DataString);
-            od.DataTable_Action_ = DataTable_Action.Add;
+            od.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
+            od.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired,DataType.String);
+            od.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
+            od.DataTable_Action_ = DataTable_Action.Insert;
             oc.RUD_EnOtherClassEntity(od);
 
             oc.UpdateEnOtherClass("EnClassChildCount=EnClassChildCount+1", string.Format("ID={0}", pCID));
 
-            EventMessage.MessageBox(EventMessage.Success, "操作成功", String.Format("增加信息分类({0})成功!", od.EnClassName), Icon_Type.none, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", String.Format("增加信息分类({0})成功!", od.EnClassName), Icon_Type.None, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
         }
     }
 }

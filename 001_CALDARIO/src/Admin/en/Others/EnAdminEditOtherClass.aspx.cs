@@ -13,8 +13,8 @@ namespace CALDARIO.Admin.en.Others
 {
     public partial class EnAdminEditOtherClass : AdminBasePage
     {
-        int EnOtherClassID = (int)Common.sink("EnOtherClassID", MethodType.Get, 255, 1, DataType.Num);
-        string CMD = (string)Common.sink("CMD", MethodType.Get, 255, 0, DataType.Str);
+        int EnOtherClassID = (int)Common.sink("EnOtherClassID", MethodType.QueryString, 255, 1, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, 0, DataType.String);
 
         EnOtherClass oc;
 
@@ -48,7 +48,7 @@ namespace CALDARIO.Admin.en.Others
 
                 DeleteCat(EnOtherClassID);
 
-                ocColEntitiy.DataTable_Action_ = DataTable_Action.Del;
+                ocColEntitiy.DataTable_Action_ = DataTable_Action.Delete;
                 oc.RUD_EnOtherClassEntity(ocColEntitiy);
 
                 if (ocColEntitiy.EnClassParentId != 0)
@@ -70,22 +70,22 @@ namespace CALDARIO.Admin.en.Others
                         a++;
                     }
                 }
-                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", ocColEntitiy.EnClassName), Icon_Type.Hand, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"), Common.BuildJs);
+                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", ocColEntitiy.EnClassName), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"), Common.BuildJs);
             }
         }
 
         private void BindButton()
         {
             HeadMenuButtonItem HeadMenu_Del = new HeadMenuButtonItem();
-            HeadMenu_Del.ButtonPopedom = PopedomType.Del;
+            HeadMenu_Del.ButtonPopedom = PopedomType.Delete;
             HeadMenu_Del.ButtonUrl = string.Format("DelData('?CMD=Delete&EnOtherClassID={0}')", EnOtherClassID);
-            HeadMenu_Del.ButtonUrlType = UrlType.Script;
+            HeadMenu_Del.ButtonUrlType = UrlType.JavaScript;
             this.HeadMenuWebControls1.ButtonList.Add(HeadMenu_Del);
 
             HeadMenuButtonItem HeadMenu_Menu_Back = new HeadMenuButtonItem();
             HeadMenu_Menu_Back.ButtonIcon = "back.gif";
             HeadMenu_Menu_Back.ButtonName = "返回";
-            HeadMenu_Menu_Back.ButtonPopedom = PopedomType.Brower;
+            HeadMenu_Menu_Back.ButtonPopedom = PopedomType.Browse;
             HeadMenu_Menu_Back.ButtonUrl = "EnAdminOtherClass.aspx";
             this.HeadMenuWebControls1.ButtonList.Add(HeadMenu_Menu_Back);
         }
@@ -99,20 +99,20 @@ namespace CALDARIO.Admin.en.Others
 
             EnOtherClassEntity ocElist = oc.GetEnOtherClassEntity(EnOtherClassID);
 
-            ocElist.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Post, 50, 1, DataType.Str);
-            ocElist.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
-            ocElist.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
-            ocElist.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
-            ocElist.DataTable_Action_ = DataTable_Action.Edit;
+            ocElist.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
+            ocElist.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ocElist.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ocElist.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ocElist.DataTable_Action_ = DataTable_Action.Update;
 
             oc.RUD_EnOtherClassEntity(ocElist);
 
-            EventMessage.MessageBox(1, "操作成功", string.Format("修改信息分类ID({0})成功!", ocElist.ID), Icon_Type.Hand, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
+            EventMessage.MessageBox(1, "操作成功", string.Format("修改信息分类ID({0})成功!", ocElist.ID), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
         }
 
         private void DeleteCat(int EnOtherClassID)
         {
-            CheckCurrentRole("LJ0017", PopedomType.Del);
+            CheckCurrentRole("LJ0017", PopedomType.Delete);
 
             int Total = 0;
             QueryParam qp = new QueryParam();
@@ -120,7 +120,7 @@ namespace CALDARIO.Admin.en.Others
             List<EnOtherClassEntity> ocElist = oc.GetEnOtherClassList(qp, ref Total);
             foreach (EnOtherClassEntity e1 in ocElist)
             {
-                e1.DataTable_Action_ = DataTable_Action.Del;
+                e1.DataTable_Action_ = DataTable_Action.Delete;
                 oc.RUD_EnOtherClassEntity(e1);
 
                 DeleteCat(e1.ID);

@@ -18,7 +18,7 @@ namespace CALDARIO.Admin.en.Others
     public class EnAdminOrderByOtherClass : System.Web.UI.Page
     {
         #region 变量成员
-        int EnOtherClassID = (int)Common.sink("EnOtherClassID", MethodType.Get, 255, TemplateAttribute.NotNull, DataType.DataInt);
+        int EnOtherClassID = (int)Common.sink("EnOtherClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
         protected HeadMenuWebControls HeadMenuWebControls1;
         protected TabOptionWebControls TabOptionWebControls1;
         protected TabOptionItem TabOptionItem1;
@@ -55,7 +55,7 @@ namespace CALDARIO.Admin.en.Others
             HeadMenuButtonItem back = new HeadMenuButtonItem();
             back.ButtonIcon = "back.gif";
             back.ButtonName = "返回";
-            back.ButtonPopedom = PopedomType.List;
+            back.ButtonPopedom = PopedomType.Browse;
             back.ButtonUrl = String.Format("EnAdminOtherClass.aspx?EnOtherClassID={0}", EnOtherClassID);
             HeadMenuWebControls1.ButtonList.Add(back);
         }
@@ -88,7 +88,7 @@ namespace CALDARIO.Admin.en.Others
         /// <param name="e"></param>
         protected void Button2_Click(object sender, EventArgs e)
         {
-            string orListItems = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, TemplateAttribute.NotNull, DataType.DataString);
+            string orListItems = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
 
             if (orListItems.Length > 0)
             {
@@ -101,7 +101,7 @@ namespace CALDARIO.Admin.en.Others
                 }
             }
 
-            EventMessage.MessageBox(EventMessage.Success, "操作成功", String.Format("排序子分类成功!"), Icon_Type.none, Common.GetHomeBaseUrl(String.Format("EnAdminOtherClass.aspx?EnOtherClassID={0}", EnOtherClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", String.Format("排序子分类成功!"), Icon_Type.None, Common.GetHomeBaseUrl(String.Format("EnAdminOtherClass.aspx?EnOtherClassID={0}", EnOtherClassID)));
         }
     }
 }

@@ -102,7 +102,7 @@ namespace CALDARIO.Admin.en.Others
         protected void Button2_Click(object sender, EventArgs e)
         {
             base.CheckCurrentRole("LJ0017", PopedomType.Delete);
-            string str = Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.Str).ToString();
+            string str = Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String).ToString();
             string[] strall = str.Split(',');
             int ccid = 0;
             for (int i = 0; i < strall.Length; i++)
@@ -110,12 +110,12 @@ namespace CALDARIO.Admin.en.Others
                 if (int.TryParse(strall[i], out ccid))
                 {
                     EnOtherClassEntity enocEntity = enoc.GetEnOtherClassEntity(ccid);
-                    enocEntity.DataTable_Action_ = DataTable_Action.RUD_2;
+                    enocEntity.DataTable_Action_ = DataTable_Action.Delete;
                     enocEntity.ID = ccid;
                     enoc.DeteteCatClass(enocEntity);
                 } 
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", str), Icon_Type.Succeed, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", str), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
         }
 
         /// <summary>

@@ -159,9 +159,9 @@ namespace CALDARIO.Admin.en.Others
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0019", PopedomType.Del);
+            CheckCurrentRole("LJ0019", PopedomType.Delete);
             // The posted IDs come as one comma-separated string, e.g. "3,8,11".
-            string cid = (string)Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.String);
+            string cid = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
             String[] al = cid.Split(',');
             int ii = 0;
             for (int iii = 0; iii < al.Length; iii++)
@@ -175,7 +175,7 @@ namespace CALDARIO.Admin.en.Others
                     enoi.RUD_EnOtherInfoEntity(eoi);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", cid), Icon_Type.OK, Common.GetHomeBaseUrl("EnOtherList.aspx"));
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", cid), Icon_Type.Success, Common.GetHomeBaseUrl("EnOtherList.aspx"));
         }
 
 

@@ -17,7 +17,7 @@ namespace CALDARIO.Admin.en.Others
         EnOtherInfo enoi;
         protected void Page_Load(object sender, EventArgs e)
         {
-            this.CheckCurrentRole("LJ0019", PopedomType.Show);
+            this.CheckCurrentRole("LJ0019", PopedomType.Browse);
             enoc = new EnOtherClass();
             enoi = new EnOtherInfo();
             if (!this.IsPostBack)
@@ -26,8 +26,8 @@ namespace CALDARIO.Admin.en.Others
             }
         }
 
-        int OtherId = (int)Common.sink("OtherId", MethodType.Get, 10, false, DataType.Int);
-        string CMD = (string)Common.sink("CMD", MethodType.Get, 10, true, DataType.Str);
+        int OtherId = (int)Common.sink("OtherId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
         void OnStart()
         {
             EnOtherInfoEntity oie = enoi.GetEnOtherInfoEntity(OtherId);
@@ -70,7 +70,7 @@ namespace CALDARIO.Admin.en.Others
             HeadMenuWebControls1.ButtonList.Add(hi);
 
             HeadMenuButtonItem him = new HeadMenuButtonItem();
-            him.ButtonPopedom = DataLayer.Components.PopedomType.Show;
+            him.ButtonPopedom = DataLayer.Components.PopedomType.Browse;
             him.ButtonIcon = "back.gif";
             him.ButtonName = "返回";
             him.ButtonUrl = string.Format("?CMD=List&OtherId={0}", OtherId);
@@ -93,15 +93,15 @@ namespace CALDARIO.Admin.en.Others
         {
 
             EnOtherInfoEntity oie = enoi.GetEnOtherInfoEntity(OtherId);
-            oie.EnOtherClassId = (int)Common.sink("选择分类", HFOtherClassId.UniqueID, MethodType.Post, 10, true, DataType.Int);
+            oie.EnOtherClassId = (int)Common.sink("选择分类", HFOtherClassId.UniqueID, MethodType.Form, 10, (int)DataRequired.Required, DataType.Int32);
             oie.EnOtherClassPath = enoc.GetEnOtherClassEntity(oie.EnOtherClassId).EnClassPath;
 
-            oie.EnOtherTitle = (string)Common.sink("信息标题", EnOtherTitle_Input.UniqueID, MethodType.Post, 500, true, DataType.Str);
+            oie.EnOtherTitle = (string)Common.sink("信息标题", EnOtherTitle_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
             oie.EnOtherContent = FCKOtherContent.Value;
-            oie.EnOtherKey = (string)Common.sink("信息关键字", EnOtherKey_Input.UniqueID, MethodType.Post, 500, false, DataType.Str);
-            oie.EnOtherDescp = (string)Common.sink("信息描述", EnOtherDescp_Input.UniqueID, MethodType.Post, 500, false, DataType.Str);
-            oie.EnOtherTPlath = (string)Common.sink("信息模板", EnOtherTPlath_Input.UniqueID, MethodType.Post, 250, false, DataType.Str);
-            oie.EnAddDate = (DateTime)Common.sink("添加时间", EnAddDate_Input.UniqueID, MethodType.Post, 20, false, DataType.Date);
+            oie.EnOtherKey = (string)Common.sink("信息关键字", EnOtherKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            oie.EnOtherDescp = (string)Common.sink("信息描述", EnOtherDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            oie.EnOtherTPlath = (string)Common.sink("信息模板", EnOtherTPlath_Input.UniqueID, MethodType.Form, 250, (int)DataRequired.NoRequired, DataType.String);
+            oie.EnAddDate = (DateTime)Common.sink("添加时间", EnAddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.DateTime);
 
             if (CMD == "New")
             {

@@ -31,7 +31,7 @@ namespace CALDARIO.Admin.en.Others
             int CountNum = 0;
             DataLayer.Components.QueryParam p = new DataLayer.Components.QueryParam();
             p.Orderfld = "EnClassLeaf,EnClassOrder";
-            p.OrderType = DataLayer.OrderType.asc;
+            p.OrderType = (int)EnumHelper.OrderType.Asc;
             List<DataLayer.Components.EnOtherClassEntity> li = enoc.GetEnOtherClassList(p,out totalCount);
             StringBuilder sb = new StringBuilder();
             sb.Append("<script language='JavaScript'>\n");

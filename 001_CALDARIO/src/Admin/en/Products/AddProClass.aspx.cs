@@ -14,7 +14,7 @@ namespace CALDARIO.Admin.en.Products
         EnProClass pc;
         protected void Page_Load(object sender, EventArgs e)
         {
-            ProClassID = Convert.ToInt32(Common.sink("ProClassID", MethodType.url, 255, 0, DataType.Int));
+            ProClassID = Convert.ToInt32(Common.sink("ProClassID", MethodType.QueryString, 255, 0, DataType.Int32));
             pc = new EnProClass();
 
             BindButton();
@@ -30,7 +30,7 @@ namespace CALDARIO.Admin.en.Products
             DataLayer.WebControls.HeadMenuButtonItem hb = new DataLayer.WebControls.HeadMenuButtonItem();
             hb.ButtonIcon = "back.gif";
             hb.ButtonName = "返回";
-            hb.ButtonPopedom = PopedomType.edit;
+            hb.ButtonPopedom = PopedomType.Edit;
             hb.ButtonUrl = "EnAdminProClass.aspx";
             HeadMenuWebControls1.ButtonList.Add(hb);
         }
@@ -55,12 +55,12 @@ namespace CALDARIO.Admin.en.Products
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0012", PopedomType.add);
+            CheckCurrentRole("LJ0012", PopedomType.Add);
             int iresult = 0;
             int faclassid = 0;
             int.TryParse(HFClassID.Value, out faclassid);
             EnProClassEntity en = pc.GetEnProClassEntity(faclassid);
-            en.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.form, 50, 1, DataType.String);
+            en.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
             if (en.ID == 0)
             {
                 en.EnClassLeaf = 1;
@@ -78,13 +78,13 @@ namespace CALDARIO.Admin.en.Products
             }
 
 
-            en.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.form, 50, 0, DataType.String);
-            en.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.form, 500, 0, DataType.String);
-            en.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.form, 500, 1, DataType.String);
-            en.DataTable_Action_ = DataTable_Action.insert;
+            en.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, 0, DataType.String);
+            en.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            en.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            en.DataTable_Action_ = DataTable_Action.Insert;
             pc.RUD_EnProClassEntity(en);
             pc.UpdateEnProClass("EnClassChildCount=EnClassChildCount+1", string.Format("ID={0}", faclassid));
-            EventMessage.MessageBox(1, "操作成功", string.Format("增加产品分类({0})成功!", en.EnClassName), Icon_Type.success, Common.GetHomeBaseUrl("EnAdminProClass.aspx"));
+            EventMessage.MessageBox(1, "操作成功", string.Format("增加产品分类({0})成功!", en.EnClassName), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminProClass.aspx"));
 
         }
     }

@@ -13,7 +13,7 @@ namespace CALDARIO.Admin.en.Products
 {
     public partial class AdminOderByProClass : System.Web.UI.Page
     {
-        int ProClassID = (int)Common.sink("ProClassID", MethodType.Get, 255, 1, DataType.Num);
+        int ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, 1, DataType.Int32);
         EnProClass pc;
         public string OrderByListItems_UniqueID;
 
@@ -37,7 +37,7 @@ namespace CALDARIO.Admin.en.Products
             HeadMenuButtonItem menu_Back = new HeadMenuButtonItem();
             menu_Back.ButtonIcon = "back.gif";
             menu_Back.ButtonName = "返回";
-            menu_Back.ButtonPopedom = PopedomType.Brower;
+            menu_Back.ButtonPopedom = PopedomType.Browse;
             menu_Back.ButtonUrl = string.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID);
             this.HeadMenuWebControls1.ButtonList.Add(menu_Back);
         }
@@ -65,7 +65,7 @@ namespace CALDARIO.Admin.en.Products
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            string lst = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, 1, DataType.Str);
+            string lst = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String);
             if (lst.Length > 0)
             {
                 string[] IDs = lst.Split(',');
@@ -79,7 +79,7 @@ namespace CALDARIO.Admin.en.Products
                     }
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Hand, Common.GetHomeBaseUrl(string.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID)));
+            EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Error, Common.GetHomeBaseUrl(string.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID)));
         }
     }
 }

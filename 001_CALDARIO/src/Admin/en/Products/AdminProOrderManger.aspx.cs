@@ -26,8 +26,8 @@ namespace CALDARIO.Admin.en.Products
     //OrderDetail  OrderList
     public partial class EnAdminOrderManger : AdminBasePage
     {
-        int OrderId = (int)Common.sink("OrderId", MethodType.Get, 10, 0, DataType.Num);
-        string OrderNum = (string)Common.sink("OrderNum", MethodType.Get, 21, 0, DataType.Str);
+        int OrderId = (int)Common.sink("OrderId", MethodType.QueryString, 10, 0, DataType.Int32);
+        string OrderNum = (string)Common.sink("OrderNum", MethodType.QueryString, 21, 0, DataType.String);
 
         DataLayer.Content.OrderDetail odl;
         DataLayer.Content.EnPro enpro;
@@ -103,22 +103,22 @@ namespace CALDARIO.Admin.en.Products
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            this.CheckCurrentRole("LJ0038", PopedomType.edit);
+            this.CheckCurrentRole("LJ0038", PopedomType.Edit);
 
             int a = 0;
            OrderListEntity ae=ol.GetOrderListEntity(OrderId);
            if (rd1.Checked) ae.OState = 1;
            if (rd2.Checked) ae.OState = 2;
            if (rd3.Checked) ae.OState = 3;
-           ae.DataTable_Action_ = DataTable_Action.Edit;
+           ae.DataTable_Action_ = DataTable_Action.Update;
            a=ol.RUD_OrderListEntity(ae);
            if (a > 0)
            {
-               EventMessage.MessageBox(1, "操作成功", "处理成功!", Icon_Type.OK, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+               EventMessage.MessageBox(1, "操作成功", "处理成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
            }
            else
            {
-               EventMessage.MessageBox(1, "操作错误", "处理失败!", Icon_Type.ErroR, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+               EventMessage.MessageBox(1, "操作错误", "处理失败!", Icon_Type.Error, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
            }
 
 

@@ -16,8 +16,8 @@ namespace CALDARIO.Admin.en.Products
     {
         #region 变量成员
         private EnProClass pc;
-        private int ProClassID = (int)Common.sink("ProClassID", MethodType.Get, 255, TemplateAttribute.NotNull, DataType.DataInt);
-        private string CMD = (string)Common.sink("CMD", MethodType.Get, 255, TemplateAttribute.Normal, DataType.DataString);       
+        private int ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.String);       
         #endregion
 
         #region 页面数据
@@ -98,7 +98,7 @@ namespace CALDARIO.Admin.en.Products
                     }
                 }
 
-                EventMessage.MessageBox(EventMessage.Success, "操作成功", String.Format("删除分类({0})成功!", ph.EnClassName), Icon_Type.none, Common.GetHomeBaseUrl("EnAdminProClass.aspx"), Common.BuildJs);
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", String.Format("删除分类({0})成功!", ph.EnClassName), Icon_Type.None, Common.GetHomeBaseUrl("EnAdminProClass.aspx"), Common.BuildJs);
             }
         }
 
@@ -110,13 +110,13 @@ namespace CALDARIO.Admin.en.Products
             HeadMenuButtonItem del = new HeadMenuButtonItem();
             del.ButtonPopedom = PopedomType.Delete;
             del.ButtonUrl = string.Format("DelData('?CMD=Delete&ProClassID={0}')", ProClassID);
-            del.ButtonUrlType = UrlType.Script;
+            del.ButtonUrlType = UrlType.JavaScript;
             HeadMenuWebControls1.ButtonList.Add(del);
 
             HeadMenuButtonItem back = new HeadMenuButtonItem();
             back.ButtonIcon = "back.gif";
             back.ButtonName = "返回";
-            back.ButtonPopedom = PopedomType.List;
+            back.ButtonPopedom = PopedomType.Browse;
             back.ButtonUrl = String.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID);
             HeadMenuWebControls1.ButtonList.Add(back);
         }
@@ -129,17 +129,17 @@ namespace CALDARIO.Admin.en.Products
         /// <param name="e"></param>
         protected void Button1_Click(object sender, EventArgs e)
         {
-            this.CheckCurrentRole("LJ0012", PopedomType.Modify);
+            this.CheckCurrentRole("LJ0012", PopedomType.Edit);
 
             EnProClassEntity ph = pc.GetEnProClassEntity(ProClassID);          
-            ph.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Post, 50, TemplateAttribute.NotNull,DataType.DataString);
-            ph.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Post, 500, TemplateAttribute.Normal, DataType.DataString);
-            ph.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Post, 500, TemplateAttribute.Normal, DataType.DataString);
-            ph.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Post, 500, TemplateAttribute.Normal, DataType.DataString);
-            ph.DataTable_Action_ = DataTable_Action.Modify;
+            ph.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required,DataType.String);
+            ph.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ph.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ph.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ph.DataTable_Action_ = DataTable_Action.Update;
             pc.RUD_EnProClassEntity(ph);
 
-            EventMessage.MessageBox(EventMessage.Success, "操作成功", String.Format("修改产品分类ID({0})成功!", ph.ID), Icon_Type.none, Common.GetHomeBaseUrl(String.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", String.Format("修改产品分类ID({0})成功!", ph.ID), Icon_Type.None, Common.GetHomeBaseUrl(String.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID)));
         }
 
         /// <summary>

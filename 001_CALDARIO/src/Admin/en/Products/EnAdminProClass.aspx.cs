@@ -64,7 +64,7 @@ namespace CALDARIO.Admin.en.Products
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0012", PopedomType.Delete);
-            string iitem = (string)Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.StrType);
+            string iitem = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
             string[] iarr = iitem.Split(',');
             int iid = 0;
             for (int i = 0; i < iarr.Length; i++)
@@ -77,7 +77,7 @@ namespace CALDARIO.Admin.en.Products
                     enpc.DeteteCatClass(enpc1);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", iitem), Icon_Type.info, Common.GetHomeBaseUrl("EnAdminProClass.aspx"));
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", iitem), Icon_Type.Information, Common.GetHomeBaseUrl("EnAdminProClass.aspx"));
         }
 
         public string ReturnClassName(int id)

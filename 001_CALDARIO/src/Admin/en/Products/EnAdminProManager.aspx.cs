@@ -11,8 +11,8 @@ namespace CALDARIO.Admin.en.Products
 {
     public partial class EnAdminProManager : AdminBasePage
     {
-        private int EnProId = (int)Common.sink("EnProId", MethodType.Get, 10, 0, DataType.IntType);
-        private string CMD = (string)Common.sink("CMD", MethodType.Get, 10, 1, DataType.StrType);
+        private int EnProId = (int)Common.sink("EnProId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
         private EnPro pro;
         private EnProClass pc;
         private EnNews ns;
@@ -54,11 +54,11 @@ namespace CALDARIO.Admin.en.Products
                 //删除
                 case "Delete":
                     DelData(EnProId);
-                    EventMessage.MessageBox(1, "操作成功", string.Format("删除ID({0})成功!", EnProId), Icon_Type.info, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    EventMessage.MessageBox(1, "操作成功", string.Format("删除ID({0})成功!", EnProId), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;
                 //提示
                 default:
-                    EventMessage.MessageBox(2, "不存在操作字符串!", "不存在操作字符串!", Icon_Type.error, Common.GetHomeBaseUrl("Default.aspx"));
+                    EventMessage.MessageBox(2, "不存在操作字符串!", "不存在操作字符串!", Icon_Type.Error, Common.GetHomeBaseUrl("Default.aspx"));
                     break;
             }
         }
@@ -82,12 +82,12 @@ namespace CALDARIO.Admin.en.Products
             itemmenu.ButtonPopedom = PopedomType.Delete;
             itemmenu.ButtonName = "产品";
 
-            itemmenu.ButtonUrlType = UrlType.Java;
+            itemmenu.ButtonUrlType = UrlType.JavaScript;
             itemmenu.ButtonUrl = string.Format("DelData('?CMD=Delete&EnProId={0}')", EnProId);
             HeadMenuWebControls1.ButtonList.Add(itemmenu);
 
             HeadMenuButtonItem itemmenu2 = new HeadMenuButtonItem();
-            itemmenu2.ButtonPopedom = PopedomType.Back;
+            itemmenu2.ButtonPopedom = PopedomType.Browse;
             itemmenu2.ButtonIcon = "back.gif";
             itemmenu2.ButtonName = "返回";
             itemmenu2.ButtonUrl = string.Format("EnPro.aspx?CMD=List&EnProId={0}", EnProId);
@@ -312,31 +312,31 @@ namespace CALDARIO.Admin.en.Products
         protected void Button1_Click(object sender, EventArgs e)
         {
             EnProductsEntity proe = new EnProductsEntity();
-            proe.EnProNum = (string)Common.sink(ProNum_Input.UniqueID, MethodType.Post, 30, 1, DataType.StrType);
-            string LongName = (string)Common.sink(ProLongName_Input.UniqueID, MethodType.Post, 200, 1, DataType.StrType);
-            string ShortName = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Post, 200, 1, DataType.StrType);
+            proe.EnProNum = (string)Common.sink(ProNum_Input.UniqueID, MethodType.Form, 30, 1, DataType.String);
+            string LongName = (string)Common.sink(ProLongName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            string ShortName = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
             proe.EnProLongName = Common.inSQL(LongName.Replace(",", " "));
             proe.EnProShortName = Common.inSQL(ShortName.Replace(",", " "));
-            proe.EnProJF = (int)Common.sink(ProJF_Input.UniqueID, MethodType.Post, 20, 0, DataType.IntType);
-            proe.EnProGuChun = (int)Common.sink(ProGuChun_Input.UniqueID, MethodType.Post, 20, 0, DataType.IntType);
-            proe.EnProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Post, 20, 0, DataType.BoolType);
-            proe.EnProIsNew = (int)Common.sink(ProIsNew_Input.UniqueID, MethodType.Post, 20, 0, DataType.BoolType);
-            proe.EnProIsRec = (int)Common.sink(ProIsRec_Input.UniqueID, MethodType.Post, 20, 0, DataType.BoolType);
-            proe.EnProIsSpec = (int)Common.sink(ProIsSpec_Input.UniqueID, MethodType.Post, 20, 0, DataType.BoolType);
-            proe.EnProIsUp = (int)Common.sink(ProIsUp_Input.UniqueID, MethodType.Post, 20, 0, DataType.BoolType);
-            proe.EnProLookCount = (int)Common.sink(ProLookCount_Input.UniqueID, MethodType.Post, 20, 0, DataType.IntType);
-            proe.EnProSortOrder = (int)Common.sink(ProSortOrder_Input.UniqueID, MethodType.Post, 20, 0, DataType.IntType);
-            proe.EnProClassId = (int)Common.sink(HFProClassId.UniqueID, MethodType.Post, 10, 1, DataType.IntType);
-            proe.EnProTemPath = (string)Common.sink(ProTemPath_Input.UniqueID, MethodType.Post, 200, 0, DataType.StrType);
-            proe.EnProAddDate = (DateTime)Common.sink(ProAddDate_Input.UniqueID, MethodType.Post, 12, 1, DataType.DataType);
+            proe.EnProJF = (int)Common.sink(ProJF_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
+            proe.EnProGuChun = (int)Common.sink(ProGuChun_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
+            proe.EnProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
+            proe.EnProIsNew = (int)Common.sink(ProIsNew_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
+            proe.EnProIsRec = (int)Common.sink(ProIsRec_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
+            proe.EnProIsSpec = (int)Common.sink(ProIsSpec_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
+            proe.EnProIsUp = (int)Common.sink(ProIsUp_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
+            proe.EnProLookCount = (int)Common.sink(ProLookCount_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
+            proe.EnProSortOrder = (int)Common.sink(ProSortOrder_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
+            proe.EnProClassId = (int)Common.sink(HFProClassId.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
+            proe.EnProTemPath = (string)Common.sink(ProTemPath_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            proe.EnProAddDate = (DateTime)Common.sink(ProAddDate_Input.UniqueID, MethodType.Form, 12, 1, DataType.DateTime);
             proe.EnProContent = ProContent_Input.Value;
-            proe.EnProBigPic = (string)Common.sink(ProBigPic_Value.UniqueID, MethodType.Post, 200, 1, DataType.StrType);
-            proe.EnProSmallPic = (string)Common.sink(ProSmallPic_Value.UniqueID, MethodType.Post, 200, 1, DataType.StrType);
-            proe.EnProKey = (string)Common.sink(ProKey_Input.UniqueID, MethodType.Post, 500, 0, DataType.StrType);
-            proe.EnProDescp = (string)Common.sink(ProDescp_Input.UniqueID, MethodType.Post, 500, 0, DataType.StrType);
-            proe.EnProRole = string.Format(",{0},", (string)Common.sink("checkbox1", MethodType.Post, 100, 0, DataType.StrType));
-            proe.EnProPrice = decimal.Parse(Common.sink(ProPrice_Input.UniqueID, MethodType.Post, 20, 1, DataType.MoneyType).ToString());
-            proe.EnProPPice = decimal.Parse(Common.sink(ProPPice_Input.UniqueID, MethodType.Post, 20, 1, DataType.MoneyType).ToString());
+            proe.EnProBigPic = (string)Common.sink(ProBigPic_Value.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            proe.EnProSmallPic = (string)Common.sink(ProSmallPic_Value.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            proe.EnProKey = (string)Common.sink(ProKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            proe.EnProDescp = (string)Common.sink(ProDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            proe.EnProRole = string.Format(",{0},", (string)Common.sink("checkbox1", MethodType.Form, 100, 0, DataType.String));
+            proe.EnProPrice = decimal.Parse(Common.sink(ProPrice_Input.UniqueID, MethodType.Form, 20, 1, DataType.Float).ToString());
+            proe.EnProPPice = decimal.Parse(Common.sink(ProPPice_Input.UniqueID, MethodType.Form, 20, 1, DataType.Float).ToString());
             proe.EnProClassPath = pc.GetEnProClassEntity(proe.EnProClassId).EnClassPath;
             proe.EnProNews = SaveAddNews();
             proe.EnProIds = SaveAddPro();
@@ -347,26 +347,26 @@ namespace CALDARIO.Admin.en.Products
                 //新增
                 case "New":
                     CheckCurrentRole("LJ0014", PopedomType.Add);
-                    proe.DataTable_Action_ = DataTable_Action.AddNew;
+                    proe.DataTable_Action_ = DataTable_Action.Insert;
                     //保存值
                     int id = pro.RUD_EnProductsEntity(proe);
                     //保存价格
                     if (id > 0) SaveRolePrice(id);
-                    EventMessage.MessageBox(1, "操作成功", string.Format("添加ID({0})成功!", id), Icon_Type.info, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    EventMessage.MessageBox(1, "操作成功", string.Format("添加ID({0})成功!", id), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;
                 //编辑
                 case "Edit":
                     CheckCurrentRole("LJ0014", PopedomType.Edit);
-                    proe.DataTable_Action_ = DataTable_Action.Modify;
+                    proe.DataTable_Action_ = DataTable_Action.Update;
                     proe.ID = EnProId;
                     //保存值
                     int nid = pro.RUD_EnProductsEntity(proe);
                     if (nid > 0) SaveRolePrice(EnProId);
-                    EventMessage.MessageBox(1, "操作成功", string.Format("修改ID({0})成功!", EnProId), Icon_Type.info, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    EventMessage.MessageBox(1, "操作成功", string.Format("修改ID({0})成功!", EnProId), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;
                 //提示
                 default:
-                    EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.error, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;
             }
         }
@@ -396,12 +396,12 @@ namespace CALDARIO.Admin.en.Products
         private string SaveAttName()
         {
             string arr = "";
-            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Post, 10, 0, DataType.IntType);
+            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
             if (numindex > 0)
             {
                 for (int i = 0; i < numindex; i++)
                 {
-                    string unit = (string)Common.sink(string.Format("ProAtt{0}", i + 1), MethodType.Post, 20, 0, DataType.StrType);
+                    string unit = (string)Common.sink(string.Format("ProAtt{0}", i + 1), MethodType.Form, 20, 0, DataType.String);
                     arr += string.Format("{0}§", unit);
                 }
             }
@@ -411,12 +411,12 @@ namespace CALDARIO.Admin.en.Products
         private string SaveAttValue()
         {
             string arr = "";
-            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Post, 10, 0, DataType.IntType);
+            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
             if (numindex > 0)
             {
                 for (int i = 0; i < numindex; i++)
                 {
-                    string unit = (string)Common.sink(string.Format("ProAttValue{0}", i + 1), MethodType.Post, 20, 0, DataType.StrType);
+                    string unit = (string)Common.sink(string.Format("ProAttValue{0}", i + 1), MethodType.Form, 20, 0, DataType.String);
                     arr += string.Format("{0}§", unit);
                 }
             }
@@ -435,7 +435,7 @@ namespace CALDARIO.Admin.en.Products
             {
                 foreach (RolesEntity r in relist)
                 {
-                    decimal price = decimal.Parse(Common.sink(string.Format("uprice{0}", r.ID), MethodType.Post, 10, 0, DataType.MoneyType).ToString());
+                    decimal price = decimal.Parse(Common.sink(string.Format("uprice{0}", r.ID), MethodType.Form, 10, 0, DataType.Float).ToString());
                     RolesPriceEntity rpe = rp.GetRolesPriceEntityBy(r.ID, id, 1);
                     if (rpe.ID > 0)
                     {
@@ -446,7 +446,7 @@ namespace CALDARIO.Admin.en.Products
                     rpe.ProId = id;
                     rpe.Price = price;
                     rpe.Language = 1;
-                    rpe.DataTable_Action_ = DataTable_Action.AddNew;
+                    rpe.DataTable_Action_ = DataTable_Action.Insert;
                     rp.RUD_RolesPriceEntity(rpe);
                 }
             }

@@ -170,7 +170,7 @@ namespace CALDARIO.Admin.en.Products
             CheckCurrentRole("LJ0014", PopedomType.Delete);
             // Checked IDs arrive as one comma-separated string, for example "3,7,12", and are
             // capped at 2000 characters.
-            string CheckBoxCode = (string)Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.String);
+            string CheckBoxCode = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
 
             string[] cc = CheckBoxCode.Split(new char[] { ',' });
             int Code = 0;

@@ -159,9 +159,9 @@ namespace CALDARIO.Admin.zh.Abouts
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0020", PopedomType.Canceled);
+            CheckCurrentRole("LJ0020", PopedomType.Delete);
 
-            string strid = Common.sink("Checkbox", MethodType.Post, 2000, MessageType.Normal, DataType.Str) as string;
+            string strid = Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.NoRequired, DataType.String) as string;
             string[] ids = strid.Split(',');
             int iid = 0;
             for (int i = 0; i < ids.Length; i++)
@@ -174,7 +174,7 @@ namespace CALDARIO.Admin.zh.Abouts
                     ab.RUD_AboutsEntity(abe);
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", strid), Icon_Type.Correct, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", strid), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
         }
 
         protected void AspNetPager1_PageChanged1(object sender, EventArgs e)
@@ -188,7 +188,7 @@ namespace CALDARIO.Admin.zh.Abouts
         public string OrderByListItems_UniqueID;
         protected void Button1_Click(object sender, EventArgs e)
         {
-            string strid = Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, MessageType.Normal, DataType.Str) as string;
+            string strid = Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.NoRequired, DataType.String) as string;
             if (strid.Length > 0)
             {
                 string[] ids = strid.Split(',');
@@ -201,7 +201,7 @@ namespace CALDARIO.Admin.zh.Abouts
                     }
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序列表成功!"), Icon_Type.Correct, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序列表成功!"), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
         }
     }
 }

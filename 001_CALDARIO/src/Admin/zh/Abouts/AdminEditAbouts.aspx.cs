@@ -36,14 +36,14 @@ namespace CALDARIO.Admin.zh.Abouts
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0020", PopedomType.Query);   //权限验证
+            CheckCurrentRole("LJ0020", PopedomType.Browse);   //权限验证
 
             // The back button is added on every request, including postbacks, so the header menu
             // always links back to the list.
             DataLayer.WebControls.HeadMenuButtonItem BackB = new DataLayer.WebControls.HeadMenuButtonItem();
             BackB.ButtonIcon = "back.gif";
             BackB.ButtonName = "返回";
-            BackB.ButtonPopedom = PopedomType.Query;
+            BackB.ButtonPopedom = PopedomType.Browse;
             BackB.ButtonUrl = "AdminAbouts.aspx";
             HeadMenuWebControls1.ButtonList.Add(BackB);
 
@@ -65,7 +65,7 @@ namespace CALDARIO.Admin.zh.Abouts
         private void BindLookButton()
         {
             DataLayer.WebControls.HeadMenuButtonItem NewsInfo = new DataLayer.WebControls.HeadMenuButtonItem();
-            NewsInfo.ButtonPopedom = PopedomType.Modify;
+            NewsInfo.ButtonPopedom = PopedomType.Edit;
             NewsInfo.ButtonName = "企业资讯";
             // In list mode the button leads to the same page in edit mode for the same IDX.
             NewsInfo.ButtonUrl = string.Format("AdminEditAbouts.aspx?IDX={0}&CMD=Edit", AboutID);
@@ -82,7 +82,7 @@ namespace CALDARIO.Admin.zh.Abouts
             EditB.ButtonPopedom = PopedomType.Delete;
             // The URL is passed to the client-side DelData function rather than followed directly.
             EditB.ButtonUrl = string.Format("DelData('?CMD=Delete&IDX={0}')", AboutID);
-            EditB.ButtonUrlType = UrlType.Function;
+            EditB.ButtonUrlType = UrlType.JavaScript;
             HeadMenuWebControls1.ButtonList.Add(EditB);
         }
 
@@ -148,20 +148,20 @@ namespace CALDARIO.Admin.zh.Abouts
 
             // Fields are read from the raw post by the control's UniqueID, the name the browser
             // sends for that input.
-            Abouts.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Post, 255, 1, DataType.DateTime);
-            Abouts.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Post, 255, 1, DataType.String);
+            Abouts.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 255, 1, DataType.DateTime);
+            Abouts.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 255, 1, DataType.String);
 
            
             // Template is the only field allowed to be empty here (the fourth argument is 0, not 1
             // as for the other fields).
-            Abouts.TemPlate = (string)Common.sink(Template_Input.UniqueID, MethodType.Post, 255, 0, DataType.String);
+            Abouts.TemPlate = (string)Common.sink(Template_Input.UniqueID, MethodType.Form, 255, 0, DataType.String);
 
 
             switch (CMD)
             {
                 case "New":
                     // Create rights are checked here, at save time, not in Page_Load.
-                    CheckCurrentRole("LJ0020", PopedomType.New);
+                    CheckCurrentRole("LJ0020", PopedomType.Add);
                     // A new record goes after all existing ones. With 4 records, AOrder becomes 5.
                     Abouts.AOrder = iCount + 1;
                     Abouts.DataTable_Action_ = DataTable_Action.Insert;
@@ -169,7 +169,7 @@ namespace CALDARIO.Admin.zh.Abouts
                     EventMessage.MessageBox(1, "添加成功", string.Format("添加({0})成功!", Abouts.ID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
                     break;
                 case "Edit":
-                    CheckCurrentRole("LJ0020", PopedomType.Modify);
+                    CheckCurrentRole("LJ0020", PopedomType.Edit);
                     Abouts.DataTable_Action_ = DataTable_Action.Update;
                     ab.RUD_AboutsEntity(Abouts);
                     EventMessage.MessageBox(1, "修改成功", string.Format("修改({0})成功!", Abouts.ID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));

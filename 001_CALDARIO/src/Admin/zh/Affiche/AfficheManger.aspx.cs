@@ -14,7 +14,7 @@ namespace CALDARIO.Admin.zh.Affiche
         {
             // The view permission is checked on every request, postbacks included, before anything
             // is read.
-            CheckCurrentRole("LJ0029", DataLayer.Components.PopedomType.Viwe);
+            CheckCurrentRole("LJ0029", DataLayer.Components.PopedomType.Browse);
             affc = new DataLayer.Content.Affiche();
             if (!IsPostBack)
             {
@@ -37,11 +37,11 @@ namespace CALDARIO.Admin.zh.Affiche
             CheckCurrentRole("LJ0029", PopedomType.Edit);
             int ret = 0;
             AfficheEntity ae = new AfficheEntity();
-            ae.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+            ae.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
             // The posted date is cast straight to DateTime, so sink must return a DateTime for
-            // DataType.Date.
-            ae.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Post, 20, 0, DataType.Date);
-            ae.AContent = (string)Common.sink(AContent_Input.UniqueID, MethodType.Post, 0, 0, DataType.String);
+            // DataType.DateTime.
+            ae.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, 0, DataType.DateTime);
+            ae.AContent = (string)Common.sink(AContent_Input.UniqueID, MethodType.Form, 0, 0, DataType.String);
             // The FCKeditor value is stored as posted, without going through sink and its length
             // limit.
             ae.AboutUs = AboutUs_Input.Value;
@@ -49,7 +49,7 @@ namespace CALDARIO.Admin.zh.Affiche
             // Only a positive return counts as a saved record.
             if (ret > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "保存成功!", Icon_Type.OK, Common.GetHomeBaseUrl("AfficheManger.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "保存成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AfficheManger.aspx"));
             }
             else
             {

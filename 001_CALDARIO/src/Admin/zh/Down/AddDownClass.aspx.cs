@@ -22,7 +22,7 @@ namespace CALDARIO.Admin.zh.Down
         DownClass nc;
         protected void Page_Load(object sender, EventArgs e)
         {
-            DownClassID = (int)Common.sink("DownClassID", MethodType.Get, 255, IsNullType.YesEmpty, DataType.Int);
+            DownClassID = (int)Common.sink("DownClassID", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32);
             nc = new DownClass();
             BindButton();
             if (!this.Page.IsPostBack)
@@ -37,7 +37,7 @@ namespace CALDARIO.Admin.zh.Down
             HeadMenuButtonItem mbc = new HeadMenuButtonItem();
             mbc.ButtonIcon = "back.gif";
             mbc.ButtonName = "返回";
-            mbc.ButtonPopedom = PopedomType.List;
+            mbc.ButtonPopedom = PopedomType.Browse;
             mbc.ButtonUrl = string.Format("AdminDownClass.aspx?DownClassID={0}", DownClassID);
             HeadMenuWebControls1.ButtonList.Add(mbc);
         }
@@ -60,13 +60,13 @@ namespace CALDARIO.Admin.zh.Down
         protected void Button1_Click(object sender, EventArgs e)
         {
             //popedom edi
-            CheckCurrentRole("LJ0006", PopedomType.Insert);
+            CheckCurrentRole("LJ0006", PopedomType.Add);
             int total=0;
             int parentid=0;
             int.TryParse(this.HFClassID.Value,out parentid);
             DownClassEntity newsbean = nc.GetDownClassEntity(parentid);
 
-            newsbean.ClassName = (string)Common.sink(this.ClassName_Input.UniqueID, MethodType.Post, 50, IsNullType.No, DataType.String);
+            newsbean.ClassName = (string)Common.sink(this.ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
 
             if (newsbean.ID == 0)
             {
@@ -90,15 +90,15 @@ namespace CALDARIO.Admin.zh.Down
                 newsbean.ClassPath = string.Format("{0}{1},", newsbean.ClassPath, DateTime.Now.ToString("yyyyMMddHHmmssffff"));
             }
 
-            newsbean.ClassTpath = (string)Common.sink(this.ClassTpath_Input.UniqueID, MethodType.Post, 50, IsNullType.YesEmpty, DataType.String);
-            newsbean.ClassKey = (string)Common.sink(this.ClassKey_Input.UniqueID, MethodType.Post, 500, IsNullType.YesEmpty, DataType.String);
-            newsbean.ClassDescp = (string)Common.sink(this.ClassDescp_Input.UniqueID, MethodType.Post, 500, IsNullType.No, DataType.String);
-            newsbean.DataTable_Action_ = DataTable_Action.insert;
+            newsbean.ClassTpath = (string)Common.sink(this.ClassTpath_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
+            newsbean.ClassKey = (string)Common.sink(this.ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            newsbean.ClassDescp = (string)Common.sink(this.ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
+            newsbean.DataTable_Action_ = DataTable_Action.Insert;
             nc.RUD_DownClassEntity(newsbean);
 
            //上级子记录加1
             nc.UpdateDownClass("ClassChildCount=ClassChildCount+1", string.Format("ID={0}", (int)parentid));
-            EventMessage.MessageBox(1, "操作成功", string.Format(CultureInfo.InvariantCulture, "增加下载分类({0})成功!", newsbean.ClassName), Icon_Type.pic_correct, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}",parentid)));
+            EventMessage.MessageBox(1, "操作成功", string.Format(CultureInfo.InvariantCulture, "增加下载分类({0})成功!", newsbean.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}",parentid)));
         }
     }
 }

@@ -83,7 +83,7 @@ namespace CALDARIO.Admin.zh.Down
         {
             base.CheckCurrentRole("LJ0006", PopedomType.Delete);
             //批量删除
-            string ids = (string)Common.sink("Checkbox", MethodType.PostSql, 2000, 1, DataType.Str);
+            string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
             // Parts that are not whole numbers are skipped, so an empty or stray entry is ignored.
             string[] ids_arr = (ids).Split(',');
             int id = 0;

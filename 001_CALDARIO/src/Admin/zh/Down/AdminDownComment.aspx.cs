@@ -159,7 +159,7 @@ namespace CALDARIO.Admin.zh.Down
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            string p = (string)Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.Str);
+            string p = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
 
             string[] ListIDs = p.Split(',');
             int id = 0;
@@ -168,12 +168,12 @@ namespace CALDARIO.Admin.zh.Down
                 if (int.TryParse(ListIDs[i], out id))
                 {
                     DownCommentEntity dce = new DownCommentEntity();
-                    dce.DataTable_Action_ = DataTable_Action.Del;
+                    dce.DataTable_Action_ = DataTable_Action.Delete;
                     dce.ID = id;
                     dc.RUD_DownCommentEntity(dce);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", p), Icon_Type.Hand, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", p), Icon_Type.Error, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
         }
 
         public string ReturnDownName(int id, int Language)

@@ -39,7 +39,7 @@ namespace CALDARIO.Admin.zh.Down
         protected HtmlTable PostButton;
         protected Button Button1;
 
-        private int DownId = Common.sink("DownId", MethodType.QueryString, 10, 0, DataType.Integer);
+        private int DownId = Common.sink("DownId", MethodType.QueryString, 10, 0, DataType.Int32);
         private string CMD = Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
         private DownClass dc;
         private Downs ds;
@@ -82,7 +82,7 @@ namespace CALDARIO.Admin.zh.Down
         private void AddEditButton()
         {
             HeadMenuButtonItem h = new HeadMenuButtonItem();
-            h.ButtonPopedom = PopedomType.Modify;
+            h.ButtonPopedom = PopedomType.Edit;
             h.ButtonName = "下载";
             h.ButtonUrl = string.Format("?CMD=Edit&DownId={0}", DownId);
             HeadMenuWebControls1.ButtonList.Add(h);
@@ -94,9 +94,9 @@ namespace CALDARIO.Admin.zh.Down
         private void AddDeleteButton()
         {
             HeadMenuButtonItem h = new HeadMenuButtonItem();
-            h.ButtonPopedom = PopedomType.Del;
+            h.ButtonPopedom = PopedomType.Delete;
             h.ButtonName = "下载";
-            h.ButtonUrlType = UrlType.Javascript;
+            h.ButtonUrlType = UrlType.JavaScript;
             h.ButtonUrl = string.Format("DelData('?CMD=Delete&DownId={0}')", DownId);
             HeadMenuWebControls1.ButtonList.Add(h);
 
@@ -132,47 +132,47 @@ namespace CALDARIO.Admin.zh.Down
         protected void Button1_Click(object sender, EventArgs e)
         {
             DownsEntity de = ds.GetDownsEntity(DownId);
-            de.DClassID = Common.sink(HFClassID.UniqueID, MethodType.Post, 10, 1, DataType.Integer);
+            de.DClassID = Common.sink(HFClassID.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
             de.DContent = DContent_Input.Value;
-            de.DKey = Common.sink(DKey_Input.UniqueID, MethodType.Post, 500, 0, DataType.String);
-            de.DDescp = Common.sink(DDescp_Input.UniqueID, MethodType.Post, 500, 0, DataType.String);
-            de.DName = Common.sink(DName_Input.UniqueID, MethodType.Post, 200, 1, DataType.String);
-            de.FileSize = Common.sink(FileSize_Input.UniqueID, MethodType.Post, 10, 0, DataType.String);
-            de.DownloadUrl = Common.sink(DownloadUrl_Input.UniqueID, MethodType.Post, 500, 1, DataType.String);
-            de.DSystem = Common.sink(DSystem_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
-            de.DTemplate = Common.sink(DTemplate_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
-            de.Hits = Common.sink(Hits_Input.UniqueID, MethodType.Post, 10, 0, DataType.Integer);
-            de.Language = Common.sink(Language_Input.UniqueID, MethodType.Post, 20, 0, DataType.String);
-            de.PhotoUrl = Common.sink(PhotoUrl_Input.UniqueID, MethodType.Post, 500, 1, DataType.String);
-            de.Softclass = Common.sink(Softclass_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+            de.DKey = Common.sink(DKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            de.DDescp = Common.sink(DDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            de.DName = Common.sink(DName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            de.FileSize = Common.sink(FileSize_Input.UniqueID, MethodType.Form, 10, 0, DataType.String);
+            de.DownloadUrl = Common.sink(DownloadUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            de.DSystem = Common.sink(DSystem_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            de.DTemplate = Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            de.Hits = Common.sink(Hits_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
+            de.Language = Common.sink(Language_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
+            de.PhotoUrl = Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            de.Softclass = Common.sink(Softclass_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
 
-            de.DTemplate = Common.sink(DTemplate_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+            de.DTemplate = Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
             de.DClassPath = dc.GetDownClassEntity(de.DClassID).ClassPath;
             //如果操作命令存在,则放行.
             if (CMD == "New")
             {
-                CheckCurrentRole("LJ0008", PopedomType.Read);
+                CheckCurrentRole("LJ0008", PopedomType.Browse);
                 de.DataTable_Action_ = DataTable_Action.Insert;
                 ds.RUD_DownsEntity(de);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("Down.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("Down.aspx"));
             }
             else if (CMD == "Edit")
             {
-                CheckCurrentRole("LJ0008", PopedomType.Modify);
-                de.DataTable_Action_ = DataTable_Action.Modify;
+                CheckCurrentRole("LJ0008", PopedomType.Edit);
+                de.DataTable_Action_ = DataTable_Action.Update;
                 de.ID = DownId;
                 ds.RUD_DownsEntity(de);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("Down.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("Down.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.No, Common.GetHomeBaseUrl("Down.aspx"));
+                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("Down.aspx"));
             }
         }
 
         private void DelData(int id)
         {
-            CheckCurrentRole("LJ0008", PopedomType.Del);
+            CheckCurrentRole("LJ0008", PopedomType.Delete);
             int i = 0;
             DownsEntity de = new DownsEntity();
             de.ID = DownId;
@@ -180,7 +180,7 @@ namespace CALDARIO.Admin.zh.Down
             i = ds.RUD_DownsEntity(de);
             if (i > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Ok, Common.GetHomeBaseUrl("Down.aspx"));
+                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("Down.aspx"));
             }
         }
 

@@ -23,8 +23,8 @@ namespace CALDARIO.Admin.zh.Down
 {
     public partial class AdminEditDownClass : AdminBasePage
     {
-        int DownClassID = (int)Common.sink("DownClassID", MethodType.Get, 255, 1, DataType.Num);
-        string CMD = (string)Common.sink("CMD", MethodType.Get, 255, 0, DataType.Str);
+        int DownClassID = (int)Common.sink("DownClassID", MethodType.QueryString, 255, 1, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, 0, DataType.String);
 
         DataLayer.Content.DownClass nc;
         protected void Page_Load(object sender, EventArgs e)
@@ -67,7 +67,7 @@ namespace CALDARIO.Admin.zh.Down
             {
                 DeleteCat(DownClassID);
 
-                ne.DataTable_Action_ = DataTable_Action.Del;
+                ne.DataTable_Action_ = DataTable_Action.Delete;
 
                 nc.RUD_DownClassEntity(ne);
 
@@ -89,7 +89,7 @@ namespace CALDARIO.Admin.zh.Down
                     }
 
                 }
-                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", ne.ClassName), Icon_Type.OK, Common.GetHomeBaseUrl("AdminDownClass.aspx"),Common.BuildJs);
+                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", ne.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl("AdminDownClass.aspx"),Common.BuildJs);
 
 
 
@@ -98,9 +98,9 @@ namespace CALDARIO.Admin.zh.Down
         private void BindButton()
         {
             HeadMenuButtonItem hd = new HeadMenuButtonItem();
-            hd.ButtonPopedom = PopedomType.del;
+            hd.ButtonPopedom = PopedomType.Delete;
             hd.ButtonUrl = string.Format("DelData('?CMD=Delete&DownClassID={0}')", DownClassID);
-            hd.ButtonUrlType = UrlType.JsUrl;
+            hd.ButtonUrlType = UrlType.JavaScript;
             HeadMenuWebControls1.ButtonList.Add(hd);
             HeadMenuButtonItem hd_back = new HeadMenuButtonItem();
             hd_back.ButtonIcon = "back.gif";
@@ -117,26 +117,26 @@ namespace CALDARIO.Admin.zh.Down
         /// <param name="e"></param>
         protected void Button1_Click(object sender, EventArgs e)
         {
-            this.CheckCurrentRole("LJ0006", PopedomType.edit);
+            this.CheckCurrentRole("LJ0006", PopedomType.Edit);
 
             DownClassEntity ne = nc.GetDownClassEntity(DownClassID);
 
-            ne.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Post, 50, 1, DataType.Str);
-            ne.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
-            ne.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
-            ne.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
-            ne.DataTable_Action_ = DataTable_Action.Edit;
+            ne.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
+            ne.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ne.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ne.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ne.DataTable_Action_ = DataTable_Action.Update;
 
             nc.RUD_DownClassEntity(ne);
 
-            EventMessage.MessageBox(1, "操作成功", string.Format("修改下载分类ID({0})成功!", ne.ID), Icon_Type.OK, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}", DownClassID)));
+            EventMessage.MessageBox(1, "操作成功", string.Format("修改下载分类ID({0})成功!", ne.ID), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}", DownClassID)));
         }
 
 
 
         private void DeleteCat(int DownClassID)
         {
-            this.CheckCurrentRole("LJ0006", PopedomType.del);
+            this.CheckCurrentRole("LJ0006", PopedomType.Delete);
             int count = 0;
             QueryParam q = new QueryParam();
             q.Where = string.Format("Where ClassParentId={0}", DownClassID);
@@ -144,7 +144,7 @@ namespace CALDARIO.Admin.zh.Down
             foreach (DownClassEntity child in nl)
             {
 
-                child.DataTable_Action_ = DataTable_Action.Del;
+                child.DataTable_Action_ = DataTable_Action.Delete;
                 this.nc.RUD_DownClassEntity(child);
 
                 DeleteCat(child.ID);

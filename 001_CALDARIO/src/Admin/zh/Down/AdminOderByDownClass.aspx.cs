@@ -15,7 +15,7 @@ namespace CALDARIO.Admin.zh.Down
     public partial class AdminOderByDownClass : System.Web.UI.Page
     {
         #region handler
-        private int DownClassID = (int)Common.sink("DownClassID", MethodType.Get, 255, StringOption.FilterNull, DataType.Int);       
+        private int DownClassID = (int)Common.sink("DownClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);       
         #endregion
 
        
@@ -42,7 +42,7 @@ namespace CALDARIO.Admin.zh.Down
             HeadMenuButtonItem backbutton = new HeadMenuButtonItem();
             backbutton.ButtonIcon = "back.gif";
             backbutton.ButtonName = "返回";
-            backbutton.ButtonPopedom = PopedomType.GoBack;
+            backbutton.ButtonPopedom = PopedomType.Browse;
             backbutton.ButtonUrl = "AdminDownClass.aspx";
             HeadMenuWebControls1.ButtonList.Add(backbutton);
         }
@@ -70,7 +70,7 @@ namespace CALDARIO.Admin.zh.Down
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            string oderstr = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, StringOption.FilterNull, DataType.Str);          
+            string oderstr = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);          
             if (oderstr.Length > 0)
             {
                 string[] Sarr = oderstr.Split(',');               

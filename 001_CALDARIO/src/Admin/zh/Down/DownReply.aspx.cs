@@ -32,8 +32,8 @@ namespace CALDARIO.Admin.zh.Down
         protected System.Web.UI.HtmlControls.HtmlTable PostButton;
         protected Button Button1;
         //页面参数
-        private int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, 0, DataType.Int);
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.str);
+        private int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
         protected void Page_Load(object sender, EventArgs e)
         {
             dc = new DataLayer.Content.DownComment();
@@ -71,7 +71,7 @@ namespace CALDARIO.Admin.zh.Down
         private void AddEditButton()
         {
             DataLayer.WebControls.HeadMenuButtonItem sv = new DataLayer.WebControls.HeadMenuButtonItem();
-            sv.ButtonPopedom = PopedomType.Modify;
+            sv.ButtonPopedom = PopedomType.Edit;
             sv.ButtonName = "回复";
             sv.ButtonUrl = string.Format("?CMD=Edit&CommId={0}", this.CommId);
             HeadMenuWebControls1.ButtonList.Add(sv);
@@ -81,13 +81,13 @@ namespace CALDARIO.Admin.zh.Down
             DataLayer.WebControls.HeadMenuButtonItem sv = new DataLayer.WebControls.HeadMenuButtonItem();
             sv.ButtonPopedom = PopedomType.Delete;
             sv.ButtonName = "留言";
-            sv.ButtonUrlType = UrlType.clickEvent;
+            sv.ButtonUrlType = UrlType.JavaScript;
             sv.ButtonUrl = string.Format("DelData('?CMD=Delete&CommId={0}')", this.CommId);
             HeadMenuWebControls1.ButtonList.Add(sv);
 
 
             DataLayer.WebControls.HeadMenuButtonItem sv_Back = new DataLayer.WebControls.HeadMenuButtonItem();
-            sv_Back.ButtonPopedom = PopedomType.View;
+            sv_Back.ButtonPopedom = PopedomType.Browse;
             sv_Back.ButtonIcon = "back.gif";
             sv_Back.ButtonName = "返回";
             sv_Back.ButtonUrl = string.Format("?CMD=List&CommId={0}", this.CommId);
@@ -121,10 +121,10 @@ namespace CALDARIO.Admin.zh.Down
             if (ne.ID != 0)
             {
                 //note: 页面数据----数据对象修改
-                ne.DReContent = (string)Common.sink(this.DReContent_Input.UniqueID, MethodType.Form, 500, 0, DataType.str);
-                ne.DataTable_Action_ = DataTable_Action.Modify;
+                ne.DReContent = (string)Common.sink(this.DReContent_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+                ne.DataTable_Action_ = DataTable_Action.Update;
                 dc.RUD_DownCommentEntity(ne);
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "添加回复成功!", Icon_Type.message, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
+                DataLayer.EventMessage.MessageBox(1, "操作成功", "添加回复成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
             }
         }
         /// <summary>
@@ -140,7 +140,7 @@ namespace CALDARIO.Admin.zh.Down
             rusult = dc.RUD_DownCommentEntity(ne);
             if (rusult > 0)
             {
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.message, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
+                DataLayer.EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
             }
         }
     }

@@ -15,8 +15,8 @@ namespace CALDARIO.Admin.zh.New
     public partial class AdminEditNewClass : AdminBasePage
     {
         NewClass nc;
-        private int NewClassID = Common.sink<int>("NewClassID", MethodType.Get, 255, 1, DataType.Integer);
-        private string CMD = Common.sink<string>("CMD", MethodType.Get, 255, 0, DataType.String);
+        private int NewClassID = Common.sink<int>("NewClassID", MethodType.QueryString, 255, 1, DataType.Int32);
+        private string CMD = Common.sink<string>("CMD", MethodType.QueryString, 255, 0, DataType.String);
         protected void Page_Load(object sender, EventArgs e)
         {
             nc = new NewClass();
@@ -59,7 +59,7 @@ namespace CALDARIO.Admin.zh.New
                         j++;
                     }
                 }
-                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", m.ClassName), Icon_Type.ok, Common.GetHomeBaseUrl("AdminNewClass.aspx"), Common.BuildJs);
+                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", m.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl("AdminNewClass.aspx"), Common.BuildJs);
             }
         }
 
@@ -68,19 +68,19 @@ namespace CALDARIO.Admin.zh.New
             HeadMenuButtonItem MyButton = new HeadMenuButtonItem();
             MyButton.ButtonPopedom = PopedomType.Delete;
             MyButton.ButtonUrl = string.Format("DelData('?CMD=Delete&NewClassID={0}')", NewClassID);
-            MyButton.ButtonUrlType = UrlType.Js;
+            MyButton.ButtonUrlType = UrlType.JavaScript;
             HeadMenuWebControls1.ButtonList.Add(MyButton);
             HeadMenuButtonItem MyButton1 = new HeadMenuButtonItem();
             MyButton1.ButtonIcon = "back.gif";
             MyButton1.ButtonName = "返回";
-            MyButton1.ButtonPopedom = PopedomType.Check;
+            MyButton1.ButtonPopedom = PopedomType.Browse;
             MyButton1.ButtonUrl = "AdminNewClass.aspx";
             HeadMenuWebControls1.ButtonList.Add(MyButton1);
         }
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0001", PopedomType.Change);
+            CheckCurrentRole("LJ0001", PopedomType.Edit);
             NewClassEntity m = nc.GetNewClassEntity(NewClassID);
             m.ClassName = Common.sink<string>(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
             m.ClassTpath = Common.sink<string>(ClassTpath_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
@@ -88,7 +88,7 @@ namespace CALDARIO.Admin.zh.New
             m.ClassDescp = Common.sink<string>(ClassDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
             m.DataTable_Action_ = DataTable_Action.Update;
             nc.RUD_NewClassEntity(m);
-            EventMessage.MessageBox(1, "操作成功", string.Format("修改新闻分类ID({0})成功!", m.ID), Icon_Type.ok, Common.GetHomeBaseUrl("AdminNewClass.aspx"));
+            EventMessage.MessageBox(1, "操作成功", string.Format("修改新闻分类ID({0})成功!", m.ID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminNewClass.aspx"));
         }
 
         /// <summary>

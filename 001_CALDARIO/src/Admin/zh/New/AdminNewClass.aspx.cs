@@ -72,7 +72,7 @@ namespace CALDARIO.Admin.zh.New
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0001", PopedomType.Delete);
-            string CheckBox = (string)DataLayer.Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.String);
+            string CheckBox = (string)DataLayer.Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
             string[] strid = CheckBox.Split(',');
             int nid = 0;
             for (int i = 0; i < strid.Length; i++)
@@ -85,7 +85,7 @@ namespace CALDARIO.Admin.zh.New
                     nc.DeteteCatClass(NCE);
                 }
             }
-            DataLayer.EventMessage.MessageBox(MessageMode.Success, "批量删除成功", string.Format("批量删除({0})成功!", HttpUtility.HtmlEncode(CheckBox)), Icon_Type.None, Common.GetHomeBaseUrl("AdminNewClass.aspx"));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", HttpUtility.HtmlEncode(CheckBox)), Icon_Type.None, Common.GetHomeBaseUrl("AdminNewClass.aspx"));
         }
         //返回栏目值
         public string ReturnClassName(int id)

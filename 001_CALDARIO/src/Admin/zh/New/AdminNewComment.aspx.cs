@@ -141,8 +141,8 @@ namespace CALDARIO.Admin.zh.New
         }
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0005", PopedomType.Del);//权限检查
-            string check = (string)Common.sink("Checkbox", MethodType.post, 2000, 1, DataType.TypeString);
+            CheckCurrentRole("LJ0005", PopedomType.Delete);//权限检查
+            string check = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
             string temp = check;
             string[] arry= temp.Split(',');
             int id = 0;
@@ -151,12 +151,12 @@ namespace CALDARIO.Admin.zh.New
                 if (int.TryParse(arry[i], out id))
                 {
                     NewCommentEntity it=new NewCommentEntity();
-                    it.DataTable_Action_=DataTable_Action.DataTable_Del_;
+                    it.DataTable_Action_=DataTable_Action.Delete;
                     it.ID=id;
                     nct.RUD_NewCommentEntity(it);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", check), Icon_Type.Icon_Information, Common.GetHomeBaseUrl("AdminNewComment.aspx"));
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", check), Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewComment.aspx"));
         }
         public string ReturnNewName(int id, int Language)
         {

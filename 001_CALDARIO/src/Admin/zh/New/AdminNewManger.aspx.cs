@@ -55,9 +55,9 @@ namespace CALDARIO.Admin.zh.New
         DataLayer.Content.Pro pro;
         DataLayer.Content.UserRoles us;
         //接收新闻ID
-        private int NewId = (int)Common.sink("NewId", MethodType.Get, 10, 0, DataType.Int);
+        private int NewId = (int)Common.sink("NewId", MethodType.QueryString, 10, 0, DataType.Int32);
         //获取命令类型
-        private string CMD = (string)Common.sink("CMD", MethodType.Get, 10, 1, DataType.String);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -110,7 +110,7 @@ namespace CALDARIO.Admin.zh.New
             HeadMenuButtonItem hb = new HeadMenuButtonItem();
             hb.ButtonPopedom = PopedomType.Delete;
             hb.ButtonName = "新闻";
-            hb.ButtonUrlType = UrlType.AddClick;
+            hb.ButtonUrlType = UrlType.JavaScript;
             hb.ButtonUrl = string.Format("DelData('?CMD=Delete&NewId={0}')", this.NewId);
             HeadMenuWebControls1.ButtonList.Add(hb);
 
@@ -246,38 +246,38 @@ namespace CALDARIO.Admin.zh.New
         protected void Button1_Click(object sender, EventArgs e)
         {
             NewsEntity ne = new NewsEntity();
-            string Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Post, 200, 1, DataType.String);
+            string Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
             //防止单个标题逗号截字
             ne.Title = Common.inSQL(Title.Replace(","," "));
-            ne.Plusher = (string)Common.sink(Plusher_Input.UniqueID, MethodType.Post, 100, 1, DataType.String);
-            ne.NewSource = (string)Common.sink(NewSource_Input.UniqueID, MethodType.Post, 100, 0, DataType.String);
-            ne.CommCount = (int)Common.sink(CommCount_Input.UniqueID, MethodType.Post, 10, 0, DataType.Int);
-            ne.IsFirst = (int)Common.sink(IsFirst_Input.UniqueID, MethodType.Post, 5, 0, DataType.CheckBox);
-            ne.IsHot = (int)Common.sink(IsHot_Input.UniqueID, MethodType.Post, 5, 0, DataType.CheckBox);
-            ne.IsPic = (int)Common.sink(IsPic_Input.UniqueID, MethodType.Post, 5, 0, DataType.CheckBox);
-            ne.IsRec = (int)Common.sink(IsRec_Input.UniqueID, MethodType.Post, 5, 0, DataType.CheckBox);
-            ne.IsShowFont = (int)Common.sink(IsShowFont_Input.UniqueID, MethodType.Post, 5, 0, DataType.CheckBox);
-            ne.IsTop = (int)Common.sink(IsTop_Input.UniqueID, MethodType.Post, 5, 0, DataType.CheckBox);
-            ne.SortNum = (int)Common.sink(SortNum_Input.UniqueID, MethodType.Post, 10, 0, DataType.Int);
-            ne.NewTpath = (string)Common.sink(NewTpath_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
-            ne.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Post, 20, 1, DataType.Date);
+            ne.Plusher = (string)Common.sink(Plusher_Input.UniqueID, MethodType.Form, 100, 1, DataType.String);
+            ne.NewSource = (string)Common.sink(NewSource_Input.UniqueID, MethodType.Form, 100, 0, DataType.String);
+            ne.CommCount = (int)Common.sink(CommCount_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
+            ne.IsFirst = (int)Common.sink(IsFirst_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
+            ne.IsHot = (int)Common.sink(IsHot_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
+            ne.IsPic = (int)Common.sink(IsPic_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
+            ne.IsRec = (int)Common.sink(IsRec_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
+            ne.IsShowFont = (int)Common.sink(IsShowFont_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
+            ne.IsTop = (int)Common.sink(IsTop_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
+            ne.SortNum = (int)Common.sink(SortNum_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
+            ne.NewTpath = (string)Common.sink(NewTpath_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            ne.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, 1, DataType.DateTime);
             ne.NewContent = NewContent_Input.Value;
-            ne.NewDesp = (string)Common.sink(NewDesp_Input.UniqueID, MethodType.Post, 500, 0, DataType.String);
-            ne.NewKey = (string)Common.sink(NewKey_Input.UniqueID, MethodType.Post, 500, 0, DataType.String);
-            ne.NewReContent = (string)Common.sink(NewReContent_Input.UniqueID, MethodType.Post, 500, 0, DataType.String);
-            ne.RoleId = string.Format(",{0},", (string)Common.sink("checkbox1", MethodType.Post, 100, 0, DataType.String));
-            ne.ClassId = (int)Common.sink(HFClassId.UniqueID, MethodType.Post, 10, 1, DataType.Int);
+            ne.NewDesp = (string)Common.sink(NewDesp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ne.NewKey = (string)Common.sink(NewKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ne.NewReContent = (string)Common.sink(NewReContent_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ne.RoleId = string.Format(",{0},", (string)Common.sink("checkbox1", MethodType.Form, 100, 0, DataType.String));
+            ne.ClassId = (int)Common.sink(HFClassId.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
             //保存相关新闻,产品
             ne.AndNews = SaveAddNew();
             ne.AndPros = SaveAddPro();
             ne.ClassPath = nc.GetNewClassEntity(ne.ClassId).ClassPath;
-            ne.NewPic = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Post, 200, 0, DataType.String);
+            ne.NewPic = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
             if (CMD == "New")
             {
                 CheckCurrentRole("LJ0003", PopedomType.Add);
-                ne.DataTable_Action_ = DataTable_Action.Create;
+                ne.DataTable_Action_ = DataTable_Action.Insert;
                 ns.RUD_NewsEntity(ne);
-                EventMessage.MessageBox(MessageMode.Success, "操作成功", "添加成功!", Icon_Type.None, Common.GetHomeBaseUrl("News.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.None, Common.GetHomeBaseUrl("News.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -285,10 +285,10 @@ namespace CALDARIO.Admin.zh.New
                 ne.DataTable_Action_ = DataTable_Action.Update;
                 ne.ID = this.NewId;
                 ns.RUD_NewsEntity(ne);
-                EventMessage.MessageBox(MessageMode.Success, "操作成功", "修改成功!", Icon_Type.None, Common.GetHomeBaseUrl("News.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.None, Common.GetHomeBaseUrl("News.aspx"));
             }
             else {
-                EventMessage.MessageBox(MessageMode.Error, "CMD值无效", "无效操作命令!", Icon_Type.Stop, Common.GetHomeBaseUrl("News.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("News.aspx"));
             }
         }
         //保存相关新闻
@@ -331,7 +331,7 @@ namespace CALDARIO.Admin.zh.New
             re = ns.RUD_NewsEntity(ne);
             if (re > 0)
             {
-                EventMessage.MessageBox(MessageMode.Success, "操作成功", "删除成功!", Icon_Type.None, Common.GetHomeBaseUrl("News.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.None, Common.GetHomeBaseUrl("News.aspx"));
             }
         }
     }

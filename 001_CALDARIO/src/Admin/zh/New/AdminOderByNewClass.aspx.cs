@@ -22,7 +22,7 @@ namespace CALDARIO.Admin.zh.New
         protected ListBox OrderByListItems;
         protected Button Button2;
         NewClass nc;
-        int NewClassID = (int)Common.sink("NewClassID", MethodType.Get, 255, 1, DataType.Int);
+        int NewClassID = (int)Common.sink("NewClassID", MethodType.QueryString, 255, 1, DataType.Int32);
         public string OrderByListItems_UniqueID;
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -42,7 +42,7 @@ namespace CALDARIO.Admin.zh.New
             HeadMenuButtonItem bt = new HeadMenuButtonItem();
             bt.ButtonIcon = "back.gif";
             bt.ButtonName = "返回";
-            bt.ButtonPopedom = PopedomType.View;
+            bt.ButtonPopedom = PopedomType.Browse;
             bt.ButtonUrl = string.Format("AdminNewClass.aspx?NewClassID={0}", NewClassID);
             HeadMenuWebControls1.ButtonList.Add(bt);
         }
@@ -67,7 +67,7 @@ namespace CALDARIO.Admin.zh.New
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            string ids = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, Restrict.NoSign, DataType.Str);
+            string ids = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.NoRequired, DataType.String);
             if (ids.Length > 0)
             {
                 ///根据前台传来的id的顺序进行排序,并更新数据库数据

@@ -33,8 +33,8 @@ namespace CALDARIO.Admin.zh.New
         /// The comment id comes from the query string, up to 10 digits. CMD is a string of up to 10
         /// characters that picks List, Edit or Delete. Any other value only shows the data.
         /// </summary>
-        int CommId = (int)Common.sink("CommId", MethodType.Get, 10, 0, DataType.Int);
-        string CMD = (string)Common.sink("CMD", MethodType.Get, 10, 1, DataType.Str);
+        int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, 0, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
         NewsComment ncomm;
         News ns;
         EnNews ens;
@@ -42,7 +42,7 @@ namespace CALDARIO.Admin.zh.New
         {
             // Merely viewing a reply needs select rights. Replying and deleting each check their
             // own rights again.
-            base.CheckCurrentRole("LJ0005", PopedomType.Select);
+            base.CheckCurrentRole("LJ0005", PopedomType.Browse);
             this.ncomm = new NewsComment();
             this.ns = new News();
             this.ens = new EnNews();
@@ -79,7 +79,7 @@ namespace CALDARIO.Admin.zh.New
         private void AddEditButton()
         {
             HeadMenuButtonItem hb = new HeadMenuButtonItem();
-            hb.ButtonPopedom = PopedomType.Modify;
+            hb.ButtonPopedom = PopedomType.Edit;
             hb.ButtonName = "回复";
             hb.ButtonUrl = string.Format("?CMD=Edit&CommId={0}", CommId);
             this.HeadMenuWebControls1.ButtonList.Add(hb);
@@ -90,12 +90,12 @@ namespace CALDARIO.Admin.zh.New
             HeadMenuButtonItem hb = new HeadMenuButtonItem();
             hb.ButtonPopedom = PopedomType.Delete;
             hb.ButtonName = "留言";
-            hb.ButtonUrlType = UrlType.Msg;
+            hb.ButtonUrlType = UrlType.JavaScript;
             hb.ButtonUrl = string.Format("DelData('?CMD=Delete&CommId={0}')", CommId);
             this.HeadMenuWebControls1.ButtonList.Add(hb);
 
             HeadMenuButtonItem hb1 = new HeadMenuButtonItem();
-            hb1.ButtonPopedom = PopedomType.Select;
+            hb1.ButtonPopedom = PopedomType.Browse;
             hb1.ButtonIcon = "back.gif";
             hb1.ButtonName = "返回";
             hb1.ButtonUrl = string.Format("?CMD=List&CommId={0}", CommId);
@@ -134,8 +134,8 @@ namespace CALDARIO.Admin.zh.New
             {
                 // The reply is read from the posted form, up to 500 characters, and replaces any
                 // earlier reply.
-                ne.NReContent = (string)Common.sink(NReContent_Input.UniqueID, MethodType.PostSql, 500, 0, DataType.Str);
-                ne.DataTable_Action_ = DataTable_Action.Modify;
+                ne.NReContent = (string)Common.sink(NReContent_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+                ne.DataTable_Action_ = DataTable_Action.Update;
                 ncomm.RUD_NewCommentEntity(ne);
                 EventMessage.MessageBox(1, "操作成功", "添加回复成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewComment.aspx"));
             }

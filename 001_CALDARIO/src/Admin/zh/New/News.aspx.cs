@@ -142,7 +142,7 @@ namespace CALDARIO.Admin.zh.New
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0003", PopedomType.Delete);
-            string delids = (string)Common.sink("Checkbox", MethodType.Post, 2000, Restrict.NoSign, DataType.Str);
+            string delids = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.NoRequired, DataType.String);
             string[] arr = delids.Split(',');
             int idp = 0;
             for (int i = 0; i < arr.Length; i++)

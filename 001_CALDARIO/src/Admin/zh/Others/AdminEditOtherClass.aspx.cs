@@ -15,8 +15,8 @@ namespace CALDARIO.Admin.zh.Others
     public partial class AdminEditOtherClass : AdminBasePage
     {
         #region handler
-        private int OtherClassID = (int)Common.sink("OtherClassID", MethodType.Get, 255, StringOption.FilterNull, DataType.Int);
-        private string CMD = (string)Common.sink("CMD", MethodType.Get, 255, StringOption.AllowNullOrEmpty, DataType.Str);
+        private int OtherClassID = (int)Common.sink("OtherClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.String);
         #endregion
 
         OtherClass oc;
@@ -75,15 +75,15 @@ namespace CALDARIO.Admin.zh.Others
         {
             //删除
             HeadMenuButtonItem upbutton = new HeadMenuButtonItem();
-            upbutton.ButtonPopedom = PopedomType.DeleteData;
+            upbutton.ButtonPopedom = PopedomType.Delete;
             upbutton.ButtonUrl = string.Format("DelData('?CMD=Delete&OtherClassID={0}')", OtherClassID);
-            upbutton.ButtonUrlType = UrlType.JsFunction;
+            upbutton.ButtonUrlType = UrlType.JavaScript;
             HeadMenuWebControls1.ButtonList.Add(upbutton);
             //返回
             HeadMenuButtonItem backbutton = new HeadMenuButtonItem();
             backbutton.ButtonIcon = "back.gif";
             backbutton.ButtonName = "返回";
-            backbutton.ButtonPopedom = PopedomType.GoBack;
+            backbutton.ButtonPopedom = PopedomType.Browse;
             backbutton.ButtonUrl = string.Format("AdminOtherClass.aspx?OtherClassID={0}", OtherClassID);
             HeadMenuWebControls1.ButtonList.Add(backbutton);
         }
@@ -91,17 +91,17 @@ namespace CALDARIO.Admin.zh.Others
       
         protected void Button1_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0016", PopedomType.UpdateData); 
+            CheckCurrentRole("LJ0016", PopedomType.Edit); 
             //更新栏目
             OtherClassEntity entity = oc.GetOtherClassEntity(OtherClassID);
-            entity.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Post, 50, StringOption.FilterNull,
-                DataType.Str);
-            entity.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Post, 500, StringOption.AllowNullOrEmpty,
-                DataType.Str);
-            entity.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Post, 500,
-                StringOption.AllowNullOrEmpty, DataType.Str);
-            entity.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Post, 500, StringOption.AllowNullOrEmpty,
-                DataType.Str);          
+            entity.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, StringOption.FilterNull,
+                DataType.String);
+            entity.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, StringOption.AllowNullOrEmpty,
+                DataType.String);
+            entity.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500,
+                (int)DataRequired.NoRequired, DataType.String);
+            entity.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, StringOption.AllowNullOrEmpty,
+                DataType.String);          
             entity.DataTable_Action_ = DataTable_Action.Update;
             oc.RUD_OtherClassEntity(entity);
             EventMessage.MessageBox(1, "操作成功", string.Format("修改信息分类ID({0})成功!", entity.ID), Icon_Type.Success,
@@ -114,7 +114,7 @@ namespace CALDARIO.Admin.zh.Others
         /// <param name="OtherClassID"></param>
         private void DeleteCat(int OtherClassID)
         {
-            CheckCurrentRole("LJ0016", PopedomType.DeleteData);  
+            CheckCurrentRole("LJ0016", PopedomType.Delete);  
             int record = 0;
             QueryParam query = new QueryParam();
             query.Where = string.Format("Where ClassParentId={0}", OtherClassID);

@@ -50,13 +50,13 @@ namespace CALDARIO.Admin.zh.Others
 
             button.ButtonIcon = "back.gif";
             button.ButtonName = "返回";
-            button.ButtonPopedom = PopedomType.read;
+            button.ButtonPopedom = PopedomType.Browse;
             button.ButtonUrl = string.Format("AdminOtherClass.aspx?OtherClassID={0}", this.OtherClassID);
             this.HeadMenuWebControls1.ButtonList.Add(button);
         }
 
 
-        int OtherClassID = (int)DataLayer.Common.sink("OtherClassID",MethodType.Get,255,1,DataType.Int);
+        int OtherClassID = (int)DataLayer.Common.sink("OtherClassID",MethodType.QueryString,255,1,DataType.Int32);
         /// <summary>
         /// 绑定数据
         /// </summary>
@@ -66,7 +66,7 @@ namespace CALDARIO.Admin.zh.Others
 
             QueryParam p = new QueryParam();
             p.Orderfld = "ClassLeaf,ClassOrder";
-            p.OrderType = OrderType.asc;
+            p.OrderType = (int)EnumHelper.OrderType.Asc;
             p.Where = string.Format("Where ClassParentId={0}", OtherClassID);
 
             List<OtherClassEntity> list = oc.GetOtherClassList(p,ref count);
@@ -86,7 +86,7 @@ namespace CALDARIO.Admin.zh.Others
         protected void Button2_Click(object sender, EventArgs e)
         {
 
-            string value = (string)DataLayer.Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, 1, DataType.String);
+            string value = (string)DataLayer.Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String);
             if (value.Length > 0)
             {
                 string[] array = value.Split(new char[] { ',' });
@@ -97,7 +97,7 @@ namespace CALDARIO.Admin.zh.Others
                     oc.UpdateOtherClass(string.Format("ClassOrder={0}", (i + 1)), string.Format("ID={0}", id));
                 }
             }
-            DataLayer.EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.information, DataLayer.Common.GetHomeBaseUrl(string.Format("AdminOtherClass.aspx?OtherClassID={0}",OtherClassID)));
+            DataLayer.EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Information, DataLayer.Common.GetHomeBaseUrl(string.Format("AdminOtherClass.aspx?OtherClassID={0}",OtherClassID)));
 
         }
     }

@@ -85,9 +85,9 @@ namespace CALDARIO.Admin.zh.Others
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0016", PopedomType.DeleteData);
-            string sCheckboxList = (string)Common.sink("Checkbox", MethodType.Post, 2000, StringOption.FilterNull,
-                DataType.Str);
+            CheckCurrentRole("LJ0016", PopedomType.Delete);
+            string sCheckboxList = (string)Common.sink("Checkbox", MethodType.Form, 2000, StringOption.FilterNull,
+                DataType.String);
             string[] Sarr = sCheckboxList.Split(',');
             int id = 0;
             for (int i = 0; i < Sarr.Length; i++)

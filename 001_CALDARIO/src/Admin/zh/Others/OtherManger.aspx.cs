@@ -13,13 +13,13 @@ namespace CALDARIO.Admin.zh.Others
 {
     public partial class OtherManger : AdminBasePage
     {
-        int OtherId = (int)Common.sink("OtherId", MethodType.Get, 10, false, DataType.Int);
-        string CMD = (string)Common.sink("CMD", MethodType.Get, 10, true, DataType.Str);
+        int OtherId = (int)Common.sink("OtherId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
         OtherClass oc;
         OtherInfo oi;
         protected void Page_Load(object sender, EventArgs e)
         {
-            this.CheckCurrentRole("LJ0018", PopedomType.Show);
+            this.CheckCurrentRole("LJ0018", PopedomType.Browse);
             oc = new OtherClass();
             oi = new OtherInfo();
             if (!this.IsPostBack)
@@ -70,7 +70,7 @@ namespace CALDARIO.Admin.zh.Others
             HeadMenuWebControls1.ButtonList.Add(hi);
 
             HeadMenuButtonItem him = new HeadMenuButtonItem();
-            him.ButtonPopedom = DataLayer.Components.PopedomType.Show;
+            him.ButtonPopedom = DataLayer.Components.PopedomType.Browse;
             him.ButtonIcon = "back.gif";
             him.ButtonName = "返回";
             him.ButtonUrl = string.Format("?CMD=List&OtherId={0}", OtherId);
@@ -93,15 +93,15 @@ namespace CALDARIO.Admin.zh.Others
         {
 
             OtherInfoEntity oie = oi.GetOtherInfoEntity(OtherId);
-            oie.OtherClassId = (int)Common.sink("选择分类", HFOtherClassId.UniqueID, MethodType.Post, 10, true, DataType.Int);
+            oie.OtherClassId = (int)Common.sink("选择分类", HFOtherClassId.UniqueID, MethodType.Form, 10, (int)DataRequired.Required, DataType.Int32);
             oie.OtherClassPath = oc.GetOtherClassEntity(oie.OtherClassId).ClassPath;
 
-            oie.OtherTitle = (string)Common.sink("信息标题", OtherTitle_Input.UniqueID, MethodType.Post, 500, true, DataType.Str);
+            oie.OtherTitle = (string)Common.sink("信息标题", OtherTitle_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
             oie.OtherContent = FCKOtherContent.Value;
-            oie.OtherKey = (string)Common.sink("信息关键字", OtherKey_Input.UniqueID, MethodType.Post, 500, false, DataType.Str);
-            oie.OtherDescp = (string)Common.sink("信息描述", OtherDescp_Input.UniqueID, MethodType.Post, 500, false, DataType.Str);
-            oie.OtherTPlath = (string)Common.sink("信息模板", OtherTPlath_Input.UniqueID, MethodType.Post, 250, false, DataType.Str);
-            oie.AddDate = (DateTime)Common.sink("添加时间", AddDate_Input.UniqueID, MethodType.Post, 20, false, DataType.Date);
+            oie.OtherKey = (string)Common.sink("信息关键字", OtherKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            oie.OtherDescp = (string)Common.sink("信息描述", OtherDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            oie.OtherTPlath = (string)Common.sink("信息模板", OtherTPlath_Input.UniqueID, MethodType.Form, 250, (int)DataRequired.NoRequired, DataType.String);
+            oie.AddDate = (DateTime)Common.sink("添加时间", AddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.DateTime);
 
             if (CMD == "New")
             {

@@ -29,7 +29,7 @@ namespace CALDARIO.Admin.zh.Products
         private int ProClassID = 0;
         protected void Page_Load(object sender, EventArgs e)
         {
-            ProClassID = (int)Common.sink("ProClassID", MethodType.get, 255, 0, DataType.TypeInt);
+            ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, 0, DataType.Int32);
             pc = new ProClass();
             BindButton();
             if (!this.Page.IsPostBack)
@@ -44,7 +44,7 @@ namespace CALDARIO.Admin.zh.Products
             HeadMenuButtonItem hmbi = new HeadMenuButtonItem();
             hmbi.ButtonIcon = "back.gif";
             hmbi.ButtonName = "返回";
-            hmbi.ButtonPopedom = PopedomType.View;
+            hmbi.ButtonPopedom = PopedomType.Browse;
             hmbi.ButtonUrl = "AdminProClass.aspx";
             HeadMenuWebControls1.ButtonList.Add(hmbi);
         }
@@ -69,7 +69,7 @@ namespace CALDARIO.Admin.zh.Products
             int ParentID = 0;
             int.TryParse(HFClassID.Value, out ParentID);
             ProClassEntity it = pc.GetProClassEntity(ParentID);
-            it.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.post, 50, 1, DataType.TypeString);
+            it.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
             if (it.ID == 0)
             {
                 it.ClassLeaf = 1;
@@ -85,13 +85,13 @@ namespace CALDARIO.Admin.zh.Products
                 it.ClassParentId =ParentID;
                 it.ClassPath = it.ClassPath + DateTime.Now.ToString("yyyyMMddHHmmssffff")+",";
             }
-            it.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.post, 50, 0, DataType.TypeString);
-            it.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.post, 500, 0, DataType.TypeString);
-            it.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.post, 500, 1, DataType.TypeString);
-            it.DataTable_Action_ = DataTable_Action.DataTable_New_;
+            it.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, 0, DataType.String);
+            it.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            it.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            it.DataTable_Action_ = DataTable_Action.Insert;
             pc.RUD_ProClassEntity(it);
             pc.UpdateProClass("ClassChildCount=ClassChildCount+1", string.Format("ID={0}", ParentID));
-            EventMessage.MessageBox(1, "操作成功", string.Format("增加产品分类({0})成功!", it.ClassName), Icon_Type.Icon_Information, Common.GetHomeBaseUrl("AdminProClass.aspx"));
+            EventMessage.MessageBox(1, "操作成功", string.Format("增加产品分类({0})成功!", it.ClassName), Icon_Type.Information, Common.GetHomeBaseUrl("AdminProClass.aspx"));
         }
     }
 }

@@ -15,8 +15,8 @@ namespace CALDARIO.Admin.zh.Products
     public class AdminEditProClass : DataLayer.AdminBasePage
     {
         private DataLayer.Content.ProClass pc;
-        private int ProClassID = (int)Common.sink("ProClassID", DataLayer.MethodType.Get, 255, 1, DataLayer.DataType.Int);
-        private string CMD = (string)Common.sink("CMD", DataLayer.MethodType.Get, 255, 0, DataLayer.DataType.Char);
+        private int ProClassID = (int)Common.sink("ProClassID", DataLayer.MethodType.QueryString, 255, 1, DataLayer.DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", DataLayer.MethodType.QueryString, 255, 0, DataLayer.DataType.String);
         protected HeadMenuWebControls HeadMenuWebControls1;
         protected TabOptionWebControls TabOptionWebControls1;
         protected TabOptionItem TabOptionItem1;
@@ -87,35 +87,35 @@ namespace CALDARIO.Admin.zh.Products
         {
             
             HeadMenuButtonItem hmbi4 = new HeadMenuButtonItem();
-            hmbi4.ButtonPopedom = PopedomType.Del;
+            hmbi4.ButtonPopedom = PopedomType.Delete;
             hmbi4.ButtonUrl = String.Format("DelData('?CMD=Delete&ProClassID={0}')", ProClassID);
-            hmbi4.ButtonUrlType = UrlType.Javascript;
+            hmbi4.ButtonUrlType = UrlType.JavaScript;
             HeadMenuWebControls1.ButtonList.Add(hmbi4);
 
             HeadMenuButtonItem hmbi5 = new HeadMenuButtonItem();
             hmbi5.ButtonIcon = "back.gif";
             hmbi5.ButtonName = "返回";
-            hmbi5.ButtonPopedom = PopedomType.List;
+            hmbi5.ButtonPopedom = PopedomType.Browse;
             hmbi5.ButtonUrl = "AdminProClass.aspx";
             HeadMenuWebControls1.ButtonList.Add(hmbi5);
         }
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0011", PopedomType.Modify);
+            CheckCurrentRole("LJ0011", PopedomType.Edit);
             ProClassEntity pce = pc.GetProClassEntity(ProClassID);
-            pce.ClassName = (string)Common.sink(ClassName_Input.UniqueID, DataLayer.MethodType.Post, 50, 1, DataLayer.DataType.Char);
-            pce.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, DataLayer.MethodType.Post, 500, 0, DataLayer.DataType.Char);
-            pce.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, DataLayer.MethodType.Post, 500, 0, DataLayer.DataType.Char);
-            pce.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, DataLayer.MethodType.Post, 500, 0, DataLayer.DataType.Char);
-            pce.DataTable_Action_ = DataTable_Action.Modify;
+            pce.ClassName = (string)Common.sink(ClassName_Input.UniqueID, DataLayer.MethodType.Form, 50, 1, DataLayer.DataType.String);
+            pce.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, DataLayer.MethodType.Form, 500, 0, DataLayer.DataType.String);
+            pce.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, DataLayer.MethodType.Form, 500, 0, DataLayer.DataType.String);
+            pce.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, DataLayer.MethodType.Form, 500, 0, DataLayer.DataType.String);
+            pce.DataTable_Action_ = DataTable_Action.Update;
             pc.RUD_ProClassEntity(pce);
             DataLayer.EventMessage.MessageBox(1, "操作成功", string.Format("修改新闻分类ID({0})成功!", pce.ID), Icon_Type.None, Common.GetHomeBaseUrl(string.Format("AdminProClass.aspx?ProClassID={0}", ProClassID)));
         }
 
         private void DeleteCat(int ProClassID)
         {
-            CheckCurrentRole("LJ0011", PopedomType.Del);
+            CheckCurrentRole("LJ0011", PopedomType.Delete);
             int num = 0;
             QueryParam qp = new QueryParam();
             qp.Where = String.Format("Where ClassParentId={0}", ProClassID);

@@ -20,7 +20,7 @@ namespace CALDARIO.Admin.zh.Products
         protected Label CatListTitle;
         protected ListBox OrderByListItems;
         protected Button Button2;
-        private int ProClassID = (int)Common.sink("ProClassID", MethodType.Get, 255, 1, DataType.Int);
+        private int ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, 1, DataType.Int32);
         private DataLayer.Content.ProClass pc;
         public string OrderByListItems_UniqueID;
         protected void Page_Load(object sender, EventArgs e)
@@ -39,7 +39,7 @@ namespace CALDARIO.Admin.zh.Products
             HeadMenuButtonItem hmbi = new HeadMenuButtonItem();
             hmbi.ButtonIcon = "back.gif";
             hmbi.ButtonName = "返回";
-            hmbi.ButtonPopedom = PopedomType.List;
+            hmbi.ButtonPopedom = PopedomType.Browse;
             hmbi.ButtonUrl = String.Format("AdminProClass.aspx?ProClassID={0}", ProClassID);
             HeadMenuWebControls1.ButtonList.Add(hmbi);
         }
@@ -69,7 +69,7 @@ namespace CALDARIO.Admin.zh.Products
         /// <param name="e"></param>
         protected void Button2_Click(object sender, EventArgs e)
         {
-            string value = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Post, 100000, 1, DataType.Char);
+            string value = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String);
             if (value.Length > 0)
             {
                 string[] strlist = value.Split(',');

@@ -27,8 +27,8 @@ namespace CALDARIO.Admin.zh.Products
         /// Read once when the page object is built: the order number from the query string, limited
         /// to 21 characters, and the order id, limited to 10 digits.
         /// </summary>
-        private string OrderNum = (string)Common.sink("OrderNum", MethodType.Get, 21, 0, DataType.Str);
-        private int OrderId = (int)Common.sink("OrderId", MethodType.Get, 10, 0, DataType.Int);
+        private string OrderNum = (string)Common.sink("OrderNum", MethodType.QueryString, 21, 0, DataType.String);
+        private int OrderId = (int)Common.sink("OrderId", MethodType.QueryString, 10, 0, DataType.Int32);
         OrderDetail odl;
         Pro pro;
         OrderList ol;
@@ -103,7 +103,7 @@ namespace CALDARIO.Admin.zh.Products
         {
             // The role check runs before the order is loaded, so a user without modify rights
             // never reaches the update.
-            base.CheckCurrentRole("LJ0037", PopedomType.Modify);
+            base.CheckCurrentRole("LJ0037", PopedomType.Edit);
             int resqul = 0;
             OrderListEntity ole = ol.GetOrderListEntity(OrderId);
             // The checks run in order, so if more than one button were checked the last one would
@@ -115,7 +115,7 @@ namespace CALDARIO.Admin.zh.Products
             if (rd3.Checked)
                 ole.OState = 3;
 
-            ole.DataTable_Action_ = DataTable_Action.Modify;
+            ole.DataTable_Action_ = DataTable_Action.Update;
             resqul = ol.RUD_OrderListEntity(ole);
             // The row count from the update decides which message shows. Both messages go back to
             // the order list.

@@ -64,8 +64,8 @@ namespace CALDARIO.Admin.zh.Products
         }
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0011", PopedomType.Del);//权限检查
-            string check = (string)Common.sink("Checkbox", MethodType.post, 2000, 1, DataType.TypeString);
+            CheckCurrentRole("LJ0011", PopedomType.Delete);//权限检查
+            string check = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
             string temp = check;
             string[] arry = temp.Split(',');
             int id = 0;
@@ -74,12 +74,12 @@ namespace CALDARIO.Admin.zh.Products
                 if (int.TryParse(arry[i], out id))
                 {
                     ProClassEntity it = pc.GetProClassEntity(id);
-                    it.DataTable_Action_=DataTable_Action.DataTable_Del_;
+                    it.DataTable_Action_=DataTable_Action.Delete;
                     it.ID=id;
                     pc.DeteteCatClass(it);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", check), Icon_Type.Icon_Information, Common.GetHomeBaseUrl("AdminProClass.aspx"));
+            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", check), Icon_Type.Information, Common.GetHomeBaseUrl("AdminProClass.aspx"));
         }
         public string ReturnClassName(int id)
         {

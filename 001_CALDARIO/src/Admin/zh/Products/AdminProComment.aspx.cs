@@ -187,8 +187,8 @@ namespace CALDARIO.Admin.zh.Products
         /// </summary>
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0015", PopedomType.Del);
-            string allid = Common.sink("Checkbox", MethodType.Post, 2000, 1, DataType.String).ToString();
+            CheckCurrentRole("LJ0015", PopedomType.Delete);
+            string allid = Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String).ToString();
             String[] ids = allid.Split(',');
             int id = 0;
             // Ids that do not parse as int are skipped, so an empty selection deletes nothing.
@@ -198,13 +198,13 @@ namespace CALDARIO.Admin.zh.Products
                 if (int.TryParse(ids[i], out id))
                 {
                     ProCommentEntity pEntity = new ProCommentEntity();
-                    pEntity.DataTable_Action_ = DataTable_Action.Del;
+                    pEntity.DataTable_Action_ = DataTable_Action.Delete;
                     pEntity.ID = id;
                     nct.RUD_ProCommentEntity(pEntity);
                 }
             }
             // The success message repeats the raw posted id string.
-            EventMessage.MessageBox(1, "批量删除成功", string.Format( "批量删除({0})成功!",allid), Icon_Type.ok, Common.GetHomeBaseUrl("AdminProComment.aspx")); 
+            EventMessage.MessageBox(1, "批量删除成功", string.Format( "批量删除({0})成功!",allid), Icon_Type.Success, Common.GetHomeBaseUrl("AdminProComment.aspx")); 
         }
 
         /// <summary>

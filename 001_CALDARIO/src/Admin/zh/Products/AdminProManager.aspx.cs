@@ -20,12 +20,12 @@ namespace CALDARIO.Admin.zh.Products
         News ns;
         UserRoles us;
         RolesPrice rp;
-        private int ProId = (int)Common.sink("ProId", MethodType.Get, 10,0,DataType.Int);
-        private string CMD = (string)Common.sink("CMD", MethodType.Get, 10,1,DataType.Str);
+        private int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10,0,DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10,1,DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0013", PopedomType.Visit);
+            CheckCurrentRole("LJ0013", PopedomType.Browse);
             pro = new Pro();
             pc = new ProClass();
             ns = new News();
@@ -54,10 +54,10 @@ namespace CALDARIO.Admin.zh.Products
                     break;
                 case "Delete":
                     DelData(ProId);
-                    EventMessage.MessageBox(MessageType.Successful, "操作成功", string.Format("删除ID({0})成功!", ProId), Icon_Type.Confirmation, Common.GetHomeBaseUrl("Pro.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除ID({0})成功!", ProId), Icon_Type.Success, Common.GetHomeBaseUrl("Pro.aspx"));
                      break;
                 default:
-                     EventMessage.MessageBox(MessageType.Error, "不存在操作字符串!", "不存在操作字符串!",
+                     EventMessage.MessageBox((int)MessageType.Error, "不存在操作字符串!", "不存在操作字符串!",
      Icon_Type.Error, Common.GetHomeBaseUrl("Default.aspx"));
                      break;
             }
@@ -77,12 +77,12 @@ namespace CALDARIO.Admin.zh.Products
             HeadMenuButtonItem itemD1 = new HeadMenuButtonItem();
             itemD1.ButtonPopedom = PopedomType.Delete;
             itemD1.ButtonName = "产品";
-            itemD1.ButtonUrlType = UrlType.Scripts;
+            itemD1.ButtonUrlType = UrlType.JavaScript;
             itemD1.ButtonUrl = string.Format("DelData('?CMD=Delete&ProId={0}')", ProId);
             HeadMenuWebControls1.ButtonList.Add(itemD1);
 
             HeadMenuButtonItem itemD3 = new HeadMenuButtonItem();
-            itemD3.ButtonPopedom = PopedomType.Visit;
+            itemD3.ButtonPopedom = PopedomType.Browse;
             itemD3.ButtonIcon = "back.gif";
             itemD3.ButtonName = "返回";
             itemD3.ButtonUrl = string.Format("?CMD=List&ProId={0}", ProId);
@@ -309,31 +309,31 @@ namespace CALDARIO.Admin.zh.Products
         protected void Button1_Click(object sender, EventArgs e)
         {
            ProductsEntity proe =new ProductsEntity(); 
-            proe.ProNum =(string) Common.sink(ProNum_Input.UniqueID,MethodType.Post, 30,1,DataType.Str);
-            string longname =(string)Common.sink(ProLongName_Input.UniqueID,MethodType.Post, 200,1,DataType.Str);
-            string shortname = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Post, 200, 1, DataType.Str);
+            proe.ProNum =(string) Common.sink(ProNum_Input.UniqueID,MethodType.Form, 30,1,DataType.String);
+            string longname =(string)Common.sink(ProLongName_Input.UniqueID,MethodType.Form, 200,1,DataType.String);
+            string shortname = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
             proe.ProLongName = Common.inSQL(longname.Replace(",", " "));
             proe.ProShortName =Common.inSQL(shortname.Replace(",", " "));
-            proe.ProJF =(int) Common.sink(ProJF_Input.UniqueID,MethodType.Post, 20,0,DataType.Int);
-            proe.ProGuChun =(int)Common.sink(ProGuChun_Input.UniqueID,MethodType.Post, 20,0,DataType.Int);
-            proe.ProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Post, 20, 0, DataType.Bool);
-            proe.ProIsNew =(int)Common.sink(ProIsNew_Input.UniqueID,MethodType.Post, 20,0,DataType.Bool);
-            proe.ProIsRec =(int)Common.sink(ProIsRec_Input.UniqueID,MethodType.Post, 20,0,DataType.Bool);
-            proe.ProIsSpec =(int)Common.sink(ProIsSpec_Input.UniqueID,MethodType.Post, 20,0,DataType.Bool);
-            proe.ProIsUp =(int)Common.sink(ProIsUp_Input.UniqueID,MethodType.Post, 20,0,DataType.Bool);
-            proe.ProLookCount =(int)Common.sink(ProLookCount_Input.UniqueID,MethodType.Post, 20,0,DataType.Int);
-            proe.ProSortOrder=(int)Common.sink(ProSortOrder_Input.UniqueID,MethodType.Post, 20,0,DataType.Int);
-            proe.ProClassId = (int)Common.sink(HFProClassId.UniqueID, MethodType.Post, 10, 1, DataType.Int);
-            proe.ProTemPath = (string)Common.sink(ProTemPath_Input.UniqueID, MethodType.Post,200,0,DataType.Str);
-            proe.ProAddDate =(DateTime) Common.sink(ProAddDate_Input.UniqueID,MethodType.Post, 12,1,DataType.Time);
+            proe.ProJF =(int) Common.sink(ProJF_Input.UniqueID,MethodType.Form, 20,0,DataType.Int32);
+            proe.ProGuChun =(int)Common.sink(ProGuChun_Input.UniqueID,MethodType.Form, 20,0,DataType.Int32);
+            proe.ProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
+            proe.ProIsNew =(int)Common.sink(ProIsNew_Input.UniqueID,MethodType.Form, 20,0,DataType.Bool);
+            proe.ProIsRec =(int)Common.sink(ProIsRec_Input.UniqueID,MethodType.Form, 20,0,DataType.Bool);
+            proe.ProIsSpec =(int)Common.sink(ProIsSpec_Input.UniqueID,MethodType.Form, 20,0,DataType.Bool);
+            proe.ProIsUp =(int)Common.sink(ProIsUp_Input.UniqueID,MethodType.Form, 20,0,DataType.Bool);
+            proe.ProLookCount =(int)Common.sink(ProLookCount_Input.UniqueID,MethodType.Form, 20,0,DataType.Int32);
+            proe.ProSortOrder=(int)Common.sink(ProSortOrder_Input.UniqueID,MethodType.Form, 20,0,DataType.Int32);
+            proe.ProClassId = (int)Common.sink(HFProClassId.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
+            proe.ProTemPath = (string)Common.sink(ProTemPath_Input.UniqueID, MethodType.Form,200,0,DataType.String);
+            proe.ProAddDate =(DateTime) Common.sink(ProAddDate_Input.UniqueID,MethodType.Form, 12,1,DataType.DateTime);
             proe.ProContent = ProContent_Input.Value;
-            proe.ProBigPic = (string)Common.sink(ProBigPic_Value.UniqueID, MethodType.Post, 200, 1, DataType.Str);
-            proe.ProSmallPic = (string)Common.sink(ProSmallPic_Value.UniqueID, MethodType.Post, 200, 1, DataType.Str);
-            proe.ProKey = (string)Common.sink(ProKey_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
-            proe.ProDescp = (string)Common.sink(ProDescp_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
-            proe.ProRole = string.Format(",{0},",(string)Common.sink("checkbox1",MethodType.Post, 100,0,DataType.Str));
-            proe.ProPrice = decimal.Parse(Common.sink(ProPrice_Input.UniqueID, MethodType.Post, 20, 1, DataType.Float).ToString());
-            proe.ProPPice = decimal.Parse(Common.sink(ProPPice_Input.UniqueID, MethodType.Post, 20, 1, DataType.Float).ToString());
+            proe.ProBigPic = (string)Common.sink(ProBigPic_Value.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            proe.ProSmallPic = (string)Common.sink(ProSmallPic_Value.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            proe.ProKey = (string)Common.sink(ProKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            proe.ProDescp = (string)Common.sink(ProDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            proe.ProRole = string.Format(",{0},",(string)Common.sink("checkbox1",MethodType.Form, 100,0,DataType.String));
+            proe.ProPrice = decimal.Parse(Common.sink(ProPrice_Input.UniqueID, MethodType.Form, 20, 1, DataType.Float).ToString());
+            proe.ProPPice = decimal.Parse(Common.sink(ProPPice_Input.UniqueID, MethodType.Form, 20, 1, DataType.Float).ToString());
             proe.ProClassPath = pc.GetProClassEntity(proe.ProClassId).ClassPath;
             proe.ProNews = SaveAddNews();
             proe.ProIds = SaveAddPro();
@@ -345,7 +345,7 @@ namespace CALDARIO.Admin.zh.Products
                 proe.DataTable_Action_ = DataTable_Action.Insert;
                 int insertProId = pro.RUD_ProductsEntity(proe);
                 if (insertProId > 0) SaveRolePrice(insertProId);
-                    EventMessage.MessageBox(MessageType.Successful, "操作成功", string.Format("添加ID({0})成功!", insertProId), Icon_Type.Confirmation, Common.GetHomeBaseUrl("Pro.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("添加ID({0})成功!", insertProId), Icon_Type.Success, Common.GetHomeBaseUrl("Pro.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -354,11 +354,11 @@ namespace CALDARIO.Admin.zh.Products
                 proe.ID = ProId;
                 int eidProId = pro.RUD_ProductsEntity(proe);
                 if (eidProId > 0) SaveRolePrice(ProId);
-                    EventMessage.MessageBox(MessageType.Successful, "操作成功", string.Format("修改ID({0})成功!", ProId), Icon_Type.Confirmation, Common.GetHomeBaseUrl("Pro.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改ID({0})成功!", ProId), Icon_Type.Success, Common.GetHomeBaseUrl("Pro.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(MessageType.Error, "CMD值无效", "无效操作命令!",
+                EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!",
             Icon_Type.Error, Common.GetHomeBaseUrl("Pro.aspx"));
             }
         }
@@ -369,7 +369,7 @@ namespace CALDARIO.Admin.zh.Products
             int re = 0;
             ProductsEntity pror = new ProductsEntity();
             pror.ID = ProId;
-            pror.DataTable_Action_ = DataTable_Action.Del;
+            pror.DataTable_Action_ = DataTable_Action.Delete;
             re = pro.RUD_ProductsEntity(pror);
             if (re > 0)
             {
@@ -388,12 +388,12 @@ namespace CALDARIO.Admin.zh.Products
         private string SaveAttName()
         {
             string re = "";
-            int i = (int)Common.sink(Num.UniqueID, MethodType.Post, 10, 0, DataType.Int);
+            int i = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
             if (i > 0)
             {
                 for (int o = 0; o < i; o++)
                 {
-                    string name = (string)Common.sink(string.Format("ProAtt{0}", o+1), MethodType.Post, 20,0, DataType.Str);
+                    string name = (string)Common.sink(string.Format("ProAtt{0}", o+1), MethodType.Form, 20,0, DataType.String);
                     re += string.Format("{0}§", name);
                 }
             }
@@ -403,12 +403,12 @@ namespace CALDARIO.Admin.zh.Products
         private string SaveAttValue()
         {
             string re = "";
-            int i = (int)Common.sink(Num.UniqueID, MethodType.Post, 10, 0, DataType.Int);
+            int i = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
             if (i > 0)
             {
                 for (int o = 0; o < i; o++)
                 {
-                    string namev = (string)Common.sink(string.Format("ProAttValue{0}", o + 1), MethodType.Post, 20,0,DataType.Str);
+                    string namev = (string)Common.sink(string.Format("ProAttValue{0}", o + 1), MethodType.Form, 20,0,DataType.String);
                     re += string.Format("{0}§", namev);
                 }
             }
@@ -459,11 +459,11 @@ namespace CALDARIO.Admin.zh.Products
             {
                 foreach (RolesEntity rle in rules)
                 {
-                    decimal PriceQ = decimal.Parse(Common.sink(string.Format("uprice{0}", rle.ID), MethodType.Post, 10,0,DataType.Float).ToString());
+                    decimal PriceQ = decimal.Parse(Common.sink(string.Format("uprice{0}", rle.ID), MethodType.Form, 10,0,DataType.Float).ToString());
                     RolesPriceEntity rre = rp.GetRolesPriceEntityBy(rle.ID, id, 1);
                     if (rre.ID != 0)
                     {
-                        rre.DataTable_Action_ = DataTable_Action.Del;
+                        rre.DataTable_Action_ = DataTable_Action.Delete;
                         rp.RUD_RolesPriceEntity(rre);
                     }
                     rre.RoleId = rle.ID;

@@ -184,8 +184,8 @@ namespace CALDARIO.Admin.zh.Products
         protected void Button2_Click(object sender, EventArgs e)
         {
             // Batch delete needs delete permission.
-            this.CheckCurrentRole("LJ0013", PopedomType.Canceled);
-            string ids = Common.sink("Checkbox", MethodType.Post, 2000, XssFilter.Deny, DataType.String);
+            this.CheckCurrentRole("LJ0013", PopedomType.Delete);
+            string ids = Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             // Checked boxes post as a comma-joined ID list; parts that are not integers are
             // skipped, and an empty post deletes nothing.
             string[] arr = ids.Split(new char[] { ',' });

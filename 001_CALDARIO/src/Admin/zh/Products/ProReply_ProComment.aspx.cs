@@ -26,8 +26,8 @@ namespace CALDARIO.Admin.zh.Products
         /// CommId and CMD come from the query string when the page object is created, so they are
         /// available before Page_Load runs.
         /// </summary>
-        int CommId = (int)Common.sink("CommId", MethodType.Get, 10, 0, DataType.Int);
-        string CMD = (string)Common.sink("CMD", MethodType.Get, 10, 1, DataType.Str);
+        int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, 0, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
         ProComment pc;
         Pro p;
         EnPro ep;
@@ -35,7 +35,7 @@ namespace CALDARIO.Admin.zh.Products
         {
             // The View permission is required for every request; Edit and Delete are checked again
             // inside the handlers that need them.
-            base.CheckCurrentRole("LJ0015", PopedomType.View);
+            base.CheckCurrentRole("LJ0015", PopedomType.Browse);
             pc = new ProComment();
             p = new Pro();
             ep = new EnPro();
@@ -84,13 +84,13 @@ namespace CALDARIO.Admin.zh.Products
             HeadMenuButtonItem hmb = new HeadMenuButtonItem();
             hmb.ButtonPopedom = PopedomType.Delete;
             hmb.ButtonName = "留言";
-            hmb.ButtonUrlType = UrlType.Js;
+            hmb.ButtonUrlType = UrlType.JavaScript;
             // The delete button runs the client-side DelData function with the Delete URL rather
             // than going to the URL directly.
             hmb.ButtonUrl = string.Format("DelData('?CMD=Delete&CommId={0}')", CommId);
             this.HeadMenuWebControls1.ButtonList.Add(hmb);
             HeadMenuButtonItem hmb2 = new HeadMenuButtonItem();
-            hmb2.ButtonPopedom = PopedomType.View;
+            hmb2.ButtonPopedom = PopedomType.Browse;
             hmb2.ButtonIcon = "back.gif";
             hmb2.ButtonName = "返回";
             hmb2.ButtonUrl = string.Format("?CMD=List&CommId={0}", CommId);
@@ -132,8 +132,8 @@ namespace CALDARIO.Admin.zh.Products
                 // The reply is read from the posted form by the text box's UniqueID; the 500
                 // passed here is the same kind of argument as the 10 used for the query-string
                 // values.
-                pe.PReContent = (string)Common.sink(this.PReContent_Input.UniqueID, MethodType.Post, 500, 0, DataType.Str);
-                pe.DataTable_Action_ = DataTable_Action.UPDATE;
+                pe.PReContent = (string)Common.sink(this.PReContent_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+                pe.DataTable_Action_ = DataTable_Action.Update;
                 pc.RUD_ProCommentEntity(pe);
                 EventMessage.MessageBox(1, "操作成功", "添加回复成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminProComment.aspx"));
             }
@@ -151,7 +151,7 @@ namespace CALDARIO.Admin.zh.Products
             int _retval = 0;
             ProCommentEntity pe = new ProCommentEntity();
             pe.ID = id;
-            pe.DataTable_Action_ = DataTable_Action.DELETE;
+            pe.DataTable_Action_ = DataTable_Action.Delete;
             _retval = pc.RUD_ProCommentEntity(pe);
             if (_retval > 0)
             {
