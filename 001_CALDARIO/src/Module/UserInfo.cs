@@ -40,7 +40,7 @@ namespace CALDARIO.Module
         /// </summary>
         void BindData()
         {
-            if (this.IsUser())
+            if (this.IsFontUser())
             {
                 loginafter.Visible = true;
                 loginbefor.Visible = false;

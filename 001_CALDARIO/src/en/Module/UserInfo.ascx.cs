@@ -34,7 +34,7 @@ namespace CALDARIO.en.Module
         private void BindData()
         {
             //已登录显示用户信息，未登录显示登录提示
-            if (IsUser())
+            if (IsFontUser())
             {
                 loginafter.Visible = true;
                 loginbefor.Visible = false;

@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("CALDARIO")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+bba6b7b9dc9f378ad7ee9c836178d9b0054ede32")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+fc4fec0272e746021b634b402e675c32a6b7287b")]
 [assembly: System.Reflection.AssemblyProductAttribute("CALDARIO")]
 [assembly: System.Reflection.AssemblyTitleAttribute("CALDARIO")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
