@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Builds everything and runs the tests under Mono with the xunit console runner; prints the
+# runner's summary and a last line "N passed, N failed".
+set -u
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build 001_CALDARIO/src/CALDARIO.csproj -nologo -v q || exit 1
+dotnet build tests/CALDARIO.Tests -nologo -v q || exit 1
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+out=$(mktemp)
+mono "$runner" tests/CALDARIO.Tests/bin/Debug/net48/CALDARIO.Tests.dll -noshadow -xml "$out.xml" | tee "$out"
+python3 - "$out.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
+t = p = f = 0
+for a in ET.parse(sys.argv[1]).getroot().iter('assembly'):
+    t += int(a.get('total')); p += int(a.get('passed')); f += int(a.get('failed')) + int(a.get('errors', 0))
+print(f"{p} passed, {f} failed")
+sys.exit(1 if f or t == 0 else 0)
+PY

@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using System.Threading;
+using DataLayer;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CALDARIO.Tests
+{
+    /// <summary>Paths of the repository the tests run in.</summary>
+    public static class Repo
+    {
+        public static readonly string Root = Find();
+        public static string Site { get { return Path.Combine(Root, "001_CALDARIO", "src"); } }
+
+        private static string Find()
+        {
+            string d = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(d, "001_CALDARIO"))) d = Path.GetDirectoryName(d);
+            return d;
+        }
+    }
+
+    /// <summary>A fresh database made from the schema file, that DbHelper then uses.</summary>
+    public class Db : IDisposable
+    {
+        public readonly string File = Path.Combine(Path.GetTempPath(), "caldario-test-" + Guid.NewGuid().ToString("N") + ".db");
+
+        public Db()
+        {
+            Use(File);
+            DbHelper.Execute(System.IO.File.ReadAllText(Path.Combine(Repo.Site, "App_Data", "schema.sql")));
+        }
+
+        public static void Use(string file)
+        {
+            DbHelper.ConnectionString = "Data Source=" + file;
+        }
+
+        public void Dispose()
+        {
+            System.IO.File.Delete(File);
+        }
+    }
+
+    /// <summary>
+    /// The site started by 001_CALDARIO/start.sh on a free loopback port, from a copy of the site
+    /// folder with a fresh database; stopped when the tests end.
+    /// </summary>
+    public class Site : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "caldario-site-" + Guid.NewGuid().ToString("N"));
+        public readonly int Port = FreePort();
+        private readonly Process process;
+
+        public Site()
+        {
+            Copy(Repo.Site, Dir);
+            process = Process.Start(new ProcessStartInfo("bash", string.Format("{0} {1} {2}", Path.Combine(Repo.Root, "001_CALDARIO", "start.sh"), Port, Dir))
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            Browser b = new Browser(this);
+            for (int i = 0; i < 120; i++)
+            {
+                try { if (b.Get("/Index.aspx").Status != HttpStatusCode.BadGateway) return; }
+                catch (AggregateException) { }
+                Thread.Sleep(1000);
+            }
+            throw new Exception("the site did not start: " + process.StandardError.ReadToEnd());
+        }
+
+        public string Url(string path)
+        {
+            return string.Format("http://127.0.0.1:{0}{1}", Port, path);
+        }
+
+        /// <summary>Points DbHelper at the started site's database, to put rows in or read them.</summary>
+        public void UseDb()
+        {
+            Db.Use(Path.Combine(Dir, "App_Data", "CALDARIO.db"));
+        }
+
+        private static int FreePort()
+        {
+            for (int p = 18080; ; p += 2)
+            {
+                try
+                {
+                    TcpListener a = new TcpListener(IPAddress.Loopback, p), b = new TcpListener(IPAddress.Loopback, p + 1);
+                    a.Start(); b.Start(); a.Stop(); b.Stop();
+                    return p;
+                }
+                catch (SocketException) { }
+            }
+        }
+
+        private static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string f in Directory.GetFiles(from))
+                if (!f.EndsWith(".db")) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+            foreach (string d in Directory.GetDirectories(from))
+                if (Path.GetFileName(d) != "obj") Copy(d, Path.Combine(to, Path.GetFileName(d)));
+        }
+
+        public void Dispose()
+        {
+            Process.Start(new ProcessStartInfo("kill", "-TERM " + process.Id) { UseShellExecute = false }).WaitForExit();
+            process.WaitForExit(10000);
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("site")]
+    public class SiteCollection : ICollectionFixture<Site> { }
+
+    /// <summary>A page as the browser got it.</summary>
+    public class Page
+    {
+        public HttpStatusCode Status;
+        public string Url;
+        public string Body;
+
+        /// <summary>The hidden fields of the page's form (view state and the like).</summary>
+        public Dictionary<string, string> Hidden()
+        {
+            Dictionary<string, string> d = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(Body, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
+            {
+                Match n = Regex.Match(m.Value, "name=\"([^\"]*)\""), v = Regex.Match(m.Value, "value=\"([^\"]*)\"");
+                if (n.Success) d[n.Groups[1].Value] = WebUtility.HtmlDecode(v.Groups[1].Value);
+            }
+            return d;
+        }
+    }
+
+    /// <summary>A browser with its own cookies, following redirects.</summary>
+    public class Browser
+    {
+        private readonly Site site;
+        private readonly HttpClient client;
+
+        public Browser(Site site)
+        {
+            this.site = site;
+            client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { Timeout = TimeSpan.FromMinutes(3) };
+        }
+
+        public Page Get(string path)
+        {
+            return Read(client.GetAsync(site.Url(path)).Result);
+        }
+
+        public byte[] Bytes(string path)
+        {
+            return client.GetByteArrayAsync(site.Url(path)).Result;
+        }
+
+        public Page Post(string path, Dictionary<string, string> fields)
+        {
+            return Read(client.PostAsync(site.Url(path), new FormUrlEncodedContent(fields)).Result);
+        }
+
+        /// <summary>Posts the page's form back with its hidden fields and the given fields.</summary>
+        public Page PostBack(Page page, Dictionary<string, string> fields)
+        {
+            Dictionary<string, string> all = page.Hidden();
+            foreach (KeyValuePair<string, string> f in fields) all[f.Key] = f.Value;
+            return Read(client.PostAsync(page.Url, new FormUrlEncodedContent(all)).Result);
+        }
+
+        /// <summary>Follows redirects, so that Url is where the browser ends up.</summary>
+        private Page Read(HttpResponseMessage r)
+        {
+            Uri url = r.RequestMessage.RequestUri;
+            while ((int)r.StatusCode >= 301 && (int)r.StatusCode <= 303)
+            {
+                url = new Uri(url, r.Headers.Location.OriginalString);
+                r = client.GetAsync(url).Result;
+            }
+            return new Page { Status = r.StatusCode, Url = url.ToString(), Body = r.Content.ReadAsStringAsync().Result };
+        }
+    }
+}
