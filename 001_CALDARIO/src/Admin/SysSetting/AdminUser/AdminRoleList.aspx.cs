@@ -29,7 +29,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
             q.PageIndex =AspNetPager1.CurrentPageIndex;
             q.PageSize = AspNetPager1.PageSize;
             int totalcount = 0;
-            List<DataLayer.Components.AdminRolesEntity> al = ar.GetAdminRolesList(q, out totalcount);
+            List<DataLayer.Components.AdminRolesEntity> al = ar.GetAdminRolesList(q, ref totalcount);
             GridView1.DataSource = al;
             GridView1.DataBind();
             AspNetPager1.RecordCount = totalcount;
