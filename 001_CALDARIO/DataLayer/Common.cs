@@ -15,7 +15,7 @@ namespace DataLayer
         private static readonly Random rnd = new Random();
 
         /// <summary>The folder uploads go to.</summary>
-        public static string UpLoadDir = "~/UploadFile/";
+        public static string UpLoadDir = "~/UploadFiles/";
 
         /// <summary>Script the admin messages run to reload the class tree beside them.</summary>
         public static string BuildJs = "try{parent.frames[0].location.reload();}catch(e){}";
