@@ -25,6 +25,8 @@ http {
     listen 127.0.0.1:$port;
     root $site;
     index Index.aspx;
+    # Directories get their trailing slash here: the FastCGI side would leave the port out of that redirect.
+    if (-d \$request_filename) { rewrite [^/]\$ \$uri/ permanent; }
     location / {
       fastcgi_pass 127.0.0.1:$fcgi;
       include /etc/nginx/fastcgi_params;

@@ -3,7 +3,6 @@ using System.Web;
 using DataLayer;
 using DataLayer.Content;
 using DataLayer.Components;
-using DataLayer.DataAccess;
 
 namespace CALDARIO.Admin
 {

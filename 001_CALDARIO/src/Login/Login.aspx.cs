@@ -23,11 +23,11 @@ namespace CALDARIO.Login
         protected RequiredFieldValidator RequiredFieldValidator3;
         protected Button btSub;
 
-        Admin ad;      /*管理类*/
+        DataLayer.Content.Admin ad;      /*管理类*/
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            ad = new Admin();
+            ad = new DataLayer.Content.Admin();
         }
 
         /// <summary>

@@ -1,0 +1,5 @@
+<%@ Page Language="C#" Inherits="CALDARIO.Login.checkout" %>
+<html>
+<head><title>退出</title></head>
+<body><form id="form1" runat="server"></form></body>
+</html>
