@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Http;
@@ -162,6 +163,48 @@ namespace CALDARIO.Tests
             return client.GetByteArrayAsync(site.Url(path)).Result;
         }
 
+        /// <summary>
+        /// Reads the check-code picture the way a person would: each place is matched against the
+        /// digits the test draws itself in the same font and places.
+        /// </summary>
+        public string CheckCode()
+        {
+            using (Bitmap code = new Bitmap(new MemoryStream(Bytes("/CheckCode.aspx"))))
+            using (Font font = new Font(FontFamily.GenericMonospace, 16, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel))
+            {
+                string text = "";
+                for (int i = 0; i < 4; i++)
+                {
+                    long best = long.MaxValue; int digit = 0;
+                    for (int d = 0; d < 10; d++)
+                        using (Bitmap b = new Bitmap(60, 20))
+                        {
+                            using (Graphics g = Graphics.FromImage(b))
+                            {
+                                g.Clear(Color.White);
+                                g.DrawString(d.ToString(), font, Brushes.Black, 2 + i * 14, 1);
+                            }
+                            long diff = 0;
+                            for (int x = 2 + i * 14; x < Math.Min(60, 16 + i * 14); x++)
+                                for (int y = 0; y < 20; y++)
+                                    diff += Math.Abs(code.GetPixel(x, y).G - b.GetPixel(x, y).G);
+                            if (diff < best) { best = diff; digit = d; }
+                        }
+                    text += digit;
+                }
+                return text;
+            }
+        }
+
+        /// <summary>Signs in to the admin with the seed account (or another password / a wrong check code).</summary>
+        public Page SignInAdmin(string password = "admin888", bool rightCode = true)
+        {
+            Page form = Get("/Login/Login.aspx");
+            string code = CheckCode();
+            if (!rightCode) code = code == "0000" ? "1111" : "0000";
+            return PostBack(form, new Dictionary<string, string> { { "AdminName", "admin" }, { "Password", password }, { "CheckCode", code }, { "btSub", "登录" } });
+        }
+
         public Page Post(string path, Dictionary<string, string> fields)
         {
             return Read(client.PostAsync(site.Url(path), new FormUrlEncodedContent(fields)).Result);
@@ -173,6 +216,17 @@ namespace CALDARIO.Tests
             Dictionary<string, string> all = page.Hidden();
             foreach (KeyValuePair<string, string> f in fields) all[f.Key] = f.Value;
             return Read(client.PostAsync(page.Url, new FormUrlEncodedContent(all)).Result);
+        }
+
+        /// <summary>Posts the page's form back as multipart, with one file.</summary>
+        public Page PostFile(Page page, Dictionary<string, string> fields, string fileField, string fileName, byte[] file)
+        {
+            MultipartFormDataContent post = new MultipartFormDataContent();
+            Dictionary<string, string> all = page.Hidden();
+            foreach (KeyValuePair<string, string> f in fields) all[f.Key] = f.Value;
+            foreach (KeyValuePair<string, string> f in all) post.Add(new StringContent(f.Value), f.Key);
+            post.Add(new ByteArrayContent(file), fileField, fileName);
+            return Read(client.PostAsync(page.Url, post).Result);
         }
 
         /// <summary>Follows redirects, so that Url is where the browser ends up.</summary>

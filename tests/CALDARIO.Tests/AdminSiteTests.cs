@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace CALDARIO.Tests
+{
+    /// <summary>Admin sign-in, sign-out and upload on the started site.</summary>
+    [Collection("site")]
+    public class AdminSiteTests
+    {
+        private readonly Site site;
+        public AdminSiteTests(Site site) { this.site = site; }
+
+        [Fact]
+        public void SignInNeedsTheCheckCodeAndPasswordAndOpensTheFrame()
+        {
+            Browser b = new Browser(site);
+            Assert.Contains("AdminName", b.SignInAdmin(rightCode: false).Body);
+            Assert.Contains("AdminName", b.SignInAdmin("wrong").Body);
+            Assert.Contains("/Login/Login.aspx", b.Get("/Admin/Right.aspx").Url);
+            Assert.Contains("Menu.aspx", b.SignInAdmin().Body);
+            Assert.Contains("SysSetting/AdminUser/AdminUser.aspx", b.Get("/Admin/Menu.aspx").Body);
+            Assert.Contains("服务器名称", b.Get("/Admin/Right.aspx").Body);
+        }
+
+        [Fact]
+        public void SignOutSendsTheAdminPagesBackToSignIn()
+        {
+            Browser b = new Browser(site);
+            b.SignInAdmin();
+            Assert.EndsWith("/Admin/Menu.aspx", b.Get("/Admin/Menu.aspx").Url);
+            b.Get("/Login/checkout.aspx");
+            Assert.Contains("/Login/Login.aspx", b.Get("/Admin/Menu.aspx").Url);
+        }
+
+        [Fact]
+        public void UploadedPictureIsSavedWithItsThumbnail()
+        {
+            Browser b = new Browser(site);
+            b.SignInAdmin();
+            MemoryStream jpeg = new MemoryStream();
+            using (Bitmap pic = new Bitmap(120, 90)) pic.Save(jpeg, ImageFormat.Jpeg);
+            string page = b.PostFile(b.Get("/Admin/UploadPic.aspx"), new Dictionary<string, string> { { "UpPicBt", "上传" } }, "UpPic", "pic.jpg", jpeg.ToArray()).Body;
+            Match paths = Regex.Match(page, "returnVal=\"(UploadFiles/ProImage/[^|\"]+)\\|\\|(UploadFiles/ProImage/s_[^\"]+)\"");
+            Assert.True(paths.Success, page);
+            Assert.NotEmpty(b.Bytes("/" + paths.Groups[1].Value));
+            using (Bitmap small = new Bitmap(new MemoryStream(b.Bytes("/" + paths.Groups[2].Value))))
+                Assert.Equal(100, small.Width);
+        }
+    }
+}
