@@ -14,7 +14,7 @@ namespace CALDARIO
     public class EnBackPwd : System.Web.UI.Page
     {
         protected UserLogin userloginmod;
-        protected ProClass proclassmod;
+        protected CALDARIO.en.Module.ProClass proclassmod;
         protected GetPwd getpwdmod;
 
         protected void Page_Load(object sender, EventArgs e)

@@ -14,7 +14,7 @@ namespace CALDARIO
     public class EnOtherDetail : System.Web.UI.Page
     {
         protected UserLogin userloginmod;
-        protected OtherClass otherclassmod;
+        protected CALDARIO.en.Module.OtherClass otherclassmod;
         protected OtherDetail otherdetailmod;
 
         protected void Page_Load(object sender, EventArgs e)

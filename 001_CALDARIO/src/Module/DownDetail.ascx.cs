@@ -22,7 +22,7 @@ namespace CALDARIO.Module
 
         #region 事件
         private Downs ds;
-        private DownClass dc;
+        private DataLayer.Content.DownClass dc;
         private int DId = (int)Common.sink("DId", MethodType.QueryString, 10, 0, DataType.Int32);
         /// <summary>
         /// 下载分类路
@@ -35,7 +35,7 @@ namespace CALDARIO.Module
 		protected void Page_Load(object sender, EventArgs e)
         {
             ds = new Downs();
-            dc = new DownClass();
+            dc = new DataLayer.Content.DownClass();
             if (!IsPostBack)
             {
                 BindData();

@@ -14,14 +14,14 @@ namespace CALDARIO.Module
 {
     public partial class DownList : UserAscx
     {
-        DownClass dc;
+        DataLayer.Content.DownClass dc;
         Downs ds;
         int DownClassId = (int)Common.sink("DownClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string DownClassPath = "";
         public string DownCount = "";
         protected void Page_Load(object sender, EventArgs e)
         {
-            dc = new DownClass();
+            dc = new DataLayer.Content.DownClass();
             ds = new Downs();
             if (!IsPostBack)
             {

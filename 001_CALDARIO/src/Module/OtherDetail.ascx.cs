@@ -30,13 +30,13 @@ namespace CALDARIO.Module
         //信息对象
         private OtherInfo oi;
         //分类对象
-        private OtherClass oc;
+        private DataLayer.Content.OtherClass oc;
 
         protected void Page_Load(object sender, EventArgs e)
         {
 
             //初始化
-            oc = new OtherClass();
+            oc = new DataLayer.Content.OtherClass();
             oi = new OtherInfo();
 
             if (!this.IsPostBack)

@@ -20,14 +20,14 @@ namespace CALDARIO.Module
 
         private int OtherClasssId = Common.sink<int>("OtherClassId", MethodType.QueryString, 10, 0, DataType.Int32);
         public string OtherClassPath="";
-        OtherClass oc;
+        DataLayer.Content.OtherClass oc;
         OtherInfo oi;
 
         #endregion
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            oc = new OtherClass();
+            oc = new DataLayer.Content.OtherClass();
             oi = new OtherInfo();
             if (!IsPostBack)
             {

@@ -13,12 +13,12 @@ namespace CALDARIO.Module
     {
 
         News ns;
-        NewClass nc;
+        DataLayer.Content.NewClass nc;
         Affiche aff;
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            nc = new NewClass();
+            nc = new DataLayer.Content.NewClass();
             ns = new News();
             aff = new Affiche();
             if (!IsPostBack)

@@ -16,12 +16,12 @@ namespace CALDARIO.Module
     public class ShowProClass : System.Web.UI.UserControl
     {
         int ProClassId = (int)Common.sink("ProClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired,DataType.Int32);
-        ProClass pc;
+        DataLayer.Content.ProClass pc;
         protected Repeater rpProClass;
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            pc = new ProClass();
+            pc = new DataLayer.Content.ProClass();
             if (!IsPostBack)
             {
                 BindData();

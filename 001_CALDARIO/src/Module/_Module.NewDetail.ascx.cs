@@ -10,13 +10,13 @@ namespace CALDARIO.Module
     public class NewDetail : UserAscx
     {
         News ns;
-        NewClass nc;
+        DataLayer.Content.NewClass nc;
         protected Literal NewContent;
         
         protected void Page_Load(object sender, EventArgs e)
         {
             ns = new News();
-            nc = new NewClass();
+            nc = new DataLayer.Content.NewClass();
             if (!IsPostBack)
                 BindData();
         }

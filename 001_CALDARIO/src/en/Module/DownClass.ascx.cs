@@ -37,7 +37,7 @@ namespace CALDARIO.en.Module
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
             qp.OrderType = 0;
-            List<EnDownClassEntity> list = dc.GetEnDownClassList(qp, out num);
+            List<EnDownClassEntity> list = dc.GetEnDownClassList(qp, ref num);
             StringBuilder ss = new StringBuilder();
             ss.Append("<script language='JavaScript'>\n");
 

@@ -44,7 +44,7 @@ namespace CALDARIO.en.Module
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
             qp.OrderType = 0;
 
-            List<EnNewClassEntity> list = nc.GetEnNewClassList(qp, out total);
+            List<EnNewClassEntity> list = nc.GetEnNewClassList(qp, ref total);
 
             StringBuilder sb = new StringBuilder();
             sb.Append("<script language='JavaScript'>\n");

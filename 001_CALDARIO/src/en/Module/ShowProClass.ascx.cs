@@ -43,7 +43,7 @@ namespace CALDARIO.en.Module
             int DataCount = 0; //返回记录数
 
             //查询当前分类的子分类
-            List<ProClassEntity> ClassList = pc.GetProClassChildList(ProClassId, out DataCount);
+            List<ProClassEntity> ClassList = pc.GetProClassChildList(ProClassId, ref DataCount);
 
             rpProClass.DataSource = ClassList;
             rpProClass.DataBind();

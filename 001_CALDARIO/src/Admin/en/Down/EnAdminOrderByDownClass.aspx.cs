@@ -52,7 +52,7 @@ namespace CALDARIO.Admin.en.Down
             qp.OrderType = 0;
             qp.Where = string.Format("Where EnClassParentId={0}", DownClassID);
 
-            List<EnDownClassEntity> list = nc.GetEnDownClassList(qp, out Total);
+            List<EnDownClassEntity> list = nc.GetEnDownClassList(qp, ref Total);
             OrderByListItems.DataSource = list;
             OrderByListItems.DataTextField = "EnClassName";
             OrderByListItems.DataValueField = "ID";

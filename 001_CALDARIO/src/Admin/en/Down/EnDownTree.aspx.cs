@@ -54,7 +54,7 @@ namespace CALDARIO.Admin.en.Down
             qp.OrderType = 0;
 
 
-            List<EnDownClassEntity> list = EnDownclass.GetEnDownClassList(qp, out count);
+            List<EnDownClassEntity> list = EnDownclass.GetEnDownClassList(qp, ref count);
 
             StringBuilder str = new StringBuilder();
             str.Append("<script language='JavaScript'>\n");

@@ -126,7 +126,7 @@ namespace CALDARIO.Admin.en.New
             {
                 entity2.EnClassLeaf = 1;
                 
-                nc.GetEnNewClassList(new QueryParam(), out count);
+                nc.GetEnNewClassList(new QueryParam(), ref count);
                 entity2.EnClassOrder = count + 1;
                 entity2.EnClassPath = string.Format(",{0},",DateTime.Now.ToString("yyyyMMddHHmmssffff"));
 

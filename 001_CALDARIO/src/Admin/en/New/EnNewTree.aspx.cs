@@ -27,7 +27,7 @@ namespace CALDARIO.Admin.en.New
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
             qp.OrderType = 0;
 
-            List<EnNewClassEntity> list = EnNewclass.GetEnNewClassList(qp, out total);
+            List<EnNewClassEntity> list = EnNewclass.GetEnNewClassList(qp, ref total);
 
             StringBuilder sb = new StringBuilder();
             sb.Append("<script language='JavaScript'>\n");
@@ -36,7 +36,7 @@ namespace CALDARIO.Admin.en.New
             foreach (EnNewClassEntity en in list)
             {
                 indexnum++;
-                LinkUrl = EnNewclass.GetEnNewClassPath(en.ID, "EnNewIndex.aspx?NewClassId");
+                LinkUrl = EnNewclass.GetEnNewClassTitlePath(en.ID, "EnNewIndex.aspx?NewClassId");
                 if (en.EnClassLeaf == 1)
                 {
                     if (en.EnClassChildCount == 0)

@@ -26,13 +26,13 @@ namespace CALDARIO.Admin.en.Others
         /// </summary>
         private void OutJs()
         {
-            int totalCount;
+            int totalCount = 0;
             string JsDescription;
             int CountNum = 0;
             DataLayer.Components.QueryParam p = new DataLayer.Components.QueryParam();
             p.Orderfld = "EnClassLeaf,EnClassOrder";
             p.OrderType = (int)EnumHelper.OrderType.Asc;
-            List<DataLayer.Components.EnOtherClassEntity> li = enoc.GetEnOtherClassList(p,out totalCount);
+            List<DataLayer.Components.EnOtherClassEntity> li = enoc.GetEnOtherClassList(p,ref totalCount);
             StringBuilder sb = new StringBuilder();
             sb.Append("<script language='JavaScript'>\n");
             sb.Append("Fold_id='';\n");

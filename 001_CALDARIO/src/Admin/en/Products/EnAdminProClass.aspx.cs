@@ -30,7 +30,7 @@ namespace CALDARIO.Admin.en.Products
             q.OrderType = 0;
             q.ReturnFields = "*";
             int index = 0;
-            List<EnProClassEntity> elist = enpc.GetEnProClassList(q, out index);
+            List<EnProClassEntity> elist = enpc.GetEnProClassList(q, ref index);
             GridView1.DataSource = elist;
             GridView1.DataBind();
         }

@@ -71,7 +71,7 @@ namespace CALDARIO.Admin.zh.Down
             if (newsbean.ID == 0)
             {
                 newsbean.ClassLeaf = 1;
-                nc.GetDownClassList(new QueryParam(), out total);
+                nc.GetDownClassList(new QueryParam(), ref total);
                 //order
                 newsbean.ClassOrder = total + 1;
                 //path

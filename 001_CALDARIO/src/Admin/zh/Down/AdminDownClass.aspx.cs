@@ -40,7 +40,7 @@ namespace CALDARIO.Admin.zh.Down
             qp.OrderType = 0;
             qp.ReturnFields = "*";
             int reCount = 0;
-            List<DownClassEntity> dce = dc.GetDownClassList(qp, out reCount);
+            List<DownClassEntity> dce = dc.GetDownClassList(qp, ref reCount);
             GridView1.DataSource = dce;
             GridView1.DataBind();
         }

@@ -91,7 +91,7 @@ namespace CALDARIO.Admin.zh.New
             if (ne.ID == 0)
             {
                 ne.ClassLeaf = 1;
-                nc.GetNewClassList(new QueryParam(), out nouse);
+                nc.GetNewClassList(new QueryParam(), ref nouse);
                 // A top-level class gets its order from the total class count plus one. For
                 // example, 7 classes gives order 8.
                 ne.ClassOrder = nouse + 1;

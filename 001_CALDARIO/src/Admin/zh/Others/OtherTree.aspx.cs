@@ -38,7 +38,7 @@ namespace CALDARIO.Admin.zh.Others
             // keeps each N<id> variable declared before any child uses it.
             qp.Orderfld = "ClassLeaf,ClassOrder";
             qp.OrderType = 0;
-            List<OtherClassEntity> ocdlist = oc.GetOtherClassList(qp, out count);
+            List<OtherClassEntity> ocdlist = oc.GetOtherClassList(qp, ref count);
 
             StringBuilder sb = new StringBuilder();
             sb.Append("<script language='JavaScript'>\n");

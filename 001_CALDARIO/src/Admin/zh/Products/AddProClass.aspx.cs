@@ -73,7 +73,7 @@ namespace CALDARIO.Admin.zh.Products
             if (it.ID == 0)
             {
                 it.ClassLeaf = 1;
-                pc.GetProClassList(new QueryParam(), out classlist);
+                pc.GetProClassList(new QueryParam(), ref classlist);
                 it.ClassOrder = classlist + 1;
                 it.ClassPath = string.Format(",{0},", DateTime.Now.ToString("yyyyMMddHHmmssffff"));
             }

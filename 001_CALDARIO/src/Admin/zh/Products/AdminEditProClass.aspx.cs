@@ -70,7 +70,7 @@ namespace CALDARIO.Admin.zh.Products
                     qp.Where = String.Format("Where ClassParentId={0}", pce.ClassParentId);
                     qp.Orderfld = "ClassLeaf,ClassOrder";
                     qp.OrderType = 0;
-                    List<ProClassEntity> cists = pc.GetProClassList(qp, out num);
+                    List<ProClassEntity> cists = pc.GetProClassList(qp, ref num);
                     num = 1;
                     foreach (ProClassEntity cs in cists)
                     {
@@ -119,7 +119,7 @@ namespace CALDARIO.Admin.zh.Products
             int num = 0;
             QueryParam qp = new QueryParam();
             qp.Where = String.Format("Where ClassParentId={0}", ProClassID);
-            List<ProClassEntity> cists = pc.GetProClassList(qp, out num);
+            List<ProClassEntity> cists = pc.GetProClassList(qp, ref num);
             foreach (ProClassEntity cs in cists)
             {
                 cs.DataTable_Action_ = DataTable_Action.Delete;

@@ -52,7 +52,7 @@ namespace CALDARIO.Admin.zh.Products
             qp.Orderfld = "ClassLeaf,ClassOrder";
             qp.OrderType = 0;
             qp.Where = string.Format("Where ClassParentId={0}", ProClassID);
-            List<ProClassEntity> proclasslist = pc.GetProClassList(qp, out num);
+            List<ProClassEntity> proclasslist = pc.GetProClassList(qp, ref num);
             OrderByListItems.DataSource = proclasslist;
             OrderByListItems.DataTextField = "ClassName";
             OrderByListItems.DataValueField = "ID";

@@ -33,7 +33,7 @@ namespace CALDARIO.Admin.zh.Products
             qp.OrderType = 0;
             qp.ReturnFields = "*";
             int temp = 0;
-            List<ProClassEntity> liste=pc.GetProClassList(qp,out temp);
+            List<ProClassEntity> liste=pc.GetProClassList(qp,ref temp);
             GridView1.DataSource = liste;
             GridView1.DataBind();
         }

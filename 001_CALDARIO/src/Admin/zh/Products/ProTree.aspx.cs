@@ -41,7 +41,7 @@ namespace CALDARIO.Admin.zh.Products
 
 
             //进行查询
-            List<ProClassEntity> ProclassList = proclass.GetProClassList(QP, out DataCount);
+            List<ProClassEntity> ProclassList = proclass.GetProClassList(QP, ref DataCount);
 
             StringBuilder sb = new StringBuilder();
 
