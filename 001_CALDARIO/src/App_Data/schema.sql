@@ -33,3 +33,45 @@ INSERT INTO Module (PageCode, ModuleName) VALUES
 INSERT INTO AdminRoles (RoleName, RoleDiscp) VALUES ('超级管理员', '拥有全部权限');
 INSERT INTO Admin (UserName, PassWord, RoleId, IsLock, LastLoginTime) VALUES ('admin', '469e80d32c0559f8', 1, 0, datetime('now'));
 INSERT INTO AdminPremission (RoleID, PageCode, PValue) SELECT 1, PageCode, 30 FROM Module;
+
+-- class trees
+CREATE TABLE NewClass (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ClassName TEXT, ClassTpath TEXT, ClassKey TEXT, ClassDescp TEXT, ClassParentId INTEGER DEFAULT 0,
+  ClassOrder INTEGER DEFAULT 0, ClassLeaf INTEGER DEFAULT 1, ClassChildCount INTEGER DEFAULT 0, ClassPath TEXT
+);
+CREATE TABLE ProClass (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ClassName TEXT, ClassTpath TEXT, ClassKey TEXT, ClassDescp TEXT, ClassParentId INTEGER DEFAULT 0,
+  ClassOrder INTEGER DEFAULT 0, ClassLeaf INTEGER DEFAULT 1, ClassChildCount INTEGER DEFAULT 0, ClassPath TEXT
+);
+CREATE TABLE DownClass (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ClassName TEXT, ClassTpath TEXT, ClassKey TEXT, ClassDescp TEXT, ClassParentId INTEGER DEFAULT 0,
+  ClassOrder INTEGER DEFAULT 0, ClassLeaf INTEGER DEFAULT 1, ClassChildCount INTEGER DEFAULT 0, ClassPath TEXT
+);
+CREATE TABLE OtherClass (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ClassName TEXT, ClassTpath TEXT, ClassKey TEXT, ClassDescp TEXT, ClassParentId INTEGER DEFAULT 0,
+  ClassOrder INTEGER DEFAULT 0, ClassLeaf INTEGER DEFAULT 1, ClassChildCount INTEGER DEFAULT 0, ClassPath TEXT
+);
+CREATE TABLE EnNewClass (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  EnClassName TEXT, EnClassTpath TEXT, EnClassKey TEXT, EnClassDescp TEXT, EnClassParentId INTEGER DEFAULT 0,
+  EnClassOrder INTEGER DEFAULT 0, EnClassLeaf INTEGER DEFAULT 1, EnClassChildCount INTEGER DEFAULT 0, EnClassPath TEXT
+);
+CREATE TABLE EnProClass (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  EnClassName TEXT, EnClassTpath TEXT, EnClassKey TEXT, EnClassDescp TEXT, EnClassParentId INTEGER DEFAULT 0,
+  EnClassOrder INTEGER DEFAULT 0, EnClassLeaf INTEGER DEFAULT 1, EnClassChildCount INTEGER DEFAULT 0, EnClassPath TEXT
+);
+CREATE TABLE EnDownClass (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  EnClassName TEXT, EnClassTpath TEXT, EnClassKey TEXT, EnClassDescp TEXT, EnClassParentId INTEGER DEFAULT 0,
+  EnClassOrder INTEGER DEFAULT 0, EnClassLeaf INTEGER DEFAULT 1, EnClassChildCount INTEGER DEFAULT 0, EnClassPath TEXT
+);
+CREATE TABLE EnOtherClass (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  EnClassName TEXT, EnClassTpath TEXT, EnClassKey TEXT, EnClassDescp TEXT, EnClassParentId INTEGER DEFAULT 0,
+  EnClassOrder INTEGER DEFAULT 0, EnClassLeaf INTEGER DEFAULT 1, EnClassChildCount INTEGER DEFAULT 0, EnClassPath TEXT
+);
