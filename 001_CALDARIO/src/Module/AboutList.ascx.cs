@@ -27,7 +27,7 @@ namespace CALDARIO.Module
             q.Orderfld = "AOrder";
             q.OrderType = (int)EnumHelper.OrderType.Asc;
             int totalcount = 0;
-            List<DataLayer.Components.AboutsEntity> l = abs.GetAboutsList(q, out totalcount);
+            List<DataLayer.Components.AboutsEntity> l = abs.GetAboutsList(q, ref totalcount);
             this.rpaboutlist.DataSource = l;
             this.rpaboutlist.DataBind();
         }

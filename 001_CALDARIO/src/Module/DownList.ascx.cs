@@ -43,7 +43,7 @@ namespace CALDARIO.Module
             List<DownsEntity> list = new List<DownsEntity>();
             if (DownClassId == 0)
             {
-                list = ds.GetDownsList(qp, out Total);
+                list = ds.GetDownsList(qp, ref Total);
             }
             else
             {

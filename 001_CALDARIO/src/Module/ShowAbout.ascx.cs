@@ -37,7 +37,7 @@ namespace CALDARIO.Module
             
             int count = 0;
 
-            List<AboutsEntity> list = abs.GetAboutsList(qp, out count);
+            List<AboutsEntity> list = abs.GetAboutsList(qp, ref count);
 
             rpShowAbout.DataSource = list;
             rpShowAbout.DataBind();

@@ -58,7 +58,7 @@ namespace CALDARIO.en.Module
             List<EnDownsEntity> downlist = new List<EnDownsEntity>();
             if(DownClassId == 0)
             {
-                downlist = ds.GetEnDownsList(Query, ref count);
+                downlist = ds.GetEnDownsList(Query, out count);
             }
             else
             {

@@ -17,7 +17,7 @@ namespace CALDARIO.Admin.zh.Others
     {
         #region o hndler
         OtherClass oc;
-        OtherInfo oi;
+        DataLayer.Content.OtherInfo oi;
         #endregion 
 
         #region private events
@@ -43,7 +43,7 @@ namespace CALDARIO.Admin.zh.Others
         protected void Page_Load(object sender, EventArgs e)
         {
             oc = new OtherClass();
-            oi = new OtherInfo();
+            oi = new DataLayer.Content.OtherInfo();
             if (!IsPostBack) BindDataList();
         }
 

@@ -16,12 +16,12 @@ namespace CALDARIO.Admin.zh.Others
         int OtherId = (int)Common.sink("OtherId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
         OtherClass oc;
-        OtherInfo oi;
+        DataLayer.Content.OtherInfo oi;
         protected void Page_Load(object sender, EventArgs e)
         {
             this.CheckCurrentRole("LJ0018", PopedomType.Browse);
             oc = new OtherClass();
-            oi = new OtherInfo();
+            oi = new DataLayer.Content.OtherInfo();
             if (!this.IsPostBack)
             {
                 OnStart();
