@@ -74,6 +74,7 @@ CREATE TABLE EnOtherClass (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   EnClassName TEXT, EnClassTpath TEXT, EnClassKey TEXT, EnClassDescp TEXT, EnClassParentId INTEGER DEFAULT 0,
   EnClassOrder INTEGER DEFAULT 0, EnClassLeaf INTEGER DEFAULT 1, EnClassChildCount INTEGER DEFAULT 0, EnClassPath TEXT
+);
 
 -- downloads, other information, abouts and affiche
 CREATE TABLE Downs (
