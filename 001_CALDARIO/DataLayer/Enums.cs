@@ -21,6 +21,9 @@ namespace DataLayer
     /// <summary>The front a page belongs to (SetTitle).</summary>
     public enum Language { Font = 0, En = 1 }
 
+    /// <summary>The language Votes.GetVoteClassEntityDefault picks the current vote of.</summary>
+    public enum VoteDefaultRole { Font = 1 }
+
     public class EnumHelper
     {
         /// <summary>QueryParam.OrderType values.</summary>

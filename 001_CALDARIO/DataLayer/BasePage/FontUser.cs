@@ -16,7 +16,7 @@ namespace DataLayer.BasePage
         /// <summary>The signed-in front user's row, or an empty entity (ID 0).</summary>
         public static UsersEntity Ue()
         {
-            return IsFontUser() ? DbHelper.First<UsersEntity>("select * from users where UserName=@p0", HttpContext.Current.User.Identity.Name) : new UsersEntity();
+            return IsFontUser() ? new Content.users().GetUsersEntityByName(HttpContext.Current.User.Identity.Name) : new UsersEntity();
         }
 
         /// <summary>Titles the page after the site (Chinese or English title) and sets its keywords and description.</summary>

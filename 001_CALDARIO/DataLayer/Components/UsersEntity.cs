@@ -8,7 +8,7 @@ namespace DataLayer.Components
         public string UserName { get; set; }
         public string PassWord { get; set; }
         public int RoleId { get; set; }
-        public string Sex { get; set; }
+        public int Sex { get; set; }
         public string Email { get; set; }
         public string Question { get; set; }
         public string Answer { get; set; }
@@ -23,7 +23,7 @@ namespace DataLayer.Components
         public int UserJF { get; set; }
         public int LockUser { get; set; }
         public string LoginIp { get; set; }
-        public DateTime RegDate { get; set; }
+        public DateTime RegDate { get; set; } = DateTime.Now;
         public DateTime LastLoginTime { get; set; }
     }
 }
