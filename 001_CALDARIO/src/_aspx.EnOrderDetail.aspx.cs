@@ -14,7 +14,7 @@ namespace CALDARIO
 
         EnPro pro;
 
-        OrderDetail od;
+        DataLayer.Content.OrderDetail od;
 
         protected HtmlHead Head1;
         protected HtmlForm form1;
@@ -27,7 +27,7 @@ namespace CALDARIO
         {
             if (!base.IsFontUser()) Response.Redirect("EnUserInfo.aspx");
             pro = new EnPro();
-            od = new OrderDetail();
+            od = new DataLayer.Content.OrderDetail();
             if (!IsPostBack)
                 BindData();
         }

@@ -19,13 +19,13 @@ namespace CALDARIO.Module
         protected System.Web.UI.WebControls.TextBox txtUserTel;
         protected System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator4;
         protected System.Web.UI.WebControls.Button bnOK;
-        private OrderList ol;
-        private OrderDetail od;
+        private DataLayer.Content.OrderList ol;
+        private DataLayer.Content.OrderDetail od;
         private SCart sc;
         protected void Page_Load(object sender, EventArgs e)
         {
-            ol = new OrderList();
-            od = new OrderDetail();
+            ol = new DataLayer.Content.OrderList();
+            od = new DataLayer.Content.OrderDetail();
             sc = new SCart();
             if (!IsPostBack)
             {

@@ -30,7 +30,7 @@ namespace CALDARIO.en.Module
             DataLayer.Components.QueryParam q = new DataLayer.Components.QueryParam();
             q.Where = string.Format(" where [UserName] = '{0}' and [Question] = '{1}' and [Answer] = '{2}'",UserName,Question,Answer);
             int totalcount = 0;
-            List<DataLayer.Components.UsersEntity>  l= us.GetUsersList(q, out totalcount);
+            List<DataLayer.Components.UsersEntity>  l= us.GetUsersList(q, ref totalcount);
             if (totalcount == 1)
             {
                 DataLayer.Components.UsersEntity ue = l[0];

@@ -28,7 +28,7 @@ namespace CALDARIO.en.Module
             qp.Orderfld = "ID";
             qp.OrderType = 0;
             int num = 0;
-            List<QQContactEntity> list = qs.GetQQContactList(qp, out num);
+            List<QQContactEntity> list = qs.GetQQContactList(qp, ref num);
             rpQQlist.DataSource = list;
             rpQQlist.DataBind();
         }

@@ -48,7 +48,7 @@ namespace CALDARIO.Admin.SysSetting.QQ
             qp.OrderType = 1;
             qp.Where = " where CType = 1";
             int RecordCount = 0;
-            List<QQContactEntity> qce = qs.GetQQContactList(qp, out RecordCount);
+            List<QQContactEntity> qce = qs.GetQQContactList(qp, ref RecordCount);
             GridView1.DataSource = qce;
             GridView1.DataBind();
             AspNetPager1.RecordCount = RecordCount;

@@ -15,7 +15,7 @@ namespace CALDARIO.Admin.en.Products
         {
             // The data object is created on every request because the paging, sorting and delete
             // handlers all use it.
-            ol = new OrderList();
+            ol = new DataLayer.Content.OrderList();
             if (!IsPostBack)
             {
                 BindDataList();

@@ -197,7 +197,7 @@ namespace CALDARIO.Admin.en.Products
             relist.Add(r1);
             int count = 0;
             QueryParam qp = new QueryParam();
-            List<RolesEntity> list = us.GetRolesList(qp, out count);
+            List<RolesEntity> list = us.GetRolesList(qp, ref count);
             foreach (RolesEntity r in list)
             {
                 relist.Add(r);
@@ -263,7 +263,7 @@ namespace CALDARIO.Admin.en.Products
         {
             int index = 0;
             QueryParam qp = new QueryParam();
-            List<RolesEntity> relist = us.GetRolesList(qp, out index);
+            List<RolesEntity> relist = us.GetRolesList(qp, ref index);
             string scode = "<table>{0}</table>";
             string actU = "";
             foreach (RolesEntity r in relist)
@@ -430,7 +430,7 @@ namespace CALDARIO.Admin.en.Products
         {
             int index = 0;
             QueryParam qp = new QueryParam();
-            List<RolesEntity> relist = us.GetRolesList(qp, out index);
+            List<RolesEntity> relist = us.GetRolesList(qp, ref index);
             if (index > 0)
             {
                 foreach (RolesEntity r in relist)

@@ -29,14 +29,14 @@ namespace CALDARIO.Admin.zh.Products
         /// </summary>
         private string OrderNum = (string)Common.sink("OrderNum", MethodType.QueryString, 21, 0, DataType.String);
         private int OrderId = (int)Common.sink("OrderId", MethodType.QueryString, 10, 0, DataType.Int32);
-        OrderDetail odl;
+        DataLayer.Content.OrderDetail odl;
         Pro pro;
-        OrderList ol;
+        DataLayer.Content.OrderList ol;
         protected void Page_Load(object sender, EventArgs e)
         {
-            odl = new OrderDetail();
+            odl = new DataLayer.Content.OrderDetail();
             pro = new Pro();
-            ol = new OrderList();
+            ol = new DataLayer.Content.OrderList();
             if (!this.IsPostBack)
             {
                 BindDataList();
@@ -51,7 +51,7 @@ namespace CALDARIO.Admin.zh.Products
             // Only rows with Olanguage = 1 are listed.
             qp.Where = string.Format(" where OrderNum = '{0}' and Olanguage = 1", (OrderNum ?? "").Replace("'", "''"));
             int reCount = 0;
-            List<OrderDetailEntity> odlist = this.odl.GetOrderDetailList(qp, out reCount);
+            List<OrderDetailEntity> odlist = this.odl.GetOrderDetailList(qp, ref reCount);
             this.GridView1.DataSource = odlist;
             this.GridView1.DataBind();
             this.AspNetPager1.RecordCount = reCount;

@@ -19,7 +19,7 @@ namespace CALDARIO.Admin.zh.Products
         protected AspNetPager AspNetPager1;
         protected Button Button2;
 
-        private OrderList ol;
+        private DataLayer.Content.OrderList ol;
 
         private string SearchTerms
         {
@@ -38,7 +38,7 @@ namespace CALDARIO.Admin.zh.Products
         protected void Page_Load(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0037", PopStructProduct.OrderSee_PopedomType);
-            ol = new OrderList();
+            ol = new DataLayer.Content.OrderList();
             if (!IsPostBack)
             {
                 BindDataList();
