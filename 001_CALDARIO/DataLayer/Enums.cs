@@ -19,7 +19,7 @@ namespace DataLayer
     public enum UrlType { Href = 0, JavaScript = 1 }
 
     /// <summary>The front a page belongs to (SetTitle).</summary>
-    public enum Language { Font = 0, En = 1 }
+    public enum Language { En = 0, Font = 1 }
 
     /// <summary>The language Votes.GetVoteClassEntityDefault picks the current vote of.</summary>
     public enum VoteDefaultRole { Font = 1 }

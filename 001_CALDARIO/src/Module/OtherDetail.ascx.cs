@@ -60,7 +60,7 @@ namespace CALDARIO.Module
             OtherClassPath = string.Format("<a href=\"OtherIndex.aspx\">其他信息</a>{0}", oc.GetOtherClassTitlePath(OId, "OtherIndex.aspx?OtherClassId"));
 
 
-            SetTitle(OtherTitle, oie.OtherKey, oie.OtherDescp, Language.Font);
+            SetTitle(OtherTitle, oie.OtherKey, oie.OtherDescp, (int)Language.Font);
 
 
         }

@@ -94,7 +94,7 @@ namespace CALDARIO.en.Module
             //SEO绑定
             string PClassName =  proc.GetEnProClassTitle(ProClassId);
            
-            SetTitle(PClassName, "", "",Language.En);
+            SetTitle(PClassName, "", "", (int)Language.En);
 
         }
 

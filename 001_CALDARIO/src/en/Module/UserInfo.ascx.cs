@@ -46,7 +46,7 @@ namespace CALDARIO.en.Module
                 loginafter.Visible = false;
             }
 
-            SetTitle("Look User Message", "", "", Language.En);
+            SetTitle("Look User Message", "", "", (int)Language.En);
         }
     }
 }

@@ -76,7 +76,7 @@ namespace CALDARIO.en.Module
             CompanyName_Input.Text = user.CompanyName;
             UAdd_Input.Text = user.UAdd;  
 
-            SetTitle("Edit User Message", "", "", Language.En);
+            SetTitle("Edit User Message", "", "", (int)Language.En);
         }
 
 
