@@ -19,9 +19,9 @@ namespace ValdeRex
             InitializeComponent();
 
             // Without copy.txt next to the program, the text box stays empty.
-            if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "copy.txt"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "copy.txt")))
             {
-                using (StreamReader sr = File.OpenText((AppDomain.CurrentDomain.BaseDirectory + "copy.txt")))
+                using (StreamReader sr = File.OpenText((Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "copy.txt"))))
                 {
                     mxTextBox1.Text = sr.ReadToEnd();
                 }
