@@ -6,14 +6,22 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build 001_CALDARIO/src/CALDARIO.csproj -nologo -v q || exit 1
 dotnet build tests/CALDARIO.Tests -nologo -v q || exit 1
+dotnet build 002_ValdeRex/example/Example.csproj -nologo -v q || exit 1
+dotnet build tests/ValdeRex.Tests -nologo -v q || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
-mono "$runner" tests/CALDARIO.Tests/bin/Debug/net48/CALDARIO.Tests.dll -noshadow -xml "$out.xml" | tee "$out"
-python3 - "$out.xml" <<'PY'
-import sys, xml.etree.ElementTree as ET
+mono "$runner" tests/CALDARIO.Tests/bin/Debug/net48/CALDARIO.Tests.dll -noshadow -xml "$out.site.xml"
+# the desktop dialog's test needs an X display
+xvfb-run -a mono "$runner" tests/ValdeRex.Tests/bin/Debug/net48/ValdeRex.Tests.dll -noshadow -xml "$out.dialog.xml"
+python3 - "$out.site.xml" "$out.dialog.xml" <<'PY'
+import os, sys, xml.etree.ElementTree as ET
 t = p = f = 0
-for a in ET.parse(sys.argv[1]).getroot().iter('assembly'):
-    t += int(a.get('total')); p += int(a.get('passed')); f += int(a.get('failed')) + int(a.get('errors', 0))
+for x in sys.argv[1:]:
+    if not os.path.exists(x):
+        f += 1
+        continue
+    for a in ET.parse(x).getroot().iter('assembly'):
+        t += int(a.get('total')); p += int(a.get('passed')); f += int(a.get('failed')) + int(a.get('errors', 0))
 print(f"{p} passed, {f} failed")
 sys.exit(1 if f or t == 0 else 0)
 PY
