@@ -98,16 +98,17 @@ namespace DataLayer
             return First<T>(string.Format("select * from [{0}] where ID=@p0", table), id);
         }
 
-        /// <summary>One page of a table: qp.Where filters, qp.Orderfld with qp.OrderType sorts, PageSize 0 means all rows.</summary>
-        public static List<T> Page<T>(string table, QueryParam qp, ref int count) where T : new()
+        /// <summary>One page of a table: qp.Where filters (args fill its @p0, @p1...), qp.Orderfld with qp.OrderType sorts, PageSize 0 means all rows.</summary>
+        public static List<T> Page<T>(string table, QueryParam qp, ref int count, params object[] args) where T : new()
         {
-            count = Convert.ToInt32(Scalar(string.Format("select count(*) from [{0}] {1}", table, qp.Where)));
+            count = Convert.ToInt32(Scalar(string.Format("select count(*) from [{0}] {1}", table, qp.Where), args));
             string sql = string.Format("select {0} from [{1}] {2}", string.IsNullOrEmpty(qp.ReturnFields) ? "*" : qp.ReturnFields, table, qp.Where);
             if (!string.IsNullOrEmpty(qp.Orderfld))
                 sql += string.Format(" order by {0} {1}", qp.Orderfld, qp.OrderType == (int)EnumHelper.OrderType.Desc ? "desc" : "asc");
             if (qp.PageSize <= 0)
-                return ToList<T>(Query(sql));
-            return ToList<T>(Query(sql + " limit @p0 offset @p1", qp.PageSize, (Math.Max(qp.PageIndex, 1) - 1) * qp.PageSize));
+                return ToList<T>(Query(sql, args));
+            List<object> all = new List<object>(args) { qp.PageSize, (Math.Max(qp.PageIndex, 1) - 1) * qp.PageSize };
+            return ToList<T>(Query(sql + string.Format(" limit @p{0} offset @p{1}", args.Length, args.Length + 1), all.ToArray()));
         }
 
         private static HashSet<string> Columns(string table)
