@@ -30,13 +30,13 @@ namespace CALDARIO.Module
         //信息对象
         private OtherInfo oi;
         //分类对象
-        private OtherClass oc;
+        private DataLayer.Content.OtherClass oc;
 
         protected void Page_Load(object sender, EventArgs e)
         {
 
             //初始化
-            oc = new OtherClass();
+            oc = new DataLayer.Content.OtherClass();
             oi = new OtherInfo();
 
             if (!this.IsPostBack)
@@ -60,7 +60,7 @@ namespace CALDARIO.Module
             OtherClassPath = string.Format("<a href=\"OtherIndex.aspx\">其他信息</a>{0}", oc.GetOtherClassTitlePath(OId, "OtherIndex.aspx?OtherClassId"));
 
 
-            SetTitle(OtherTitle, oie.OtherKey, oie.OtherDescp, Language.Font);
+            SetTitle(OtherTitle, oie.OtherKey, oie.OtherDescp, (int)Language.Font);
 
 
         }
