@@ -54,7 +54,7 @@ namespace CALDARIO.Module
             int DataCount = 0; //返回记录数
 
             //进行查询
-            List<NewsEntity> HotNews = ns.GetNewsList(Qp, out DataCount);
+            List<NewsEntity> HotNews = ns.GetNewsList(Qp, ref DataCount);
 
             rpHotNews.DataSource = HotNews;
             rpHotNews.DataBind();

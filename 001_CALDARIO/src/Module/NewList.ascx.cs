@@ -39,11 +39,11 @@ namespace CALDARIO.Module
             int Num = 0;
             if (NewClasssId == 0)
             {
-                nsl = ns.GetNewsList(qp, out Num);
+                nsl = ns.GetNewsList(qp, ref Num);
             }
             else
             {
-                nsl = ns.GetNewsListAllByClassId(NewClasssId, qp, out Num);
+                nsl = ns.GetNewsListAllByClassId(NewClasssId, qp, ref Num);
 
             }
             rpNewList.DataSource = nsl;

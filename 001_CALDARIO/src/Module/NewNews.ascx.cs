@@ -35,7 +35,7 @@ namespace CALDARIO.Module
             qp.Orderfld = "AddDate";
             qp.OrderType = 1;
             int Total = 0;
-            List<NewsEntity> list = ns.GetNewsList(qp, out Total);
+            List<NewsEntity> list = ns.GetNewsList(qp, ref Total);
             rpNewNews.DataSource = list;
             rpNewNews.DataBind();
         }

@@ -51,7 +51,7 @@ namespace CALDARIO.Module
             int DataCount = 0; //返回记录数
 
             //进行查询
-            List<ProCommentEntity> ProducList = pct.GetProCommentList(Qp, out DataCount);
+            List<ProCommentEntity> ProducList = pct.GetProCommentList(Qp, ref DataCount);
 
             rpcommentlist.DataSource = ProducList;
             rpcommentlist.DataBind();

@@ -28,7 +28,7 @@ namespace CALDARIO.en.Module
             q.Orderfld = "AddDate";
             q.OrderType = (int)EnumHelper.OrderType.Desc;
             int totalcount = 0;
-            List<DataLayer.Components.NewsEntity> l = ns.GetNewsList(q, out totalcount);
+            List<DataLayer.Components.NewsEntity> l = ns.GetNewsList(q, ref totalcount);
             this.rpNewNews.DataSource = l;
             this.rpNewNews.DataBind();
         }

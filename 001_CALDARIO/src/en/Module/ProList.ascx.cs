@@ -70,11 +70,11 @@ namespace CALDARIO.en.Module
             List<EnProductsEntity> ProducList = new List<EnProductsEntity>();
             if (ProClassId == 0)
             {
-                ProducList = pro.GetEnProductsList(Qp, out DataCount);
+                ProducList = pro.GetEnProductsList(Qp, ref DataCount);
             }
             else
             {
-                ProducList = pro.GetEnProductsListAllByClassId(ProClassId, Qp, out DataCount);
+                ProducList = pro.GetEnProductsListAllByClassId(ProClassId, Qp, ref DataCount);
             }
 
             rpProList.DataSource = ProducList;

@@ -52,7 +52,7 @@ namespace CALDARIO.en.Module
                     q.OrderType = (int)EnumHelper.OrderType.Desc;
                     q.PageIndex = prolistpager.CurrentPageIndex;
                     q.PageSize = prolistpager.PageSize;
-                    List<DataLayer.Components.EnProductsEntity> l = pro.GetEnProductsList(q, out totalcount);
+                    List<DataLayer.Components.EnProductsEntity> l = pro.GetEnProductsList(q, ref totalcount);
                     this.rpProList.DataSource = l;
                     this.rpProList.DataBind();
                     this.prolistpager.RecordCount = totalcount;
@@ -63,7 +63,7 @@ namespace CALDARIO.en.Module
                     q.Where = sb.ToString();
                     q.PageIndex = this.newlistpager.CurrentPageIndex;
                     q.PageSize = this.newlistpager.PageSize;
-                    List<DataLayer.Components.EnNewsEntity> ll = ns.GetEnNewsList(q, out totalcount);
+                    List<DataLayer.Components.EnNewsEntity> ll = ns.GetEnNewsList(q, ref totalcount);
                     this.rpNewList.DataSource = ll;
                     this.rpNewList.DataBind();
                     this.newlistpager.RecordCount = totalcount;

@@ -13,14 +13,14 @@ namespace CALDARIO.Admin.en.Products
     {
         private int EnProId = (int)Common.sink("EnProId", MethodType.QueryString, 10, 0, DataType.Int32);
         private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
-        private EnPro pro;
+        private DataLayer.Content.EnPro pro;
         private EnProClass pc;
         private EnNews ns;
         private UserRoles us;
         private RolesPrice rp;
         protected void Page_Load(object sender, EventArgs e)
         {
-            pro = new EnPro();
+            pro = new DataLayer.Content.EnPro();
             pc = new EnProClass();
             ns = new EnNews();
             us = new UserRoles();
@@ -135,7 +135,7 @@ namespace CALDARIO.Admin.en.Products
         private void BindAddNewId()
         {
             int count = 0;
-            List<EnNewsEntity> itemlist = ns.GetEnNewsListShort(new QueryParam(), out count);
+            List<EnNewsEntity> itemlist = ns.GetEnNewsListShort(new QueryParam(), ref count);
             MultiListBox2.FirstListBox.DataSource = itemlist;
             MultiListBox2.DataTextField = "EnTitle";
             MultiListBox2.DataValueField = "ID";
@@ -162,7 +162,7 @@ namespace CALDARIO.Admin.en.Products
         private void BindAddProId()
         {
             int count = 0;
-            List<EnProductsEntity> itemlist = pro.GetEnProductsListShort(new QueryParam(), out count);
+            List<EnProductsEntity> itemlist = pro.GetEnProductsListShort(new QueryParam(), ref count);
             MultiListBox1.FirstListBox.DataSource = itemlist;
             MultiListBox1.DataTextField = "EnProShortName";
             MultiListBox1.DataValueField = "ID";
@@ -298,7 +298,7 @@ namespace CALDARIO.Admin.en.Products
             QueryParam qp = new QueryParam();
             qp.Where = string.Format("where EnProNum = '{0}'", rudnum);
             int count = 0;
-            pro.GetEnProductsList(qp, out count);
+            pro.GetEnProductsList(qp, ref count);
             if (count > 0)
                 return true;
             else

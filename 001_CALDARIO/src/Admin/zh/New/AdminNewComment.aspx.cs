@@ -11,7 +11,7 @@ namespace CALDARIO.Admin.zh.New
     public class AdminNewComment : AdminBasePage
     {
         NewsComment nct;
-        News nsinfo;
+        DataLayer.Content.News nsinfo;
         EnNews ensinfo;
         protected DataLayer.WebControls.HeadMenuWebControls HeadMenuWebControls1;
         protected DataLayer.WebControls.TabOptionWebControls TabOptionWebControls1;
@@ -22,7 +22,7 @@ namespace CALDARIO.Admin.zh.New
         protected void Page_Load(object sender, EventArgs e)
         {
             nct=new NewsComment();
-            nsinfo=new News();
+            nsinfo=new DataLayer.Content.News();
             ensinfo=new EnNews();
             if (!IsPostBack)
             {
@@ -38,7 +38,7 @@ namespace CALDARIO.Admin.zh.New
             qp.Orderfld=Orderfld;
             qp.OrderType=OrderType;
             int temp = 0;
-            List<NewCommentEntity> nce = nct.GetNewCommentList(qp, out temp);
+            List<NewCommentEntity> nce = nct.GetNewCommentList(qp, ref temp);
             GridView1.DataSource = nce;
             GridView1.DataBind();
             AspNetPager1.RecordCount = temp;

@@ -63,7 +63,7 @@ namespace CALDARIO.Admin.zh.New
         {
             CheckCurrentRole("LJ0003", PopedomType.Browse);
             rg = new DataLayer.Reg.RegNum();
-            ns = new News();
+            ns = new DataLayer.Content.News();
             pro = new Pro();
             us = new UserRoles();
             nc = new NewClass();

@@ -36,7 +36,7 @@ namespace CALDARIO.Admin.zh.New
         int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, 0, DataType.Int32);
         string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
         NewsComment ncomm;
-        News ns;
+        DataLayer.Content.News ns;
         EnNews ens;
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -44,7 +44,7 @@ namespace CALDARIO.Admin.zh.New
             // own rights again.
             base.CheckCurrentRole("LJ0005", PopedomType.Browse);
             this.ncomm = new NewsComment();
-            this.ns = new News();
+            this.ns = new DataLayer.Content.News();
             this.ens = new EnNews();
             if (!this.IsPostBack)
             {

@@ -30,12 +30,12 @@ namespace CALDARIO.Admin.zh.Products
         private string OrderNum = (string)Common.sink("OrderNum", MethodType.QueryString, 21, 0, DataType.String);
         private int OrderId = (int)Common.sink("OrderId", MethodType.QueryString, 10, 0, DataType.Int32);
         DataLayer.Content.OrderDetail odl;
-        Pro pro;
+        DataLayer.Content.Pro pro;
         DataLayer.Content.OrderList ol;
         protected void Page_Load(object sender, EventArgs e)
         {
             odl = new DataLayer.Content.OrderDetail();
-            pro = new Pro();
+            pro = new DataLayer.Content.Pro();
             ol = new DataLayer.Content.OrderList();
             if (!this.IsPostBack)
             {

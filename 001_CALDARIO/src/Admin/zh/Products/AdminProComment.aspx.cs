@@ -48,7 +48,7 @@ namespace CALDARIO.Admin.zh.Products
             qd.Orderfld = Orderfld;
             qd.OrderType = OrderType;
             int RecordCount = 0;
-            List<ProCommentEntity> aedlist = nct.GetProCommentList(qd, out RecordCount);
+            List<ProCommentEntity> aedlist = nct.GetProCommentList(qd, ref RecordCount);
             GridView1.DataSource = aedlist;
             GridView1.DataBind();
 

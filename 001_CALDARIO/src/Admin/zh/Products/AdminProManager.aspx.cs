@@ -15,7 +15,7 @@ namespace CALDARIO.Admin.zh.Products
 {
     public partial class AdminProManager : AdminBasePage
     {
-        Pro pro;
+        DataLayer.Content.Pro pro;
         ProClass pc;
         News ns;
         UserRoles us;
@@ -26,7 +26,7 @@ namespace CALDARIO.Admin.zh.Products
         protected void Page_Load(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0013", PopedomType.Browse);
-            pro = new Pro();
+            pro = new DataLayer.Content.Pro();
             pc = new ProClass();
             ns = new News();
             us = new UserRoles();

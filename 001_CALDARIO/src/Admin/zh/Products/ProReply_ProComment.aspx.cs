@@ -29,7 +29,7 @@ namespace CALDARIO.Admin.zh.Products
         int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, 0, DataType.Int32);
         string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
         ProComment pc;
-        Pro p;
+        DataLayer.Content.Pro p;
         EnPro ep;
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -37,7 +37,7 @@ namespace CALDARIO.Admin.zh.Products
             // inside the handlers that need them.
             base.CheckCurrentRole("LJ0015", PopedomType.Browse);
             pc = new ProComment();
-            p = new Pro();
+            p = new DataLayer.Content.Pro();
             ep = new EnPro();
             if (!IsPostBack)
             {
