@@ -61,6 +61,11 @@ namespace DataLayer.BasePage
 
         /// <summary>The home page's advertisement block: none is configured.</summary>
         public string addindexad() { return ""; }
+
+        /// <summary>The advertisement blocks of the news, product and download pages: none is configured.</summary>
+        public string addnewad() { return ""; }
+        public string addproad() { return ""; }
+        public string adddownad() { return ""; }
     }
 
     /// <summary>The base of the front user controls.</summary>
