@@ -13,9 +13,9 @@ namespace CALDARIO
 {
     public class EnOtherDetail : System.Web.UI.Page
     {
-        protected UserLogin userloginmod;
+        protected CALDARIO.en.Module.UserLogin userloginmod;
         protected CALDARIO.en.Module.OtherClass otherclassmod;
-        protected OtherDetail otherdetailmod;
+        protected CALDARIO.en.Module.OtherDetail otherdetailmod;
 
         protected void Page_Load(object sender, EventArgs e)
         {

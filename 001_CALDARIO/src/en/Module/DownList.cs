@@ -78,7 +78,7 @@ namespace CALDARIO.en.Module
             DownClassPath = string.Format("<a href=\"EnDownIndex.aspx\">All Downs</a>{0}",dc.GetEnDownClassTitlePath(DownClassId,"EnDownIndex.aspx?DownClassId"));
 
             String NewClassName = ReturnClassName(DownClassId);
-            this.SetTitle(NewClassName,"","",1);
+            this.SetTitle(NewClassName,"","",0);
         }
 
         /// <summary>

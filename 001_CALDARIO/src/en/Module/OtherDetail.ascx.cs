@@ -36,7 +36,7 @@ namespace CALDARIO.en.Module
             OtherTitle = oie.EnOtherTitle;
             AddDate = Common.formatDate(oie.EnAddDate);
             OtherContent.Text = oie.EnOtherContent;
-            OtherClassPath = string.Format("<a href=\"EnOtherIndex.aspx\">All Other</a>{0}", oc.GetEnOtherClassTitlePath(OId, "EnOtherIndex.aspx?OtherClassId"));
+            OtherClassPath = string.Format("<a href=\"EnOtherIndex.aspx\">All Other</a>{0}", oc.GetEnOtherClassTitlePath(oie.EnOtherClassId, "EnOtherIndex.aspx?OtherClassId"));
             SetTitle(OtherTitle, oie.EnOtherKey, oie.EnOtherDescp,0);
         }
     }

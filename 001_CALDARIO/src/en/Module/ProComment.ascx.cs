@@ -59,7 +59,7 @@
               {
                   // After a successful insert the visitor is sent back to the product detail page
                   // for the same ProId.
-                  DataLayer.Common.MessBox("提交成功", string.Format("ProDetail.aspx?ProId={0}", ProId), System.Web.HttpContext.Current);
+                  DataLayer.Common.MessBox("提交成功", string.Format("EnProDetail.aspx?ProId={0}", ProId), System.Web.HttpContext.Current);
               }
           }
       }

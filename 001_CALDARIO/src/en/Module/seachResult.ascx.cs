@@ -7,7 +7,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using DataLayer;
 using DataLayer.Components;
-using DataLayer.Components.ModuleCollection.DataEntityDescControl;
 namespace CALDARIO.en.Module
 {
     /// <summary>
