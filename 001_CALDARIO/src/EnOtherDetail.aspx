@@ -1,0 +1,11 @@
+<%@ Page Language="C#" MasterPageFile="~/Master/EnDefault.Master" Inherits="CALDARIO.EnOtherDetail" %>
+<%@ Register Src="~/en/Module/UserLogin.ascx" TagName="UserLogin" TagPrefix="en" %>
+<%@ Register Src="~/en/Module/OtherClass.ascx" TagName="OtherClass" TagPrefix="en" %>
+<%@ Register Src="~/en/Module/OtherDetail.ascx" TagName="OtherDetail" TagPrefix="en" %>
+<asp:Content ContentPlaceHolderID="PageLeft" runat="server">
+<en:UserLogin ID="userloginmod" runat="server" />
+<en:OtherClass ID="otherclassmod" runat="server" />
+</asp:Content>
+<asp:Content ContentPlaceHolderID="PageRight" runat="server">
+<en:OtherDetail ID="otherdetailmod" runat="server" />
+</asp:Content>

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="CALDARIO.en.Module.Footer" %>
+<asp:Literal ID="lienbottom" runat="server" />

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="CALDARIO.en.Module.ShowAffiche" %>
+<div><%= AfficheContent %></div>

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="CALDARIO.en.Module.ShowIntro" %>
+<div><%= IntroContent %></div>
