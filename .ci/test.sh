@@ -11,8 +11,12 @@ dotnet build tests/ValdeRex.Tests -nologo -v q || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
 mono "$runner" tests/CALDARIO.Tests/bin/Debug/net48/CALDARIO.Tests.dll -noshadow -xml "$out.site.xml"
-# the desktop dialog's test needs an X display
-xvfb-run -a mono "$runner" tests/ValdeRex.Tests/bin/Debug/net48/ValdeRex.Tests.dll -noshadow -xml "$out.dialog.xml"
+# the desktop dialog's test needs an X display: a private Xvfb, waited for until it answers
+n=90; while [ -e /tmp/.X$n-lock ]; do n=$((n + 1)); done
+Xvfb :$n -nolisten tcp > /dev/null 2>&1 & xvfb=$!
+for i in $(seq 100); do [ -e /tmp/.X11-unix/X$n ] && break; sleep 0.1; done
+DISPLAY=:$n mono "$runner" tests/ValdeRex.Tests/bin/Debug/net48/ValdeRex.Tests.dll -noshadow -xml "$out.dialog.xml"
+kill $xvfb
 python3 - "$out.site.xml" "$out.dialog.xml" <<'PY'
 import os, sys, xml.etree.ElementTree as ET
 t = p = f = 0
