@@ -43,7 +43,7 @@ namespace CALDARIO.en.Module
                 txtUserAddress.Text = Ue.UAdd;
                 txtUserName.Text = Ue.UserName;
                 txtUserPostCode.Text = Ue.PostCode;
-                txtUserTel.Text = Ue.PostCode;
+                txtUserTel.Text = Ue.Phone;
             }
         }
         /// <summary>

@@ -37,11 +37,11 @@ namespace CALDARIO.en.Module
                 ue.PassWord =  DataLayer.Common.md5(PassWord, 16);
                 ue.DataTable_Action_ = DataLayer.DataTable_Action.Update;
                 us.RUD_UsersEntity(ue);
-                DataLayer.Common.MessBox("您的密码为："+PassWord, "BackPwd.aspx", System.Web.HttpContext.Current);
+                DataLayer.Common.MessBox("您的密码为："+PassWord, "EnBackPwd.aspx", System.Web.HttpContext.Current);
             }
             else
             {
-                DataLayer.Common.MessBox("用户名或者提示或者回答用误", "BackPwd.aspx", System.Web.HttpContext.Current);
+                DataLayer.Common.MessBox("用户名或者提示或者回答用误", "EnBackPwd.aspx", System.Web.HttpContext.Current);
             }
         }
     }

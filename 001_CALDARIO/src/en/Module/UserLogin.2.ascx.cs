@@ -13,10 +13,7 @@ using DataLayer.Content;
 
 namespace CALDARIO.en.Module
 {
-    public class UserLogin : System.Web.UI.UserControl
+    public partial class UserLogin : System.Web.UI.UserControl
     {
-        protected void Page_Load(object sender, EventArgs e)
-        {
-        }
     }
 }

@@ -5,13 +5,20 @@ namespace CALDARIO.en.Module
 {
     public partial class UserLogin : System.Web.UI.UserControl
     {
+        protected System.Web.UI.WebControls.TextBox tbloginname;
+        protected System.Web.UI.WebControls.TextBox tbloginpwd;
         protected void Page_Load(object sender, EventArgs e)
         {
 
         }
         protected void btLogin_Click(object sender, EventArgs e)
         {
-
+            string name = DataLayer.Common.inSQL(tbloginname.Text.Trim());
+            if (new DataLayer.Content.users().CheckUser(name, DataLayer.Common.inSQL(tbloginpwd.Text.Trim())))
+            {
+                DataLayer.Common.SetCookie(name, "FontUser");
+                Response.Redirect("EnUserLogin.aspx");
+            }
         }
         protected void btnRegister_Click(object sender, EventArgs e)
         {
