@@ -1,0 +1,11 @@
+<%@ Page Language="C#" MasterPageFile="~/Master/EnDefault.Master" Inherits="CALDARIO.EnOrderList" %>
+<%@ Register Src="~/en/Module/UserLogin.ascx" TagName="UserLogin" TagPrefix="en" %>
+<%@ Register Src="~/en/Module/UserCenterList.ascx" TagName="UserCenterList" TagPrefix="en" %>
+<%@ Register Src="~/en/Module/OrderList.ascx" TagName="OrderList" TagPrefix="en" %>
+<asp:Content ContentPlaceHolderID="PageLeft" runat="server">
+<en:UserLogin ID="userloginmod" runat="server" />
+<en:UserCenterList ID="usercenterlistmod" runat="server" />
+</asp:Content>
+<asp:Content ContentPlaceHolderID="PageRight" runat="server">
+<en:OrderList ID="orderlistmod" runat="server" />
+</asp:Content>

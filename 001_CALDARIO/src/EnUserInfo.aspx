@@ -1,0 +1,11 @@
+<%@ Page Language="C#" MasterPageFile="~/Master/EnDefault.Master" Inherits="CALDARIO.EnUserInfo" %>
+<%@ Register Src="~/en/Module/UserLogin.ascx" TagName="UserLogin" TagPrefix="en" %>
+<%@ Register Src="~/en/Module/UserCenterList.ascx" TagName="UserCenterList" TagPrefix="en" %>
+<%@ Register Src="~/en/Module/UserInfo.ascx" TagName="UserInfo" TagPrefix="en" %>
+<asp:Content ContentPlaceHolderID="PageLeft" runat="server">
+<en:UserLogin ID="userloginmod" runat="server" />
+<en:UserCenterList ID="usercenterlistmod" runat="server" />
+</asp:Content>
+<asp:Content ContentPlaceHolderID="PageRight" runat="server">
+<en:UserInfo ID="userinfomod" runat="server" />
+</asp:Content>
