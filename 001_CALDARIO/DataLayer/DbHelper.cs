@@ -98,11 +98,12 @@ namespace DataLayer
             return First<T>(string.Format("select * from [{0}] where ID=@p0", table), id);
         }
 
-        /// <summary>One page of a table: qp.Where filters (its @p0, @p1... are args), qp.Orderfld sorts, in qp.OrderType's direction unless it names its own, PageSize 0 means all rows.</summary>
+        /// <summary>One page of a table: qp.Where filters (its @p0, @p1... are args), qp.Orderfld sorts, in qp.OrderType's direction unless it names its own, PageSize 0 means all rows. The rows keep their ID when qp.ReturnFields leaves it out.</summary>
         public static List<T> Page<T>(string table, QueryParam qp, ref int count, params object[] args) where T : new()
         {
             count = Convert.ToInt32(Scalar(string.Format("select count(*) from [{0}] {1}", table, qp.Where), args));
-            string sql = string.Format("select {0} from [{1}] {2}", string.IsNullOrEmpty(qp.ReturnFields) ? "*" : qp.ReturnFields, table, qp.Where);
+            string fields = string.IsNullOrEmpty(qp.ReturnFields) ? "*" : qp.ReturnFields;
+            string sql = string.Format("select {0} from [{1}] {2}", fields == "*" || System.Text.RegularExpressions.Regex.IsMatch(fields, @"\bID\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? fields : "ID," + fields, table, qp.Where);
             if (!string.IsNullOrEmpty(qp.Orderfld))
                 sql += " order by " + qp.Orderfld + (System.Text.RegularExpressions.Regex.IsMatch(qp.Orderfld, @"\s(asc|desc)\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? ""
                     : qp.OrderType == (int)EnumHelper.OrderType.Desc ? " desc" : " asc");

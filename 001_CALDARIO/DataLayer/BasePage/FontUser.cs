@@ -59,8 +59,11 @@ namespace DataLayer.BasePage
         public void SetTitle(string title, string key, string descp, int language) { FontUser.SetTitle(this, title, key, descp, language); }
         public void CheckUserLook(string roles) { FontUser.CheckUserLook(roles); }
 
-        /// <summary>The home page's advertisement block: none is configured.</summary>
+        /// <summary>The advertisement blocks of the home, news, product and download pages: none is configured.</summary>
         public string addindexad() { return ""; }
+        public string addnewad() { return ""; }
+        public string addproad() { return ""; }
+        public string adddownad() { return ""; }
     }
 
     /// <summary>The base of the front user controls.</summary>

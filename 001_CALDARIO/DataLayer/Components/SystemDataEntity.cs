@@ -10,6 +10,10 @@ namespace DataLayer.Components
         public string EnGcKey { get; set; }
         public string EnGcDescp { get; set; }
         public string CallPhone { get; set; }
+        public string GcEmail { get; set; }
+        public string GcAdd { get; set; }
+        public string GcPost { get; set; }
+        public string LogoUrl { get; set; }
         public string GcICP { get; set; }
         public string RegBottom { get; set; }
         public string UnRegBottom { get; set; }
