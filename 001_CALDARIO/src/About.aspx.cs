@@ -4,7 +4,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using DataLayer.Components;
 using DataLayer.Content;
-using DataLayer.Query;
 
 namespace CALDARIO
 {

@@ -10,7 +10,7 @@ namespace CALDARIO
     /// Public comment page; Page_Load does nothing, so the page does its work through its markup
     /// and the inherited user-page behaviour.
     /// </summary>
-    public class Comment : BasePage.UserPage
+    public class Comment : DataLayer.BasePage.UserPage
     {
         protected Module.UserLogin userloginmod;
         protected Module.ProClass proclassmod;

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using DataLayer;
-using DataLayer.Component;
 using System.Data.SqlClient;
 using DataLayer.Content;
 using DataLayer.Components;

@@ -60,6 +60,7 @@ namespace CALDARIO.Module
             {
                 DownsEntity sc = soryal[0];
                 sc.Hits += 1;
+                sc.DataTable_Action_ = DataTable_Action.Update;
                 ds.RUD_DownsEntity(sc);
             }
         }

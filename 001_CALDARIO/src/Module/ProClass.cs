@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
 using DataLayer.Components;
+using DataLayer;
 using System.Text;
 
 namespace CALDARIO.Module

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using DataLayer;
-using DataLayer.Component;
 using DataLayer.Content;
 using System.Collections.Generic;
 using DataLayer.Components;

@@ -5,7 +5,6 @@ using System.Web.Caching;
 using DataLayer;
 using DataLayer.Components;
 using DataLayer.Content;
-using DataLayer.Query;
 
 namespace CALDARIO.Module
 {

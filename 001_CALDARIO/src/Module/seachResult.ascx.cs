@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using DataLayer.Component;
 using DataLayer;
 using System.Text;
 using System.Collections.Generic;
