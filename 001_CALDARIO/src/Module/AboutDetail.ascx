@@ -1,0 +1,3 @@
+<%@ Control Language="C#" Inherits="CALDARIO.Module.AboutDetail" %>
+<h1><%= AboutTitle %></h1>
+<div class="content"><%= AboutContent %></div>

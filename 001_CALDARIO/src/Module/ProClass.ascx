@@ -1,0 +1,3 @@
+<%@ Control Language="C#" Inherits="CALDARIO.Module.ProClass" %>
+<ul id="proclasstree"></ul>
+<asp:Literal ID="ShowScript" runat="server" />

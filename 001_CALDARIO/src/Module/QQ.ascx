@@ -1,0 +1,6 @@
+<%@ Control Language="C#" Inherits="CALDARIO.Module.QQ" %>
+<ul class="qq">
+<asp:Repeater ID="rpQQlist" runat="server">
+<ItemTemplate><li><a href="<%# RetrunHref((int)Eval("CType"), (string)Eval("Num")) %>"><img src="Images/QQ/<%# ReturnImgUrl((string)Eval("Skin"), (int)Eval("State"), (int)Eval("CType")) %>" alt="" /><%# Eval("AsName") %></a></li></ItemTemplate>
+</asp:Repeater>
+</ul>

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="CALDARIO.Module.ShowAffiche" %>
+<div class="affiche"><%= AfficheContent %></div>

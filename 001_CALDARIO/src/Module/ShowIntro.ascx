@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="CALDARIO.Module.ShowIntro" %>
+<div class="intro"><%= IntroContent %></div>
