@@ -10,6 +10,7 @@ fcgi=$((port + 1))
 [ -f "$site/bin/CALDARIO.dll" ] || { echo "build first: dotnet build $here/src/CALDARIO.csproj" >&2; exit 1; }
 [ -f "$site/App_Data/CALDARIO.db" ] || sqlite3 "$site/App_Data/CALDARIO.db" < "$site/App_Data/schema.sql"
 run=$(mktemp -d)
+chmod 755 "$run"  # nginx workers (nobody when started as root) write large request bodies under it
 cat > "$run/nginx.conf" <<CONF
 daemon off;
 pid $run/nginx.pid;
