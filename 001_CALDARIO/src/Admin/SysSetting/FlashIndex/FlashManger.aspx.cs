@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using DataLayer;
 using DataLayer.Content;
 using DataLayer.Components;
-using DataLayer.Plugins;
 using DataLayer.WebControls;
 
 namespace CALDARIO.Admin.SysSetting.FlashIndex
@@ -26,8 +25,8 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         protected HtmlTable PostButton;
         protected Button Button1;
 
-        private int FlashId = Common.sink("FlashId", MethodType.QueryString, 10, 0, DataType.Int32);
-        private string CMD = Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        private int FlashId = (int)Common.sink("FlashId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -103,9 +102,9 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         protected void Button1_Click(object sender, EventArgs e)
         {
             FlashPicEntity fpe = fpc.GetFlashPicEntity(FlashId);
-            fpe.PicTitle = Common.sink(PicTitle_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            fpe.PicUrl = Common.sink(PicUrl_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            fpe.PicHref = Common.sink(PicHref_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            fpe.PicTitle = (string)Common.sink(PicTitle_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            fpe.PicUrl = (string)Common.sink(PicUrl_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            fpe.PicHref = (string)Common.sink(PicHref_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
 
             //如果操作命令存在,则放行.
             if (CMD == "New")

@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using DataLayer;
 using DataLayer.Content;
 using DataLayer.Components;
-using DataLayer.Plugins;
 using DataLayer.WebControls;
 using System.Collections.Generic;
 
@@ -90,7 +89,7 @@ namespace CALDARIO.Admin.SysSetting.QQ
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0032", PopedomType.Delete);
-            string idList = Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string idList = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
             string[] sIDs = idList.Split(',');
             int m = 0;
             for (int i = 0; i < sIDs.Length; i++)
@@ -110,10 +109,10 @@ namespace CALDARIO.Admin.SysSetting.QQ
         {
             CheckCurrentRole("LJ0032", PopedomType.Edit);
             QQContactEntity q = qs.GetMsnEntity();
-            q.Num = Common.sink(Num_Input.UniqueID, MethodType.Form, 20, 1, DataType.String);
-            q.AsName = Common.sink(AsName_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
-            q.OnLine = Common.sink(OnLine_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
-            q.UnLine = Common.sink(UnLine_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
+            q.Num = (string)Common.sink(Num_Input.UniqueID, MethodType.Form, 20, 1, DataType.String);
+            q.AsName = (string)Common.sink(AsName_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
+            q.OnLine = (string)Common.sink(OnLine_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
+            q.UnLine = (string)Common.sink(UnLine_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
 
             q.State = 1;
             q.Skin = "1";
