@@ -171,16 +171,15 @@ namespace CALDARIO.Tests
         [Fact]
         public void MenuReorderTakesEffectOnTheFront()
         {
-            DbHelper.Execute("insert into MenuClass (Title, MSort) values ('甲', 1), ('乙', 2), ('丙', 3)");
-            int a = Id("select ID from MenuClass where Title='甲'"), c = Id("select ID from MenuClass where Title='丙'");
+            DbHelper.Execute("insert into MenuClass (Title, Mlanguage, MSort) values ('Alpha', 0, 1), ('Beta', 0, 2), ('Gamma', 0, 3)");
+            int a = Id("select ID from MenuClass where Title='Alpha'");
             string order = b.Get(S + "Menu/MenuList.aspx").Body;
-            Assert.True(order.IndexOf(">甲</option>") < order.IndexOf(">丙</option>"));
-            Assert.Contains("排序列表成功", Post("Menu/MenuList.aspx", "OrderByListItems", c + "," + (a + 1) + "," + a, "Button1", "x"));
-            // The front's head menu reads the shown Chinese items in MSort order.
-            int count = 0;
-            List<MenuClassEntity> front = new MenuClass().GetMenuClassList(new QueryParam { Orderfld = "MSort", Where = " where Mstate =1 and Mlanguage = 1" }, ref count);
-            Assert.Equal(new[] { "丙", "乙", "甲" }, front.FindAll(m => m.ID >= a && m.ID <= c).ConvertAll(m => m.Title).ToArray());
-            DbHelper.Execute("delete from MenuClass where ID between @p0 and @p1", a, c);
+            Assert.True(order.IndexOf(">Alpha</option>") < order.IndexOf(">Gamma</option>"));
+            Assert.Contains("排序列表成功", Post("Menu/MenuList.aspx", "OrderByListItems", (a + 2) + "," + (a + 1) + "," + a, "Button1", "x"));
+            string front = b.Get("/EnDefault.aspx").Body;
+            int g = front.IndexOf(">Gamma</a>"), be = front.IndexOf(">Beta</a>"), al = front.IndexOf(">Alpha</a>");
+            Assert.True(0 < g && g < be && be < al, front);
+            DbHelper.Execute("delete from MenuClass where ID between @p0 and @p1", a, a + 2);
         }
 
         [Fact]
