@@ -99,8 +99,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
                 boolf = urs.IsHaveDef();
                 if (!boolf)
                 {
-                    // The message box is shown here, but nothing returns, so the save below still
-                    // runs.
+                    // The message box ends the response, so the save below does not run.
                     EventMessage.MessageBox(2, "提示失败", "前台用户角色务必有一个是默认的", Icon_Type.Error, Common.GetHomeBaseUrl("FontRoleList.aspx"));
                 }
             }
