@@ -3,7 +3,8 @@
 CREATE TABLE SystemData (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   WSTitle TEXT, GcKey TEXT, GcDescp TEXT, EnWSTitle TEXT, EnGcKey TEXT, EnGcDescp TEXT,
-  CallPhone TEXT, GcEmail TEXT, GcAdd TEXT, GcPost TEXT, LogoUrl TEXT, GcICP TEXT, RegBottom TEXT, UnRegBottom TEXT,
+  CallPhone TEXT, GcICP TEXT, RegBottom TEXT, UnRegBottom TEXT,
+  GcEmail TEXT, GcAdd TEXT, GcPost TEXT, LogoUrl TEXT,
   FontNewsNum INTEGER DEFAULT 10, FontProsNum INTEGER DEFAULT 12, FontDownsNum INTEGER DEFAULT 10,
   FontOthersNum INTEGER DEFAULT 10, IndexNewsNum INTEGER DEFAULT 8, IndexProNum INTEGER DEFAULT 8,
   IndexAboutNum INTEGER DEFAULT 5
