@@ -57,7 +57,7 @@ namespace CALDARIO.Module
             AddDate = Common.formatDate(oie.AddDate);
             OtherContent.Text = oie.OtherContent;
 
-            OtherClassPath = string.Format("<a href=\"OtherIndex.aspx\">其他信息</a>{0}", oc.GetOtherClassTitlePath(OId, "OtherIndex.aspx?OtherClassId"));
+            OtherClassPath = string.Format("<a href=\"OtherIndex.aspx\">其他信息</a>{0}", oc.GetOtherClassTitlePath(oie.OtherClassId, "OtherIndex.aspx?OtherClassId"));
 
 
             SetTitle(OtherTitle, oie.OtherKey, oie.OtherDescp, (int)Language.Font);
