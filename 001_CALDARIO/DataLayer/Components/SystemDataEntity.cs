@@ -13,6 +13,7 @@ namespace DataLayer.Components
         public string GcEmail { get; set; }
         public string GcAdd { get; set; }
         public string GcPost { get; set; }
+        public string LogoUrl { get; set; }
         public string GcICP { get; set; }
         public string RegBottom { get; set; }
         public string UnRegBottom { get; set; }
