@@ -149,10 +149,10 @@ namespace CALDARIO.Admin.en.Down
             EnDownClassEntity en = nc.GetEnDownClassEntity(DownClassID);
             // The name is capped at 50 characters with markup rejected; the other three fields
             // allow up to 500 characters and keep markup.
-            en.EnClassName = Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
-            en.EnClassTpath = Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
-            en.EnClassKey = Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
-            en.EnClassDescp = Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            en.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
+            en.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            en.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            en.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
             en.DataTable_Action_ = DataTable_Action.Update;
             nc.RUD_EnDownClassEntity(en);
             EventMessage.MessageBox(1, "操作成功", string.Format("修改下载分类ID({0})成功!", en.ID), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"));

@@ -82,7 +82,7 @@ namespace CALDARIO.Admin.en.Down
         /// 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0007", PopStructDown.AddClass_PopedomType);
+            CheckCurrentRole("LJ0007", PopedomType.Add);
             int totalCount = 0;
             //获得即将添加类的父ID
             int ParentId = 0;

@@ -1,4 +1,5 @@
   using System;
+  using DataLayer;
   namespace CALDARIO.Admin.en.New
   {
   	/// <summary>
@@ -108,7 +109,7 @@
   			DataLayer.WebControls.HeadMenuButtonItem delbutton = new DataLayer.WebControls.HeadMenuButtonItem();
   			delbutton.ButtonPopedom = DataLayer.Components.PopedomType.Delete;
   			delbutton.ButtonName = "产品";
-  			delbutton.ButtonUrlType = DataLayer.Components.UrlType.JavaScript;
+  			delbutton.ButtonUrlType = DataLayer.UrlType.JavaScript;
   			// ButtonUrlType Js makes this a script call, so DelData can run in the browser before
   			// the delete URL is requested.
   			delbutton.ButtonUrl = string.Format("DelData('?CMD=Delete&NewId={0}')",EnNewId);

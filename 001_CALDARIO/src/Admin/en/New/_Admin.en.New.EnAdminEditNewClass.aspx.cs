@@ -101,7 +101,7 @@ namespace CALDARIO.Admin.en.New
             //删除按钮
             HeadMenuButtonItem btn;
             btn = new HeadMenuButtonItem();
-            btn.ButtonPopedom = PopStructNews.DeleteClass_PopedomType;
+            btn.ButtonPopedom = PopedomType.Delete;
             btn.ButtonUrl = string.Format("DelData('?CMD=Delete&EnNewClassID={0}')", EnNewClassID);
             btn.ButtonUrlType = UrlType.JavaScript;
             HeadMenuWebControls1.ButtonList.Add(btn);
@@ -120,7 +120,7 @@ namespace CALDARIO.Admin.en.New
         /// 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0002", PopStructNews.AddClass_PopedomType);
+            CheckCurrentRole("LJ0002", PopedomType.Add);
             EnNewClassEntity n = nc.GetEnNewClassEntity(EnNewClassID);
             n.EnClassName = Common.sink<string>(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
             n.EnClassTpath = Common.sink<string>(ClassTpath_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
@@ -136,7 +136,7 @@ namespace CALDARIO.Admin.en.New
         /// 
         private void DeleteCat(int EnNewClassID)
         {
-            CheckCurrentRole("LJ0002", PopStructNews.DeleteClass_PopedomType);
+            CheckCurrentRole("LJ0002", PopedomType.Delete);
             int totalCount = 0;
             QueryParam qp = new QueryParam();
             qp.Where = string.Format("Where EnClassParentId={0}", EnNewClassID);

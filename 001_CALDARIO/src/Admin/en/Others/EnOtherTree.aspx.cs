@@ -5,6 +5,7 @@ using System.Text;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using DataLayer;
 
 namespace CALDARIO.Admin.en.Others
 {

@@ -7,19 +7,9 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using DataLayer;
-using DataLayer.Cell;
 using DataLayer.Components;
 using DataLayer.Content;
-using DataLayer.Novel;
-using DataLayer.Config;
-using DataLayer.Forum;
-using DataLayer.Manage;
-using DataLayer.Sale;
 using DataLayer.WebControls;
-using DataLayer.User;
-using DataLayer.Inquiry;
-using DataLayer.Recycle;
-using DataLayer.Other;
 
 namespace CALDARIO.Admin.en.Products
 {

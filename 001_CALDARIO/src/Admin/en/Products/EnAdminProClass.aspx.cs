@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using DataLayer;
-using DataLayer.DBManager;
 using DataLayer.Components;
 using DataLayer.WebControls;
 using DataLayer.Content;

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using DataLayer;
-using DataLayer.DBManager;
 using DataLayer.Content;
 using DataLayer.Components;
 using DataLayer.WebControls;
