@@ -13,7 +13,7 @@ namespace DataLayer.Components
         public string EnDSystem { get; set; }
         public int EnHits { get; set; }
         public string EnDTemplate { get; set; }
-        public DateTime EnAddDate { get; set; }
+        public DateTime EnAddDate { get; set; } = DateTime.Now;
         public string EnDContent { get; set; }
         public string EnPhotoUrl { get; set; }
         public string EnDownloadUrl { get; set; }

@@ -104,11 +104,11 @@ namespace CALDARIO.Admin.en.Products
            a=ol.RUD_OrderListEntity(ae);
            if (a > 0)
            {
-               EventMessage.MessageBox(1, "操作成功", "处理成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+               EventMessage.MessageBox(1, "操作成功", "处理成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
            }
            else
            {
-               EventMessage.MessageBox(1, "操作错误", "处理失败!", Icon_Type.Error, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+               EventMessage.MessageBox(1, "操作错误", "处理失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
            }
 
 
