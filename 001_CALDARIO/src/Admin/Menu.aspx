@@ -130,7 +130,7 @@
 <h4>en/Down</h4>
 <ul>
 <li><a href="en/Down/AddDownClass.aspx" target="main">AddDownClass</a></li>
-<li><a href="en/Down/AdminEditDownClass.aspx" target="main">AdminEditDownClass</a></li>
+<li><a href="en/Down/EnAdminEditDownClass.aspx" target="main">EnAdminEditDownClass</a></li>
 <li><a href="en/Down/EnAdminDownClass.aspx" target="main">EnAdminDownClass</a></li>
 <li><a href="en/Down/EnAdminOrderByDownClass.aspx" target="main">EnAdminOrderByDownClass</a></li>
 <li><a href="en/Down/EnAmminDownManger.aspx" target="main">EnAmminDownManger</a></li>
@@ -161,7 +161,7 @@
 <h4>en/Products</h4>
 <ul>
 <li><a href="en/Products/AddProClass.aspx" target="main">AddProClass</a></li>
-<li><a href="en/Products/AdminEditProClass.aspx" target="main">AdminEditProClass</a></li>
+<li><a href="en/Products/EnAdminEditProClass.aspx" target="main">EnAdminEditProClass</a></li>
 <li><a href="en/Products/AdminOderByProClass.aspx" target="main">AdminOderByProClass</a></li>
 <li><a href="en/Products/EnAdminOrderList.aspx" target="main">EnAdminOrderList</a></li>
 <li><a href="en/Products/EnAdminOrderManger.aspx" target="main">EnAdminOrderManger</a></li>

@@ -1,0 +1,40 @@
+<%@ Page Language="C#" MasterPageFile="~/Admin/MasterPage/Default.Master" Inherits="CALDARIO.Admin.en.New.EnAdminNewManger" %>
+<%@ Register TagPrefix="cc1" Namespace="DataLayer.WebControls" Assembly="DataLayer" %>
+<%@ Register TagPrefix="FCKeditorV2" Namespace="FredCK.FCKeditorV2" Assembly="FredCK.FCKeditorV2" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<cc1:HeadMenuWebControls ID="HeadMenuWebControls1" runat="server" />
+<cc1:TabOptionWebControls ID="TabOptionWebControls1" runat="server">
+<cc1:TabOptionItem ID="TabOptionItem1" runat="server" Tab_Name="新闻">
+<table>
+<tr><td>分类</td><td><asp:HiddenField ID="HFClassId" runat="server" /><asp:TextBox ID="ClassId_Input" runat="server" ReadOnly="true" /> <a href="EnNewTree.aspx" target="_blank">分类</a></td></tr>
+<tr><td>标题</td><td><asp:TextBox ID="Title_Input" runat="server" /></td></tr>
+<tr><td>发布人</td><td><asp:TextBox ID="Plusher_Input" runat="server" /></td></tr>
+<tr><td>来源</td><td><asp:TextBox ID="NewSource_Input" runat="server" /></td></tr>
+<tr><td>评论数</td><td><asp:TextBox ID="CommCount_Input" runat="server" /></td></tr>
+<tr><td>属性</td><td><asp:CheckBox ID="IsFirst_Input" runat="server" Text="IsFirst" /> <asp:CheckBox ID="IsHot_Input" runat="server" Text="IsHot" /> <asp:CheckBox ID="IsRec_Input" runat="server" Text="IsRec" /> <asp:CheckBox ID="IsShowFont_Input" runat="server" Text="IsShowFont" /> <asp:CheckBox ID="IsTop_Input" runat="server" Text="IsTop" /> <asp:CheckBox ID="IsPic_Input" runat="server" Text="IsPic" /></td></tr>
+<tr><td>浏览权限</td><td><asp:Literal ID="LiNewRole" runat="server" /></td></tr>
+<tr><td>排序</td><td><asp:TextBox ID="SortNum_Input" runat="server" /></td></tr>
+<tr><td>模板</td><td><asp:TextBox ID="NewTpath_Input" runat="server" /></td></tr>
+<tr><td>添加时间</td><td><asp:TextBox ID="AddDate_Input" runat="server" /></td></tr>
+<tr><td>摘要</td><td><asp:TextBox ID="NewReContent_Input" runat="server" TextMode="MultiLine" /></td></tr>
+<tr><td>内容</td><td><FCKeditorV2:FCKeditor ID="NewContent_Input" runat="server" /></td></tr>
+</table>
+</cc1:TabOptionItem>
+<cc1:TabOptionItem ID="TabOptionItem5" runat="server" Tab_Name="图片">
+<asp:TextBox ID="PhotoUrl_Input" runat="server" /> <input type="button" id="Buttonb" runat="server" value="上传" />
+</cc1:TabOptionItem>
+<cc1:TabOptionItem ID="TabOptionItem3" runat="server" Tab_Name="相关新闻">
+<cc1:MultiListBox ID="MultiListBox2" runat="server" />
+</cc1:TabOptionItem>
+<cc1:TabOptionItem ID="TabOptionItem4" runat="server" Tab_Name="相关产品">
+<cc1:MultiListBox ID="MultiListBox1" runat="server" />
+</cc1:TabOptionItem>
+<cc1:TabOptionItem ID="TabOptionItem2" runat="server" Tab_Name="SEO">
+<table>
+<tr><td>关键字</td><td><asp:TextBox ID="NewKey_Input" runat="server" /></td></tr>
+<tr><td>描述</td><td><asp:TextBox ID="NewDesp_Input" runat="server" TextMode="MultiLine" /></td></tr>
+</table>
+</cc1:TabOptionItem>
+</cc1:TabOptionWebControls>
+<table id="PostButton" runat="server"><tr runat="server"><td runat="server"><asp:Button ID="Button1" runat="server" Text="保存" OnClick="Button1_Click" /></td></tr></table>
+</asp:Content>
