@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using DataLayer;
+using Xunit;
+
+namespace CALDARIO.Tests
+{
+    /// <summary>The admin's English content pages on the started site, signed in as the seed admin.</summary>
+    [Collection("site")]
+    public class AdminEnglishTests
+    {
+        private readonly Site site;
+        private readonly Browser b;
+
+        public AdminEnglishTests(Site site)
+        {
+            this.site = site;
+            b = new Browser(site);
+            b.SignInAdmin();
+        }
+
+        /// <summary>Opens the page and posts its form back; a field name without '$' is a control in the content area.</summary>
+        private string Send(string url, params string[] fields)
+        {
+            Dictionary<string, string> d = new Dictionary<string, string>();
+            for (int i = 0; i < fields.Length; i += 2)
+                d[fields[i].StartsWith("$") ? fields[i].Substring(1) : "ctl00$ContentPlaceHolder1$" + fields[i]] = fields[i + 1];
+            return b.PostBack(b.Get(url), d).Body;
+        }
+
+        private object Value(string sql, params object[] args)
+        {
+            site.UseDb();
+            return DbHelper.Scalar(sql, args);
+        }
+
+        [Theory]
+        [InlineData("New", "EnAdminNewClass", "EnAddNewClass", "EnAdminEditNewClass", "EnAdminOrderByNewClass", "EnNewClassID", "EnNewClass")]
+        [InlineData("Products", "EnAdminProClass", "AddProClass", "EnAdminEditProClass", "AdminOderByProClass", "ProClassID", "EnProClass")]
+        [InlineData("Down", "EnAdminDownClass", "AddDownClass", "EnAdminEditDownClass", "EnAdminOrderByDownClass", "DownClassID", "EnDownClass")]
+        [InlineData("Others", "EnAdminOtherClass", "EnAddOtherClass", "EnAdminEditOtherClass", "EnAdminOrderByOtherClass", "EnOtherClassID", "EnOtherClass")]
+        public void AClassIsAddedUnderAnotherEditedReorderedAndDeleted(string dir, string list, string add, string edit, string order, string q, string table)
+        {
+            string u = "/Admin/en/" + dir + "/", top = "Top " + table;
+            Send(u + add + ".aspx", "ClassName_Input", top, "ClassDescp_Input", "d", "Button1", "save");
+            object id = Value("select ID from " + table + " where EnClassName=@p0", top);
+            Send(u + add + ".aspx?" + q + "=" + id, "ClassName_Input", "Kid 1", "ClassDescp_Input", "d", "Button1", "save");
+            Send(u + add + ".aspx?" + q + "=" + id, "ClassName_Input", "Kid 2", "ClassDescp_Input", "d", "Button1", "save");
+            object kid1 = Value("select ID from " + table + " where EnClassParentId=@p0 and EnClassLeaf=2 and EnClassOrder=1", id);
+            object kid2 = Value("select ID from " + table + " where EnClassParentId=@p0 and EnClassOrder=2", id);
+            Assert.Equal(2L, Value("select EnClassChildCount from " + table + " where ID=@p0", id));
+            Send(u + edit + ".aspx?" + q + "=" + kid1, "ClassName_Input", "Kid one", "Button1", "save");
+            Send(u + order + ".aspx?" + q + "=" + id, "OrderByListItems", kid2 + "," + kid1, "Button2", "save");
+            Assert.Equal(2L, Value("select EnClassOrder from " + table + " where ID=@p0 and EnClassName='Kid one'", kid1));
+            Assert.Contains("Kid one", b.Get(u + list + ".aspx").Body);
+            Assert.Contains(top, b.Get(u + edit + ".aspx?CMD=Delete&" + q + "=" + id).Body);
+            Assert.Equal(0L, Value("select count(*) from " + table + " where ID in (@p0,@p1,@p2)", id, kid1, kid2));
+        }
+
+        [Theory]
+        [InlineData("New/EnAdminNewManger", "NewId", "New/EnNews", "EnNews", "EnTitle", "Title_Input", "Plusher_Input", "me", "AddDate_Input", "2024-01-02", "HFClassId", "0", "Button1")]
+        [InlineData("Products/EnAdminProManager", "EnProId", "Products/EnPro", "EnProducts", "EnProShortName", "ProShortName_Input", "ProLongName_Input", "Long", "ProNum_Input", "P-1", "ProAddDate_Input", "2024-01-02", "ProBigPic_Value", "b.jpg", "ProSmallPic_Value", "s.jpg", "ProPrice_Input", "2", "ProPPice_Input", "3", "HFProClassId", "0", "Button2")]
+        [InlineData("Down/EnAmminDownManger", "DownId", "Down/EnDown", "EnDowns", "EnDName", "DName_Input", "DownloadUrl_Input", "http://x/t.zip", "PhotoUrl_Input", "p.jpg", "HFClassID", "0", "Button1")]
+        [InlineData("Others/EnOtherManger", "OtherId", "Others/EnOtherList", "EnOtherInfo", "EnOtherTitle", "EnOtherTitle_Input", "HFOtherClassId", "0", "Button1")]
+        [InlineData("Abouts/EnAdminEditAbouts", "IDX", "Abouts/EnAdminAbouts", "EnAbouts", "EnTitle", "Title_Input", "AddDate_Input", "2024-01-02", "Button1")]
+        public void AnItemIsAddedNotWithAnEmptyRequiredFieldEditedAndDeleted(string manager, string idName, string list, string table, string column, string titleField, params string[] fields)
+        {
+            string u = "/Admin/en/" + manager + ".aspx?CMD=", name = "Item " + table;
+            List<string> f = new List<string>(fields) { titleField, "" };
+            f.Insert(f.Count - 2, "save");
+            Assert.Contains("不能为空", Send(u + "New", f.ToArray()));
+            f[f.Count - 1] = name;
+            Send(u + "New", f.ToArray());
+            object id = Value("select ID from " + table + " where " + column + "=@p0", name);
+            Assert.Contains(name, b.Get("/Admin/en/" + list + ".aspx").Body);
+            f[f.Count - 1] = name + " edited";
+            Send(u + "Edit&" + idName + "=" + id, f.ToArray());
+            Assert.Contains(name + " edited", b.Get("/Admin/en/" + list + ".aspx").Body);
+            b.Get(u + "Delete&" + idName + "=" + id);
+            Assert.Equal(0L, Value("select count(*) from " + table + " where ID=@p0", id));
+        }
+
+        [Fact]
+        public void TheAboutsAreReordered()
+        {
+            site.UseDb();
+            DbHelper.Execute("insert into EnAbouts (EnTitle, EnOrderBy) values ('First', 1), ('Second', 2)");
+            object first = Value("select ID from EnAbouts where EnTitle='First'"), second = Value("select ID from EnAbouts where EnTitle='Second'");
+            Send("/Admin/en/Abouts/EnAdminAbouts.aspx", "OrderByListItems", second + "," + first, "Button1", "save");
+            Assert.Equal(2L, Value("select EnOrderBy from EnAbouts where ID=@p0", first));
+            Assert.Equal(1L, Value("select EnOrderBy from EnAbouts where ID=@p0", second));
+        }
+
+        [Fact]
+        public void TheAfficheIsSavedAndShownAgain()
+        {
+            Send("/Admin/en/Affiche/EnAfficheManger.aspx", "Title_Input", "Notice", "AContent_Input", "Open on Monday", "AboutUs_Input", "We make things", "Button2", "save");
+            string page = b.Get("/Admin/en/Affiche/EnAfficheManger.aspx").Body;
+            Assert.Contains("Open on Monday", page);
+            Assert.Contains("We make things", page);
+        }
+
+        [Fact]
+        public void AnEnglishOrderIsListedAndItsStateChanged()
+        {
+            site.UseDb();
+            DbHelper.Execute("insert into EnProducts (EnProShortName, EnProNum) values ('Gadget', 'P-77')");
+            DbHelper.Execute("insert into OrderList (OrderNum, OrderUserName, OState, Orderlanguage) values ('E-1', 'bob', 1, 0), ('C-1', 'li', 1, 1)");
+            DbHelper.Execute("insert into OrderDetail (OrderNum, Product_Id, Product_Num, Olanguage) values ('E-1', (select max(ID) from EnProducts), 2, 0)");
+            object id = Value("select ID from OrderList where OrderNum='E-1'");
+            string list = b.Get("/Admin/en/Products/EnAdminOrderList.aspx").Body;
+            Assert.Contains("E-1", list);
+            Assert.DoesNotContain("C-1", list);
+            string url = "/Admin/en/Products/EnAdminOrderManger.aspx?OrderNum=E-1&OrderId=" + id;
+            Assert.Contains("Gadget", b.Get(url).Body);
+            Send(url, "OState", "rd3", "Button1", "save");
+            Assert.Equal(3L, Value("select OState from OrderList where ID=@p0", id));
+        }
+    }
+}
