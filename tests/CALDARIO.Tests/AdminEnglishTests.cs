@@ -58,12 +58,12 @@ namespace CALDARIO.Tests
         }
 
         [Theory]
-        [InlineData("New/EnAdminNewManger", "NewId", "New/EnNews", "EnNews", "EnTitle", "Title_Input", "Plusher_Input", "me", "AddDate_Input", "2024-01-02", "HFClassId", "0", "Button1")]
-        [InlineData("Products/EnAdminProManager", "EnProId", "Products/EnPro", "EnProducts", "EnProShortName", "ProShortName_Input", "ProLongName_Input", "Long", "ProNum_Input", "P-1", "ProAddDate_Input", "2024-01-02", "ProBigPic_Value", "b.jpg", "ProSmallPic_Value", "s.jpg", "ProPrice_Input", "2", "ProPPice_Input", "3", "HFProClassId", "0", "Button2")]
-        [InlineData("Down/EnAmminDownManger", "DownId", "Down/EnDown", "EnDowns", "EnDName", "DName_Input", "DownloadUrl_Input", "http://x/t.zip", "PhotoUrl_Input", "p.jpg", "HFClassID", "0", "Button1")]
-        [InlineData("Others/EnOtherManger", "OtherId", "Others/EnOtherList", "EnOtherInfo", "EnOtherTitle", "EnOtherTitle_Input", "HFOtherClassId", "0", "Button1")]
-        [InlineData("Abouts/EnAdminEditAbouts", "IDX", "Abouts/EnAdminAbouts", "EnAbouts", "EnTitle", "Title_Input", "AddDate_Input", "2024-01-02", "Button1")]
-        public void AnItemIsAddedNotWithAnEmptyRequiredFieldEditedAndDeleted(string manager, string idName, string list, string table, string column, string titleField, params string[] fields)
+        [InlineData("New/EnAdminNewManger", "NewId", "New/EnNews", "EnNews", "EnTitle", "Title_Input", "/EnNewDetails.aspx?NewId=", "Plusher_Input", "me", "AddDate_Input", "2024-01-02", "HFClassId", "0", "Button1")]
+        [InlineData("Products/EnAdminProManager", "EnProId", "Products/EnPro", "EnProducts", "EnProLongName", "ProLongName_Input", "/EnProDetail.aspx?ProId=", "ProShortName_Input", "Short", "ProNum_Input", "P-1", "ProAddDate_Input", "2024-01-02", "ProBigPic_Value", "b.jpg", "ProSmallPic_Value", "s.jpg", "ProPrice_Input", "2", "ProPPice_Input", "3", "HFProClassId", "0", "Button2")]
+        [InlineData("Down/EnAmminDownManger", "DownId", "Down/EnDown", "EnDowns", "EnDName", "DName_Input", "/EnDownDetail.aspx?DId=", "DownloadUrl_Input", "http://x/t.zip", "PhotoUrl_Input", "p.jpg", "HFClassID", "0", "Button1")]
+        [InlineData("Others/EnOtherManger", "OtherId", "Others/EnOtherList", "EnOtherInfo", "EnOtherTitle", "EnOtherTitle_Input", "/EnOtherDetail.aspx?OId=", "HFOtherClassId", "0", "Button1")]
+        [InlineData("Abouts/EnAdminEditAbouts", "IDX", "Abouts/EnAdminAbouts", "EnAbouts", "EnTitle", "Title_Input", "/EnAbout.aspx?AboutId=", "AddDate_Input", "2024-01-02", "Button1")]
+        public void AnItemIsAddedNotWithAnEmptyRequiredFieldEditedShownOnTheEnglishFrontAndDeleted(string manager, string idName, string list, string table, string column, string titleField, string front, params string[] fields)
         {
             string u = "/Admin/en/" + manager + ".aspx?CMD=", name = "Item " + table;
             List<string> f = new List<string>(fields) { titleField, "" };
@@ -76,6 +76,7 @@ namespace CALDARIO.Tests
             f[f.Count - 1] = name + " edited";
             Send(u + "Edit&" + idName + "=" + id, f.ToArray());
             Assert.Contains(name + " edited", b.Get("/Admin/en/" + list + ".aspx").Body);
+            Assert.Contains(name + " edited", b.Get(front + id).Body);
             b.Get(u + "Delete&" + idName + "=" + id);
             Assert.Equal(0L, Value("select count(*) from " + table + " where ID=@p0", id));
         }
@@ -92,12 +93,13 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void TheAfficheIsSavedAndShownAgain()
+        public void TheAfficheIsSavedAndShownOnTheEnglishHomePage()
         {
             Send("/Admin/en/Affiche/EnAfficheManger.aspx", "Title_Input", "Notice", "AContent_Input", "Open on Monday", "AboutUs_Input", "We make things", "Button2", "save");
             string page = b.Get("/Admin/en/Affiche/EnAfficheManger.aspx").Body;
             Assert.Contains("Open on Monday", page);
             Assert.Contains("We make things", page);
+            Assert.Contains("Open on Monday", b.Get("/EnDefault.aspx").Body);
         }
 
         [Fact]

@@ -8,7 +8,8 @@
 <asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" AllowSorting="true" OnSorting="GridView1_Sorting" OnRowCreated="GridView1_RowCreated">
 <Columns>
 <asp:BoundField DataField="ID" HeaderText="ID" SortExpression="ID" />
-<asp:HyperLinkField DataTextField="EnProShortName" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="EnAdminProManager.aspx?CMD=List&amp;EnProId={0}" HeaderText="EnProShortName" SortExpression="EnProShortName" />
+<asp:HyperLinkField DataTextField="EnProLongName" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="EnAdminProManager.aspx?CMD=List&amp;EnProId={0}" HeaderText="EnProLongName" SortExpression="EnProLongName" />
+<asp:BoundField DataField="EnProShortName" HeaderText="EnProShortName" SortExpression="EnProShortName" />
 <asp:BoundField DataField="EnProNum" HeaderText="EnProNum" SortExpression="EnProNum" />
 <asp:TemplateField HeaderText="分类"><ItemTemplate><%# ReturnEnClassName((int)Eval("EnProClassId")) %></ItemTemplate></asp:TemplateField>
 <asp:BoundField DataField="EnProPrice" HeaderText="EnProPrice" SortExpression="EnProPrice" />
