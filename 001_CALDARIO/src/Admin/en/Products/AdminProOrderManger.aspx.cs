@@ -7,19 +7,9 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using DataLayer;
-using DataLayer.Cell;
 using DataLayer.Components;
 using DataLayer.Content;
-using DataLayer.Novel;
-using DataLayer.Config;
-using DataLayer.Forum;
-using DataLayer.Manage;
-using DataLayer.Sale;
 using DataLayer.WebControls;
-using DataLayer.User;
-using DataLayer.Inquiry;
-using DataLayer.Recycle;
-using DataLayer.Other;
 
 namespace CALDARIO.Admin.en.Products
 {
@@ -114,11 +104,11 @@ namespace CALDARIO.Admin.en.Products
            a=ol.RUD_OrderListEntity(ae);
            if (a > 0)
            {
-               EventMessage.MessageBox(1, "操作成功", "处理成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+               EventMessage.MessageBox(1, "操作成功", "处理成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
            }
            else
            {
-               EventMessage.MessageBox(1, "操作错误", "处理失败!", Icon_Type.Error, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+               EventMessage.MessageBox(1, "操作错误", "处理失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
            }
 
 
