@@ -33,7 +33,13 @@ namespace DataLayer
         /// </summary>
         public static object sink(string name, MethodType method, int maxLen, int required, DataType type)
         {
-            return Check(name, Read(name, method), maxLen, required, type, Refuse);
+            return sink(name, name, method, maxLen, required, type);
+        }
+
+        /// <summary>sink whose refusal names the field by its label.</summary>
+        public static object sink(string label, string name, MethodType method, int maxLen, int required, DataType type)
+        {
+            return Check(label, Read(name, method), maxLen, required, type, Refuse);
         }
 
         public static T sink<T>(string name, MethodType method, int maxLen, int required, DataType type)

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using DataLayer;
-using DataLayer.Plugins;
 using DataLayer.Content;
 using DataLayer.Components;
 using DataLayer.WebControls;
@@ -39,8 +38,8 @@ namespace CALDARIO.Admin.zh.Down
         protected HtmlTable PostButton;
         protected Button Button1;
 
-        private int DownId = Common.sink("DownId", MethodType.QueryString, 10, 0, DataType.Int32);
-        private string CMD = Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        private int DownId = (int)Common.sink("DownId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
         private DownClass dc;
         private Downs ds;
 
@@ -132,21 +131,21 @@ namespace CALDARIO.Admin.zh.Down
         protected void Button1_Click(object sender, EventArgs e)
         {
             DownsEntity de = ds.GetDownsEntity(DownId);
-            de.DClassID = Common.sink(HFClassID.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
+            de.DClassID = (int)Common.sink(HFClassID.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
             de.DContent = DContent_Input.Value;
-            de.DKey = Common.sink(DKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            de.DDescp = Common.sink(DDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            de.DName = Common.sink(DName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            de.FileSize = Common.sink(FileSize_Input.UniqueID, MethodType.Form, 10, 0, DataType.String);
-            de.DownloadUrl = Common.sink(DownloadUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
-            de.DSystem = Common.sink(DSystem_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            de.DTemplate = Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            de.Hits = Common.sink(Hits_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
-            de.Language = Common.sink(Language_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
-            de.PhotoUrl = Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
-            de.Softclass = Common.sink(Softclass_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            de.DKey = (string)Common.sink(DKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            de.DDescp = (string)Common.sink(DDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            de.DName = (string)Common.sink(DName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            de.FileSize = (string)Common.sink(FileSize_Input.UniqueID, MethodType.Form, 10, 0, DataType.String);
+            de.DownloadUrl = (string)Common.sink(DownloadUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            de.DSystem = (string)Common.sink(DSystem_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            de.DTemplate = (string)Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            de.Hits = (int)Common.sink(Hits_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
+            de.Language = (string)Common.sink(Language_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
+            de.PhotoUrl = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            de.Softclass = (string)Common.sink(Softclass_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
 
-            de.DTemplate = Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            de.DTemplate = (string)Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
             de.DClassPath = dc.GetDownClassEntity(de.DClassID).ClassPath;
             //如果操作命令存在,则放行.
             if (CMD == "New")

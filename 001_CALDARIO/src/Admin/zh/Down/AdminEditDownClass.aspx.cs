@@ -6,18 +6,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using DataLayer;
 using DataLayer.Content;
-using DataLayer.Novel;
-using DataLayer.Cell;
 using DataLayer.Components;
-using DataLayer.Config;
-using DataLayer.Forum;
-using DataLayer.Manage;
-using DataLayer.User;
-using DataLayer.Inquiry;
-using DataLayer.Recycle;
-using DataLayer.Sale;
 using DataLayer.WebControls;
-using DataLayer.Other;
 
 namespace CALDARIO.Admin.zh.Down
 {

@@ -8,7 +8,6 @@ namespace CALDARIO.Admin.zh.Down
     using DataLayer;
     using DataLayer.Components;
     using DataLayer.Content;
-    using DataLayer.Query;
     using DataLayer.WebControls;
 
     /// <summary>
@@ -185,7 +184,7 @@ namespace CALDARIO.Admin.zh.Down
         {
             // Batch delete needs delete permission.
             this.CheckCurrentRole("LJ0008", PopedomType.Delete);
-            string ids = Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
+            string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             // Checked boxes post as a comma-joined ID list; parts that are not integers are
             // skipped, and an empty post deletes nothing.
             string[] arr = ids.Split(new char[] { ',' });

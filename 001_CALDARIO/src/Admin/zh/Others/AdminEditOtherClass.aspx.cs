@@ -94,13 +94,13 @@ namespace CALDARIO.Admin.zh.Others
             CheckCurrentRole("LJ0016", PopedomType.Edit); 
             //更新栏目
             OtherClassEntity entity = oc.GetOtherClassEntity(OtherClassID);
-            entity.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, StringOption.FilterNull,
+            entity.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required,
                 DataType.String);
-            entity.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, StringOption.AllowNullOrEmpty,
+            entity.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired,
                 DataType.String);
             entity.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500,
                 (int)DataRequired.NoRequired, DataType.String);
-            entity.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, StringOption.AllowNullOrEmpty,
+            entity.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired,
                 DataType.String);          
             entity.DataTable_Action_ = DataTable_Action.Update;
             oc.RUD_OtherClassEntity(entity);

@@ -86,7 +86,7 @@ namespace CALDARIO.Admin.zh.Others
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0016", PopedomType.Delete);
-            string sCheckboxList = (string)Common.sink("Checkbox", MethodType.Form, 2000, StringOption.FilterNull,
+            string sCheckboxList = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required,
                 DataType.String);
             string[] Sarr = sCheckboxList.Split(',');
             int id = 0;

@@ -37,7 +37,7 @@ namespace CALDARIO.Admin.zh.Products
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0037", PopStructProduct.OrderSee_PopedomType);
+            CheckCurrentRole("LJ0037", PopedomType.Browse);
             ol = new DataLayer.Content.OrderList();
             if (!IsPostBack)
             {
@@ -164,7 +164,7 @@ namespace CALDARIO.Admin.zh.Products
         /// 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            CheckCurrentRole("LJ0037", PopStructProduct.OrderDel_PopedomType);
+            CheckCurrentRole("LJ0037", PopedomType.Delete);
             string str = Common.sink<string>("Checkbox", MethodType.Form, 2000, 1, DataType.String);
             string[] cbs = str.Split(',');
             int val = 0;
