@@ -17,9 +17,10 @@ namespace DataLayer.Content
             return GetDownsEntity(id).DName;
         }
 
-        public List<DownsEntity> GetDownsList(QueryParam qp, ref int count)
+        /// <summary>args are the values of the Where fragment's @p0, @p1... (a list's search).</summary>
+        public List<DownsEntity> GetDownsList(QueryParam qp, ref int count, params object[] args)
         {
-            return DbHelper.Page<DownsEntity>("Downs", qp, ref count);
+            return DbHelper.Page<DownsEntity>("Downs", qp, ref count, args);
         }
 
         /// <summary>The rows of a class and of the classes under it (their path starts with its path).</summary>

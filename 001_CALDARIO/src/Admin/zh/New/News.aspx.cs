@@ -21,6 +21,7 @@ namespace CALDARIO.Admin.zh.New
         protected GridView GridView1;
         protected AspNetPager AspNetPager1;
         protected Button Button2;
+        protected TextBox Key_Input;
         protected TabOptionItem TabOptionItem2;
         NewClass nc;
         DataLayer.Content.News nsinfo;
@@ -43,7 +44,7 @@ namespace CALDARIO.Admin.zh.New
             qp.Orderfld = Orderfld;
             qp.OrderType = OrderType;
             int recordCount = 0;
-            List<NewsEntity> result = nsinfo.GetNewsList(qp, ref recordCount);
+            List<NewsEntity> result = nsinfo.GetNewsList(qp, ref recordCount, Key_Input.Text);
             GridView1.DataSource = result;
             GridView1.DataBind();
             AspNetPager1.RecordCount = recordCount;
@@ -55,6 +56,16 @@ namespace CALDARIO.Admin.zh.New
             BindDataList();
         }
         #region 查询条件
+        /// <summary>
+        /// 搜索: Title中含关键字的新闻
+        /// </summary>
+        protected void Search_Click(object sender, EventArgs e)
+        {
+            SearchTerms = " Where Title like '%'||@p0||'%' ";
+            AspNetPager1.CurrentPageIndex = 1;
+            BindDataList();
+        }
+
         /// <summary>
         /// 查询条件
         /// </summary>

@@ -31,7 +31,7 @@ namespace CALDARIO.Admin.zh.Others
             query.Orderfld = Orderfld;
             query.OrderType = OrderType;
             int record = 0;
-            List<OtherInfoEntity> list = oi.GetOtherInfoList(query, ref record);
+            List<OtherInfoEntity> list = oi.GetOtherInfoList(query, ref record, Key_Input.Text);
             GridView1.DataSource = list;
             GridView1.DataBind();
             AspNetPager1.RecordCount = record;
@@ -53,6 +53,16 @@ namespace CALDARIO.Admin.zh.Others
             BindDataList();
         }
         #endregion
+
+        /// <summary>
+        /// 搜索: OtherTitle中含关键字的信息
+        /// </summary>
+        protected void Search_Click(object sender, EventArgs e)
+        {
+            SearchTerms = " Where OtherTitle like '%'||@p0||'%' ";
+            AspNetPager1.CurrentPageIndex = 1;
+            BindDataList();
+        }
 
         // 存储过程 查询条件
         private string SearchTerms

@@ -8,5 +8,6 @@ namespace CALDARIO.Admin.zh.Others
         protected System.Web.UI.WebControls.GridView GridView1;
         protected DataLayer.WebControls.AspNetPager AspNetPager1;
         protected System.Web.UI.WebControls.Button Button2;
+        protected System.Web.UI.WebControls.TextBox Key_Input;
     }
 }

@@ -21,6 +21,7 @@ namespace CALDARIO.Admin.zh.Products
         protected GridView GridView1;
         protected AspNetPager AspNetPager1;
         protected Button Button2;
+        protected TextBox Key_Input;
         DataLayer.Content.Pro pro;
         ProClass pc;
         protected void Page_Load(object sender, EventArgs e)
@@ -46,7 +47,7 @@ namespace CALDARIO.Admin.zh.Products
             qp.Orderfld = Orderfld;//排序字段
             qp.OrderType = OrderType;//排序类型
             int PageCount = 0;//记录数
-            List<ProductsEntity> ls = pro.GetProductsList(qp, ref PageCount);//按分页查询数据列表
+            List<ProductsEntity> ls = pro.GetProductsList(qp, ref PageCount, Key_Input.Text);//按分页查询数据列表
             GridView1.DataSource = ls;
             GridView1.DataBind();
             // The record count is given to the pager after binding so it can work out how many
@@ -62,6 +63,16 @@ namespace CALDARIO.Admin.zh.Products
         }
 
         #region 搜索和排序处理
+        /// <summary>
+        /// 搜索: ProLongName中含关键字的产品
+        /// </summary>
+        protected void Search_Click(object sender, EventArgs e)
+        {
+            SearchTerms = " Where ProLongName like '%'||@p0||'%' ";
+            AspNetPager1.CurrentPageIndex = 1;
+            BindDataList();
+        }
+
         /// <summary>
         /// 查询条件属性
         /// </summary>
