@@ -99,7 +99,7 @@
 <li><a href="zh/Others/AdminEditOtherClass.aspx" target="main">AdminEditOtherClass</a></li>
 <li><a href="zh/Others/AdminOrderByOtherClass.aspx" target="main">AdminOrderByOtherClass</a></li>
 <li><a href="zh/Others/AdminOtherClass.aspx" target="main">AdminOtherClass</a></li>
-<li><a href="zh/Others/OtherInfo.aspx" target="main">OtherInfo</a></li>
+<li><a href="zh/Others/AddOtherClass.aspx" target="main">AddOtherClass</a></li>
 <li><a href="zh/Others/OtherList.aspx" target="main">OtherList</a></li>
 <li><a href="zh/Others/OtherManger.aspx" target="main">OtherManger</a></li>
 <li><a href="zh/Others/OtherTree.aspx" target="main">OtherTree</a></li>

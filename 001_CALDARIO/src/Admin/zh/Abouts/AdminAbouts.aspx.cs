@@ -127,7 +127,7 @@ namespace CALDARIO.Admin.zh.Abouts
                 Button2.Visible = true;
                 TableCell cell = new TableCell();
                 cell.Width = Unit.Pixel(5);
-                cell.Text = " <input id='CheckboxAll' value='0' type='checkbox' onclick='SelectAlll()'/>";
+                cell.Text = " <input id='CheckboxAll' value='0' type='checkbox' onclick='SelectAll()'/>";
                 e.Row.Cells.AddAt(0, cell);
 
                 foreach (TableCell item in e.Row.Cells)

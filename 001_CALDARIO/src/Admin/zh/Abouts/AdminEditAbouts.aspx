@@ -1,0 +1,17 @@
+<%@ Page Language="C#" MasterPageFile="~/Admin/MasterPage/Default.Master" Inherits="CALDARIO.Admin.zh.Abouts.AdminEditAbouts" %>
+<%@ Register TagPrefix="cc1" Namespace="DataLayer.WebControls" Assembly="DataLayer" %>
+<%@ Register TagPrefix="FCKeditorV2" Namespace="FredCK.FCKeditorV2" Assembly="FredCK.FCKeditorV2" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<cc1:HeadMenuWebControls ID="HeadMenuWebControls1" runat="server" />
+<cc1:TabOptionWebControls ID="TabOptionWebControls1" runat="server">
+<cc1:TabOptionItem ID="TabOptionItem1" runat="server" Tab_Name="关于我们">
+<table>
+<tr id="Tr2" runat="server"><td>标题</td><td><asp:TextBox ID="Title_Input" runat="server" /></td></tr>
+<tr id="Tr3" runat="server"><td>模板</td><td><asp:TextBox ID="Template_Input" runat="server" /></td></tr>
+<tr id="Tr4" runat="server"><td>添加时间</td><td><asp:TextBox ID="AddDate_Input" runat="server" /></td></tr>
+<tr id="Tr5" runat="server"><td>内容</td><td><FCKeditorV2:FCKeditor ID="AContent_Iput" runat="server" /></td></tr>
+<tr id="SubmitTr" runat="server"><td></td><td><asp:Button ID="Button1" runat="server" Text="保存" OnClick="Button1_Click" /></td></tr>
+</table>
+</cc1:TabOptionItem>
+</cc1:TabOptionWebControls>
+</asp:Content>

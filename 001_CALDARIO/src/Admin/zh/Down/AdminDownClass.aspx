@@ -1,0 +1,20 @@
+<%@ Page Language="C#" MasterPageFile="~/Admin/MasterPage/Default.Master" Inherits="CALDARIO.Admin.zh.Down.AdminDownClass" %>
+<%@ Register TagPrefix="cc1" Namespace="DataLayer.WebControls" Assembly="DataLayer" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<cc1:HeadMenuWebControls ID="HeadMenuWebControls1" runat="server" />
+<a href="AddDownClass.aspx">添加分类</a> <a href="AdminOderByDownClass.aspx?DownClassID=0">排序</a>
+<cc1:TabOptionWebControls ID="TabOptionWebControls1" runat="server">
+<cc1:TabOptionItem ID="TabOptionItem1" runat="server" Tab_Name="下载分类">
+<asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" OnRowCreated="GridView1_RowCreated" OnRowDataBound="GridView1_RowDataBound">
+<Columns>
+<asp:TemplateField HeaderText="分类名称"><ItemTemplate><asp:Literal ID="LitFirst" runat="server" /><a href="AdminEditDownClass.aspx?DownClassID=<%# Eval("ID") %>"><%# Eval("ClassName") %></a></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="上级分类"><ItemTemplate><%# ReturnClassName((int)Eval("ClassParentId")) %></ItemTemplate></asp:TemplateField>
+<asp:BoundField DataField="ClassOrder" HeaderText="排序" />
+<asp:TemplateField HeaderText="操作"><ItemTemplate><a href="AddDownClass.aspx?DownClassID=<%# Eval("ID") %>">添加子类</a> <a href="AdminOderByDownClass.aspx?DownClassID=<%# Eval("ID") %>">子类排序</a></ItemTemplate></asp:TemplateField>
+</Columns>
+</asp:GridView>
+<cc1:AspNetPager ID="AspNetPager1" runat="server" OnPageChanged="AspNetPager1_PageChanged" />
+<asp:Button ID="Button2" runat="server" Text="批量删除" Visible="false" OnClick="Button2_Click" />
+</cc1:TabOptionItem>
+</cc1:TabOptionWebControls>
+</asp:Content>
