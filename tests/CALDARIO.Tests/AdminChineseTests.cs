@@ -62,15 +62,15 @@ namespace CALDARIO.Tests
         }
 
         [Theory]
-        [InlineData("New/AdminNewManger.aspx", "NewId", "New/News.aspx", "News", "Title", "Title_Input 不能为空", "HFClassId", "NewClass",
+        [InlineData("New/AdminNewManger.aspx", "NewId", "New/News.aspx", "News", "Title", "Title_Input 不能为空", "HFClassId", "NewClass", "/NewDetails.aspx?NewId=",
             "Plusher_Input|张三|AddDate_Input|2024-01-02")]
-        [InlineData("Products/AdminProManager.aspx", "ProId", "Products/Pro.aspx", "Products", "ProLongName", "ProLongName_Input 不能为空", "HFProClassId", "ProClass",
+        [InlineData("Products/AdminProManager.aspx", "ProId", "Products/Pro.aspx", "Products", "ProLongName", "ProLongName_Input 不能为空", "HFProClassId", "ProClass", "/ProDetail.aspx?ProId=",
             "ProNum_Input|P-1|ProShortName_Input|椅|ProAddDate_Input|2024-01-02|ProBigPic_Value|a.jpg|ProSmallPic_Value|s_a.jpg|ProPrice_Input|12.5|ProPPice_Input|15")]
-        [InlineData("Down/AdminDownManger.aspx", "DownId", "Down/Down.aspx", "Downs", "DName", "DName_Input 不能为空", "HFClassID", "DownClass",
+        [InlineData("Down/AdminDownManger.aspx", "DownId", "Down/Down.aspx", "Downs", "DName", "DName_Input 不能为空", "HFClassID", "DownClass", "/DownDetail.aspx?DId=",
             "DownloadUrl_Input|http://x/a.zip|PhotoUrl_Input|a.jpg|AddDate_Input|2024-01-02")]
-        [InlineData("Others/OtherManger.aspx", "OtherId", "Others/OtherList.aspx", "OtherInfo", "OtherTitle", "信息标题 不能为空", "HFOtherClassId", "OtherClass",
+        [InlineData("Others/OtherManger.aspx", "OtherId", "Others/OtherList.aspx", "OtherInfo", "OtherTitle", "信息标题 不能为空", "HFOtherClassId", "OtherClass", "/OtherDetail.aspx?OId=",
             "AddDate_Input|2024-01-02")]
-        public void ItemIsAddedEditedFoundByTheSearchAndDeleted(string manager, string key, string list, string table, string title, string refusal, string classField, string classTable, string more)
+        public void ItemIsAddedEditedFoundByTheSearchShownOnTheFrontAndDeleted(string manager, string key, string list, string table, string title, string refusal, string classField, string classTable, string front, string more)
         {
             int cls = Id(string.Format("insert into {0} (ClassName, ClassPath) values ('货架', ',9,'); select last_insert_rowid();", classTable));
             List<string> f = new List<string>(more.Split('|')) { classField, cls.ToString(), "Button1", "保存", title + "_Input", "" };
@@ -88,13 +88,14 @@ namespace CALDARIO.Tests
             string link = string.Format("{0}?CMD=List&amp;{1}={2}\"", manager.Substring(manager.IndexOf('/') + 1), key, id);
             Assert.Contains(link, Post(list, "Key_Input", "条目改", "Search", "搜索"));
             Assert.DoesNotContain(link, Post(list, "Key_Input", "没有这个", "Search", "搜索"));
+            Assert.Contains("<h1>中文条目改</h1>", b.Get(front + id).Body);
 
             Assert.Contains("删除", b.Get(string.Format("/Admin/zh/{0}?CMD=Delete&{1}={2}", manager, key, id)).Body);
             Assert.Equal(0, Id(sql, "中文条目改"));
         }
 
         [Fact]
-        public void AboutIsAddedEditedReorderedAndDeleted()
+        public void AboutIsAddedEditedReorderedShownOnTheFrontAndDeleted()
         {
             Assert.Contains("不能为空", Post("Abouts/AdminEditAbouts.aspx?CMD=New", "Title_Input", "", "AddDate_Input", "2024-01-02", "Button1", "保存"));
             foreach (string t in new[] { "简介", "联系" })
@@ -105,15 +106,17 @@ namespace CALDARIO.Tests
             Post("Abouts/AdminAbouts.aspx", "OrderByListItems", c + "," + a, "Button1", "保存排序");
             Assert.Equal(1, Id("select AOrder from Abouts where ID=@p0", c));
             Assert.Equal(2, Id("select AOrder from Abouts where ID=@p0", a));
+            Assert.Contains("<h1>简介改</h1>", b.Get("/About.aspx?AboutId=" + a).Body);
             Assert.Contains("删除成功", b.Get("/Admin/zh/Abouts/AdminEditAbouts.aspx?CMD=Delete&IDX=" + a).Body);
             Assert.Equal(0, Id("select count(*) from Abouts where ID=@p0", a));
         }
 
         [Fact]
-        public void AfficheIsSavedAndShownAgain()
+        public void AfficheIsSavedAndShownOnTheFront()
         {
             Assert.Contains("保存成功", Post("Affiche/AfficheManger.aspx", "Title_Input", "放假通知", "AddDate_Input", "2024-07-01", "AContent_Input", "国庆放假", "Button2", "保存"));
             Assert.Contains("国庆放假", b.Get("/Admin/zh/Affiche/AfficheManger.aspx").Body);
+            Assert.Contains("国庆放假", b.Get("/Default.aspx").Body);
         }
 
         [Theory]
