@@ -1,6 +1,6 @@
 <%@ Page Language="C#" Inherits="CALDARIO.Admin.en.Down.EnDownTree" %>
 <html>
-<head><title>分类</title></head>
+<head><title>分类</title><script type="text/javascript" src="../../js/tree.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <asp:Literal ID="ShowScript" runat="server" />
