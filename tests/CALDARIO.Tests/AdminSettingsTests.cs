@@ -105,6 +105,8 @@ namespace CALDARIO.Tests
             DbHelper.Execute("insert into Comments (Title, UserName, CContent) values ('问价', 'tom', '多少钱')");
             int id = Id("select ID from Comments where Title='问价'");
             Assert.Contains("CommId=" + id + "\">问价", b.Get(S + "Comm/WebComment.aspx").Body);
+            Assert.Contains("CommId=" + id + "\">问价", Post("Comm/WebComment.aspx", "Key_Input", "价", "Search", "搜索"));
+            Assert.DoesNotContain("CommId=" + id + "\">问价", Post("Comm/WebComment.aspx", "Key_Input", "无此", "Search", "搜索"));
             Assert.Contains("添加回复成功", Post("Comm/Reply.aspx?CMD=Edit&CommId=" + id, "ReContent_Input", "十元", "Button1", "x"));
             Assert.Equal("十元", new Comments().GetCommentEntity(id).ReContent);
             Assert.Contains("批量删除", Post("Comm/WebComment.aspx", "!Checkbox", id.ToString(), "Button2", "x"));

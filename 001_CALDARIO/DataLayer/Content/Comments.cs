@@ -11,9 +11,10 @@ namespace DataLayer.Content
             return DbHelper.Get<CommentEntity>("Comments", id);
         }
 
-        public List<CommentEntity> GetCommentList(QueryParam qp, ref int count)
+        /// <summary>args are the values of the Where fragment's @p0, @p1... (the list's search).</summary>
+        public List<CommentEntity> GetCommentList(QueryParam qp, ref int count, params object[] args)
         {
-            return DbHelper.Page<CommentEntity>("Comments", qp, ref count);
+            return DbHelper.Page<CommentEntity>("Comments", qp, ref count, args);
         }
 
         public int RUD_CommentEntity(CommentEntity e)

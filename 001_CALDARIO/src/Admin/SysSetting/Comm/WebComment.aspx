@@ -4,6 +4,7 @@
 <cc1:HeadMenuWebControls ID="HeadMenuWebControls1" runat="server" />
 <cc1:TabOptionWebControls ID="TabOptionWebControls1" runat="server">
 <cc1:TabOptionItem ID="TabOptionItem1" runat="server" Tab_Name="网站留言">
+标题 <asp:TextBox ID="Key_Input" runat="server" /> <asp:Button ID="Search" runat="server" Text="搜索" OnClick="Search_Click" />
 <asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" AllowSorting="true" OnSorting="GridView1_Sorting" OnRowCreated="GridView1_RowCreated">
 <Columns>
 <asp:HyperLinkField DataTextField="Title" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="Reply.aspx?CMD=List&amp;CommId={0}" HeaderText="标题" SortExpression="Title" />

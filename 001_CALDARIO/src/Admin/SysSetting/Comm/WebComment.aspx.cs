@@ -38,7 +38,7 @@ namespace CALDARIO.Admin.SysSetting.Comm
             qp.OrderType = OrderType;
 
             int iCount = 0;
-            List<CommentEntity> TableList = cts.GetCommentList(qp, ref iCount);
+            List<CommentEntity> TableList = cts.GetCommentList(qp, ref iCount, Key_Input.Text);
 
             GridView1.DataSource = TableList;
             GridView1.DataBind();
@@ -50,6 +50,16 @@ namespace CALDARIO.Admin.SysSetting.Comm
             BindDataList();
         }
 
+
+        /// <summary>
+        /// 搜索: 标题中含关键字的留言
+        /// </summary>
+        protected void Search_Click(object sender, EventArgs e)
+        {
+            SearchTerms = " Where Title like '%'||@p0||'%' ";
+            AspNetPager1.CurrentPageIndex = 1;
+            BindDataList();
+        }
 
         /// <summary>
         /// 用于网页中DataGrid中的过滤查询值 默认值 空

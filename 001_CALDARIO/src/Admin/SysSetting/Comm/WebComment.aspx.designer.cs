@@ -13,5 +13,6 @@ namespace CALDARIO.Admin.SysSetting.Comm
         protected global::DataLayer.WebControls.AspNetPager AspNetPager1;
 
         protected global::System.Web.UI.WebControls.Button Button2;
+        protected global::System.Web.UI.WebControls.TextBox Key_Input;
     }
 }
