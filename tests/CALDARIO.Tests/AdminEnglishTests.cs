@@ -76,6 +76,11 @@ namespace CALDARIO.Tests
             f[f.Count - 1] = name + " edited";
             Send(u + "Edit&" + idName + "=" + id, f.ToArray());
             Assert.Contains(name + " edited", b.Get("/Admin/en/" + list + ".aspx").Body);
+            if (table != "EnAbouts") // the abouts list has no search
+            {
+                Assert.Contains(name + " edited", Send("/Admin/en/" + list + ".aspx", "Key_Input", "edited", "Search", "搜索"));
+                Assert.DoesNotContain(name + " edited", Send("/Admin/en/" + list + ".aspx", "Key_Input", "unrelated", "Search", "搜索"));
+            }
             Assert.Contains(name + " edited", b.Get(front + id).Body);
             b.Get(u + "Delete&" + idName + "=" + id);
             Assert.Equal(0L, Value("select count(*) from " + table + " where ID=@p0", id));

@@ -17,10 +17,11 @@ namespace DataLayer.Content
             return GetEnDownsEntity(id).EnDName;
         }
 
-        public List<EnDownsEntity> GetEnDownsList(QueryParam qp, out int count)
+        /// <summary>args are the values of the Where fragment's @p0, @p1... (a list's search).</summary>
+        public List<EnDownsEntity> GetEnDownsList(QueryParam qp, out int count, params object[] args)
         {
             count = 0;
-            return DbHelper.Page<EnDownsEntity>("EnDowns", qp, ref count);
+            return DbHelper.Page<EnDownsEntity>("EnDowns", qp, ref count, args);
         }
 
         /// <summary>The rows of a class and of the classes under it (their path starts with its path).</summary>

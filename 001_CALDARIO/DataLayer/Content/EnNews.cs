@@ -16,9 +16,10 @@ namespace DataLayer.Content
             return GetEnNewsEntity(id).EnTitle;
         }
 
-        public List<EnNewsEntity> GetEnNewsList(QueryParam qp, ref int count)
+        /// <summary>args are the values of the Where fragment's @p0, @p1... (a list's search).</summary>
+        public List<EnNewsEntity> GetEnNewsList(QueryParam qp, ref int count, params object[] args)
         {
-            return DbHelper.Page<EnNewsEntity>("EnNews", qp, ref count);
+            return DbHelper.Page<EnNewsEntity>("EnNews", qp, ref count, args);
         }
 
         /// <summary>ID and title of the news, for choosing related news.</summary>

@@ -11,9 +11,10 @@ namespace DataLayer.Content
             return DbHelper.Get<EnOtherInfoEntity>("EnOtherInfo", id);
         }
 
-        public List<EnOtherInfoEntity> GetEnOtherInfoList(QueryParam qp, ref int count)
+        /// <summary>args are the values of the Where fragment's @p0, @p1... (a list's search).</summary>
+        public List<EnOtherInfoEntity> GetEnOtherInfoList(QueryParam qp, ref int count, params object[] args)
         {
-            return DbHelper.Page<EnOtherInfoEntity>("EnOtherInfo", qp, ref count);
+            return DbHelper.Page<EnOtherInfoEntity>("EnOtherInfo", qp, ref count, args);
         }
 
         /// <summary>The rows of a class and of the classes under it (their path starts with its path).</summary>

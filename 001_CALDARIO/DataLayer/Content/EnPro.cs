@@ -16,9 +16,10 @@ namespace DataLayer.Content
             return GetEnProductsEntity(id).EnProLongName;
         }
 
-        public List<EnProductsEntity> GetEnProductsList(QueryParam qp, ref int count)
+        /// <summary>args are the values of the Where fragment's @p0, @p1... (a list's search).</summary>
+        public List<EnProductsEntity> GetEnProductsList(QueryParam qp, ref int count, params object[] args)
         {
-            return DbHelper.Page<EnProductsEntity>("EnProducts", qp, ref count);
+            return DbHelper.Page<EnProductsEntity>("EnProducts", qp, ref count, args);
         }
 
         /// <summary>ID and short name of the products, for choosing related products.</summary>

@@ -17,5 +17,8 @@
 <cc1:AspNetPager ID="AspNetPager1" runat="server" OnPageChanged="AspNetPager1_PageChanged" />
 <asp:Button ID="Button2" runat="server" Text="批量删除" Visible="false" OnClick="Button2_Click" />
 </cc1:TabOptionItem>
+<cc1:TabOptionItem ID="TabOptionItem2" runat="server" Tab_Name="搜索">
+标题 <asp:TextBox ID="Key_Input" runat="server" /> <asp:Button ID="Search" runat="server" Text="搜索" OnClick="Search_Click" />
+</cc1:TabOptionItem>
 </cc1:TabOptionWebControls>
 </asp:Content>

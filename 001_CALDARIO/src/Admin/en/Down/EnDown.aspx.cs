@@ -22,6 +22,7 @@ namespace CALDARIO.Admin.en.Down
         protected GridView GridView1;
         protected AspNetPager AspNetPager1;
         protected Button Button2;
+        protected TextBox Key_Input;
 
         EnDownClass dc;
         EnDowns ds;
@@ -57,7 +58,7 @@ namespace CALDARIO.Admin.en.Down
 
             int count;
 
-            List<EnDownsEntity> list = ds.GetEnDownsList(qp, out count);
+            List<EnDownsEntity> list = ds.GetEnDownsList(qp, out count, Key_Input.Text);
 
 
             GridView1.DataSource = list;
@@ -83,6 +84,16 @@ namespace CALDARIO.Admin.en.Down
 
 
         /****************************************************/
+
+        /// <summary>
+        /// Search: the downloads whose EnDName holds the keyword
+        /// </summary>
+        protected void Search_Click(object sender, EventArgs e)
+        {
+            SearchTerms = " Where EnDName like '%'||@p0||'%' ";
+            AspNetPager1.CurrentPageIndex = 1;
+            BindDataList();
+        }
 
         /// <summary>
         /// 查询条件SQL

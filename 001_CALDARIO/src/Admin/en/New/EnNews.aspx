@@ -19,5 +19,8 @@
 <cc1:TabOptionItem ID="TabOptionItem2" runat="server" Tab_Name="添加">
 <a href="EnAdminNewManger.aspx?CMD=New">添加</a>
 </cc1:TabOptionItem>
+<cc1:TabOptionItem ID="TabOptionItem3" runat="server" Tab_Name="搜索">
+标题 <asp:TextBox ID="Key_Input" runat="server" /> <asp:Button ID="Search" runat="server" Text="搜索" OnClick="Search_Click" />
+</cc1:TabOptionItem>
 </cc1:TabOptionWebControls>
 </asp:Content>

@@ -42,7 +42,7 @@ namespace CALDARIO.Admin.en.New
             qp.Orderfld = Orderfld;
             qp.OrderType = OrderType;
             int totalRecorder = 0;
-            List<EnNewsEntity> dList = nsinfo.GetEnNewsList(qp, ref totalRecorder);
+            List<EnNewsEntity> dList = nsinfo.GetEnNewsList(qp, ref totalRecorder, Key_Input.Text);
             GridView1.DataSource = dList;
             GridView1.DataBind();
             AspNetPager1.RecordCount = totalRecorder;
@@ -50,6 +50,16 @@ namespace CALDARIO.Admin.en.New
         }
         protected void AspNetPager1_PageChanged(object sender, EventArgs e)
         {
+            BindDataList();
+        }
+
+        /// <summary>
+        /// Search: the news whose EnTitle holds the keyword
+        /// </summary>
+        protected void Search_Click(object sender, EventArgs e)
+        {
+            SearchTerms = " Where EnTitle like '%'||@p0||'%' ";
+            AspNetPager1.CurrentPageIndex = 1;
             BindDataList();
         }
 

@@ -35,7 +35,7 @@ namespace CALDARIO.Admin.en.Others
             qp.OrderType = OrderType;
             int totalRecord = 0;
 
-            System.Collections.Generic.List<EnOtherInfoEntity> list = enoi.GetEnOtherInfoList(qp, ref totalRecord);
+            System.Collections.Generic.List<EnOtherInfoEntity> list = enoi.GetEnOtherInfoList(qp, ref totalRecord, Key_Input.Text);
             GridView1.DataSource = list;
             GridView1.DataBind();
 
@@ -50,6 +50,16 @@ namespace CALDARIO.Admin.en.Others
         {
             BindDataList();
         }
+        /// <summary>
+        /// Search: the information whose EnOtherTitle holds the keyword
+        /// </summary>
+        protected void Search_Click(object sender, EventArgs e)
+        {
+            SearchTerms = " Where EnOtherTitle like '%'||@p0||'%' ";
+            AspNetPager1.CurrentPageIndex = 1;
+            BindDataList();
+        }
+
         private String SearchTerms
         {
             get

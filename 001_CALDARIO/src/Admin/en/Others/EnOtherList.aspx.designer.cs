@@ -8,6 +8,7 @@ namespace CALDARIO.Admin.en.Others
         protected global::System.Web.UI.WebControls.GridView GridView1;
         protected global::DataLayer.WebControls.AspNetPager AspNetPager1;
         protected global::System.Web.UI.WebControls.Button Button2;
+        protected global::System.Web.UI.WebControls.TextBox Key_Input;
         protected global::DataLayer.WebControls.TabOptionItem TabOptionItem2;
     }
 }

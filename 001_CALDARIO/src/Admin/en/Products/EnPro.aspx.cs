@@ -47,7 +47,7 @@ namespace CALDARIO.Admin.en.Products
             qp.OrderType = OrderType;
             int totalRecorder=0;
 
-            List<EnProductsEntity> dList = Enpro.GetEnProductsList(qp, ref totalRecorder);
+            List<EnProductsEntity> dList = Enpro.GetEnProductsList(qp, ref totalRecorder, Key_Input.Text);
 
             GridView1.DataSource = dList;
             GridView1.DataBind();
@@ -60,6 +60,16 @@ namespace CALDARIO.Admin.en.Products
         }
 
 
+
+        /// <summary>
+        /// Search: the products whose EnProLongName holds the keyword
+        /// </summary>
+        protected void Search_Click(object sender, EventArgs e)
+        {
+            SearchTerms = " Where EnProLongName like '%'||@p0||'%' ";
+            AspNetPager1.CurrentPageIndex = 1;
+            BindDataList();
+        }
 
         private string SearchTerms
         {

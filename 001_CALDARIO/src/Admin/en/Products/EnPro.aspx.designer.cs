@@ -8,5 +8,6 @@ namespace CALDARIO.Admin.en.Products
         protected global::System.Web.UI.WebControls.GridView GridView1;
         protected global::DataLayer.WebControls.AspNetPager AspNetPager1;
         protected global::System.Web.UI.WebControls.Button Button2;
+        protected global::System.Web.UI.WebControls.TextBox Key_Input;
     }
 }
