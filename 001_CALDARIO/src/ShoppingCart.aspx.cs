@@ -7,7 +7,6 @@ using DataLayer;
 using DataLayer.Components;
 using DataLayer.BasePage;
 using DataLayer.Content;
-using DataLayer.Query;
 
 namespace CALDARIO
 {
