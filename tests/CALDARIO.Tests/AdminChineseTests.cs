@@ -9,7 +9,6 @@ namespace CALDARIO.Tests
     [Collection("site")]
     public class AdminChineseTests
     {
-        private const string P = "ctl00$ContentPlaceHolder1$";
         private readonly Browser b;
 
         public AdminChineseTests(Site site)
@@ -19,13 +18,10 @@ namespace CALDARIO.Tests
             site.UseDb();
         }
 
-        /// <summary>Opens the page and posts its form back with the fields (server controls by ID).</summary>
+        /// <summary>Opens the page and posts its form back (Browser.PostAdmin).</summary>
         private string Post(string url, params string[] kv)
         {
-            Dictionary<string, string> f = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2)
-                f[P + kv[i]] = kv[i + 1];
-            return b.PostBack(b.Get("/Admin/zh/" + url), f).Body;
+            return b.PostAdmin("/Admin/zh/" + url, kv).Body;
         }
 
         private static int Id(string sql, params object[] args)

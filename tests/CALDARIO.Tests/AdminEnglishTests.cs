@@ -19,13 +19,10 @@ namespace CALDARIO.Tests
             b.SignInAdmin();
         }
 
-        /// <summary>Opens the page and posts its form back; a field name without '$' is a control in the content area.</summary>
+        /// <summary>Opens the page and posts its form back (Browser.PostAdmin).</summary>
         private string Send(string url, params string[] fields)
         {
-            Dictionary<string, string> d = new Dictionary<string, string>();
-            for (int i = 0; i < fields.Length; i += 2)
-                d[fields[i].StartsWith("$") ? fields[i].Substring(1) : "ctl00$ContentPlaceHolder1$" + fields[i]] = fields[i + 1];
-            return b.PostBack(b.Get(url), d).Body;
+            return b.PostAdmin(url, fields).Body;
         }
 
         private object Value(string sql, params object[] args)

@@ -24,13 +24,10 @@ namespace CALDARIO.Tests
             site.UseDb();
         }
 
-        /// <summary>Posts the page's form with the fields: names are the controls' IDs on the master page, "!name" a raw field name.</summary>
+        /// <summary>Opens the page and posts its form back (Browser.PostAdmin).</summary>
         private string Post(string url, params string[] kv)
         {
-            Dictionary<string, string> f = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2)
-                f[kv[i].StartsWith("!") ? kv[i].Substring(1) : "ctl00$ContentPlaceHolder1$" + kv[i]] = kv[i + 1];
-            return b.PostBack(b.Get(S + url), f).Body;
+            return b.PostAdmin(S + url, kv).Body;
         }
 
         private static int Id(string sql, params object[] args)

@@ -19,15 +19,10 @@ namespace CALDARIO.Tests
             b = new Browser(site);
         }
 
-        private static int Insert(string sql, params object[] args)
-        {
-            return Convert.ToInt32(DbHelper.Scalar(sql + "; select last_insert_rowid();", args));
-        }
-
         /// <summary>A top class of a class tree, its path made from its ID.</summary>
         private static int Class(string table, string name)
         {
-            int id = Insert("insert into " + table + " (ClassName) values (@p0)", name);
+            int id = Db.Insert("insert into " + table + " (ClassName) values (@p0)", name);
             DbHelper.Execute("update " + table + " set ClassPath=@p0 where ID=@p1", "," + id + ",", id);
             return id;
         }
@@ -50,18 +45,18 @@ namespace CALDARIO.Tests
             SystemDataEntity sd = new DataLayer.Content.SystemData().GetSystemDataEntity();
             object first = DbHelper.Scalar("select min(ID) from NewClass where ClassParentId=0");
             int cls = first is DBNull ? Class("NewClass", "首页新闻类") : Convert.ToInt32(first);
-            Insert("insert into News (Title, ClassId, ClassPath) select '首页新闻', ID, ClassPath from NewClass where ID=@p0", cls);
+            Db.Insert("insert into News (Title, ClassId, ClassPath) select '首页新闻', ID, ClassPath from NewClass where ID=@p0", cls);
             string news = (string)DbHelper.Scalar("select Title from News where ClassPath like (select ClassPath from NewClass where ID=@p0)||'%' order by ID limit 1", cls);
             Class("ProClass", "首页产品类");
-            int pro = Insert("insert into Products (ProShortName, ProIsNew, ProIsUp, ProSortOrder) values ('首页产品', 1, 1, 1000)");
-            Insert("insert into Abouts (Title, AOrder) values ('首页关于', -1000)");
-            Insert("insert into Affiche (AContent, AboutUs) values ('首页公告', '首页简介')");
-            Insert("insert into FlashPic (PicUrl) values ('home-flash.jpg')");
-            Insert("insert into FriendLinks (Title, Url) values ('首页友链', 'http://link/')");
-            Insert("insert into MenuClass (Title, Url) values ('首页菜单', 'About.aspx')");
-            Insert("insert into QQContact (Num, AsName) values ('10001', '首页客服')");
-            int vote = Insert("insert into VoteClass (VoteTitle, VState) values ('首页调查', 1)");
-            Insert("insert into Vote (ClassId, Question) values (@p0, '首页选项')", vote);
+            int pro = Db.Insert("insert into Products (ProShortName, ProIsNew, ProIsUp, ProSortOrder) values ('首页产品', 1, 1, 1000)");
+            Db.Insert("insert into Abouts (Title, AOrder) values ('首页关于', -1000)");
+            Db.Insert("insert into Affiche (AContent, AboutUs) values ('首页公告', '首页简介')");
+            Db.Insert("insert into FlashPic (PicUrl) values ('home-flash.jpg')");
+            Db.Insert("insert into FriendLinks (Title, Url) values ('首页友链', 'http://link/')");
+            Db.Insert("insert into MenuClass (Title, Url) values ('首页菜单', 'About.aspx')");
+            Db.Insert("insert into QQContact (Num, AsName) values ('10001', '首页客服')");
+            int vote = Db.Insert("insert into VoteClass (VoteTitle, VState) values ('首页调查', 1)");
+            Db.Insert("insert into Vote (ClassId, Question) values (@p0, '首页选项')", vote);
 
             Assert.EndsWith("/Default.aspx", b.Get("/Index.aspx").Url);
             string home = b.Get("/Default.aspx").Body;
@@ -79,7 +74,7 @@ namespace CALDARIO.Tests
             int cls = Class("NewClass", "分页新闻类");
             int size = PageSize("FontNewsNum"), id = 0;
             for (int i = 0; i <= size; i++)
-                id = Insert("insert into News (Title, ClassId, ClassPath, NewContent, NewRcount) values (@p0, @p1, @p2, '新闻正文', 4)", "新闻-" + i + "-", cls, "," + cls + ",");
+                id = Db.Insert("insert into News (Title, ClassId, ClassPath, NewContent, NewRcount) values (@p0, @p1, @p2, '新闻正文', 4)", "新闻-" + i + "-", cls, "," + cls + ",");
             Page list = b.Get("/NewIndex.aspx?NewClassId=" + cls);
             Assert.Contains("分页新闻类", list.Body);
             Assert.DoesNotContain("新闻-" + size + "-", list.Body);
@@ -96,7 +91,7 @@ namespace CALDARIO.Tests
             int cls = Class("ProClass", "分页产品类");
             int size = PageSize("FontProsNum"), id = 0;
             for (int i = 0; i <= size; i++)
-                id = Insert("insert into Products (ProLongName, ProShortName, ProClassId, ProClassPath, ProSortOrder, ProContent) values (@p0, @p0, @p1, @p2, @p3, '产品介绍')", "产品-" + i + "-", cls, "," + cls + ",", -i);
+                id = Db.Insert("insert into Products (ProLongName, ProShortName, ProClassId, ProClassPath, ProSortOrder, ProContent) values (@p0, @p0, @p1, @p2, @p3, '产品介绍')", "产品-" + i + "-", cls, "," + cls + ",", -i);
             Page list = b.Get("/ProList.aspx?ProClassId=" + cls);
             Assert.Contains("产品-0-", list.Body);
             Assert.DoesNotContain("产品-" + size + "-", list.Body);
@@ -112,7 +107,7 @@ namespace CALDARIO.Tests
             int cls = Class("DownClass", "分页下载类");
             int size = PageSize("FontDownsNum"), id = 0;
             for (int i = 0; i <= size; i++)
-                id = Insert("insert into Downs (DName, DClassID, DClassPath, AddDate, DContent) values (@p0, @p1, @p2, @p3, '下载说明')", "下载-" + i + "-", cls, "," + cls + ",", new DateTime(2020, 1, 1).AddDays(-i));
+                id = Db.Insert("insert into Downs (DName, DClassID, DClassPath, AddDate, DContent) values (@p0, @p1, @p2, @p3, '下载说明')", "下载-" + i + "-", cls, "," + cls + ",", new DateTime(2020, 1, 1).AddDays(-i));
             Page list = b.Get("/DownIndex.aspx?DownClassId=" + cls);
             Assert.DoesNotContain("下载-" + size + "-", list.Body);
             Assert.Contains("下载-" + size + "-", PageTwo(list, "downlistpager").Body);
@@ -129,7 +124,7 @@ namespace CALDARIO.Tests
             int cls = Class("OtherClass", "分页其他类");
             int size = PageSize("FontOthersNum"), id = 0;
             for (int i = 0; i <= size; i++)
-                id = Insert("insert into OtherInfo (OtherTitle, OtherClassId, OtherClassPath, OtherContent) values (@p0, @p1, @p2, '其他内容')", "其他-" + i + "-", cls, "," + cls + ",");
+                id = Db.Insert("insert into OtherInfo (OtherTitle, OtherClassId, OtherClassPath, OtherContent) values (@p0, @p1, @p2, '其他内容')", "其他-" + i + "-", cls, "," + cls + ",");
             Page list = b.Get("/OtherIndex.aspx?OtherClassId=" + cls);
             Assert.DoesNotContain("其他-" + size + "-", list.Body);
             Assert.Contains("其他-" + size + "-", PageTwo(list, "otherlistpager").Body);
@@ -141,8 +136,8 @@ namespace CALDARIO.Tests
         [Fact]
         public void AboutShowsTheChosenPageOrTheFirstInOrder()
         {
-            Insert("insert into Abouts (Title, AContent, AOrder) values ('关于首位', '首位内容', -2000)");
-            int id = Insert("insert into Abouts (Title, AContent, AOrder) values ('关于其次', '其次内容', 0)");
+            Db.Insert("insert into Abouts (Title, AContent, AOrder) values ('关于首位', '首位内容', -2000)");
+            int id = Db.Insert("insert into Abouts (Title, AContent, AOrder) values ('关于其次', '其次内容', 0)");
             Assert.Contains("<h1>关于首位</h1>", b.Get("/About.aspx").Body);
             string page = b.Get("/About.aspx?AboutId=" + id).Body;
             Assert.Contains("<h1>关于其次</h1>", page);
@@ -163,7 +158,7 @@ namespace CALDARIO.Tests
         [Fact]
         public void ProductCommentRefusesAnEmptyOneAndShowsAPostedOne()
         {
-            int id = Insert("insert into Products (ProLongName) values ('评论产品')");
+            int id = Db.Insert("insert into Products (ProLongName) values ('评论产品')");
             Page form = b.Get("/ProDetail.aspx?ProId=" + id);
             Dictionary<string, string> fields = new Dictionary<string, string> { { "ctl00$PageRight$prodetailmod$procommentmod$btSub", "提交" } };
             Assert.Contains("主题 不能为空!", b.PostBack(form, fields).Body);
@@ -176,8 +171,8 @@ namespace CALDARIO.Tests
         [Fact]
         public void SearchFindsNewsByKeyword()
         {
-            Insert("insert into News (Title) values ('搜索命中新闻')");
-            Insert("insert into News (Title) values ('别的新闻')");
+            Db.Insert("insert into News (Title) values ('搜索命中新闻')");
+            Db.Insert("insert into News (Title) values ('别的新闻')");
             Page result = b.PostBack(b.Get("/Default.aspx"), new Dictionary<string, string> { { "seachmod$seachtype", "rdseachtype2" },
                 { "seachmod$keyword", "命中" }, { "seachmod$bton", "搜索" } });
             Assert.Contains("/SeachResult.aspx?seachtype=2", result.Url);
@@ -188,8 +183,8 @@ namespace CALDARIO.Tests
         [Fact]
         public void VoteCountsTheChosenAnswer()
         {
-            int vote = Insert("insert into VoteClass (VoteTitle, VState) values ('投票调查', 1)");
-            int answer = Insert("insert into Vote (ClassId, Question, [Count]) values (@p0, '投票选项', 2)", vote);
+            int vote = Db.Insert("insert into VoteClass (VoteTitle, VState) values ('投票调查', 1)");
+            int answer = Db.Insert("insert into Vote (ClassId, Question, [Count]) values (@p0, '投票选项', 2)", vote);
             Page result = b.PostBack(b.Get("/Default.aspx"), new Dictionary<string, string> { { "radvote", answer.ToString() }, { "VoteMod$imgvotebt", "投票" } });
             Assert.EndsWith("/Vote.aspx", result.Url);
             Assert.Contains("投票调查", result.Body);
@@ -199,7 +194,7 @@ namespace CALDARIO.Tests
         [Fact]
         public void RssListsTheNews()
         {
-            int id = Insert("insert into News (Title, AddDate) values ('订阅新闻', '2999-01-01 00:00:00')");
+            int id = Db.Insert("insert into News (Title, AddDate) values ('订阅新闻', '2999-01-01 00:00:00')");
             string rss = b.Get("/Rss.aspx").Body;
             Assert.StartsWith("<?xml", rss);
             Assert.Contains("<title>订阅新闻</title>", rss);

@@ -18,15 +18,10 @@ namespace CALDARIO.Tests
             b = new Browser(site);
         }
 
-        private static int Insert(string sql, params object[] args)
-        {
-            return Convert.ToInt32(DbHelper.Scalar(sql + "; select last_insert_rowid();", args));
-        }
-
         /// <summary>A new member with this password, the question 问题 and the answer 答案; answers its ID.</summary>
         private static int Member(string name, string password)
         {
-            return Insert("insert into users (UserName, PassWord, RoleId, Question, Answer) values (@p0, @p1, 1, '问题', '答案')", name, Common.md5(password, 16));
+            return Db.Insert("insert into users (UserName, PassWord, RoleId, Question, Answer) values (@p0, @p1, 1, '问题', '答案')", name, Common.md5(password, 16));
         }
 
         private Page SignIn(string name, string password)
@@ -127,8 +122,8 @@ namespace CALDARIO.Tests
         {
             Member("buyer", "pw");
             SignIn("buyer", "pw");
-            int p1 = Insert("insert into Products (ProLongName, ProShortName, ProPrice) values ('购物产品一', '产品一', 10)");
-            int p2 = Insert("insert into Products (ProLongName, ProShortName, ProPrice) values ('购物产品二', '产品二', 2.5)");
+            int p1 = Db.Insert("insert into Products (ProLongName, ProShortName, ProPrice) values ('购物产品一', '产品一', 10)");
+            int p2 = Db.Insert("insert into Products (ProLongName, ProShortName, ProPrice) values ('购物产品二', '产品二', 2.5)");
             foreach (int p in new[] { p1, p2 })
             {
                 Page detail = b.Get("/ProDetail.aspx?ProId=" + p);
@@ -149,8 +144,8 @@ namespace CALDARIO.Tests
         {
             int user = Member("orderer", "pw");
             SignIn("orderer", "pw");
-            int p = Insert("insert into Products (ProShortName, ProNum, ProPrice) values ('订购产品', 'NO-77', 4)");
-            Insert("insert into SCart (ProId, UserId, [Count], Clanguage) values (@p0, @p1, 2, 1)", p, user);
+            int p = Db.Insert("insert into Products (ProShortName, ProNum, ProPrice) values ('订购产品', 'NO-77', 4)");
+            Db.Insert("insert into SCart (ProId, UserId, [Count], Clanguage) values (@p0, @p1, 2, 1)", p, user);
             Page cart = b.Get("/ShoppingCart.aspx");
             Page form = b.PostBack(cart, new Dictionary<string, string> { { Field(cart, "orderbt"), "生成订单" } });
             Assert.EndsWith("/CreatOrder.aspx", form.Url);

@@ -20,34 +20,28 @@ namespace CALDARIO.Tests
             site.UseDb();
         }
 
-        /// <summary>Inserts a row and answers its ID.</summary>
-        private static int Row(string sql, params object[] args)
-        {
-            return Convert.ToInt32(DbHelper.Scalar(sql + "; select last_insert_rowid();", args));
-        }
-
         /// <summary>The first news class (the home page shows the first few), made when there is none.</summary>
         private static int NewsClass()
         {
             object id = DbHelper.Scalar("select ID from EnNewClass order by ID limit 1");
             if (id != null) return Convert.ToInt32(id);
-            int c = Row("insert into EnNewClass (EnClassName) values ('Company News')");
+            int c = Db.Insert("insert into EnNewClass (EnClassName) values ('Company News')");
             DbHelper.Execute("update EnNewClass set EnClassPath=',' || ID || ',' where ID=@p0", c);
             return c;
         }
 
         private static int News(int classId, string title)
         {
-            return Row("insert into EnNews (EnTitle, EnNewContent, EnClassId, EnClassPath, EnRoleId) values (@p0, @p0 || ' body', @p1, (select EnClassPath from EnNewClass where ID=@p1), '')", title, classId);
+            return Db.Insert("insert into EnNews (EnTitle, EnNewContent, EnClassId, EnClassPath, EnRoleId) values (@p0, @p0 || ' body', @p1, (select EnClassPath from EnNewClass where ID=@p1), '')", title, classId);
         }
 
         [Fact]
         public void HomePageShowsItsModules()
         {
             News(NewsClass(), "Home News Item");
-            Row("insert into EnProducts (EnProShortName, EnProIsNew, EnProIsUp) values ('Home Widget', 1, 1)");
-            Row("insert into EnAffiche (EnContent, EnAboutUs) values ('Home Notice', 'Home Intro')");
-            Row("insert into EnAbouts (EnTitle) values ('Home About')");
+            Db.Insert("insert into EnProducts (EnProShortName, EnProIsNew, EnProIsUp) values ('Home Widget', 1, 1)");
+            Db.Insert("insert into EnAffiche (EnContent, EnAboutUs) values ('Home Notice', 'Home Intro')");
+            Db.Insert("insert into EnAbouts (EnTitle) values ('Home About')");
             string home = b.Get("/EnDefault.aspx").Body;
             foreach (string s in new[] { "Home News Item", "Home Widget", "Home Notice", "Home Intro", "Home About", "Company Website" })
                 Assert.Contains(s, home);
@@ -66,9 +60,9 @@ namespace CALDARIO.Tests
         [Fact]
         public void ProductListAndDetailShowTheItem()
         {
-            int c = Row("insert into EnProClass (EnClassName, EnClassPath) values ('Gadgets', '')");
+            int c = Db.Insert("insert into EnProClass (EnClassName, EnClassPath) values ('Gadgets', '')");
             DbHelper.Execute("update EnProClass set EnClassPath=',' || ID || ',' where ID=@p0", c);
-            int p = Row("insert into EnProducts (EnProLongName, EnProShortName, EnProClassId, EnProClassPath, EnProContent, EnProRole) values ('Red Gadget Long', 'Red Gadget', @p0, ',' || @p0 || ',', 'gadget body', '')", c);
+            int p = Db.Insert("insert into EnProducts (EnProLongName, EnProShortName, EnProClassId, EnProClassPath, EnProContent, EnProRole) values ('Red Gadget Long', 'Red Gadget', @p0, ',' || @p0 || ',', 'gadget body', '')", c);
             Assert.Contains("EnProDetail.aspx?ProId=" + p + "\">", b.Get("/EnProList.aspx?ProClassId=" + c).Body);
             Assert.Contains("Red Gadget", b.Get("/EnProIndex.aspx").Body);
             string detail = b.Get("/EnProDetail.aspx?ProId=" + p).Body;
@@ -79,7 +73,7 @@ namespace CALDARIO.Tests
         [Fact]
         public void DownloadListAndDetailShowTheItem()
         {
-            int d = Row("insert into EnDowns (EnDName, EnDContent, EnDownloadUrl) values ('Setup Guide', 'guide text', 'files/guide.pdf')");
+            int d = Db.Insert("insert into EnDowns (EnDName, EnDContent, EnDownloadUrl) values ('Setup Guide', 'guide text', 'files/guide.pdf')");
             Assert.Contains("EnDownDetail.aspx?DId=" + d + "\">Setup Guide", b.Get("/EnDownIndex.aspx").Body);
             string detail = b.Get("/EnDownDetail.aspx?DId=" + d).Body;
             Assert.Contains("guide text", detail);
@@ -89,9 +83,9 @@ namespace CALDARIO.Tests
         [Fact]
         public void OtherInformationListAndDetailShowTheItem()
         {
-            int c = Row("insert into EnOtherClass (EnClassName, EnClassPath) values ('Careers', '')");
+            int c = Db.Insert("insert into EnOtherClass (EnClassName, EnClassPath) values ('Careers', '')");
             DbHelper.Execute("update EnOtherClass set EnClassPath=',' || ID || ',' where ID=@p0", c);
-            int o = Row("insert into EnOtherInfo (EnOtherClassId, EnOtherClassPath, EnOtherTitle, EnOtherContent) values (@p0, ',' || @p0 || ',', 'Tester Wanted', 'apply here')", c);
+            int o = Db.Insert("insert into EnOtherInfo (EnOtherClassId, EnOtherClassPath, EnOtherTitle, EnOtherContent) values (@p0, ',' || @p0 || ',', 'Tester Wanted', 'apply here')", c);
             Assert.Contains("EnOtherDetail.aspx?OId=" + o + "\">Tester Wanted", b.Get("/EnOtherIndex.aspx?OtherClassId=" + c).Body);
             string detail = b.Get("/EnOtherDetail.aspx?OId=" + o).Body;
             Assert.Contains("apply here", detail);
@@ -101,7 +95,7 @@ namespace CALDARIO.Tests
         [Fact]
         public void AboutPageListsAndShowsTheItem()
         {
-            int a = Row("insert into EnAbouts (EnTitle, EnContent) values ('Our History', 'founded long ago')");
+            int a = Db.Insert("insert into EnAbouts (EnTitle, EnContent) values ('Our History', 'founded long ago')");
             string page = b.Get("/EnAbout.aspx?AboutId=" + a).Body;
             Assert.Contains("EnAbout.aspx?AboutId=" + a + "\">Our History", page);
             Assert.Contains("founded long ago", page);
@@ -119,7 +113,7 @@ namespace CALDARIO.Tests
         [Fact]
         public void ProductCommentPostsAndAnEmptyOneIsRefused()
         {
-            int p = Row("insert into EnProducts (EnProLongName, EnProRole) values ('Commented Gadget', '')");
+            int p = Db.Insert("insert into EnProducts (EnProLongName, EnProRole) values ('Commented Gadget', '')");
             Dictionary<string, string> f = new Dictionary<string, string> { { "PTitle_Input", "" }, { "PUserName_Input", "Bob" }, { "PEmail_Input", "bob@site.example" },
                 { "PContent_Input", "Fine gadget" }, { "ctl00$PageRight$prodetailmod$procommentmod$btSub", "Submit" } };
             Assert.Contains("不能为空", b.PostBack(b.Get("/EnProDetail.aspx?ProId=" + p), f).Body);
@@ -141,9 +135,9 @@ namespace CALDARIO.Tests
         [Fact]
         public void VoteCountsTheChosenAnswer()
         {
-            int v = Row("insert into VoteClass (VoteTitle, VoteType, VLanguage, VState) values ('Best colour?', 1, 0, 1)");
-            int red = Row("insert into Vote (ClassId, Question) values (@p0, 'Red')", v);
-            Row("insert into Vote (ClassId, Question) values (@p0, 'Blue')", v);
+            int v = Db.Insert("insert into VoteClass (VoteTitle, VoteType, VLanguage, VState) values ('Best colour?', 1, 0, 1)");
+            int red = Db.Insert("insert into Vote (ClassId, Question) values (@p0, 'Red')", v);
+            Db.Insert("insert into Vote (ClassId, Question) values (@p0, 'Blue')", v);
             Page result = b.PostBack(b.Get("/EnDefault.aspx"), new Dictionary<string, string> { { "radvote", red.ToString() }, { "votemod$imgvotebt", "Vote" } });
             Assert.EndsWith("/EnVote.aspx", result.Url);
             Assert.Contains("Best colour?", result.Body);

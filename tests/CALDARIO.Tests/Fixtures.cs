@@ -40,6 +40,12 @@ namespace CALDARIO.Tests
             DbHelper.Execute(System.IO.File.ReadAllText(Path.Combine(Repo.Site, "App_Data", "schema.sql")));
         }
 
+        /// <summary>Runs an insert on the database in use and answers the new row's ID.</summary>
+        public static int Insert(string sql, params object[] args)
+        {
+            return Convert.ToInt32(DbHelper.Scalar(sql + "; select last_insert_rowid();", args));
+        }
+
         public static void Use(string file)
         {
             DbHelper.ConnectionString = "Data Source=" + file;
@@ -216,6 +222,18 @@ namespace CALDARIO.Tests
             Dictionary<string, string> all = page.Hidden();
             foreach (KeyValuePair<string, string> f in fields) all[f.Key] = f.Value;
             return Read(client.PostAsync(page.Url, new FormUrlEncodedContent(all)).Result);
+        }
+
+        /// <summary>
+        /// Opens an admin page and posts its form back with the fields, given as name, value, ...:
+        /// a name is a control's ID in the master page's content area, "!name" a raw field name.
+        /// </summary>
+        public Page PostAdmin(string path, params string[] kv)
+        {
+            Dictionary<string, string> f = new Dictionary<string, string>();
+            for (int i = 0; i < kv.Length; i += 2)
+                f[kv[i].StartsWith("!") ? kv[i].Substring(1) : "ctl00$ContentPlaceHolder1$" + kv[i]] = kv[i + 1];
+            return PostBack(Get(path), f);
         }
 
         /// <summary>Posts the page's form back as multipart, with one file.</summary>
