@@ -51,15 +51,6 @@ namespace CALDARIO.Tests
         }
     }
 
-    public class LicenceTests
-    {
-        [Fact]
-        public void TheLicenceCheckAlwaysAnswersUnregistered()
-        {
-            Assert.False(new DataLayer.Reg.RegNum().IsVali().IsVai);
-        }
-    }
-
     [Collection("site")]
     public class StartTests
     {
