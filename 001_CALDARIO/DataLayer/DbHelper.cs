@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Web;
 using Mono.Data.Sqlite;
 using DataLayer.Components;
@@ -69,16 +70,21 @@ namespace DataLayer
         /// <summary>The rows as entities: each column fills the property of its name.</summary>
         public static List<T> ToList<T>(DataTable dt) where T : new()
         {
+            PropertyInfo[] props = new PropertyInfo[dt.Columns.Count];
+            for (int i = 0; i < props.Length; i++)
+            {
+                PropertyInfo p = typeof(T).GetProperty(dt.Columns[i].ColumnName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                if (p != null && p.CanWrite) props[i] = p;
+            }
             List<T> list = new List<T>();
             foreach (DataRow row in dt.Rows)
             {
                 T item = new T();
-                foreach (DataColumn col in dt.Columns)
+                for (int i = 0; i < props.Length; i++)
                 {
-                    PropertyInfo p = typeof(T).GetProperty(col.ColumnName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-                    if (p == null || !p.CanWrite || row[col] == DBNull.Value) continue;
-                    Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                    p.SetValue(item, t.IsEnum ? Enum.ToObject(t, Convert.ToInt32(row[col])) : Convert.ChangeType(row[col], t));
+                    if (props[i] == null || row[i] == DBNull.Value) continue;
+                    Type t = Nullable.GetUnderlyingType(props[i].PropertyType) ?? props[i].PropertyType;
+                    props[i].SetValue(item, t.IsEnum ? Enum.ToObject(t, Convert.ToInt32(row[i])) : Convert.ChangeType(row[i], t));
                 }
                 list.Add(item);
             }
@@ -103,11 +109,11 @@ namespace DataLayer
         {
             count = Convert.ToInt32(Scalar(string.Format("select count(*) from [{0}] {1}", table, qp.Where), args));
             string fields = string.IsNullOrEmpty(qp.ReturnFields) ? "*" : qp.ReturnFields;
-            if (!System.Text.RegularExpressions.Regex.IsMatch(fields, @"(^|,)\s*(\*|ID)\s*(,|$)", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+            if (!Regex.IsMatch(fields, @"(^|,)\s*(\*|ID)\s*(,|$)", RegexOptions.IgnoreCase))
                 fields = "ID," + fields;
             string sql = string.Format("select {0} from [{1}] {2}", fields, table, qp.Where);
             if (!string.IsNullOrEmpty(qp.Orderfld))
-                sql += " order by " + qp.Orderfld + (System.Text.RegularExpressions.Regex.IsMatch(qp.Orderfld, @"\s(asc|desc)\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? ""
+                sql += " order by " + qp.Orderfld + (Regex.IsMatch(qp.Orderfld, @"\s(asc|desc)\s*$", RegexOptions.IgnoreCase) ? ""
                     : qp.OrderType == (int)EnumHelper.OrderType.Desc ? " desc" : " asc");
             if (qp.PageSize <= 0)
                 return ToList<T>(Query(sql, args));
