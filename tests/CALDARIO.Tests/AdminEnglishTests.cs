@@ -105,6 +105,20 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
+        public void AnEnglishProductCommentIsAnsweredAndTheAnswerShownOnTheEnglishFront()
+        {
+            site.UseDb();
+            int p = Db.Insert("insert into EnProducts (EnProLongName, EnProRole) values ('Asked Gadget', '')");
+            string front = "/EnProDetail.aspx?ProId=" + p;
+            b.PostBack(b.Get(front), new Dictionary<string, string> { { "PTitle_Input", "Size?" }, { "PUserName_Input", "Bob" }, { "PEmail_Input", "bob@site.example" },
+                { "PContent_Input", "How big is it?" }, { "ctl00$PageRight$prodetailmod$procommentmod$btSub", "Submit" } });
+            object id = Value("select ID from ProComment where ProId=@p0", p);
+            Assert.Contains("ProReply.aspx?CMD=List&amp;CommId=" + id, b.Get("/Admin/zh/Products/AdminProComment.aspx").Body);
+            Assert.Contains("添加回复成功", Send("/Admin/zh/Products/ProReply.aspx?CMD=Edit&CommId=" + id, "PReContent_Input", "Ten inches", "Button1", "save"));
+            Assert.Contains("Ten inches", b.Get(front).Body);
+        }
+
+        [Fact]
         public void AnEnglishOrderIsListedAndItsStateChanged()
         {
             site.UseDb();
