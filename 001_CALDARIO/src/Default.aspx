@@ -18,6 +18,10 @@
 <asp:Literal ID="lt_title" runat="server" />
 <asp:Literal ID="lt_key" runat="server" />
 <asp:Literal ID="lt_desc" runat="server" />
+<link rel="stylesheet" type="text/css" href="js/jquery.treeview.css" />
+<script type="text/javascript" src="js/jquery.min.js"></script>
+<script type="text/javascript" src="js/jquery.treeview.js"></script>
+<script type="text/javascript" src="js/jquery.treeview.edit.js"></script>
 </head>
 <body>
 <form id="form1" runat="server">
