@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
 using DataLayer;
 using DataLayer.Components;
@@ -199,6 +201,24 @@ namespace CALDARIO.Tests
             Assert.StartsWith("<?xml", rss);
             Assert.Contains("<title>订阅新闻</title>", rss);
             Assert.Contains("/NewDetails.aspx?NewId=" + id + "</link>", rss);
+        }
+
+        /// <summary>
+        /// The class trees' scripts (jQuery and its treeview plugin, from npm) load on both fronts' home
+        /// pages and master pages, the slides' player on the home pages, and the site serves each.
+        /// </summary>
+        [Fact]
+        public void PagesLoadTheTreeAndSlideScriptsThatTheSiteServes()
+        {
+            string[] tree = { "js/jquery.treeview.css", "js/jquery.min.js", "js/jquery.treeview.js", "js/jquery.treeview.edit.js" };
+            foreach (string page in new[] { "/Default.aspx", "/EnDefault.aspx", "/ProList.aspx", "/EnProList.aspx" })
+            {
+                string body = b.Get(page).Body;
+                foreach (string f in page.Contains("Default") ? tree.Concat(new[] { "js/slides.js" }) : tree)
+                    Assert.Contains("\"" + f + "\"", body);
+            }
+            foreach (string f in tree.Concat(new[] { "js/slides.js", "js/images/treeview-default.gif" }))
+                Assert.Equal(HttpStatusCode.OK, b.Get("/" + f).Status);
         }
     }
 }
