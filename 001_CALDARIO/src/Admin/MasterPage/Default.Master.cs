@@ -37,6 +37,13 @@ namespace CALDARIO.Admin.MasterPage
             this.Page.Header.Controls.Add(DateJs);
             this.Page.Header.Controls[2].Visible = false;
 
+            //Pop-up js (the upload buttons' framed pop-up)
+            HtmlGenericControl PopJs = new HtmlGenericControl("script");
+            PopJs.Attributes.Add("src", this.Page.ResolveUrl("~/Admin/js/popup.js"));
+            PopJs.Attributes.Add("type", "text/javascript");
+            PopJs.Attributes.Add("charset", "utf-8");
+            this.Page.Header.Controls.Add(PopJs);
+
         }
     }
 }

@@ -6,7 +6,7 @@
 <cc1:TabOptionItem ID="TabOptionItem1" runat="server" Tab_Name="首页Flash">
 <table>
 <tr><td>标题</td><td><asp:TextBox ID="PicTitle_Input" runat="server" /></td></tr>
-<tr><td>图片</td><td><asp:TextBox ID="PicUrl_Input" runat="server" /> <input type="button" id="Buttonb" runat="server" value="上传" /></td></tr>
+<tr><td>图片</td><td><asp:TextBox ID="PicUrl_Input" runat="server" /> <input type="button" id="Buttonb" runat="server" value="上传" onclick="showPopWin('../../UploadPic.aspx', 400, 120, setPic)" /><script type="text/javascript">function setPic(v) { document.getElementById('<%= PicUrl_Input.ClientID %>').value = v.split('||')[0]; }</script></td></tr>
 <tr><td>链接</td><td><asp:TextBox ID="PicHref_Input" runat="server" /></td></tr>
 </table>
 <table id="PostButton" runat="server"><tr runat="server"><td runat="server"><asp:Button ID="Button1" runat="server" Text="保存" OnClick="Button1_Click" /></td></tr></table>

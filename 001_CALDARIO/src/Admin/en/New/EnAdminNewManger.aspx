@@ -21,7 +21,7 @@
 </table>
 </cc1:TabOptionItem>
 <cc1:TabOptionItem ID="TabOptionItem5" runat="server" Tab_Name="图片">
-<asp:TextBox ID="PhotoUrl_Input" runat="server" /> <input type="button" id="Buttonb" runat="server" value="上传" />
+<asp:TextBox ID="PhotoUrl_Input" runat="server" /> <input type="button" id="Buttonb" runat="server" value="上传" onclick="showPopWin('../../UploadPic.aspx', 400, 120, setPic)" /><script type="text/javascript">function setPic(v) { document.getElementById('<%= PhotoUrl_Input.ClientID %>').value = v.split('||')[0]; }</script>
 </cc1:TabOptionItem>
 <cc1:TabOptionItem ID="TabOptionItem3" runat="server" Tab_Name="相关新闻">
 <cc1:MultiListBox ID="MultiListBox2" runat="server" />

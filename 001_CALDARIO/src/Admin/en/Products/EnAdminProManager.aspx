@@ -31,7 +31,7 @@
 </cc1:TabOptionItem>
 <cc1:TabOptionItem ID="TabOptionItem2" runat="server" Tab_Name="图片">
 <table>
-<tr><td>大图</td><td><asp:TextBox ID="ProBigPic_Value" runat="server" /> <input type="button" id="Button1" runat="server" value="上传" /></td></tr>
+<tr><td>大图</td><td><asp:TextBox ID="ProBigPic_Value" runat="server" /> <input type="button" id="Button1" runat="server" value="上传" onclick="showPopWin('../../UploadPic.aspx', 400, 120, setPic)" /><script type="text/javascript">function setPic(v) { v = v.split('||'); document.getElementById('<%= ProBigPic_Value.ClientID %>').value = v[0]; document.getElementById('<%= ProSmallPic_Value.ClientID %>').value = v[1]; }</script></td></tr>
 <tr><td>小图</td><td><asp:TextBox ID="ProSmallPic_Value" runat="server" /></td></tr>
 </table>
 </cc1:TabOptionItem>

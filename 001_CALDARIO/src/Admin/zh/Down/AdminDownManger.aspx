@@ -19,7 +19,7 @@
 </cc1:TabOptionItem>
 <cc1:TabOptionItem ID="TabOptionItem2" runat="server" Tab_Name="文件">
 <table>
-<tr><td>图片</td><td><asp:TextBox ID="PhotoUrl_Input" runat="server" /> <input id="Buttonb" runat="server" type="button" value="上传图片" onclick="window.open('../../UploadPic.aspx')" /></td></tr>
+<tr><td>图片</td><td><asp:TextBox ID="PhotoUrl_Input" runat="server" /> <input id="Buttonb" runat="server" type="button" value="上传图片" onclick="showPopWin('../../UploadPic.aspx', 400, 120, setPic)" /><script type="text/javascript">function setPic(v) { document.getElementById('<%= PhotoUrl_Input.ClientID %>').value = v.split('||')[0]; }</script></td></tr>
 <tr><td>下载地址</td><td><asp:TextBox ID="DownloadUrl_Input" runat="server" /></td></tr>
 <tr><td>大小</td><td><asp:TextBox ID="FileSize_Input" runat="server" /></td></tr>
 </table>
