@@ -84,6 +84,17 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
+        public void TheItemEditorsHandTheirClassFieldsToTheTreesAndTheNewsTreeGivesEachClassItsId()
+        {
+            site.UseDb();
+            int c = Db.Insert("insert into EnNewClass (EnClassName, EnClassLeaf, EnClassChildCount) values ('Tree Pick', 1, 0)");
+            Assert.Contains("gLnk(\"mainbody\",\"Tree Pick\",\"\",\"" + c + "\")", b.Get("/Admin/en/New/EnNewTree.aspx").Body);
+            DbHelper.Execute("delete from EnNewClass where ID=@p0", c);
+            foreach (string e in new[] { "New/EnAdminNewManger", "Products/EnAdminProManager", "Down/EnAmminDownManger", "Others/EnOtherManger" })
+                Assert.Matches("Tree\\.aspx\\?id=\\w+&amp;name=\\w+'", b.Get("/Admin/en/" + e + ".aspx?CMD=New").Body);
+        }
+
+        [Fact]
         public void TheAboutsAreReordered()
         {
             site.UseDb();

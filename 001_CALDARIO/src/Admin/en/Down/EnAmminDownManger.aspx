@@ -6,7 +6,7 @@
 <cc1:TabOptionWebControls ID="TabOptionWebControls1" runat="server">
 <cc1:TabOptionItem ID="TabOptionItem1" runat="server" Tab_Name="下载">
 <table>
-<tr><td>分类</td><td><asp:HiddenField ID="HFClassID" runat="server" /><asp:TextBox ID="DClassID_Input" runat="server" ReadOnly="true" /> <a href="EnDownTree.aspx" target="_blank">分类</a></td></tr>
+<tr><td>分类</td><td><asp:HiddenField ID="HFClassID" runat="server" /><asp:TextBox ID="DClassID_Input" runat="server" ReadOnly="true" /> <input type="button" value="选择分类" onclick="window.open('EnDownTree.aspx?id=<%= HFClassID.ClientID %>&amp;name=<%= DClassID_Input.ClientID %>')" /></td></tr>
 <tr><td>名称</td><td><asp:TextBox ID="DName_Input" runat="server" /></td></tr>
 <tr><td>软件类别</td><td><asp:TextBox ID="Softclass_Input" runat="server" /></td></tr>
 <tr><td>语言</td><td><asp:TextBox ID="Language_Input" runat="server" /></td></tr>

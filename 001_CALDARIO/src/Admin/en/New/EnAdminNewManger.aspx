@@ -6,7 +6,7 @@
 <cc1:TabOptionWebControls ID="TabOptionWebControls1" runat="server">
 <cc1:TabOptionItem ID="TabOptionItem1" runat="server" Tab_Name="新闻">
 <table>
-<tr><td>分类</td><td><asp:HiddenField ID="HFClassId" runat="server" /><asp:TextBox ID="ClassId_Input" runat="server" ReadOnly="true" /> <a href="EnNewTree.aspx" target="_blank">分类</a></td></tr>
+<tr><td>分类</td><td><asp:HiddenField ID="HFClassId" runat="server" /><asp:TextBox ID="ClassId_Input" runat="server" ReadOnly="true" /> <input type="button" value="选择分类" onclick="window.open('EnNewTree.aspx?id=<%= HFClassId.ClientID %>&amp;name=<%= ClassId_Input.ClientID %>')" /></td></tr>
 <tr><td>标题</td><td><asp:TextBox ID="Title_Input" runat="server" /></td></tr>
 <tr><td>发布人</td><td><asp:TextBox ID="Plusher_Input" runat="server" /></td></tr>
 <tr><td>来源</td><td><asp:TextBox ID="NewSource_Input" runat="server" /></td></tr>

@@ -21,7 +21,7 @@ namespace CALDARIO.Admin.en.New
         private void OutJs()
         {
             int total=0;
-            string LinkUrl = "";
+            string pid = "";
             int indexnum = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
@@ -36,27 +36,27 @@ namespace CALDARIO.Admin.en.New
             foreach (EnNewClassEntity en in list)
             {
                 indexnum++;
-                LinkUrl = EnNewclass.GetEnNewClassTitlePath(en.ID, "EnNewIndex.aspx?NewClassId");
+                pid = en.ID.ToString();
                 if (en.EnClassLeaf == 1)
                 {
                     if (en.EnClassChildCount == 0)
                     {
-                        sb.AppendFormat("insDoc(treeRoot,gLnk(\"mainbody\",\"{0}\",\"{1}\"))\n", Common.ReplaceJs(en.EnClassName), LinkUrl);
+                        sb.AppendFormat("insDoc(treeRoot,gLnk(\"mainbody\",\"{0}\",\"\",\"{1}\"))\n", Common.ReplaceJs(en.EnClassName), pid);
                     }
                     else
                     {
-                        sb.AppendFormat("N{0}=insFld(treeRoot,gFld(\"mainbody\",\"{1}\",\"{2}\"))\n", en.ID, Common.ReplaceJs(en.EnClassName), LinkUrl);
+                        sb.AppendFormat("N{0}=insFld(treeRoot,gFld(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n", en.ID, Common.ReplaceJs(en.EnClassName), pid);
                     }
                 }
                 else
                 {
                     if (en.EnClassChildCount == 0)
                     {
-                        sb.AppendFormat("insDoc(N{0},gLnk(\"mainbody\",\"{1}\",\"{2}\"))\n", en.EnClassParentId, Common.ReplaceJs(en.EnClassName), LinkUrl);
+                        sb.AppendFormat("insDoc(N{0},gLnk(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n", en.EnClassParentId, Common.ReplaceJs(en.EnClassName), pid);
                     }
                     else
                     {
-                        sb.AppendFormat("N{0}=insFld(N{1},gFld(\"mainbody\",\"{2}\",\"{3}\"))\n", en.ID, en.EnClassParentId, Common.ReplaceJs(en.EnClassName), LinkUrl);
+                        sb.AppendFormat("N{0}=insFld(N{1},gFld(\"mainbody\",\"{2}\",\"\",\"{3}\"))\n", en.ID, en.EnClassParentId, Common.ReplaceJs(en.EnClassName), pid);
                     }
                 }
             }

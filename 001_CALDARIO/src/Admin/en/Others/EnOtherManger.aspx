@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <cc1:HeadMenuWebControls ID="HeadMenuWebControls1" runat="server" />
 <table>
-<tr><td>分类</td><td><asp:HiddenField ID="HFOtherClassId" runat="server" /><asp:TextBox ID="EnOtherClassId_Input" runat="server" ReadOnly="true" /> <a href="EnOtherTree.aspx" target="_blank">分类</a></td></tr>
+<tr><td>分类</td><td><asp:HiddenField ID="HFOtherClassId" runat="server" /><asp:TextBox ID="EnOtherClassId_Input" runat="server" ReadOnly="true" /> <input type="button" value="选择分类" onclick="window.open('EnOtherTree.aspx?id=<%= HFOtherClassId.ClientID %>&amp;name=<%= EnOtherClassId_Input.ClientID %>')" /></td></tr>
 <tr><td>标题</td><td><asp:TextBox ID="EnOtherTitle_Input" runat="server" /></td></tr>
 <tr><td>关键字</td><td><asp:TextBox ID="EnOtherKey_Input" runat="server" /></td></tr>
 <tr><td>描述</td><td><asp:TextBox ID="EnOtherDescp_Input" runat="server" TextMode="MultiLine" /></td></tr>

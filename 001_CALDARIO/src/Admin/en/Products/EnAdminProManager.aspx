@@ -6,7 +6,7 @@
 <cc1:TabOptionWebControls ID="TabOptionWebControls1" runat="server">
 <cc1:TabOptionItem ID="TabOptionItem1" runat="server" Tab_Name="产品">
 <table>
-<tr><td>分类</td><td><asp:HiddenField ID="HFProClassId" runat="server" /><asp:TextBox ID="ProClassId_Input" runat="server" ReadOnly="true" /> <a href="EnProTree.aspx" target="_blank">分类</a></td></tr>
+<tr><td>分类</td><td><asp:HiddenField ID="HFProClassId" runat="server" /><asp:TextBox ID="ProClassId_Input" runat="server" ReadOnly="true" /> <input type="button" value="选择分类" onclick="window.open('EnProTree.aspx?id=<%= HFProClassId.ClientID %>&amp;name=<%= ProClassId_Input.ClientID %>')" /></td></tr>
 <tr><td>产品全称</td><td><asp:TextBox ID="ProLongName_Input" runat="server" /></td></tr>
 <tr><td>产品简称</td><td><asp:TextBox ID="ProShortName_Input" runat="server" /></td></tr>
 <tr><td>产品编号</td><td><asp:TextBox ID="ProNum_Input" runat="server" /></td></tr>
