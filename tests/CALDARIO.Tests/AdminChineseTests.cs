@@ -91,6 +91,15 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
+        public void NewDownloadIsDatedTodayAndSavedWithTheDateOfItsBox()
+        {
+            Assert.Contains("value=\"" + DateTime.Now.ToString("yyyy-MM-dd") + "\"", b.Get("/Admin/zh/Down/AdminDownManger.aspx?CMD=New").Body);
+            Post("Down/AdminDownManger.aspx?CMD=New", "DName_Input", "有日期", "DownloadUrl_Input", "http://x/d.zip", "PhotoUrl_Input", "d.jpg", "AddDate_Input", "2024-03-04", "Button1", "保存");
+            Assert.Equal(new DateTime(2024, 3, 4), Convert.ToDateTime(DbHelper.Scalar("select AddDate from Downs where DName=@p0", "有日期")));
+            DbHelper.Execute("delete from Downs where DName=@p0", "有日期");
+        }
+
+        [Fact]
         public void AboutIsAddedEditedReorderedShownOnTheFrontAndDeleted()
         {
             Assert.Contains("不能为空", Post("Abouts/AdminEditAbouts.aspx?CMD=New", "Title_Input", "", "AddDate_Input", "2024-01-02", "Button1", "保存"));

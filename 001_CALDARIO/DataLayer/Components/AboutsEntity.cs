@@ -8,7 +8,7 @@ namespace DataLayer.Components
         public string Title { get; set; }
         public string AContent { get; set; }
         public string TemPlate { get; set; }
-        public DateTime AddDate { get; set; }
+        public DateTime AddDate { get; set; } = DateTime.Now;
         public int AOrder { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace DataLayer.Components
     public class AfficheEntity : Entity
     {
         public string Title { get; set; }
-        public DateTime AddDate { get; set; }
+        public DateTime AddDate { get; set; } = DateTime.Now;
         public string AContent { get; set; }
         public string AboutUs { get; set; }
     }

@@ -13,7 +13,7 @@ namespace DataLayer.Components
         public string DSystem { get; set; }
         public int Hits { get; set; }
         public string DTemplate { get; set; }
-        public DateTime AddDate { get; set; }
+        public DateTime AddDate { get; set; } = DateTime.Now;
         public string DContent { get; set; }
         public string PhotoUrl { get; set; }
         public string DownloadUrl { get; set; }

@@ -8,7 +8,7 @@ namespace DataLayer.Components
         public string EnTitle { get; set; }
         public string EnContent { get; set; }
         public string EnTemplate { get; set; }
-        public DateTime EnAddDate { get; set; }
+        public DateTime EnAddDate { get; set; } = DateTime.Now;
         public int EnOrderBy { get; set; }
     }
 }

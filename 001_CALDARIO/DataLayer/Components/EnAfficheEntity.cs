@@ -6,7 +6,7 @@ namespace DataLayer.Components
     public class EnAfficheEntity : Entity
     {
         public string EnTitle { get; set; }
-        public DateTime AddDate { get; set; }
+        public DateTime AddDate { get; set; } = DateTime.Now;
         public string EnContent { get; set; }
         public string EnAboutUs { get; set; }
     }

@@ -17,7 +17,7 @@ namespace DataLayer.Components
         public int EnIsTop { get; set; }
         public int EnSortNum { get; set; }
         public string EnNewTpath { get; set; }
-        public DateTime EnAddDate { get; set; }
+        public DateTime EnAddDate { get; set; } = DateTime.Now;
         public string EnNewContent { get; set; }
         public string EnNewDesp { get; set; }
         public string EnNewKey { get; set; }

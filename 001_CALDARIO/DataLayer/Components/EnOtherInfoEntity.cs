@@ -12,6 +12,6 @@ namespace DataLayer.Components
         public string EnOtherKey { get; set; }
         public string EnOtherDescp { get; set; }
         public string EnOtherTPlath { get; set; }
-        public DateTime EnAddDate { get; set; }
+        public DateTime EnAddDate { get; set; } = DateTime.Now;
     }
 }

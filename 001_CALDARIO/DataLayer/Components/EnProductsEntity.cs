@@ -22,7 +22,7 @@ namespace DataLayer.Components
         public int EnProLookCount { get; set; }
         public int EnProSortOrder { get; set; }
         public string EnProTemPath { get; set; }
-        public DateTime EnProAddDate { get; set; }
+        public DateTime EnProAddDate { get; set; } = DateTime.Now;
         public string EnProContent { get; set; }
         public string EnProBigPic { get; set; }
         public string EnProSmallPic { get; set; }

@@ -17,7 +17,7 @@ namespace DataLayer.Components
         public int IsTop { get; set; }
         public int SortNum { get; set; }
         public string NewTpath { get; set; }
-        public DateTime AddDate { get; set; }
+        public DateTime AddDate { get; set; } = DateTime.Now;
         public string NewContent { get; set; }
         public string NewDesp { get; set; }
         public string NewKey { get; set; }

@@ -12,6 +12,6 @@ namespace DataLayer.Components
         public string OtherKey { get; set; }
         public string OtherDescp { get; set; }
         public string OtherTPlath { get; set; }
-        public DateTime AddDate { get; set; }
+        public DateTime AddDate { get; set; } = DateTime.Now;
     }
 }

@@ -9,6 +9,6 @@ namespace DataLayer.Components
         public string PhotoPath { get; set; }
         public string PhotoUrl { get; set; }
         public string PhotoDescp { get; set; }
-        public DateTime AddDate { get; set; }
+        public DateTime AddDate { get; set; } = DateTime.Now;
     }
 }

@@ -22,7 +22,7 @@ namespace DataLayer.Components
         public int ProLookCount { get; set; }
         public int ProSortOrder { get; set; }
         public string ProTemPath { get; set; }
-        public DateTime ProAddDate { get; set; }
+        public DateTime ProAddDate { get; set; } = DateTime.Now;
         public string ProContent { get; set; }
         public string ProBigPic { get; set; }
         public string ProSmallPic { get; set; }

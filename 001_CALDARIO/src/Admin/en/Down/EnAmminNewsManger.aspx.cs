@@ -200,6 +200,7 @@ public class EnAmminDownManger : AdminBasePage
         entity.EnLanguage = (string)DataLayer.Common.sink(this.Language_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
         entity.EnPhotoUrl = (string)DataLayer.Common.sink(this.PhotoUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
         entity.EnSoftclass = (string)DataLayer.Common.sink(this.Softclass_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+        entity.EnAddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, MethodType.Form, 20, 0, DataType.DateTime);
         entity.EnDTemplate = (string)DataLayer.Common.sink(this.DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
 
        

@@ -144,6 +144,7 @@ namespace CALDARIO.Admin.zh.Down
             de.Language = (string)Common.sink(Language_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
             de.PhotoUrl = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
             de.Softclass = (string)Common.sink(Softclass_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            de.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, 0, DataType.DateTime);
 
             de.DTemplate = (string)Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
             de.DClassPath = dc.GetDownClassEntity(de.DClassID).ClassPath;
