@@ -6,7 +6,7 @@
 <cc1:TabOptionWebControls ID="TabOptionWebControls1" runat="server">
 <cc1:TabOptionItem ID="TabOptionItem1" runat="server" Tab_Name="下载">
 <table>
-<tr><td>分类</td><td><asp:HiddenField ID="HFClassID" runat="server" /><asp:TextBox ID="DClassID_Input" runat="server" ReadOnly="true" /> <a href="EnDownTree.aspx" target="_blank">分类</a></td></tr>
+<tr><td>分类</td><td><asp:HiddenField ID="HFClassID" runat="server" /><asp:TextBox ID="DClassID_Input" runat="server" ReadOnly="true" /> <input type="button" value="选择分类" onclick="window.open('EnDownTree.aspx?id=<%= HFClassID.ClientID %>&amp;name=<%= DClassID_Input.ClientID %>')" /></td></tr>
 <tr><td>名称</td><td><asp:TextBox ID="DName_Input" runat="server" /></td></tr>
 <tr><td>软件类别</td><td><asp:TextBox ID="Softclass_Input" runat="server" /></td></tr>
 <tr><td>语言</td><td><asp:TextBox ID="Language_Input" runat="server" /></td></tr>
@@ -19,7 +19,7 @@
 </cc1:TabOptionItem>
 <cc1:TabOptionItem ID="TabOptionItem2" runat="server" Tab_Name="地址">
 <table>
-<tr><td>图片</td><td><asp:TextBox ID="PhotoUrl_Input" runat="server" /> <input type="button" id="Buttonb" runat="server" value="上传" /></td></tr>
+<tr><td>图片</td><td><asp:TextBox ID="PhotoUrl_Input" runat="server" /> <input type="button" id="Buttonb" runat="server" value="上传" onclick="showPopWin('../../UploadPic.aspx', 400, 120, setPic)" /><script type="text/javascript">function setPic(v) { document.getElementById('<%= PhotoUrl_Input.ClientID %>').value = v.split('||')[0]; }</script></td></tr>
 <tr><td>下载地址</td><td><asp:TextBox ID="DownloadUrl_Input" runat="server" /></td></tr>
 <tr><td>文件大小</td><td><asp:TextBox ID="FileSize_Input" runat="server" /></td></tr>
 </table>

@@ -6,7 +6,7 @@
 <cc1:TabOptionWebControls ID="TabOptionWebControls1" runat="server">
 <cc1:TabOptionItem ID="TabOptionItem1" runat="server" Tab_Name="产品">
 <table>
-<tr><td>分类</td><td><asp:HiddenField ID="HFProClassId" runat="server" /><asp:TextBox ID="ProClassId_Input" runat="server" ReadOnly="true" /> <a href="EnProTree.aspx" target="_blank">分类</a></td></tr>
+<tr><td>分类</td><td><asp:HiddenField ID="HFProClassId" runat="server" /><asp:TextBox ID="ProClassId_Input" runat="server" ReadOnly="true" /> <input type="button" value="选择分类" onclick="window.open('EnProTree.aspx?id=<%= HFProClassId.ClientID %>&amp;name=<%= ProClassId_Input.ClientID %>')" /></td></tr>
 <tr><td>产品全称</td><td><asp:TextBox ID="ProLongName_Input" runat="server" /></td></tr>
 <tr><td>产品简称</td><td><asp:TextBox ID="ProShortName_Input" runat="server" /></td></tr>
 <tr><td>产品编号</td><td><asp:TextBox ID="ProNum_Input" runat="server" /></td></tr>
@@ -31,7 +31,7 @@
 </cc1:TabOptionItem>
 <cc1:TabOptionItem ID="TabOptionItem2" runat="server" Tab_Name="图片">
 <table>
-<tr><td>大图</td><td><asp:TextBox ID="ProBigPic_Value" runat="server" /> <input type="button" id="Button1" runat="server" value="上传" /></td></tr>
+<tr><td>大图</td><td><asp:TextBox ID="ProBigPic_Value" runat="server" /> <input type="button" id="Button1" runat="server" value="上传" onclick="showPopWin('../../UploadPic.aspx', 400, 120, setPic)" /><script type="text/javascript">function setPic(v) { v = v.split('||'); document.getElementById('<%= ProBigPic_Value.ClientID %>').value = v[0]; document.getElementById('<%= ProSmallPic_Value.ClientID %>').value = v[1]; }</script></td></tr>
 <tr><td>小图</td><td><asp:TextBox ID="ProSmallPic_Value" runat="server" /></td></tr>
 </table>
 </cc1:TabOptionItem>
