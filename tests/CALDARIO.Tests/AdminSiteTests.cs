@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CALDARIO.Tests
 {
-    /// <summary>Admin sign-in, sign-out and upload on the started site.</summary>
+    /// <summary>Admin sign-in, sign-out and upload, and the pictures and stylesheet the pages name, on the started site.</summary>
     [Collection("site")]
     public class AdminSiteTests
     {
@@ -49,6 +49,18 @@ namespace CALDARIO.Tests
             Assert.NotEmpty(b.Bytes("/" + paths.Groups[1].Value));
             using (Bitmap small = new Bitmap(new MemoryStream(b.Bytes("/" + paths.Groups[2].Value))))
                 Assert.Equal(100, small.Width);
+        }
+
+        [Fact]
+        public void ThePicturesAndTheStylesheetThePagesNameAreServed()
+        {
+            Browser b = new Browser(site);
+            b.SignInAdmin();
+            foreach (string f in "Images/icon-viewpic.gif Images/QQ/1_online.gif Images/QQ/1_offline.gif Images/QQ/msn.gif Admin/Style/Css.css Admin/images/ok.gif Admin/images/wrong.gif Admin/images/back.gif Admin/images/sort_asc.gif Admin/images/sort_desc.gif Admin/images/t.gif Admin/images/openfolder.gif Admin/images/file.gif".Split(' '))
+            {
+                Page p = b.Get("/" + f);
+                Assert.Equal("/" + f + " OK", new System.Uri(p.Url).AbsolutePath + " " + p.Status);
+            }
         }
     }
 }
