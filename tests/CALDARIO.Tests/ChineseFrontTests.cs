@@ -86,12 +86,12 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void ProductListPagesByClassAndTheDetailShowsTheProduct()
+        public void ProductListPagesByClassAndTheDetailShowsTheProductAndItsPriceInYuan()
         {
             int cls = Class("ProClass", "分页产品类");
             int size = PageSize("FontProsNum"), id = 0;
             for (int i = 0; i <= size; i++)
-                id = Db.Insert("insert into Products (ProLongName, ProShortName, ProClassId, ProClassPath, ProSortOrder, ProContent) values (@p0, @p0, @p1, @p2, @p3, '产品介绍')", "产品-" + i + "-", cls, "," + cls + ",", -i);
+                id = Db.Insert("insert into Products (ProLongName, ProShortName, ProClassId, ProClassPath, ProSortOrder, ProContent, ProPrice) values (@p0, @p0, @p1, @p2, @p3, '产品介绍', 12.5)", "产品-" + i + "-", cls, "," + cls + ",", -i);
             Page list = b.Get("/ProList.aspx?ProClassId=" + cls);
             Assert.Contains("产品-0-", list.Body);
             Assert.DoesNotContain("产品-" + size + "-", list.Body);
@@ -99,6 +99,7 @@ namespace CALDARIO.Tests
             string detail = b.Get("/ProDetail.aspx?ProId=" + id).Body;
             Assert.Contains("<h1>产品-" + size + "-</h1>", detail);
             Assert.Contains("产品介绍", detail);
+            Assert.Contains("市场价: ￥12.50", detail);
         }
 
         [Fact]
