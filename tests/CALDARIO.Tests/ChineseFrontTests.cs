@@ -157,16 +157,20 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void ProductCommentRefusesAnEmptyOneAndShowsAPostedOne()
+        public void ProductCommentRefusesAnEmptyOneAndShowsAPostedOneOnItsProductOnly()
         {
-            int id = Db.Insert("insert into Products (ProLongName) values ('评论产品')");
+            int id = Db.Insert("insert into Products (ProLongName) values ('评论产品')"), other = Db.Insert("insert into Products (ProLongName) values ('别的产品')");
+            Db.Insert("insert into ProComment (ProId, PLanguang, PContent) values (@p0, 0, '英文产品的评论')", id);
             Page form = b.Get("/ProDetail.aspx?ProId=" + id);
             Dictionary<string, string> fields = new Dictionary<string, string> { { "ctl00$PageRight$prodetailmod$procommentmod$btSub", "提交" } };
             Assert.Contains("主题 不能为空!", b.PostBack(form, fields).Body);
             fields["PTitle_Input"] = "产品评论题"; fields["PUserName_Input"] = "买家";
             fields["PEmail_Input"] = "buyer@example.cn"; fields["PContent_Input"] = "产品评论内容";
             Assert.Contains("提交成功", b.PostBack(form, fields).Body);
-            Assert.Contains("产品评论内容", b.Get("/ProDetail.aspx?ProId=" + id).Body);
+            string page = b.Get("/ProDetail.aspx?ProId=" + id).Body;
+            Assert.Contains("产品评论内容", page);
+            Assert.DoesNotContain("英文产品的评论", page);
+            Assert.DoesNotContain("产品评论内容", b.Get("/ProDetail.aspx?ProId=" + other).Body);
         }
 
         [Fact]

@@ -111,9 +111,9 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void ProductCommentPostsAndAnEmptyOneIsRefused()
+        public void ProductCommentPostsOnItsProductOnlyAndAnEmptyOneIsRefused()
         {
-            int p = Db.Insert("insert into EnProducts (EnProLongName, EnProRole) values ('Commented Gadget', '')");
+            int p = Db.Insert("insert into EnProducts (EnProLongName, EnProRole) values ('Commented Gadget', '')"), other = Db.Insert("insert into EnProducts (EnProLongName, EnProRole) values ('Other Gadget', '')");
             Dictionary<string, string> f = new Dictionary<string, string> { { "PTitle_Input", "" }, { "PUserName_Input", "Bob" }, { "PEmail_Input", "bob@site.example" },
                 { "PContent_Input", "Fine gadget" }, { "ctl00$PageRight$prodetailmod$procommentmod$btSub", "Submit" } };
             Assert.Contains("不能为空", b.PostBack(b.Get("/EnProDetail.aspx?ProId=" + p), f).Body);
@@ -121,6 +121,8 @@ namespace CALDARIO.Tests
             f["PTitle_Input"] = "Praise";
             Assert.Contains("EnProDetail.aspx?ProId=" + p, b.PostBack(b.Get("/EnProDetail.aspx?ProId=" + p), f).Body);
             Assert.Equal("Fine gadget", DbHelper.Scalar("select PContent from ProComment where ProId=@p0", p));
+            Assert.Contains("Fine gadget", b.Get("/EnProDetail.aspx?ProId=" + p).Body);
+            Assert.DoesNotContain("Fine gadget", b.Get("/EnProDetail.aspx?ProId=" + other).Body);
         }
 
         [Fact]

@@ -11,9 +11,10 @@ namespace DataLayer.Content
             return DbHelper.Get<ProCommentEntity>("ProComment", id);
         }
 
-        public List<ProCommentEntity> GetProCommentList(QueryParam qp, ref int count)
+        /// <summary>args are the values of the Where fragment's @p0, @p1... (a product's comments).</summary>
+        public List<ProCommentEntity> GetProCommentList(QueryParam qp, ref int count, params object[] args)
         {
-            return DbHelper.Page<ProCommentEntity>("ProComment", qp, ref count);
+            return DbHelper.Page<ProCommentEntity>("ProComment", qp, ref count, args);
         }
 
         public int RUD_ProCommentEntity(ProCommentEntity e)

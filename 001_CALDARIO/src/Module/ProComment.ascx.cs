@@ -45,13 +45,14 @@ namespace CALDARIO.Module
             QueryParam Qp = new QueryParam();
             Qp.Orderfld = "PAddDate desc";
             Qp.OrderType = 1;
+            Qp.Where = " where ProId = @p0 and PLanguang = 1"; //本产品的中文评论
 
 
 
             int DataCount = 0; //返回记录数
 
             //进行查询
-            List<ProCommentEntity> ProducList = pct.GetProCommentList(Qp, ref DataCount);
+            List<ProCommentEntity> ProducList = pct.GetProCommentList(Qp, ref DataCount, ProId);
 
             rpcommentlist.DataSource = ProducList;
             rpcommentlist.DataBind();

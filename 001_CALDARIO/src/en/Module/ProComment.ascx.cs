@@ -31,10 +31,9 @@
               // The sort direction sits inside Orderfld; OrderType is set to 1 as well.
               qp.Orderfld = "PAddDate desc";
               qp.OrderType = 1;
+              qp.Where = " where ProId = @p0";
               int count = 0;
-              // No ProId filter is set, so this query is not limited to the current product by
-              // this code.
-              List<DataLayer.Components.ProCommentEntity> list = this.pct.GetProCommentList(qp, ref count);
+              List<DataLayer.Components.ProCommentEntity> list = this.pct.GetProCommentList(qp, ref count, this.ProId);
               rpcommentlist.DataSource = list;
               rpcommentlist.DataBind();
           }
