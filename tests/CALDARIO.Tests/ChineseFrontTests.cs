@@ -69,8 +69,9 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void NewsListPagesByClassAndTheDetailShowsTheNews()
+        public void NewsListPagesByClassKeepingTheLogoAndTheDetailShowsTheNews()
         {
+            DbHelper.Execute("update SystemData set LogoUrl='logo.gif'");
             int cls = Class("NewClass", "分页新闻类");
             int size = PageSize("FontNewsNum"), id = 0;
             for (int i = 0; i <= size; i++)
@@ -78,7 +79,9 @@ namespace CALDARIO.Tests
             Page list = b.Get("/NewIndex.aspx?NewClassId=" + cls);
             Assert.Contains("分页新闻类", list.Body);
             Assert.DoesNotContain("新闻-" + size + "-", list.Body);
-            Assert.Contains("新闻-" + size + "-", PageTwo(list, "newlistpager").Body);
+            string two = PageTwo(list, "newlistpager").Body;
+            Assert.Contains("新闻-" + size + "-", two);
+            Assert.Contains("<img src=\"logo.gif\"", two);
             string detail = b.Get("/NewDetails.aspx?NewId=" + id).Body;
             Assert.Contains("<h1>新闻-" + size + "-</h1>", detail);
             Assert.Contains("新闻正文", detail);

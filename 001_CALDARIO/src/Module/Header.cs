@@ -32,6 +32,7 @@ namespace CALDARIO.Module
         {
             sd = new SystemData();
             mc = new MenuClass();
+            strLogoUrl = sd.GetSystemDataEntity().LogoUrl; //每次加载都设置，回发后logo仍在
             if (!IsPostBack)
             {
                 BindData();
@@ -51,8 +52,6 @@ namespace CALDARIO.Module
             List<MenuClassEntity> mcs = mc.GetMenuClassList(Query, ref count);
             rpMenulist.DataSource = mcs;
             rpMenulist.DataBind();
-
-            strLogoUrl =  sd.GetSystemDataEntity().LogoUrl;
         }
     }
 }
