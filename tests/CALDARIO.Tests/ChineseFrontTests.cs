@@ -177,14 +177,14 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void SearchFindsNewsByKeyword()
+        public void SearchFindsNewsByAKeywordWithAPlus()
         {
-            Db.Insert("insert into News (Title) values ('搜索命中新闻')");
+            Db.Insert("insert into News (Title) values ('搜索C++新闻')");
             Db.Insert("insert into News (Title) values ('别的新闻')");
             Page result = b.PostBack(b.Get("/Default.aspx"), new Dictionary<string, string> { { "seachmod$seachtype", "rdseachtype2" },
-                { "seachmod$keyword", "命中" }, { "seachmod$bton", "搜索" } });
+                { "seachmod$keyword", "C++" }, { "seachmod$bton", "搜索" } });
             Assert.Contains("/SeachResult.aspx?seachtype=2", result.Url);
-            Assert.Contains("搜索命中新闻", result.Body);
+            Assert.Contains("搜索C++新闻", result.Body);
             Assert.DoesNotContain("别的新闻", result.Body);
         }
 

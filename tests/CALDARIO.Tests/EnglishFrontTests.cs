@@ -126,12 +126,12 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void SearchFindsTheNews()
+        public void SearchFindsTheNewsByAKeywordWithAPlus()
         {
-            int n = News(NewsClass(), "Findable Zebra");
-            Page result = b.PostBack(b.Get("/EnDefault.aspx"), new Dictionary<string, string> { { "seachmod$seachtype", "rdseachtype2" }, { "seachmod$keyword", "Zebra" }, { "seachmod$bton", "Search" } });
-            Assert.Contains("EnSeachResult.aspx?seachtype=2&key=Zebra", result.Url);
-            Assert.Contains("EnNewDetails.aspx?NewId=" + n + "\">Findable Zebra", result.Body);
+            int n = News(NewsClass(), "Findable Zebra++");
+            Page result = b.PostBack(b.Get("/EnDefault.aspx"), new Dictionary<string, string> { { "seachmod$seachtype", "rdseachtype2" }, { "seachmod$keyword", "Zebra++" }, { "seachmod$bton", "Search" } });
+            Assert.Contains("EnSeachResult.aspx?seachtype=2&key=Zebra%2b%2b", result.Url);
+            Assert.Contains("EnNewDetails.aspx?NewId=" + n + "\">Findable Zebra++", result.Body);
         }
 
         [Fact]

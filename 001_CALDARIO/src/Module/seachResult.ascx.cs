@@ -31,8 +31,6 @@ namespace CALDARIO.Module
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            prokey = Server.UrlDecode(prokey);
-
             pro = new Pro();
             ns = new News();
             ds = new Downs();

@@ -27,7 +27,6 @@ namespace CALDARIO.en.Module
         public int seachtype = (int)Common.sink("seachtype", MethodType.QueryString, 200, 0, DataType.Int32);
         protected void Page_Load(object sender, EventArgs e)
         {
-            prokey = Server.UrlDecode(prokey);
             pro = new DataLayer.Content.EnPro();
             ns = new DataLayer.Content.EnNews();
             ds = new DataLayer.Content.EnDowns();
