@@ -71,8 +71,9 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void NewsListPagesByClassAndTheDetailShowsTheNews()
+        public void NewsListPagesByClassKeepingTheLogoAndTheDetailShowsTheNews()
         {
+            DbHelper.Execute("update SystemData set LogoUrl='logo.gif'");
             int cls = Class("NewClass", "分页新闻类");
             int size = PageSize("FontNewsNum"), id = 0;
             for (int i = 0; i <= size; i++)
@@ -80,7 +81,9 @@ namespace CALDARIO.Tests
             Page list = b.Get("/NewIndex.aspx?NewClassId=" + cls);
             Assert.Contains("分页新闻类", list.Body);
             Assert.DoesNotContain("新闻-" + size + "-", list.Body);
-            Assert.Contains("新闻-" + size + "-", PageTwo(list, "newlistpager").Body);
+            string two = PageTwo(list, "newlistpager").Body;
+            Assert.Contains("新闻-" + size + "-", two);
+            Assert.Contains("<img src=\"logo.gif\"", two);
             string detail = b.Get("/NewDetails.aspx?NewId=" + id).Body;
             Assert.Contains("<h1>新闻-" + size + "-</h1>", detail);
             Assert.Contains("新闻正文", detail);
@@ -88,12 +91,12 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void ProductListPagesByClassAndTheDetailShowsTheProduct()
+        public void ProductListPagesByClassAndTheDetailShowsTheProductAndItsPriceInYuan()
         {
             int cls = Class("ProClass", "分页产品类");
             int size = PageSize("FontProsNum"), id = 0;
             for (int i = 0; i <= size; i++)
-                id = Db.Insert("insert into Products (ProLongName, ProShortName, ProClassId, ProClassPath, ProSortOrder, ProContent) values (@p0, @p0, @p1, @p2, @p3, '产品介绍')", "产品-" + i + "-", cls, "," + cls + ",", -i);
+                id = Db.Insert("insert into Products (ProLongName, ProShortName, ProClassId, ProClassPath, ProSortOrder, ProContent, ProPrice) values (@p0, @p0, @p1, @p2, @p3, '产品介绍', 12.5)", "产品-" + i + "-", cls, "," + cls + ",", -i);
             Page list = b.Get("/ProList.aspx?ProClassId=" + cls);
             Assert.Contains("产品-0-", list.Body);
             Assert.DoesNotContain("产品-" + size + "-", list.Body);
@@ -101,6 +104,7 @@ namespace CALDARIO.Tests
             string detail = b.Get("/ProDetail.aspx?ProId=" + id).Body;
             Assert.Contains("<h1>产品-" + size + "-</h1>", detail);
             Assert.Contains("产品介绍", detail);
+            Assert.Contains("市场价: ￥12.50", detail);
         }
 
         [Fact]
@@ -158,27 +162,31 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void ProductCommentRefusesAnEmptyOneAndShowsAPostedOne()
+        public void ProductCommentRefusesAnEmptyOneAndShowsAPostedOneOnItsProductOnly()
         {
-            int id = Db.Insert("insert into Products (ProLongName) values ('评论产品')");
+            int id = Db.Insert("insert into Products (ProLongName) values ('评论产品')"), other = Db.Insert("insert into Products (ProLongName) values ('别的产品')");
+            Db.Insert("insert into ProComment (ProId, PLanguang, PContent) values (@p0, 0, '英文产品的评论')", id);
             Page form = b.Get("/ProDetail.aspx?ProId=" + id);
             Dictionary<string, string> fields = new Dictionary<string, string> { { "ctl00$PageRight$prodetailmod$procommentmod$btSub", "提交" } };
             Assert.Contains("主题 不能为空!", b.PostBack(form, fields).Body);
             fields["PTitle_Input"] = "产品评论题"; fields["PUserName_Input"] = "买家";
             fields["PEmail_Input"] = "buyer@example.cn"; fields["PContent_Input"] = "产品评论内容";
             Assert.Contains("提交成功", b.PostBack(form, fields).Body);
-            Assert.Contains("产品评论内容", b.Get("/ProDetail.aspx?ProId=" + id).Body);
+            string page = b.Get("/ProDetail.aspx?ProId=" + id).Body;
+            Assert.Contains("产品评论内容", page);
+            Assert.DoesNotContain("英文产品的评论", page);
+            Assert.DoesNotContain("产品评论内容", b.Get("/ProDetail.aspx?ProId=" + other).Body);
         }
 
         [Fact]
-        public void SearchFindsNewsByKeyword()
+        public void SearchFindsNewsByAKeywordWithAPlus()
         {
-            Db.Insert("insert into News (Title) values ('搜索命中新闻')");
+            Db.Insert("insert into News (Title) values ('搜索C++新闻')");
             Db.Insert("insert into News (Title) values ('别的新闻')");
             Page result = b.PostBack(b.Get("/Default.aspx"), new Dictionary<string, string> { { "seachmod$seachtype", "rdseachtype2" },
-                { "seachmod$keyword", "命中" }, { "seachmod$bton", "搜索" } });
+                { "seachmod$keyword", "C++" }, { "seachmod$bton", "搜索" } });
             Assert.Contains("/SeachResult.aspx?seachtype=2", result.Url);
-            Assert.Contains("搜索命中新闻", result.Body);
+            Assert.Contains("搜索C++新闻", result.Body);
             Assert.DoesNotContain("别的新闻", result.Body);
         }
 

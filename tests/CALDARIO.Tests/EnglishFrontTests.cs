@@ -111,9 +111,9 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
-        public void ProductCommentPostsAndAnEmptyOneIsRefused()
+        public void ProductCommentPostsOnItsProductOnlyAndAnEmptyOneIsRefused()
         {
-            int p = Db.Insert("insert into EnProducts (EnProLongName, EnProRole) values ('Commented Gadget', '')");
+            int p = Db.Insert("insert into EnProducts (EnProLongName, EnProRole) values ('Commented Gadget', '')"), other = Db.Insert("insert into EnProducts (EnProLongName, EnProRole) values ('Other Gadget', '')");
             Dictionary<string, string> f = new Dictionary<string, string> { { "PTitle_Input", "" }, { "PUserName_Input", "Bob" }, { "PEmail_Input", "bob@site.example" },
                 { "PContent_Input", "Fine gadget" }, { "ctl00$PageRight$prodetailmod$procommentmod$btSub", "Submit" } };
             Assert.Contains("不能为空", b.PostBack(b.Get("/EnProDetail.aspx?ProId=" + p), f).Body);
@@ -121,15 +121,17 @@ namespace CALDARIO.Tests
             f["PTitle_Input"] = "Praise";
             Assert.Contains("EnProDetail.aspx?ProId=" + p, b.PostBack(b.Get("/EnProDetail.aspx?ProId=" + p), f).Body);
             Assert.Equal("Fine gadget", DbHelper.Scalar("select PContent from ProComment where ProId=@p0", p));
+            Assert.Contains("Fine gadget", b.Get("/EnProDetail.aspx?ProId=" + p).Body);
+            Assert.DoesNotContain("Fine gadget", b.Get("/EnProDetail.aspx?ProId=" + other).Body);
         }
 
         [Fact]
-        public void SearchFindsTheNews()
+        public void SearchFindsTheNewsByAKeywordWithAPlus()
         {
-            int n = News(NewsClass(), "Findable Zebra");
-            Page result = b.PostBack(b.Get("/EnDefault.aspx"), new Dictionary<string, string> { { "seachmod$seachtype", "rdseachtype2" }, { "seachmod$keyword", "Zebra" }, { "seachmod$bton", "Search" } });
-            Assert.Contains("EnSeachResult.aspx?seachtype=2&key=Zebra", result.Url);
-            Assert.Contains("EnNewDetails.aspx?NewId=" + n + "\">Findable Zebra", result.Body);
+            int n = News(NewsClass(), "Findable Zebra++");
+            Page result = b.PostBack(b.Get("/EnDefault.aspx"), new Dictionary<string, string> { { "seachmod$seachtype", "rdseachtype2" }, { "seachmod$keyword", "Zebra++" }, { "seachmod$bton", "Search" } });
+            Assert.Contains("EnSeachResult.aspx?seachtype=2&key=Zebra%2b%2b", result.Url);
+            Assert.Contains("EnNewDetails.aspx?NewId=" + n + "\">Findable Zebra++", result.Body);
         }
 
         [Fact]
