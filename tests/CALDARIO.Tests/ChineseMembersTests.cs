@@ -145,8 +145,9 @@ namespace CALDARIO.Tests
             int user = Member("orderer", "pw");
             SignIn("orderer", "pw");
             int p = Db.Insert("insert into Products (ProShortName, ProNum, ProPrice) values ('订购产品', 'NO-77', 4)");
-            Db.Insert("insert into SCart (ProId, UserId, [Count], Clanguage) values (@p0, @p1, 2, 1)", p, user);
-            Page cart = b.Get("/ShoppingCart.aspx");
+            Db.Insert("insert into SCart (ProId, UserId, [Count], Clanguage) values (@p0, @p1, 2, 1), (@p0, @p1, 1, 1)", p, user);
+            // the second line is removed before the order is made
+            Page cart = b.PostBack(b.Get("/ShoppingCart.aspx"), new Dictionary<string, string> { { "__EVENTTARGET", "ctl00$PageRight$shoppingcartmod$rpcartlist$ctl01$lbdel" } });
             Page form = b.PostBack(cart, new Dictionary<string, string> { { Field(cart, "orderbt"), "生成订单" } });
             Assert.EndsWith("/CreatOrder.aspx", form.Url);
             Page list = b.PostBack(form, new Dictionary<string, string> { { Field(form, "txtUserName"), "orderer" }, { Field(form, "txtUserAddress"), "收货地址" },

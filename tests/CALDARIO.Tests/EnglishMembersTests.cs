@@ -120,8 +120,10 @@ namespace CALDARIO.Tests
             SignIn("enorder");
             int p = Product("Order Gadget", 3m);
             int u = new users().GetUsersEntityByName("enorder").ID;
-            DbHelper.Execute("insert into SCart (ProId, UserId, [Count], Clanguage) values (@p0, @p1, 2, 0)", p, u);
-            Page form = b.PostBack(b.Get("/EnShoppingCart.aspx"), new Dictionary<string, string> { { "ctl00$PageRight$shoppingcartmod$orderbt", "Order" } });
+            DbHelper.Execute("insert into SCart (ProId, UserId, [Count], Clanguage) values (@p0, @p1, 2, 0), (@p0, @p1, 1, 0)", p, u);
+            // the second line is removed before the order is made
+            Page cart = b.PostBack(b.Get("/EnShoppingCart.aspx"), new Dictionary<string, string> { { "__EVENTTARGET", "ctl00$PageRight$shoppingcartmod$rpcartlist$ctl01$lbdel" } });
+            Page form = b.PostBack(cart, new Dictionary<string, string> { { "ctl00$PageRight$shoppingcartmod$orderbt", "Order" } });
             Assert.EndsWith("/EnCreatOrder.aspx", form.Url);
             Page list = b.PostBack(form, new Dictionary<string, string> { { "ctl00$PageRight$createrordermod$bnOK", "Submit order" } });
             Assert.EndsWith("/EnOrderList.aspx", list.Url);

@@ -49,7 +49,6 @@ namespace CALDARIO.Module
             if (!IsPostBack)
             {
                 BindData();
-                Session["pricecount"] = PriceCount;
             }
         }
 
@@ -62,6 +61,7 @@ namespace CALDARIO.Module
             rpcartlist.DataSource = sc;
             rpcartlist.DataBind();
             ProKind = sc.Count.ToString();
+            Session["pricecount"] = PriceCount;
             
             SetTitle("购物车", "", "", 1);          
            

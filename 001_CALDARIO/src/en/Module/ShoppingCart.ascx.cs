@@ -28,7 +28,6 @@ namespace CALDARIO.en.Module
             if (!this.IsPostBack) 
             {
                 BindData();
-                Session["pricecount"] = PriceCount;
             }
         }
 
@@ -38,6 +37,7 @@ namespace CALDARIO.en.Module
             rpcartlist.DataSource = list;
             rpcartlist.DataBind();
             ProKind = list.Count.ToString();
+            Session["pricecount"] = PriceCount;
 
             SetTitle("Shopping Cart", "", "", 0);
 
