@@ -119,6 +119,30 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
+        public void RolePricesAreKeptPerLanguageChargedToTheirRoleInTheCartAndDeletedWithTheProduct()
+        {
+            site.UseDb();
+            int id = Convert.ToInt32(Value("select ifnull(max(seq), 0) + 1 from sqlite_sequence where name in ('Products', 'EnProducts')"));
+            DbHelper.Execute("insert into EnProducts (ID, EnProShortName, EnProPrice, EnProRole) values (@p0, 'Priced', 4, ''); insert into Products (ID, ProShortName, ProPrice) values (@p0, '定价', 4)", id);
+            int role = Db.Insert("insert into UserRoles (RoleName) values ('Dealer')");
+            Db.Insert("insert into RolesPrice (RoleId, ProId, Price, Language) values (@p0, @p1, 3, 1)", role, id);
+            Send("/Admin/en/Products/EnAdminProManager.aspx?CMD=Edit&EnProId=" + id, "ProLongName_Input", "Priced", "ProShortName_Input", "Priced", "ProNum_Input", "P-9", "ProAddDate_Input", "2024-01-02",
+                "ProBigPic_Value", "b.jpg", "ProSmallPic_Value", "s.jpg", "ProPrice_Input", "4", "ProPPice_Input", "5", "!uprice" + role, "2.5", "Button2", "save");
+            Assert.Equal(1L, Value("select count(*) from RolesPrice where ProId=@p0 and Language=1 and Price=3", id));
+            foreach (int r in new[] { role, 1 })
+            {
+                int u = Db.Insert("insert into users (UserName, PassWord, RoleId) values (@p0, @p1, @p2)", "dealer" + r, Common.md5("pw", 16), r);
+                Db.Insert("insert into SCart (ProId, UserId, Clanguage) values (@p0, @p1, 0)", id, u);
+                Browser m = new Browser(site);
+                m.PostBack(m.Get("/EnUserLogin.aspx"), new Dictionary<string, string> { { "tbloginname", "dealer" + r }, { "tbloginpwd", "pw" }, { "ImageButton1", "Login" } });
+                Assert.Contains(r == role ? ">2.50<" : ">4.00<", m.Get("/EnShoppingCart.aspx").Body);
+            }
+            b.Get("/Admin/en/Products/EnAdminProManager.aspx?CMD=Delete&EnProId=" + id);
+            b.Get("/Admin/zh/Products/AdminProManager.aspx?CMD=Delete&ProId=" + id);
+            Assert.Equal(0L, Value("select count(*) from RolesPrice where ProId=@p0", id));
+        }
+
+        [Fact]
         public void AnEnglishOrderIsListedAndItsStateChanged()
         {
             site.UseDb();

@@ -38,11 +38,15 @@ namespace DataLayer.Content
             return GetCartList("EnProducts", "EnPro", userId, 0);
         }
 
-        /// <summary>The user's cart in the language with each product's short name and price.</summary>
+        /// <summary>
+        /// The user's cart in the language with each product's short name and price: the price
+        /// set (not 0) for the user's role, that product and the language, else the product's.
+        /// </summary>
         private static List<ShoppingCartEntity> GetCartList(string table, string prefix, int userId, int language)
         {
-            string sql = string.Format("select c.ID, c.ProId, p.{1}ShortName as ProName, cast(p.{1}Price as real) as Price, c.[Count] as ProCount, cast(p.{1}Price as real)*c.[Count] as ProCountPrice"
-                + " from SCart c join [{0}] p on p.ID=c.ProId where c.UserId=@p0 and c.Clanguage=@p1 order by c.ID", table, prefix);
+            string price = string.Format("coalesce((select r.Price from RolesPrice r join users u on u.RoleId=r.RoleId where u.ID=c.UserId and r.ProId=c.ProId and r.Language=@p1 and r.Price<>0), cast(p.{0}Price as real))", prefix);
+            string sql = string.Format("select c.ID, c.ProId, p.{1}ShortName as ProName, {2} as Price, c.[Count] as ProCount, {2}*c.[Count] as ProCountPrice"
+                + " from SCart c join [{0}] p on p.ID=c.ProId where c.UserId=@p0 and c.Clanguage=@p1 order by c.ID", table, prefix, price);
             return DbHelper.ToList<ShoppingCartEntity>(DbHelper.Query(sql, userId, language));
         }
 

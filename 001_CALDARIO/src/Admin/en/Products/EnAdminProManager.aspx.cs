@@ -267,7 +267,7 @@ namespace CALDARIO.Admin.en.Products
             string actU = "";
             foreach (RolesEntity r in relist)
             {
-                string scodeU = rp.GetRolesPriceEntityBy(r.ID, EnProId, 1).Price.ToString("0.00");
+                string scodeU = rp.GetRolesPriceEntityBy(r.ID, EnProId, 0).Price.ToString("0.00");
                 actU += string.Format("<tr><td><input name=\"uprice{0}\" id=\"uprice{0}\"  value=\"{1}\"/>{2}</td></tr>", r.ID, scodeU, HttpUtility.HtmlEncode(r.RoleName));
             }
             if (actU != "")
@@ -384,9 +384,10 @@ namespace CALDARIO.Admin.en.Products
             //删除价格
             if(index>0)
             {
-                List<RolesPriceEntity> rlist = rp.GetRolesPriceListByProId(EnProId, 1);
+                List<RolesPriceEntity> rlist = rp.GetRolesPriceListByProId(EnProId, 0);
                 foreach(RolesPriceEntity rpe in rlist)
                 {
+                    rpe.DataTable_Action_ = DataTable_Action.Delete;
                     rp.RUD_RolesPriceEntity(rpe);
                 }
             }
@@ -435,7 +436,7 @@ namespace CALDARIO.Admin.en.Products
                 foreach (RolesEntity r in relist)
                 {
                     decimal price = decimal.Parse(Common.sink(string.Format("uprice{0}", r.ID), MethodType.Form, 10, 0, DataType.Float).ToString());
-                    RolesPriceEntity rpe = rp.GetRolesPriceEntityBy(r.ID, id, 1);
+                    RolesPriceEntity rpe = rp.GetRolesPriceEntityBy(r.ID, id, 0);
                     if (rpe.ID > 0)
                     {
                         rpe.DataTable_Action_ = DataTable_Action.Delete;
@@ -444,7 +445,7 @@ namespace CALDARIO.Admin.en.Products
                     rpe.RoleId = r.ID;
                     rpe.ProId = id;
                     rpe.Price = price;
-                    rpe.Language = 1;
+                    rpe.Language = 0;
                     rpe.DataTable_Action_ = DataTable_Action.Insert;
                     rp.RUD_RolesPriceEntity(rpe);
                 }

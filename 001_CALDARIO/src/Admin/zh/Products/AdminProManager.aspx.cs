@@ -376,6 +376,7 @@ namespace CALDARIO.Admin.zh.Products
                 List<RolesPriceEntity> rpl = rp.GetRolesPriceListByProId(ProId, 1);
                 foreach (RolesPriceEntity kgo in rpl)
                 {
+                    kgo.DataTable_Action_ = DataTable_Action.Delete;
                     rp.RUD_RolesPriceEntity(kgo);
                 }
             }
