@@ -113,7 +113,9 @@ namespace CALDARIO.Tests
             b.PostBack(b.Get(front), new Dictionary<string, string> { { "PTitle_Input", "Size?" }, { "PUserName_Input", "Bob" }, { "PEmail_Input", "bob@site.example" },
                 { "PContent_Input", "How big is it?" }, { "ctl00$PageRight$prodetailmod$procommentmod$btSub", "Submit" } });
             object id = Value("select ID from ProComment where ProId=@p0", p);
-            Assert.Contains("ProReply.aspx?CMD=List&amp;CommId=" + id, b.Get("/Admin/zh/Products/AdminProComment.aspx").Body);
+            string list = b.Get("/Admin/zh/Products/AdminProComment.aspx").Body;
+            Assert.Contains("ProReply.aspx?CMD=List&amp;CommId=" + id, list);
+            Assert.Contains("Asked Gadget...", list);
             Assert.Contains("添加回复成功", Send("/Admin/zh/Products/ProReply.aspx?CMD=Edit&CommId=" + id, "PReContent_Input", "Ten inches", "Button1", "save"));
             Assert.Contains("Ten inches", b.Get(front).Body);
         }
