@@ -65,9 +65,6 @@ namespace CALDARIO
             string strname = tbloginname.Text.Trim();
             string strpwd = tbloginpwd.Text.Trim();
 
-            strname = DataLayer.Common.inSQL(strname);
-            strpwd = DataLayer.Common.inSQL(strpwd);
-
             count = us.CheckUser(strname, strpwd);
             if (count)
             {

@@ -75,8 +75,6 @@ public class UserLogin : DataLayer.BasePage.UserPage
         string lgname =tbloginname.Text.Trim();
         string lgpwd = tbloginpwd.Text.Trim();
        
-        lgname = Common.inSQL(lgname);
-        lgpwd = Common.inSQL(lgpwd);
 
         IslgSuccess = us.CheckUser(lgname, lgpwd);
         if (IslgSuccess)

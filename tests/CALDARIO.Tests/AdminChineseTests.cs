@@ -71,10 +71,10 @@ namespace CALDARIO.Tests
             int cls = Id(string.Format("insert into {0} (ClassName, ClassPath) values ('货架', ',9,'); select last_insert_rowid();", classTable));
             List<string> f = new List<string>(more.Split('|')) { classField, cls.ToString(), "Button1", "保存", title + "_Input", "" };
             Assert.Contains(refusal, Post(manager + "?CMD=New", f.ToArray()));
-            f[f.Count - 1] = "中文条目";
+            f[f.Count - 1] = "It's 中文条目";
             Assert.Contains("添加", Post(manager + "?CMD=New", f.ToArray()));
             string sql = string.Format("select ID from {0} where {1}=@p0", table, title);
-            int id = Id(sql, "中文条目");
+            int id = Id(sql, "It's 中文条目");
             Assert.NotEqual(0, id);
 
             f[f.Count - 1] = "中文条目改";

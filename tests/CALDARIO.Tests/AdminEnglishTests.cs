@@ -62,7 +62,7 @@ namespace CALDARIO.Tests
         [InlineData("Abouts/EnAdminEditAbouts", "IDX", "Abouts/EnAdminAbouts", "EnAbouts", "EnTitle", "Title_Input", "/EnAbout.aspx?AboutId=", "AddDate_Input", "2024-01-02", "Button1")]
         public void AnItemIsAddedNotWithAnEmptyRequiredFieldEditedShownOnTheEnglishFrontAndDeleted(string manager, string idName, string list, string table, string column, string titleField, string front, params string[] fields)
         {
-            string u = "/Admin/en/" + manager + ".aspx?CMD=", name = "Item " + table;
+            string u = "/Admin/en/" + manager + ".aspx?CMD=", name = "It's " + table;
             List<string> f = new List<string>(fields) { titleField, "" };
             f.Insert(f.Count - 2, "save");
             Assert.Contains("不能为空", Send(u + "New", f.ToArray()));

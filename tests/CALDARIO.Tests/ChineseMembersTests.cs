@@ -57,9 +57,9 @@ namespace CALDARIO.Tests
         [Fact]
         public void SignInWithTheRightPasswordOnlyAndSignOut()
         {
-            Member("signer", "pw");
-            Assert.DoesNotContain("欢迎您", SignIn("signer", "wrong").Body);
-            Assert.Contains("欢迎您, <span id=\"lbusername\">signer</span>", SignIn("signer", "pw").Body);
+            Member("o'k", "pw");
+            Assert.DoesNotContain("欢迎您", SignIn("o'k", "wrong").Body);
+            Assert.Contains("欢迎您, <span id=\"lbusername\">o'k</span>", SignIn("o'k", "pw").Body);
             Assert.DoesNotContain("欢迎您", b.Get("/UserLogin.aspx?Action=Out").Body);
         }
 

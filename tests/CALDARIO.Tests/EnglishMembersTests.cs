@@ -57,16 +57,16 @@ namespace CALDARIO.Tests
         [Fact]
         public void SignsInOnTheSignInPage()
         {
-            Assert.Contains("lbusername\">enpage</span>", SignIn("enpage").Body);
+            Assert.Contains("lbusername\">en'page</span>", SignIn("en'page").Body);
         }
 
         [Fact]
         public void SignsInFromTheBox()
         {
-            AddUser("enbox");
-            Page page = b.PostBack(b.Get("/EnDefault.aspx"), new Dictionary<string, string> { { "userloginmod$tbloginname", "enbox" }, { "userloginmod$tbloginpwd", "pw1" }, { "userloginmod$btLogin", "Login" } });
+            AddUser("en'box");
+            Page page = b.PostBack(b.Get("/EnDefault.aspx"), new Dictionary<string, string> { { "userloginmod$tbloginname", "en'box" }, { "userloginmod$tbloginpwd", "pw1" }, { "userloginmod$btLogin", "Login" } });
             Assert.EndsWith("/EnUserLogin.aspx", page.Url);
-            Assert.Contains("lbusername\">enbox</span>", page.Body);
+            Assert.Contains("lbusername\">en'box</span>", page.Body);
         }
 
         [Fact]

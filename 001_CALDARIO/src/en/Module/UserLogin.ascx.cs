@@ -13,8 +13,8 @@ namespace CALDARIO.en.Module
         }
         protected void btLogin_Click(object sender, EventArgs e)
         {
-            string name = DataLayer.Common.inSQL(tbloginname.Text.Trim());
-            if (new DataLayer.Content.users().CheckUser(name, DataLayer.Common.inSQL(tbloginpwd.Text.Trim())))
+            string name = tbloginname.Text.Trim();
+            if (new DataLayer.Content.users().CheckUser(name, tbloginpwd.Text.Trim()))
             {
                 DataLayer.Common.SetCookie(name, "FontUser");
                 Response.Redirect("EnUserLogin.aspx");

@@ -277,8 +277,8 @@
   		{
   			DataLayer.Components.EnNewsEntity ne = new DataLayer.Components.EnNewsEntity();
   			string Title = (string)DataLayer.Common.sink(this.Title_Input.UniqueID, DataLayer.MethodType.Form, 200, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
-  			// Commas in the title are replaced with spaces before inSQL runs on it.
-  			ne.EnTitle = DataLayer.Common.inSQL(Title.Replace(","," "));
+  			// Commas in the title are replaced with spaces.
+  			ne.EnTitle = Title.Replace(","," ");
   			ne.EnPlusher = (string)DataLayer.Common.sink(this.Plusher_Input.UniqueID, DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
   			ne.EnNewSource = (string)DataLayer.Common.sink(this.NewSource_Input.UniqueID, DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
   			ne.EnCommCount = (int)DataLayer.Common.sink(this.CommCount_Input.UniqueID, DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);

@@ -314,8 +314,8 @@ namespace CALDARIO.Admin.en.Products
             proe.EnProNum = (string)Common.sink(ProNum_Input.UniqueID, MethodType.Form, 30, 1, DataType.String);
             string LongName = (string)Common.sink(ProLongName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
             string ShortName = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            proe.EnProLongName = Common.inSQL(LongName.Replace(",", " "));
-            proe.EnProShortName = Common.inSQL(ShortName.Replace(",", " "));
+            proe.EnProLongName = LongName.Replace(",", " ");
+            proe.EnProShortName = ShortName.Replace(",", " ");
             proe.EnProJF = (int)Common.sink(ProJF_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
             proe.EnProGuChun = (int)Common.sink(ProGuChun_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
             proe.EnProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);

@@ -248,7 +248,7 @@ namespace CALDARIO.Admin.zh.New
             NewsEntity ne = new NewsEntity();
             string Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
             //防止单个标题逗号截字
-            ne.Title = Common.inSQL(Title.Replace(","," "));
+            ne.Title = Title.Replace(","," ");
             ne.Plusher = (string)Common.sink(Plusher_Input.UniqueID, MethodType.Form, 100, 1, DataType.String);
             ne.NewSource = (string)Common.sink(NewSource_Input.UniqueID, MethodType.Form, 100, 0, DataType.String);
             ne.CommCount = (int)Common.sink(CommCount_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);

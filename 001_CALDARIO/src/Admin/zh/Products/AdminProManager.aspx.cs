@@ -312,8 +312,8 @@ namespace CALDARIO.Admin.zh.Products
             proe.ProNum =(string) Common.sink(ProNum_Input.UniqueID,MethodType.Form, 30,1,DataType.String);
             string longname =(string)Common.sink(ProLongName_Input.UniqueID,MethodType.Form, 200,1,DataType.String);
             string shortname = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            proe.ProLongName = Common.inSQL(longname.Replace(",", " "));
-            proe.ProShortName =Common.inSQL(shortname.Replace(",", " "));
+            proe.ProLongName = longname.Replace(",", " ");
+            proe.ProShortName =shortname.Replace(",", " ");
             proe.ProJF =(int) Common.sink(ProJF_Input.UniqueID,MethodType.Form, 20,0,DataType.Int32);
             proe.ProGuChun =(int)Common.sink(ProGuChun_Input.UniqueID,MethodType.Form, 20,0,DataType.Int32);
             proe.ProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
