@@ -62,7 +62,7 @@ namespace CALDARIO.Tests
         [InlineData("Abouts/EnAdminEditAbouts", "IDX", "Abouts/EnAdminAbouts", "EnAbouts", "EnTitle", "Title_Input", "/EnAbout.aspx?AboutId=", "AddDate_Input", "2024-01-02", "Button1")]
         public void AnItemIsAddedNotWithAnEmptyRequiredFieldEditedShownOnTheEnglishFrontAndDeleted(string manager, string idName, string list, string table, string column, string titleField, string front, params string[] fields)
         {
-            string u = "/Admin/en/" + manager + ".aspx?CMD=", name = "Item " + table;
+            string u = "/Admin/en/" + manager + ".aspx?CMD=", name = "It's " + table;
             List<string> f = new List<string>(fields) { titleField, "" };
             f.Insert(f.Count - 2, "save");
             Assert.Contains("不能为空", Send(u + "New", f.ToArray()));
@@ -124,9 +124,35 @@ namespace CALDARIO.Tests
             b.PostBack(b.Get(front), new Dictionary<string, string> { { "PTitle_Input", "Size?" }, { "PUserName_Input", "Bob" }, { "PEmail_Input", "bob@site.example" },
                 { "PContent_Input", "How big is it?" }, { "ctl00$PageRight$prodetailmod$procommentmod$btSub", "Submit" } });
             object id = Value("select ID from ProComment where ProId=@p0", p);
-            Assert.Contains("ProReply.aspx?CMD=List&amp;CommId=" + id, b.Get("/Admin/zh/Products/AdminProComment.aspx").Body);
+            string list = b.Get("/Admin/zh/Products/AdminProComment.aspx").Body;
+            Assert.Contains("ProReply.aspx?CMD=List&amp;CommId=" + id, list);
+            Assert.Contains("Asked Gadget...", list);
             Assert.Contains("添加回复成功", Send("/Admin/zh/Products/ProReply.aspx?CMD=Edit&CommId=" + id, "PReContent_Input", "Ten inches", "Button1", "save"));
             Assert.Contains("Ten inches", b.Get(front).Body);
+        }
+
+        [Fact]
+        public void RolePricesAreKeptPerLanguageChargedToTheirRoleInTheCartAndDeletedWithTheProduct()
+        {
+            site.UseDb();
+            int id = Convert.ToInt32(Value("select ifnull(max(seq), 0) + 1 from sqlite_sequence where name in ('Products', 'EnProducts')"));
+            DbHelper.Execute("insert into EnProducts (ID, EnProShortName, EnProPrice, EnProRole) values (@p0, 'Priced', 4, ''); insert into Products (ID, ProShortName, ProPrice) values (@p0, '定价', 4)", id);
+            int role = Db.Insert("insert into UserRoles (RoleName) values ('Dealer')");
+            Db.Insert("insert into RolesPrice (RoleId, ProId, Price, Language) values (@p0, @p1, 3, 1)", role, id);
+            Send("/Admin/en/Products/EnAdminProManager.aspx?CMD=Edit&EnProId=" + id, "ProLongName_Input", "Priced", "ProShortName_Input", "Priced", "ProNum_Input", "P-9", "ProAddDate_Input", "2024-01-02",
+                "ProBigPic_Value", "b.jpg", "ProSmallPic_Value", "s.jpg", "ProPrice_Input", "4", "ProPPice_Input", "5", "!uprice" + role, "2.5", "Button2", "save");
+            Assert.Equal(1L, Value("select count(*) from RolesPrice where ProId=@p0 and Language=1 and Price=3", id));
+            foreach (int r in new[] { role, 1 })
+            {
+                int u = Db.Insert("insert into users (UserName, PassWord, RoleId) values (@p0, @p1, @p2)", "dealer" + r, Common.md5("pw", 16), r);
+                Db.Insert("insert into SCart (ProId, UserId, Clanguage) values (@p0, @p1, 0)", id, u);
+                Browser m = new Browser(site);
+                m.PostBack(m.Get("/EnUserLogin.aspx"), new Dictionary<string, string> { { "tbloginname", "dealer" + r }, { "tbloginpwd", "pw" }, { "ImageButton1", "Login" } });
+                Assert.Contains(r == role ? ">2.50<" : ">4.00<", m.Get("/EnShoppingCart.aspx").Body);
+            }
+            b.Get("/Admin/en/Products/EnAdminProManager.aspx?CMD=Delete&EnProId=" + id);
+            b.Get("/Admin/zh/Products/AdminProManager.aspx?CMD=Delete&ProId=" + id);
+            Assert.Equal(0L, Value("select count(*) from RolesPrice where ProId=@p0", id));
         }
 
         [Fact]

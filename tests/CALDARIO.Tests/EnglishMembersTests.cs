@@ -57,16 +57,16 @@ namespace CALDARIO.Tests
         [Fact]
         public void SignsInOnTheSignInPage()
         {
-            Assert.Contains("lbusername\">enpage</span>", SignIn("enpage").Body);
+            Assert.Contains("lbusername\">en'page</span>", SignIn("en'page").Body);
         }
 
         [Fact]
         public void SignsInFromTheBox()
         {
-            AddUser("enbox");
-            Page page = b.PostBack(b.Get("/EnDefault.aspx"), new Dictionary<string, string> { { "userloginmod$tbloginname", "enbox" }, { "userloginmod$tbloginpwd", "pw1" }, { "userloginmod$btLogin", "Login" } });
+            AddUser("en'box");
+            Page page = b.PostBack(b.Get("/EnDefault.aspx"), new Dictionary<string, string> { { "userloginmod$tbloginname", "en'box" }, { "userloginmod$tbloginpwd", "pw1" }, { "userloginmod$btLogin", "Login" } });
             Assert.EndsWith("/EnUserLogin.aspx", page.Url);
-            Assert.Contains("lbusername\">enbox</span>", page.Body);
+            Assert.Contains("lbusername\">en'box</span>", page.Body);
         }
 
         [Fact]
@@ -120,8 +120,10 @@ namespace CALDARIO.Tests
             SignIn("enorder");
             int p = Product("Order Gadget", 3m);
             int u = new users().GetUsersEntityByName("enorder").ID;
-            DbHelper.Execute("insert into SCart (ProId, UserId, [Count], Clanguage) values (@p0, @p1, 2, 0)", p, u);
-            Page form = b.PostBack(b.Get("/EnShoppingCart.aspx"), new Dictionary<string, string> { { "ctl00$PageRight$shoppingcartmod$orderbt", "Order" } });
+            DbHelper.Execute("insert into SCart (ProId, UserId, [Count], Clanguage) values (@p0, @p1, 2, 0), (@p0, @p1, 1, 0)", p, u);
+            // the second line is removed before the order is made
+            Page cart = b.PostBack(b.Get("/EnShoppingCart.aspx"), new Dictionary<string, string> { { "__EVENTTARGET", "ctl00$PageRight$shoppingcartmod$rpcartlist$ctl01$lbdel" } });
+            Page form = b.PostBack(cart, new Dictionary<string, string> { { "ctl00$PageRight$shoppingcartmod$orderbt", "Order" } });
             Assert.EndsWith("/EnCreatOrder.aspx", form.Url);
             Page list = b.PostBack(form, new Dictionary<string, string> { { "ctl00$PageRight$createrordermod$bnOK", "Submit order" } });
             Assert.EndsWith("/EnOrderList.aspx", list.Url);

@@ -267,7 +267,7 @@ namespace CALDARIO.Admin.en.Products
             string actU = "";
             foreach (RolesEntity r in relist)
             {
-                string scodeU = rp.GetRolesPriceEntityBy(r.ID, EnProId, 1).Price.ToString("0.00");
+                string scodeU = rp.GetRolesPriceEntityBy(r.ID, EnProId, 0).Price.ToString("0.00");
                 actU += string.Format("<tr><td><input name=\"uprice{0}\" id=\"uprice{0}\"  value=\"{1}\"/>{2}</td></tr>", r.ID, scodeU, HttpUtility.HtmlEncode(r.RoleName));
             }
             if (actU != "")
@@ -314,8 +314,8 @@ namespace CALDARIO.Admin.en.Products
             proe.EnProNum = (string)Common.sink(ProNum_Input.UniqueID, MethodType.Form, 30, 1, DataType.String);
             string LongName = (string)Common.sink(ProLongName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
             string ShortName = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            proe.EnProLongName = Common.inSQL(LongName.Replace(",", " "));
-            proe.EnProShortName = Common.inSQL(ShortName.Replace(",", " "));
+            proe.EnProLongName = LongName.Replace(",", " ");
+            proe.EnProShortName = ShortName.Replace(",", " ");
             proe.EnProJF = (int)Common.sink(ProJF_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
             proe.EnProGuChun = (int)Common.sink(ProGuChun_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
             proe.EnProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
@@ -384,9 +384,10 @@ namespace CALDARIO.Admin.en.Products
             //删除价格
             if(index>0)
             {
-                List<RolesPriceEntity> rlist = rp.GetRolesPriceListByProId(EnProId, 1);
+                List<RolesPriceEntity> rlist = rp.GetRolesPriceListByProId(EnProId, 0);
                 foreach(RolesPriceEntity rpe in rlist)
                 {
+                    rpe.DataTable_Action_ = DataTable_Action.Delete;
                     rp.RUD_RolesPriceEntity(rpe);
                 }
             }
@@ -435,7 +436,7 @@ namespace CALDARIO.Admin.en.Products
                 foreach (RolesEntity r in relist)
                 {
                     decimal price = decimal.Parse(Common.sink(string.Format("uprice{0}", r.ID), MethodType.Form, 10, 0, DataType.Float).ToString());
-                    RolesPriceEntity rpe = rp.GetRolesPriceEntityBy(r.ID, id, 1);
+                    RolesPriceEntity rpe = rp.GetRolesPriceEntityBy(r.ID, id, 0);
                     if (rpe.ID > 0)
                     {
                         rpe.DataTable_Action_ = DataTable_Action.Delete;
@@ -444,7 +445,7 @@ namespace CALDARIO.Admin.en.Products
                     rpe.RoleId = r.ID;
                     rpe.ProId = id;
                     rpe.Price = price;
-                    rpe.Language = 1;
+                    rpe.Language = 0;
                     rpe.DataTable_Action_ = DataTable_Action.Insert;
                     rp.RUD_RolesPriceEntity(rpe);
                 }
