@@ -192,7 +192,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
             }
             else
             {
-                DataLayer.EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", DataLayer.Components.Icon_Type.Error, DataLayer.Common.GetHomeBaseUrl("FriendLinksList.aspx"));
+                DataLayer.EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", DataLayer.Components.Icon_Type.Error, DataLayer.Common.GetHomeBaseUrl("VoteList.aspx"));
             }
         }
 

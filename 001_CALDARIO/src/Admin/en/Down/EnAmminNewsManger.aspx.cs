@@ -108,7 +108,7 @@ public class EnAmminDownManger : AdminBasePage
         HeadMenuButtonItem itembutton = new HeadMenuButtonItem();
         itembutton.ButtonPopedom = PopedomType.Edit;
         itembutton.ButtonName = "下载";
-        itembutton.ButtonUrl = string.Format("DelData('?CMD=Edit&DownId={0}')", DownId);
+        itembutton.ButtonUrl = string.Format("?CMD=Edit&DownId={0}", DownId);
 
         HeadMenuWebControls1.ButtonList.Add(itembutton);
 
