@@ -7,11 +7,9 @@
 <h4>SysSetting/AdminUser</h4>
 <ul>
 <li><a href="SysSetting/AdminUser/AddAdminUser.aspx" target="main">AddAdminUser</a></li>
-<li><a href="SysSetting/AdminUser/AdminPremissionManger.aspx" target="main">AdminPremissionManger</a></li>
 <li><a href="SysSetting/AdminUser/AdminRoleList.aspx" target="main">AdminRoleList</a></li>
 <li><a href="SysSetting/AdminUser/AdminUser.aspx" target="main">AdminUser</a></li>
-<li><a href="SysSetting/AdminUser/AdminUserManger.aspx" target="main">AdminUserManger</a></li>
-<li><a href="SysSetting/AdminUser/RoleManger.aspx" target="main">RoleManger</a></li>
+<li><a href="SysSetting/AdminUser/RoleManger.aspx?CMD=New" target="main">RoleManger</a></li>
 </ul>
 <h4>SysSetting/Bottom</h4>
 <ul>
@@ -19,38 +17,33 @@
 </ul>
 <h4>SysSetting/Comm</h4>
 <ul>
-<li><a href="SysSetting/Comm/Reply.aspx" target="main">Reply</a></li>
 <li><a href="SysSetting/Comm/WebComment.aspx" target="main">WebComment</a></li>
-</ul>
-<h4>SysSetting/Flash</h4>
-<ul>
-<li><a href="SysSetting/Flash/FlashsList.aspx" target="main">FlashsList</a></li>
 </ul>
 <h4>SysSetting/FlashIndex</h4>
 <ul>
 <li><a href="SysSetting/FlashIndex/FlashList.aspx" target="main">FlashList</a></li>
-<li><a href="SysSetting/FlashIndex/FlashManger.aspx" target="main">FlashManger</a></li>
+<li><a href="SysSetting/FlashIndex/FlashManger.aspx?CMD=New" target="main">FlashManger</a></li>
 </ul>
 <h4>SysSetting/FontUser</h4>
 <ul>
 <li><a href="SysSetting/FontUser/FontRoleList.aspx" target="main">FontRoleList</a></li>
-<li><a href="SysSetting/FontUser/FontRolesManger.aspx" target="main">FontRolesManger</a></li>
+<li><a href="SysSetting/FontUser/FontRolesManger.aspx?CMD=New" target="main">FontRolesManger</a></li>
 <li><a href="SysSetting/FontUser/FontUserList.aspx" target="main">FontUserList</a></li>
-<li><a href="SysSetting/FontUser/FontUserManger.aspx" target="main">FontUserManger</a></li>
 </ul>
 <h4>SysSetting/FriendLink</h4>
 <ul>
-<li><a href="SysSetting/FriendLink/FriendLinksManger.aspx" target="main">FriendLinksManger</a></li>
+<li><a href="SysSetting/FriendLink/FriendLinksList.aspx" target="main">FriendLinksList</a></li>
+<li><a href="SysSetting/FriendLink/FriendLinksManger.aspx?CMD=New" target="main">FriendLinksManger</a></li>
 </ul>
 <h4>SysSetting/Menu</h4>
 <ul>
 <li><a href="SysSetting/Menu/MenuList.aspx" target="main">MenuList</a></li>
-<li><a href="SysSetting/Menu/MenuManger.aspx" target="main">MenuManger</a></li>
+<li><a href="SysSetting/Menu/MenuManger.aspx?CMD=New" target="main">MenuManger</a></li>
 </ul>
 <h4>SysSetting/Photo</h4>
 <ul>
 <li><a href="SysSetting/Photo/PhotoList.aspx" target="main">PhotoList</a></li>
-<li><a href="SysSetting/Photo/PhotoManger.aspx" target="main">PhotoManger</a></li>
+<li><a href="SysSetting/Photo/PhotoManger.aspx?CMD=New" target="main">PhotoManger</a></li>
 </ul>
 <h4>SysSetting/QQ</h4>
 <ul>
@@ -59,12 +52,12 @@
 <h4>SysSetting/Vote</h4>
 <ul>
 <li><a href="SysSetting/Vote/VoteList.aspx" target="main">VoteList</a></li>
-<li><a href="SysSetting/Vote/VoteManger.aspx" target="main">VoteManger</a></li>
+<li><a href="SysSetting/Vote/VoteManger.aspx?CMD=New" target="main">VoteManger</a></li>
 </ul>
 <h4>zh/Abouts</h4>
 <ul>
 <li><a href="zh/Abouts/AdminAbouts.aspx" target="main">AdminAbouts</a></li>
-<li><a href="zh/Abouts/AdminEditAbouts.aspx" target="main">AdminEditAbouts</a></li>
+<li><a href="zh/Abouts/AdminEditAbouts.aspx?CMD=New" target="main">AdminEditAbouts</a></li>
 </ul>
 <h4>zh/Affiche</h4>
 <ul>
@@ -75,53 +68,37 @@
 <li><a href="zh/Down/AddDownClass.aspx" target="main">AddDownClass</a></li>
 <li><a href="zh/Down/AdminDownClass.aspx" target="main">AdminDownClass</a></li>
 <li><a href="zh/Down/AdminDownComment.aspx" target="main">AdminDownComment</a></li>
-<li><a href="zh/Down/AdminDownManger.aspx" target="main">AdminDownManger</a></li>
-<li><a href="zh/Down/AdminEditDownClass.aspx" target="main">AdminEditDownClass</a></li>
-<li><a href="zh/Down/AdminOderByDownClass.aspx" target="main">AdminOderByDownClass</a></li>
+<li><a href="zh/Down/AdminDownManger.aspx?CMD=New" target="main">AdminDownManger</a></li>
 <li><a href="zh/Down/Down.aspx" target="main">Down</a></li>
-<li><a href="zh/Down/DownReply.aspx" target="main">DownReply</a></li>
-<li><a href="zh/Down/DownTree.aspx" target="main">DownTree</a></li>
 </ul>
 <h4>zh/New</h4>
 <ul>
 <li><a href="zh/New/AddNewClass.aspx" target="main">AddNewClass</a></li>
-<li><a href="zh/New/AdminEditNewClass.aspx" target="main">AdminEditNewClass</a></li>
 <li><a href="zh/New/AdminNewClass.aspx" target="main">AdminNewClass</a></li>
 <li><a href="zh/New/AdminNewComment.aspx" target="main">AdminNewComment</a></li>
-<li><a href="zh/New/AdminNewManger.aspx" target="main">AdminNewManger</a></li>
-<li><a href="zh/New/AdminOderByNewClass.aspx" target="main">AdminOderByNewClass</a></li>
-<li><a href="zh/New/NewReply.aspx" target="main">NewReply</a></li>
-<li><a href="zh/New/NewTree.aspx" target="main">NewTree</a></li>
+<li><a href="zh/New/AdminNewManger.aspx?CMD=New" target="main">AdminNewManger</a></li>
 <li><a href="zh/New/News.aspx" target="main">News</a></li>
 </ul>
 <h4>zh/Others</h4>
 <ul>
-<li><a href="zh/Others/AdminEditOtherClass.aspx" target="main">AdminEditOtherClass</a></li>
-<li><a href="zh/Others/AdminOrderByOtherClass.aspx" target="main">AdminOrderByOtherClass</a></li>
 <li><a href="zh/Others/AdminOtherClass.aspx" target="main">AdminOtherClass</a></li>
 <li><a href="zh/Others/AddOtherClass.aspx" target="main">AddOtherClass</a></li>
 <li><a href="zh/Others/OtherList.aspx" target="main">OtherList</a></li>
-<li><a href="zh/Others/OtherManger.aspx" target="main">OtherManger</a></li>
-<li><a href="zh/Others/OtherTree.aspx" target="main">OtherTree</a></li>
+<li><a href="zh/Others/OtherManger.aspx?CMD=New" target="main">OtherManger</a></li>
 </ul>
 <h4>zh/Products</h4>
 <ul>
 <li><a href="zh/Products/AddProClass.aspx" target="main">AddProClass</a></li>
-<li><a href="zh/Products/AdminEditProClass.aspx" target="main">AdminEditProClass</a></li>
-<li><a href="zh/Products/AdminOderByProClass.aspx" target="main">AdminOderByProClass</a></li>
 <li><a href="zh/Products/AdminOrderList.aspx" target="main">AdminOrderList</a></li>
-<li><a href="zh/Products/AdminOrderManger.aspx" target="main">AdminOrderManger</a></li>
 <li><a href="zh/Products/AdminProClass.aspx" target="main">AdminProClass</a></li>
 <li><a href="zh/Products/AdminProComment.aspx" target="main">AdminProComment</a></li>
-<li><a href="zh/Products/AdminProManager.aspx" target="main">AdminProManager</a></li>
+<li><a href="zh/Products/AdminProManager.aspx?CMD=New" target="main">AdminProManager</a></li>
 <li><a href="zh/Products/Pro.aspx" target="main">Pro</a></li>
-<li><a href="zh/Products/ProReply.aspx" target="main">ProReply</a></li>
-<li><a href="zh/Products/ProTree.aspx" target="main">ProTree</a></li>
 </ul>
 <h4>en/Abouts</h4>
 <ul>
 <li><a href="en/Abouts/EnAdminAbouts.aspx" target="main">EnAdminAbouts</a></li>
-<li><a href="en/Abouts/EnAdminEditAbouts.aspx" target="main">EnAdminEditAbouts</a></li>
+<li><a href="en/Abouts/EnAdminEditAbouts.aspx?CMD=New" target="main">EnAdminEditAbouts</a></li>
 </ul>
 <h4>en/Affiche</h4>
 <ul>
@@ -130,45 +107,31 @@
 <h4>en/Down</h4>
 <ul>
 <li><a href="en/Down/AddDownClass.aspx" target="main">AddDownClass</a></li>
-<li><a href="en/Down/EnAdminEditDownClass.aspx" target="main">EnAdminEditDownClass</a></li>
 <li><a href="en/Down/EnAdminDownClass.aspx" target="main">EnAdminDownClass</a></li>
-<li><a href="en/Down/EnAdminOrderByDownClass.aspx" target="main">EnAdminOrderByDownClass</a></li>
-<li><a href="en/Down/EnAmminDownManger.aspx" target="main">EnAmminDownManger</a></li>
+<li><a href="en/Down/EnAmminDownManger.aspx?CMD=New" target="main">EnAmminDownManger</a></li>
 <li><a href="en/Down/EnDown.aspx" target="main">EnDown</a></li>
-<li><a href="en/Down/EnDownTree.aspx" target="main">EnDownTree</a></li>
 </ul>
 <h4>en/New</h4>
 <ul>
 <li><a href="en/New/EnAddNewClass.aspx" target="main">EnAddNewClass</a></li>
-<li><a href="en/New/EnAdminEditNewClass.aspx" target="main">EnAdminEditNewClass</a></li>
 <li><a href="en/New/EnAdminNewClass.aspx" target="main">EnAdminNewClass</a></li>
-<li><a href="en/New/EnAdminNewManger.aspx" target="main">EnAdminNewManger</a></li>
-<li><a href="en/New/EnAdminOrderByNewClass.aspx" target="main">EnAdminOrderByNewClass</a></li>
-<li><a href="en/New/EnNewReply.aspx" target="main">EnNewReply</a></li>
-<li><a href="en/New/EnNewTree.aspx" target="main">EnNewTree</a></li>
+<li><a href="en/New/EnAdminNewManger.aspx?CMD=New" target="main">EnAdminNewManger</a></li>
 <li><a href="en/New/EnNews.aspx" target="main">EnNews</a></li>
 </ul>
 <h4>en/Others</h4>
 <ul>
 <li><a href="en/Others/EnAddOtherClass.aspx" target="main">EnAddOtherClass</a></li>
-<li><a href="en/Others/EnAdminEditOtherClass.aspx" target="main">EnAdminEditOtherClass</a></li>
-<li><a href="en/Others/EnAdminOrderByOtherClass.aspx" target="main">EnAdminOrderByOtherClass</a></li>
 <li><a href="en/Others/EnAdminOtherClass.aspx" target="main">EnAdminOtherClass</a></li>
 <li><a href="en/Others/EnOtherList.aspx" target="main">EnOtherList</a></li>
-<li><a href="en/Others/EnOtherManger.aspx" target="main">EnOtherManger</a></li>
-<li><a href="en/Others/EnOtherTree.aspx" target="main">EnOtherTree</a></li>
+<li><a href="en/Others/EnOtherManger.aspx?CMD=New" target="main">EnOtherManger</a></li>
 </ul>
 <h4>en/Products</h4>
 <ul>
 <li><a href="en/Products/AddProClass.aspx" target="main">AddProClass</a></li>
-<li><a href="en/Products/EnAdminEditProClass.aspx" target="main">EnAdminEditProClass</a></li>
-<li><a href="en/Products/AdminOderByProClass.aspx" target="main">AdminOderByProClass</a></li>
 <li><a href="en/Products/EnAdminOrderList.aspx" target="main">EnAdminOrderList</a></li>
-<li><a href="en/Products/EnAdminOrderManger.aspx" target="main">EnAdminOrderManger</a></li>
 <li><a href="en/Products/EnAdminProClass.aspx" target="main">EnAdminProClass</a></li>
-<li><a href="en/Products/EnAdminProManager.aspx" target="main">EnAdminProManager</a></li>
+<li><a href="en/Products/EnAdminProManager.aspx?CMD=New" target="main">EnAdminProManager</a></li>
 <li><a href="en/Products/EnPro.aspx" target="main">EnPro</a></li>
-<li><a href="en/Products/EnProTree.aspx" target="main">EnProTree</a></li>
 </ul>
 </form>
 </body>
