@@ -69,6 +69,7 @@ namespace CALDARIO.Login
                 if (char.IsControl(c)) return false;
             }
             if (url.StartsWith("//") || url.StartsWith("/\\") || url.StartsWith("\\")) return false;
+            if (url.StartsWith("/")) return true;
             Uri uri;
             if (Uri.TryCreate(url, UriKind.Absolute, out uri))
             {
