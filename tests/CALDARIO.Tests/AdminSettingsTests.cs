@@ -157,6 +157,18 @@ namespace CALDARIO.Tests
         }
 
         [Fact]
+        public void FriendLinksAreListedWithTheirAddressAndDeletedFromTheList()
+        {
+            int id = Db.Insert("insert into FriendLinks (Title, Url) values ('邻站', 'http://n.example')");
+            string list = b.Get(S + "FriendLink/FriendLinksList.aspx").Body;
+            Assert.Contains("FriendLinksManger.aspx?CMD=List&amp;FlId=" + id + "\">邻站</a>", list);
+            Assert.Contains("<td>http://n.example</td>", list);
+            Assert.Contains("href=\"FriendLinksManger.aspx?CMD=New\"", list);
+            Assert.Contains("批量删除", Post("FriendLink/FriendLinksList.aspx", "!Checkbox", id.ToString(), "Button2", "x"));
+            Assert.Equal(0, Id("select count(*) from FriendLinks where ID=@p0", id));
+        }
+
+        [Fact]
         public void MenuItemNeedsItsTitleAndIsEditedAndDeleted()
         {
             Assert.Contains("Title_Input 不能为空", Post("Menu/MenuManger.aspx?CMD=New", "Title_Input", "", "Button1", "x"));

@@ -2,12 +2,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
 namespace CALDARIO.Tests
 {
-    /// <summary>Admin sign-in, sign-out and upload on the started site.</summary>
+    /// <summary>Admin sign-in, sign-out, upload and the ways between admin pages (menu, head-menu buttons, links) on the started site.</summary>
     [Collection("site")]
     public class AdminSiteTests
     {
@@ -34,6 +35,50 @@ namespace CALDARIO.Tests
             Assert.EndsWith("/Admin/Menu.aspx", b.Get("/Admin/Menu.aspx").Url);
             b.Get("/Login/checkout.aspx");
             Assert.Contains("/Login/Login.aspx", b.Get("/Admin/Menu.aspx").Url);
+        }
+
+        [Fact]
+        public void SignInFromAnAdminPageReturnsToIt()
+        {
+            Assert.EndsWith("/Admin/SysSetting/Vote/VoteList.aspx", new Browser(site).SignInAdmin(from: "/Admin/SysSetting/Vote/VoteList.aspx").Url);
+        }
+
+        [Fact]
+        public void EveryMenuEntryOpensAPageThatDoesItsJob()
+        {
+            Browser b = new Browser(site);
+            b.SignInAdmin();
+            string menu = b.Get("/Admin/Menu.aspx").Body;
+            Assert.Contains("SysSetting/FriendLink/FriendLinksList.aspx", menu);
+            foreach (Match m in Regex.Matches(menu, "href=\"([^\"]+)\" target=\"main\""))
+            {
+                Page p = b.Get("/Admin/" + WebUtility.HtmlDecode(m.Groups[1].Value));
+                Assert.True(p.Status == HttpStatusCode.OK && !p.Body.Contains("class=\"message"), m.Groups[1].Value);
+            }
+        }
+
+        [Fact]
+        public void HeadMenuShowsLabelledButtonsWhereThePageCheckedNoRightOnLoad()
+        {
+            Browser b = new Browser(site);
+            b.SignInAdmin();
+            site.UseDb();
+            int c = Db.Insert("insert into DownComment (DTitle) values ('问')"), p = Db.Insert("insert into EnProducts (EnProLongName) values ('Gadget')"), k = Db.Insert("insert into ProClass (ClassName) values ('椅')");
+            Assert.Contains("?CMD=Edit&amp;CommId=" + c + "\">修改回复</a>", b.Get("/Admin/zh/Down/DownReply.aspx?CMD=List&CommId=" + c).Body);
+            Assert.Contains("\">删除留言</a> <a href=\"?CMD=List&amp;CommId=" + c + "\"><img", b.Get("/Admin/zh/Down/DownReply.aspx?CMD=Edit&CommId=" + c).Body);
+            Assert.Contains("?CMD=Edit&amp;EnProId=" + p + "\">修改产品</a>", b.Get("/Admin/en/Products/EnAdminProManager.aspx?CMD=List&EnProId=" + p).Body);
+            Assert.Contains("ProClassID=" + k + "&#39;)\">删除</a>", b.Get("/Admin/zh/Products/AdminEditProClass.aspx?ProClassID=" + k).Body);
+        }
+
+        [Fact]
+        public void VoteEditorAndEnglishDownloadLinkTheirOwnPages()
+        {
+            Browser b = new Browser(site);
+            b.SignInAdmin();
+            site.UseDb();
+            int d = Db.Insert("insert into EnDowns (EnDName) values ('Tool')");
+            Assert.Contains("href=\"?CMD=Edit&amp;DownId=" + d + "\"", b.Get("/Admin/en/Down/EnAmminDownManger.aspx?CMD=List&DownId=" + d).Body);
+            Assert.Contains("href=\"/Admin/SysSetting/Vote/VoteList.aspx\"", b.PostAdmin("/Admin/SysSetting/Vote/VoteManger.aspx?CMD=Look", "Button1", "x").Body);
         }
 
         [Fact]

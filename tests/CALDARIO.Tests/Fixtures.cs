@@ -202,10 +202,10 @@ namespace CALDARIO.Tests
             }
         }
 
-        /// <summary>Signs in to the admin with the seed account (or another password / a wrong check code).</summary>
-        public Page SignInAdmin(string password = "admin888", bool rightCode = true)
+        /// <summary>Signs in to the admin with the seed account (or another password / a wrong check code), from the sign-in page or the page that sent there.</summary>
+        public Page SignInAdmin(string password = "admin888", bool rightCode = true, string from = "/Login/Login.aspx")
         {
-            Page form = Get("/Login/Login.aspx");
+            Page form = Get(from);
             string code = CheckCode();
             if (!rightCode) code = code == "0000" ? "1111" : "0000";
             return PostBack(form, new Dictionary<string, string> { { "AdminName", "admin" }, { "Password", password }, { "CheckCode", code }, { "btSub", "登录" } });
