@@ -25,6 +25,7 @@ http {
   server {
     listen 127.0.0.1:$port;
     root $site;
+    charset utf-8;  # web.config's responseEncoding: the pages are UTF-8, which the FastCGI side leaves unsaid
     index Index.aspx;
     # Directories get their trailing slash here: the FastCGI side would leave the port out of that redirect.
     if (-d \$request_filename) { rewrite [^/]\$ \$uri/ permanent; }

@@ -123,6 +123,8 @@ namespace CALDARIO.Tests
             Assert.Equal("Fine gadget", DbHelper.Scalar("select PContent from ProComment where ProId=@p0", p));
             Assert.Contains("Fine gadget", b.Get("/EnProDetail.aspx?ProId=" + p).Body);
             Assert.DoesNotContain("Fine gadget", b.Get("/EnProDetail.aspx?ProId=" + other).Body);
+            Db.Insert("insert into ProComment (ProId, PLanguang, PContent) values (@p0, 1, '中文产品的评论')", p);
+            Assert.DoesNotContain("中文产品的评论", b.Get("/EnProDetail.aspx?ProId=" + p).Body);
         }
 
         [Fact]

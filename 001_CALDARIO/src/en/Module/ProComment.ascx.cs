@@ -31,7 +31,7 @@
               // The sort direction sits inside Orderfld; OrderType is set to 1 as well.
               qp.Orderfld = "PAddDate desc";
               qp.OrderType = 1;
-              qp.Where = " where ProId = @p0";
+              qp.Where = " where ProId = @p0 and PLanguang = 0"; // this English product's comments
               int count = 0;
               List<DataLayer.Components.ProCommentEntity> list = this.pct.GetProCommentList(qp, ref count, this.ProId);
               rpcommentlist.DataSource = list;
