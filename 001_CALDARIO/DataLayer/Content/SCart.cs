@@ -44,9 +44,9 @@ namespace DataLayer.Content
         /// </summary>
         private static List<ShoppingCartEntity> GetCartList(string table, string prefix, int userId, int language)
         {
-            string price = string.Format("coalesce((select r.Price from RolesPrice r join users u on u.RoleId=r.RoleId where u.ID=c.UserId and r.ProId=c.ProId and r.Language=@p1 and r.Price<>0), cast(p.{0}Price as real))", prefix);
-            string sql = string.Format("select c.ID, c.ProId, p.{1}ShortName as ProName, {2} as Price, c.[Count] as ProCount, {2}*c.[Count] as ProCountPrice"
-                + " from SCart c join [{0}] p on p.ID=c.ProId where c.UserId=@p0 and c.Clanguage=@p1 order by c.ID", table, prefix, price);
+            string sql = string.Format("select *, Price*ProCount as ProCountPrice from (select c.ID, c.ProId, p.{1}ShortName as ProName, c.[Count] as ProCount,"
+                + " coalesce((select r.Price from RolesPrice r join users u on u.RoleId=r.RoleId where u.ID=c.UserId and r.ProId=c.ProId and r.Language=@p1 and r.Price<>0), cast(p.{1}Price as real)) as Price"
+                + " from SCart c join [{0}] p on p.ID=c.ProId where c.UserId=@p0 and c.Clanguage=@p1) order by ID", table, prefix);
             return DbHelper.ToList<ShoppingCartEntity>(DbHelper.Query(sql, userId, language));
         }
 
