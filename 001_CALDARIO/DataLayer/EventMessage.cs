@@ -29,7 +29,7 @@ namespace DataLayer
             string href = urlType == UrlType.JavaScript ? "javascript:" + url : url;
             res.Clear();
             res.Write(string.Format("<html><head><title>{0}</title></head><body><div class=\"message {1} icon-{2}\"><h3>{0}</h3><p>{3}</p><p><a href=\"{4}\">返回</a></p></div>{5}</body></html>",
-                HttpUtility.HtmlEncode(title), (MessageType)type, icon, message, HttpUtility.HtmlAttributeEncode(href),
+                HttpUtility.HtmlEncode(title), (MessageType)type, icon, HttpUtility.HtmlEncode(message), HttpUtility.HtmlAttributeEncode(href),
                 string.IsNullOrEmpty(script) ? "" : "<script type=\"text/javascript\">" + script + "</script>"));
             res.End();
         }

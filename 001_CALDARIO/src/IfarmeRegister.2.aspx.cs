@@ -69,7 +69,8 @@ namespace CALDARIO
             string pw2 = (string)DataLayer.Common.sink("PassWord_Input2", MethodType.Form, 10, 1, DataType.String);
             string checkcode = "";
             if (Session["CheckCode"] != null) checkcode = Session["CheckCode"].ToString();
-            if (imgcode.Text.Trim() != checkcode)
+            Session.Remove("CheckCode");
+            if (checkcode == "" || imgcode.Text.Trim() != checkcode)
             {
                 DataLayer.Common.MessBox("ValidCode is worry!!!", "EnIfarmeRegister.aspx", System.Web.HttpContext.Current);
             }

@@ -41,7 +41,8 @@ namespace CALDARIO
             string pwd2 = (string)Common.sink("PassWord_Input2", MethodType.Form, 10, 1, DataType.String);
             string pwd72 = "";
             if (Session["CheckCode"] != null) pwd72 = Session["CheckCode"].ToString();
-            if (imgcode.Text.Trim() != pwd72)
+            Session.Remove("CheckCode");
+            if (pwd72 == "" || imgcode.Text.Trim() != pwd72)
             {
                 Common.MessBox("验证码错误!!!", "IfarmeRegister.aspx", System.Web.HttpContext.Current);
             }

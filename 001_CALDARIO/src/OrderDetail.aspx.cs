@@ -56,7 +56,7 @@ namespace CALDARIO
         {
             int recordCount = 0;
             QueryParam qp = new QueryParam();
-            qp.Where = string.Format(" where OrderNum = '{0}' ",(OrderNum ?? string.Empty).Replace("'", "''"));
+            qp.Where = string.Format(" where OrderNum = '{0}' and OrderNum in (select OrderNum from OrderList where UserId = {1}) ",(OrderNum ?? string.Empty).Replace("'", "''"), Ue.ID);
             List<OrderDetailEntity> sc = od.GetOrderDetailList(qp, ref recordCount);
             gvShoppingCart.DataSource = sc;
             gvShoppingCart.DataBind();

@@ -36,7 +36,7 @@ namespace CALDARIO
         {
             int totalCount = 0;
             QueryParam qp = new QueryParam();
-            qp.Where = string.Format(" where OrderNum = '{0}' ", (OrderNum ?? "").Replace("'", "''"));
+            qp.Where = string.Format(" where OrderNum = '{0}' and OrderNum in (select OrderNum from OrderList where UserId = {1}) ", (OrderNum ?? "").Replace("'", "''"), Ue.ID);
             List<OrderDetailEntity> odlist = od.GetOrderDetailList(qp, ref totalCount);
             gvShoppingCart.DataSource = odlist;
             gvShoppingCart.DataBind();

@@ -124,6 +124,18 @@ namespace CALDARIO.Tests
             Assert.Contains("国庆放假", b.Get("/Default.aspx").Body);
         }
 
+        [Fact]
+        public void StoredAndPostedTextShowsAsTextAndAFailedSaveIsNotShownAsSuccess()
+        {
+            int id = Id("insert into Products (ProLongName, ProAttName, ProAttValue) values ('属性产品', 'a''b§', '<i>§'); select last_insert_rowid();");
+            string edit = b.Get("/Admin/zh/Products/AdminProManager.aspx?CMD=Edit&ProId=" + id).Body;
+            Assert.Contains("value='a&#39;b'", edit);
+            Assert.Contains("value='&lt;i&gt;'", edit);
+            Assert.Contains("批量删除(&lt;i&gt;)", Post("New/AdminNewComment.aspx", "!Checkbox", "<i>", "Button2", "x"));
+            Assert.Contains("修改ID(99999)失败", Post("Products/AdminProManager.aspx?CMD=Edit&ProId=99999", "ProLongName_Input", "无此产品", "ProNum_Input", "P-1", "ProShortName_Input", "无",
+                "ProAddDate_Input", "2024-01-02", "ProBigPic_Value", "a.jpg", "ProSmallPic_Value", "s_a.jpg", "ProPrice_Input", "1", "ProPPice_Input", "1", "HFProClassId", "0", "Button1", "保存"));
+        }
+
         [Theory]
         [InlineData("insert into NewsComment (NNewId, NLanguang, NTitle) values (0, 1, '问一')", "New/NewReply.aspx", "NReContent_Input", "NewsComment", "NReContent")]
         [InlineData("insert into ProComment (ProId, PLanguang, PTitle) values (0, 1, '问二')", "Products/ProReply.aspx", "PReContent_Input", "ProComment", "PReContent")]

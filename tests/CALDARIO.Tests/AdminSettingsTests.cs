@@ -68,11 +68,13 @@ namespace CALDARIO.Tests
         [Fact]
         public void RightRemovedFromTheRoleStopsThatAction()
         {
+            // friend links and slides lose Add, the Chinese other-info classes Edit, the members Browse
+            Dictionary<string, string> less = new Dictionary<string, string> { { "LJ0033", "2,8,16" }, { "LJ0031", "2,8,16" }, { "LJ0016", "2,4,16" }, { "LJ0027", "4,8,16" } };
             List<string> kv = new List<string>();
             foreach (DataRow m in DbHelper.Query("select PageCode from Module").Rows)
             {
                 kv.Add("!PageCode" + m[0]);
-                kv.Add(m[0].ToString() == "LJ0033" ? "2,8,16" : "2,4,8,16");
+                kv.Add(less.ContainsKey(m[0].ToString()) ? less[m[0].ToString()] : "2,4,8,16");
             }
             kv.Add("Button1"); kv.Add("x");
             try
@@ -81,6 +83,12 @@ namespace CALDARIO.Tests
                 Assert.Contains("value=4  >", b.Get(S + "AdminUser/AdminPremissionManger.aspx?RoleID=1&CMD=Edit").Body);
                 Assert.Contains("权限不足", Post("FriendLink/FriendLinksManger.aspx?CMD=New", "Title_Input", "t", "Url_Input", "http://t", "Button1", "x"));
                 Assert.Equal(0, Id("select count(*) from FriendLinks where Title='t'"));
+                Assert.Contains("权限不足", Post("FlashIndex/FlashManger.aspx?CMD=New", "PicTitle_Input", "t", "PicUrl_Input", "t.jpg", "Button1", "x"));
+                Assert.Equal(0, Id("select count(*) from FlashPic where PicTitle='t'"));
+                int cls = Db.Insert("insert into OtherClass (ClassName, ClassParentId, ClassOrder) values ('排序类', 0, 7)");
+                Assert.Contains("权限不足", b.PostAdmin("/Admin/zh/Others/AdminOrderByOtherClass.aspx?OtherClassID=0", "OrderByListItems", cls.ToString(), "Button2", "x").Body);
+                Assert.Equal(7, Id("select ClassOrder from OtherClass where ID=@p0", cls));
+                Assert.Contains("权限不足", b.Get(S + "FontUser/FontUserList.aspx").Body);
             }
             finally
             {
@@ -223,10 +231,10 @@ namespace CALDARIO.Tests
         public void VoteIsAddedWithItsAnswersEditedAndDeleted()
         {
             Assert.Contains("添加成功", Post("Vote/VoteManger.aspx?CMD=New", "VoteTitle_Input", "喜欢吗", "VoteType", "VoteType_1", "VLanguage", "VLanguage1", "Num", "2",
-                "!VoteChild1", "是", "!VoteCount1", "0", "!VoteChild2", "否", "!VoteCount2", "0", "Button1", "x"));
+                "!VoteChild1", "是", "!VoteCount1", "0", "!VoteChild2", "o'k", "!VoteCount2", "0", "Button1", "x"));
             int id = Id("select ID from VoteClass where VoteTitle='喜欢吗'");
             Assert.Contains("VId=" + id + "\">喜欢吗", b.Get(S + "Vote/VoteList.aspx").Body);
-            Assert.Contains("value='否'", b.Get(S + "Vote/VoteManger.aspx?CMD=Edit&VId=" + id).Body);
+            Assert.Contains("value='o&#39;k'", b.Get(S + "Vote/VoteManger.aspx?CMD=Edit&VId=" + id).Body);
             Assert.Contains("修改成功", Post("Vote/VoteManger.aspx?CMD=Edit&VId=" + id, "VoteTitle_Input", "喜欢吗", "VoteType", "VoteType_2", "VLanguage", "VLanguage1", "Num", "1",
                 "!VoteChild1", "是", "!VoteCount1", "5", "Button1", "x"));
             Assert.Equal(5, Assert.Single(new Votes().GetVoteListByClassId(id)).Count);

@@ -19,6 +19,11 @@ namespace CALDARIO.Tests
         public void SignInNeedsTheCheckCodeAndPasswordAndOpensTheFrame()
         {
             Browser b = new Browser(site);
+            // no check-code picture loaded, so the session holds no code: an empty code is refused
+            Page form = b.Get("/Login/Login.aspx");
+            Page none = b.PostBack(form, new Dictionary<string, string> { { "AdminName", "admin" }, { "Password", "admin888" }, { "CheckCode", "" }, { "btSub", "登录" } });
+            Assert.Equal(HttpStatusCode.OK, none.Status);
+            Assert.Contains("AdminName", none.Body);
             Assert.Contains("AdminName", b.SignInAdmin(rightCode: false).Body);
             Assert.Contains("AdminName", b.SignInAdmin("wrong").Body);
             Assert.Contains("/Login/Login.aspx", b.Get("/Admin/Right.aspx").Url);

@@ -42,8 +42,12 @@ namespace CALDARIO.Tests
             Dictionary<string, string> f = new Dictionary<string, string> { { "UserName_Input", "taken" }, { "PassWord_Input1", "pw1" }, { "PassWord_Input2", "pw1" },
                 { "Receiver_Input", "张三" }, { "Sex_Input", "1" }, { "Question_Input", "问" }, { "Answer_Input", "答" }, { "CompanyName_Input", "公司" },
                 { "UAdd_Input", "地址" }, { "PostCode_Input", "100000" }, { "btnPwdModify", "注册" } };
+            f["imgcode"] = "";
+            Assert.Contains("验证码错误", b.PostBack(form, f).Body);
             string code = b.CheckCode();
             f["imgcode"] = code == "0000" ? "1111" : "0000";
+            Assert.Contains("验证码错误", b.PostBack(form, f).Body);
+            f["imgcode"] = code;
             Assert.Contains("验证码错误", b.PostBack(form, f).Body);
             f["imgcode"] = b.CheckCode();
             Assert.Contains("用户名已经注册", b.PostBack(form, f).Body);
@@ -137,6 +141,14 @@ namespace CALDARIO.Tests
             foreach (Match m in Regex.Matches(cart.Body, "name=\"([^\"]*tbcount)\"")) f[m.Groups[1].Value] = "1";
             f[Field(cart, "tbcount")] = "3";
             Assert.Contains("总价 32.50", b.PostBack(cart, f).Body);
+            // a cart line of another member's, its ID put in the hidden field, is neither updated nor cleared
+            int theirs = Db.Insert("insert into SCart (ProId, UserId, [Count], Clanguage) values (@p0, @p1, 1, 1)", p1, Member("notbuyer", "pw"));
+            foreach (string button in new[] { "updatecount", "clearcount" })
+            {
+                cart = b.Get("/ShoppingCart.aspx");
+                b.PostBack(cart, new Dictionary<string, string> { { Field(cart, button), "x" }, { Field(cart, "HFcartid"), theirs.ToString() }, { Field(cart, "tbcount"), "5" } });
+            }
+            Assert.Equal(1L, DbHelper.Scalar("select [Count] from SCart where ID=@p0", theirs));
         }
 
         [Fact]
@@ -159,6 +171,9 @@ namespace CALDARIO.Tests
             string detail = b.Get("/OrderDetail.aspx?OrderNum=" + num).Body;
             Assert.Contains("NO-77", detail);
             Assert.Contains("订购产品", detail);
+            Member("nosy", "pw");
+            SignIn("nosy", "pw");
+            Assert.DoesNotContain("NO-77", b.Get("/OrderDetail.aspx?OrderNum=" + num).Body);
         }
     }
 }

@@ -48,8 +48,11 @@ namespace CALDARIO.Tests
             Assert.Contains("ValidCode is worry", b.PostBack(form, f).Body);
             Assert.False(new users().CheckUser("enreg"));
             f["imgcode"] = code;
+            Assert.Contains("ValidCode is worry", b.PostBack(form, f).Body);
+            f["imgcode"] = b.CheckCode();
             Assert.Contains("All Right,Please Login", b.PostBack(form, f).Body);
             Assert.True(new users().CheckUser("enreg", "pw1"));
+            f["imgcode"] = b.CheckCode();
             Assert.Contains("This UserName is haved", b.PostBack(form, f).Body);
             Assert.Equal(1L, DbHelper.Scalar("select count(*) from users where UserName='enreg'"));
         }
@@ -112,6 +115,13 @@ namespace CALDARIO.Tests
             Page added = b.PostBack(b.Get("/EnProDetail.aspx?ProId=" + p), new Dictionary<string, string> { { "ctl00$PageRight$prodetailmod$imgbutton.x", "1" }, { "ctl00$PageRight$prodetailmod$imgbutton.y", "1" } });
             Assert.Contains("EnShoppingCart.aspx", added.Body);
             Assert.Contains("Cart Gadget", b.Get("/EnShoppingCart.aspx").Body);
+            // a cart line of another user's, its ID put in the hidden field, is neither updated nor cleared
+            AddUser("encartother");
+            int theirs = Convert.ToInt32(DbHelper.Scalar("insert into SCart (ProId, UserId, [Count], Clanguage) values (@p0, @p1, 1, 0); select last_insert_rowid();", p, new users().GetUsersEntityByName("encartother").ID));
+            foreach (string button in new[] { "updatecount", "clearcount" })
+                b.PostBack(b.Get("/EnShoppingCart.aspx"), new Dictionary<string, string> { { "ctl00$PageRight$shoppingcartmod$" + button, "x" },
+                    { "ctl00$PageRight$shoppingcartmod$rpcartlist$ctl00$HFcartid", theirs.ToString() }, { "ctl00$PageRight$shoppingcartmod$rpcartlist$ctl00$tbcount", "5" } });
+            Assert.Equal(1L, DbHelper.Scalar("select [Count] from SCart where ID=@p0", theirs));
         }
 
         [Fact]
@@ -130,6 +140,8 @@ namespace CALDARIO.Tests
             string num = (string)DbHelper.Scalar("select OrderNum from OrderList where UserId=@p0", u);
             Assert.Contains(num + "</a> 6.00", list.Body);
             Assert.Contains("N-Order Gadget Order Gadget 2 3.00", b.Get("/EnOrderDetail.aspx?OrderNum=" + num).Body);
+            SignIn("ennosy");
+            Assert.DoesNotContain("N-Order Gadget", b.Get("/EnOrderDetail.aspx?OrderNum=" + num).Body);
             Assert.Equal(0L, DbHelper.Scalar("select count(*) from SCart where UserId=@p0", u));
         }
 

@@ -41,8 +41,9 @@ namespace CALDARIO.Login
             String CheckMa = CheckCode.Text.Trim();
             String name = AdminName.Text.Trim();
             String pwd = Password.Text.Trim();
-            String CheckB = Session["CheckCode"].ToString();
-            if (CheckB.Equals(CheckMa))
+            String CheckB = Convert.ToString(Session["CheckCode"]);
+            Session.Remove("CheckCode");
+            if (CheckB != "" && CheckB.Equals(CheckMa))
             {
                 count = ad.CheckAdminLogin(name,pwd);
                 if (count)

@@ -111,7 +111,8 @@ namespace CALDARIO.Module
                 SCartEntity rcTup = sc.GetSCartEntity(sid[i]);
                 rcTup.Count = ccount[i];
                 rcTup.DataTable_Action_ = DataTable_Action.Update;
-                sc.RUD_SCartEntity(rcTup);
+                if (rcTup.UserId == Ue.ID)
+                    sc.RUD_SCartEntity(rcTup);
             }
             Response.Redirect("ShoppingCart.aspx");
         }
@@ -137,7 +138,8 @@ namespace CALDARIO.Module
             {
                 SCartEntity rcTup = sc.GetSCartEntity(sid[i]);
                 rcTup.DataTable_Action_ = DataTable_Action.Delete;
-                sc.RUD_SCartEntity(rcTup);
+                if (rcTup.UserId == Ue.ID)
+                    sc.RUD_SCartEntity(rcTup);
             }
             Response.Redirect("ShoppingCart.aspx");
         }

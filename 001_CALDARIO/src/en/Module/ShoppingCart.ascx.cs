@@ -81,7 +81,8 @@ namespace CALDARIO.en.Module
                 SCartEntity scart = sc.GetSCartEntity(cartidlist[i]);
                 scart.Count = countlist[i];
                 scart.DataTable_Action_ = DataTable_Action.Update;
-                sc.RUD_SCartEntity(scart);
+                if (scart.UserId == Ue.ID)
+                    sc.RUD_SCartEntity(scart);
             }
             Response.Redirect("EnShoppingCart.aspx");
         }
@@ -104,7 +105,8 @@ namespace CALDARIO.en.Module
             {
                 SCartEntity scart = sc.GetSCartEntity(cartidlist[i]);
                 scart.DataTable_Action_ = DataTable_Action.Delete;
-                sc.RUD_SCartEntity(scart);
+                if (scart.UserId == Ue.ID)
+                    sc.RUD_SCartEntity(scart);
             }
             Response.Redirect("EnShoppingCart.aspx");
         }

@@ -109,7 +109,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
             //如果操作命令存在,则放行.
             if (CMD == "New")
             {
-                CheckCurrentRole("LJ0031", PopedomType.Browse);
+                CheckCurrentRole("LJ0031", PopedomType.Add);
                 fpe.DataTable_Action_ = DataTable_Action.Insert;
                 fpc.RUD_FlashPicEntity(fpe);
                 EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));

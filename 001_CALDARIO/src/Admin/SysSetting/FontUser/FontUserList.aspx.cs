@@ -23,6 +23,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         protected Button Button1;
         protected void Page_Load(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0027", PopedomType.Browse);
             us = new users();
             urs = new UserRoles();
             if (!IsPostBack)

@@ -123,7 +123,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
                 Num.Text = listve.Count.ToString();
                 for (int i = 0; i < listve.Count; i++)
                 {
-                    aspLit.Text += string.Format("子项目标题：<input id='VoteChild{0}' type='text' name='VoteChild{0}' value='{1}' />投票数量：<input id='VoteCount{0}' type='text' name='VoteCount{0}' value='{2}'/><br/>", i + 1, listve[i].Question, listve[i].Count);
+                    aspLit.Text += string.Format("子项目标题：<input id='VoteChild{0}' type='text' name='VoteChild{0}' value='{1}' />投票数量：<input id='VoteCount{0}' type='text' name='VoteCount{0}' value='{2}'/><br/>", i + 1, HttpUtility.HtmlEncode(listve[i].Question), listve[i].Count);
                 }
             }
         }

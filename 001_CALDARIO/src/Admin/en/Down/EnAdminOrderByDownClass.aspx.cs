@@ -16,7 +16,7 @@ using CALDARIO;
 #endregion
 namespace CALDARIO.Admin.en.Down
 {
-    public partial class EnAdminOrderByDownClass : System.Web.UI.Page
+    public partial class EnAdminOrderByDownClass : DataLayer.AdminBasePage
     {
         int DownClassID = (int)Common.sink("DownClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
         EnDownClass nc;
@@ -68,6 +68,7 @@ namespace CALDARIO.Admin.en.Down
 
         protected void Button2_Click(object sender, System.EventArgs e)
         {
+            CheckCurrentRole("LJ0007", PopedomType.Edit);
             string classid = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
             if (classid.Length > 0)
             {

@@ -16,7 +16,7 @@ namespace CALDARIO.Admin.en.New {
     /// <summary>
     /// 新闻分类列表
     /// </summary>
-    public class EnAdminOrderByNewClass : System.Web.UI.Page {
+    public class EnAdminOrderByNewClass : DataLayer.AdminBasePage {
         protected HeadMenuWebControls HeadMenuWebControls1;
         protected TabOptionWebControls TabOptionWebControls1;
         protected TabOptionItem TabOptionItem1;
@@ -67,6 +67,7 @@ namespace CALDARIO.Admin.en.New {
         }
 
         protected void Button2_Click(object sender, EventArgs e) {
+            CheckCurrentRole("LJ0002", PopedomType.Edit);
             string data = Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String).ToString();
             if (data.Length > 0) {
                 string[] ids = data.Split(',');

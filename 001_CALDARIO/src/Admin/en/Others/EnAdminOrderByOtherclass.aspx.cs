@@ -15,7 +15,7 @@ namespace CALDARIO.Admin.en.Others
     /// <summary>
     /// 分类排序页面
     /// </summary>
-    public class EnAdminOrderByOtherClass : System.Web.UI.Page
+    public class EnAdminOrderByOtherClass : DataLayer.AdminBasePage
     {
         #region 变量成员
         int EnOtherClassID = (int)Common.sink("EnOtherClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
@@ -88,6 +88,7 @@ namespace CALDARIO.Admin.en.Others
         /// <param name="e"></param>
         protected void Button2_Click(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0017", PopedomType.Edit);
             string orListItems = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
 
             if (orListItems.Length > 0)

@@ -11,7 +11,7 @@ using DataLayer.WebControls;
 
 namespace CALDARIO.Admin.en.Products
 {
-    public partial class AdminOderByProClass : System.Web.UI.Page
+    public partial class AdminOderByProClass : DataLayer.AdminBasePage
     {
         int ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, 1, DataType.Int32);
         EnProClass pc;
@@ -65,6 +65,7 @@ namespace CALDARIO.Admin.en.Products
 
         protected void Button2_Click(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0012", PopedomType.Edit);
             string lst = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String);
             if (lst.Length > 0)
             {

@@ -350,8 +350,12 @@ namespace CALDARIO.Admin.en.Products
                     //保存值
                     int id = pro.RUD_EnProductsEntity(proe);
                     //保存价格
-                    if (id > 0) SaveRolePrice(id);
-                    EventMessage.MessageBox(1, "操作成功", string.Format("添加ID({0})成功!", id), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    if (id > 0)
+                    {
+                        SaveRolePrice(id);
+                        EventMessage.MessageBox(1, "操作成功", string.Format("添加ID({0})成功!", id), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    }
+                    EventMessage.MessageBox(2, "操作失败", "添加失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;
                 //编辑
                 case "Edit":
@@ -360,8 +364,12 @@ namespace CALDARIO.Admin.en.Products
                     proe.ID = EnProId;
                     //保存值
                     int nid = pro.RUD_EnProductsEntity(proe);
-                    if (nid > 0) SaveRolePrice(EnProId);
-                    EventMessage.MessageBox(1, "操作成功", string.Format("修改ID({0})成功!", EnProId), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    if (nid > 0)
+                    {
+                        SaveRolePrice(EnProId);
+                        EventMessage.MessageBox(1, "操作成功", string.Format("修改ID({0})成功!", EnProId), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    }
+                    EventMessage.MessageBox(2, "操作失败", string.Format("修改ID({0})失败!", EnProId), Icon_Type.Error, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;
                 //提示
                 default:

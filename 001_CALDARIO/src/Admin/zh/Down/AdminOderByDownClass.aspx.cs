@@ -12,7 +12,7 @@ using System.Web.UI.HtmlControls;
 using System.Collections.Generic;
 namespace CALDARIO.Admin.zh.Down
 {
-    public partial class AdminOderByDownClass : System.Web.UI.Page
+    public partial class AdminOderByDownClass : DataLayer.AdminBasePage
     {
         #region handler
         private int DownClassID = (int)Common.sink("DownClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);       
@@ -70,6 +70,7 @@ namespace CALDARIO.Admin.zh.Down
 
         protected void Button2_Click(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0006", PopedomType.Edit);
             string oderstr = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);          
             if (oderstr.Length > 0)
             {

@@ -13,7 +13,7 @@ namespace CALDARIO.Admin.zh.New
     /// <summary>
     /// 新闻分类排序
     /// </summary>
-    public class AdminOderByNewClass : System.Web.UI.Page
+    public class AdminOderByNewClass : DataLayer.AdminBasePage
     {
         protected HeadMenuWebControls HeadMenuWebControls1;
         protected TabOptionWebControls TabOptionWebControls1;
@@ -67,6 +67,7 @@ namespace CALDARIO.Admin.zh.New
 
         protected void Button2_Click(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0001", PopedomType.Edit);
             string ids = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.NoRequired, DataType.String);
             if (ids.Length > 0)
             {

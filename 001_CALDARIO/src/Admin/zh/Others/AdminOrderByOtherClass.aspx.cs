@@ -13,7 +13,7 @@ using System.Collections.Generic;
 
 namespace CALDARIO.Admin.zh.Others
 {
-    public class AdminOrderByOtherClass : System.Web.UI.Page
+    public class AdminOrderByOtherClass : DataLayer.AdminBasePage
     {
         protected DataLayer.WebControls.HeadMenuWebControls HeadMenuWebControls1;
         protected DataLayer.WebControls.TabOptionWebControls TabOptionWebControls1;
@@ -85,6 +85,7 @@ namespace CALDARIO.Admin.zh.Others
 
         protected void Button2_Click(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0016", PopedomType.Edit);
 
             string value = (string)DataLayer.Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String);
             if (value.Length > 0)

@@ -12,7 +12,7 @@ using DataLayer.Components;
 using DataLayer.WebControls;
 namespace CALDARIO.Admin.zh.Products
 {
-    public class AdminOderByProClass : System.Web.UI.Page
+    public class AdminOderByProClass : DataLayer.AdminBasePage
     {
         protected HeadMenuWebControls HeadMenuWebControls1;
         protected TabOptionWebControls TabOptionWebControls1;
@@ -69,6 +69,7 @@ namespace CALDARIO.Admin.zh.Products
         /// <param name="e"></param>
         protected void Button2_Click(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0011", PopedomType.Edit);
             string value = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String);
             if (value.Length > 0)
             {

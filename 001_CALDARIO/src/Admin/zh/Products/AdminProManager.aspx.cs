@@ -247,7 +247,7 @@ namespace CALDARIO.Admin.zh.Products
                     Num.Text = (attname.Length - 1).ToString();
                     for (int i = 0; i < (attname.Length - 1); i++)
                     {
-                        aspLit.Text += string.Format("属性：<input type='text' id='proAtt{0}' name='proAtt{0}' value='{1}'/>值：<input type='text' id='proAttValue{0}' name='proAttValue{0}' value='{2}'/><br/>", i + 1, attname[i], attnamev[i]);
+                        aspLit.Text += string.Format("属性：<input type='text' id='proAtt{0}' name='proAtt{0}' value='{1}'/>值：<input type='text' id='proAttValue{0}' name='proAttValue{0}' value='{2}'/><br/>", i + 1, HttpUtility.HtmlEncode(attname[i]), HttpUtility.HtmlEncode(attnamev[i]));
                     }
                 }
             }
@@ -266,7 +266,7 @@ namespace CALDARIO.Admin.zh.Products
             foreach (RolesEntity re in rules)
             {
                 string q = rp.GetRolesPriceEntityBy(re.ID,ProId, 1).Price.ToString("0.00");
-                tri += string.Format("<tr><td><input name=\"uprice{0}\" id=\"uprice{0}\"  value=\"{1}\"/>{2}</td></tr>", re.ID,q, re.RoleName);
+                tri += string.Format("<tr><td><input name=\"uprice{0}\" id=\"uprice{0}\"  value=\"{1}\"/>{2}</td></tr>", re.ID,q, HttpUtility.HtmlEncode(re.RoleName));
             }
             if (tri != "")
             {
@@ -344,8 +344,12 @@ namespace CALDARIO.Admin.zh.Products
                 CheckCurrentRole("LJ0013", PopedomType.Add);
                 proe.DataTable_Action_ = DataTable_Action.Insert;
                 int insertProId = pro.RUD_ProductsEntity(proe);
-                if (insertProId > 0) SaveRolePrice(insertProId);
+                if (insertProId > 0)
+                {
+                    SaveRolePrice(insertProId);
                     EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("添加ID({0})成功!", insertProId), Icon_Type.Success, Common.GetHomeBaseUrl("Pro.aspx"));
+                }
+                EventMessage.MessageBox((int)MessageType.Error, "操作失败", "添加失败!", Icon_Type.Error, Common.GetHomeBaseUrl("Pro.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -353,8 +357,12 @@ namespace CALDARIO.Admin.zh.Products
                 proe.DataTable_Action_ = DataTable_Action.Update;
                 proe.ID = ProId;
                 int eidProId = pro.RUD_ProductsEntity(proe);
-                if (eidProId > 0) SaveRolePrice(ProId);
+                if (eidProId > 0)
+                {
+                    SaveRolePrice(ProId);
                     EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改ID({0})成功!", ProId), Icon_Type.Success, Common.GetHomeBaseUrl("Pro.aspx"));
+                }
+                EventMessage.MessageBox((int)MessageType.Error, "操作失败", string.Format("修改ID({0})失败!", ProId), Icon_Type.Error, Common.GetHomeBaseUrl("Pro.aspx"));
             }
             else
             {
