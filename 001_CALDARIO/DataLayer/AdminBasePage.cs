@@ -1,5 +1,8 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Web;
+using System.Web.Security;
 using DataLayer.Components;
 
 namespace DataLayer
@@ -31,6 +34,24 @@ namespace DataLayer
             Context.Items["PageCode"] = code;
             if (!HasPopedom(code, popedom))
                 EventMessage.MessageBox((int)MessageType.Error, "权限不足", string.Format("您没有此操作的权限({0})!", code), Icon_Type.Error, "history.back();", UrlType.JavaScript);
+        }
+
+        /// <summary>The delete token: SHA-256 (hex) of the admin's sign-in cookie, which only the admin's browser holds; "" when there is none.</summary>
+        public static string DeleteToken()
+        {
+            HttpCookie c = HttpContext.Current.Request.Cookies[FormsAuthentication.FormsCookieName];
+            if (c == null || string.IsNullOrEmpty(c.Value)) return "";
+            StringBuilder sb = new StringBuilder();
+            using (SHA256 h = SHA256.Create())
+                foreach (byte b in h.ComputeHash(Encoding.UTF8.GetBytes(c.Value))) sb.Append(b.ToString("x2"));
+            return sb.ToString();
+        }
+
+        /// <summary>Whether the request is a POST carrying the delete token, as the DelData script sends it.</summary>
+        protected bool DeletePosted()
+        {
+            string token = DeleteToken();
+            return Request.HttpMethod == "POST" && token != "" && Request.Form["DeleteToken"] == token;
         }
     }
 }

@@ -51,7 +51,7 @@ namespace CALDARIO.Tests
             Post(string.Format("{0}/{1}.aspx?{2}={3}", dir, order, key, parent), "OrderByListItems", second + "," + first, "Button2", "保存排序");
             Assert.Equal(2, Id("select ClassOrder from " + table + " where ID=@p0", first));
 
-            Assert.Contains("删除分类", b.Get(string.Format("/Admin/zh/{0}/{1}.aspx?CMD=Delete&{2}={3}", dir, edit, key, first)).Body);
+            Assert.Contains("删除分类", b.Delete(string.Format("/Admin/zh/{0}/{1}.aspx?CMD=Delete&{2}={3}", dir, edit, key, first)).Body);
             Assert.Equal(0, Id(sql, dir + "乙改"));
             Assert.Equal(1, Id("select ClassChildCount from " + table + " where ID=@p0", parent));
             Assert.Equal(1, Id("select ClassOrder from " + table + " where ID=@p0", second));
@@ -86,7 +86,10 @@ namespace CALDARIO.Tests
             Assert.DoesNotContain(link, Post(list, "Key_Input", "没有这个", "Search", "搜索"));
             Assert.Contains("<h1>中文条目改</h1>", b.Get(front + id).Body);
 
-            Assert.Contains("删除", b.Get(string.Format("/Admin/zh/{0}?CMD=Delete&{1}={2}", manager, key, id)).Body);
+            string delete = string.Format("/Admin/zh/{0}?CMD=Delete&{1}={2}", manager, key, id);
+            b.Get(delete); // a plain GET (a link on another site) deletes nothing
+            Assert.Equal(id, Id(sql, "中文条目改"));
+            Assert.Contains("删除", b.Delete(delete).Body);
             Assert.Equal(0, Id(sql, "中文条目改"));
         }
 
@@ -112,7 +115,7 @@ namespace CALDARIO.Tests
             Assert.Equal(1, Id("select AOrder from Abouts where ID=@p0", c));
             Assert.Equal(2, Id("select AOrder from Abouts where ID=@p0", a));
             Assert.Contains("<h1>简介改</h1>", b.Get("/About.aspx?AboutId=" + a).Body);
-            Assert.Contains("删除成功", b.Get("/Admin/zh/Abouts/AdminEditAbouts.aspx?CMD=Delete&IDX=" + a).Body);
+            Assert.Contains("删除成功", b.Delete("/Admin/zh/Abouts/AdminEditAbouts.aspx?CMD=Delete&IDX=" + a).Body);
             Assert.Equal(0, Id("select count(*) from Abouts where ID=@p0", a));
         }
 

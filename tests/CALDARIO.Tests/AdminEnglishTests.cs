@@ -50,7 +50,7 @@ namespace CALDARIO.Tests
             Send(u + order + ".aspx?" + q + "=" + id, "OrderByListItems", kid2 + "," + kid1, "Button2", "save");
             Assert.Equal(2L, Value("select EnClassOrder from " + table + " where ID=@p0 and EnClassName='Kid one'", kid1));
             Assert.Contains("Kid one", b.Get(u + list + ".aspx").Body);
-            Assert.Contains(top, b.Get(u + edit + ".aspx?CMD=Delete&" + q + "=" + id).Body);
+            Assert.Contains(top, b.Delete(u + edit + ".aspx?CMD=Delete&" + q + "=" + id).Body);
             Assert.Equal(0L, Value("select count(*) from " + table + " where ID in (@p0,@p1,@p2)", id, kid1, kid2));
         }
 
@@ -79,7 +79,9 @@ namespace CALDARIO.Tests
                 Assert.DoesNotContain(name + " edited", Send("/Admin/en/" + list + ".aspx", "Key_Input", "unrelated", "Search", "搜索"));
             }
             Assert.Contains(name + " edited", b.Get(front + id).Body);
-            b.Get(u + "Delete&" + idName + "=" + id);
+            b.Get(u + "Delete&" + idName + "=" + id); // a plain GET (a link on another site) deletes nothing
+            Assert.Equal(1L, Value("select count(*) from " + table + " where ID=@p0", id));
+            b.Delete(u + "Delete&" + idName + "=" + id);
             Assert.Equal(0L, Value("select count(*) from " + table + " where ID=@p0", id));
         }
 
@@ -150,8 +152,8 @@ namespace CALDARIO.Tests
                 m.PostBack(m.Get("/EnUserLogin.aspx"), new Dictionary<string, string> { { "tbloginname", "dealer" + r }, { "tbloginpwd", "pw" }, { "ImageButton1", "Login" } });
                 Assert.Contains(r == role ? ">2.50<" : ">4.00<", m.Get("/EnShoppingCart.aspx").Body);
             }
-            b.Get("/Admin/en/Products/EnAdminProManager.aspx?CMD=Delete&EnProId=" + id);
-            b.Get("/Admin/zh/Products/AdminProManager.aspx?CMD=Delete&ProId=" + id);
+            b.Delete("/Admin/en/Products/EnAdminProManager.aspx?CMD=Delete&EnProId=" + id);
+            b.Delete("/Admin/zh/Products/AdminProManager.aspx?CMD=Delete&ProId=" + id);
             Assert.Equal(0L, Value("select count(*) from RolesPrice where ProId=@p0", id));
         }
 

@@ -49,7 +49,7 @@ namespace CALDARIO.Tests
             Assert.True(new DataLayer.Content.Admin().CheckAdminLogin("bob", "n"));
             Assert.Contains("修改锁定成功", Post(edit, "IsLock", "on", "Button2", "x"));
             Assert.Equal(1, Id("select IsLock from Admin where ID=@p0", id));
-            Assert.Contains("删除成功", b.Get(S + "AdminUser/AdminUserManger.aspx?CMD=Delete&AdminId=" + id).Body);
+            Assert.Contains("删除成功", b.Delete(S + "AdminUser/AdminUserManger.aspx?CMD=Delete&AdminId=" + id).Body);
             Assert.Equal(0, Id("select count(*) from Admin where ID=@p0", id));
         }
 
@@ -61,7 +61,7 @@ namespace CALDARIO.Tests
             int id = Id("select ID from AdminRoles where RoleName='编辑'");
             Assert.Contains("修改成功", Post("AdminUser/RoleManger.aspx?CMD=Edit&RoleId=" + id, "RoleName_Input", "审核", "RoleDiscp_Input", "d", "Button1", "x"));
             Assert.Contains("RoleId=" + id + "\">审核", b.Get(S + "AdminUser/AdminRoleList.aspx").Body);
-            Assert.Contains("删除成功", b.Get(S + "AdminUser/RoleManger.aspx?CMD=Delete&RoleId=" + id).Body);
+            Assert.Contains("删除成功", b.Delete(S + "AdminUser/RoleManger.aspx?CMD=Delete&RoleId=" + id).Body);
             Assert.Equal(0, Id("select count(*) from AdminRoles where ID=@p0", id));
         }
 
@@ -120,7 +120,7 @@ namespace CALDARIO.Tests
             string list = b.Get(S + "FlashIndex/FlashList.aspx").Body;
             Assert.Contains("FlashId=" + id + "\">s2", list);
             Assert.Contains("src='http://h/s.jpg'", list);
-            Assert.Contains("删除成功", b.Get(S + "FlashIndex/FlashManger.aspx?CMD=Delete&FlashId=" + id).Body);
+            Assert.Contains("删除成功", b.Delete(S + "FlashIndex/FlashManger.aspx?CMD=Delete&FlashId=" + id).Body);
         }
 
         [Fact]
@@ -139,8 +139,8 @@ namespace CALDARIO.Tests
             UsersEntity u = new users().GetUsersEntity(user);
             Assert.Equal(role, u.RoleId);
             Assert.Equal(1, u.LockUser);
-            Assert.Contains("删除成功", b.Get(S + "FontUser/FontUserManger.aspx?CMD=Delete&UserId=" + user).Body);
-            Assert.Contains("删除成功", b.Get(S + "FontUser/FontRolesManger.aspx?CMD=Delete&RoleId=" + role).Body);
+            Assert.Contains("删除成功", b.Delete(S + "FontUser/FontUserManger.aspx?CMD=Delete&UserId=" + user).Body);
+            Assert.Contains("删除成功", b.Delete(S + "FontUser/FontRolesManger.aspx?CMD=Delete&RoleId=" + role).Body);
             Assert.Equal(0, Id("select count(*) from UserRoles where ID=@p0", role));
         }
 
@@ -153,7 +153,7 @@ namespace CALDARIO.Tests
             Assert.Contains("修改成功", Post("FriendLink/FriendLinksManger.aspx?CMD=Edit&FlId=" + id, "Title_Input", "友站2", "Url_Input", "http://b", "Button1", "x"));
             Assert.Contains("value=\"友站2\"", b.Get(S + "FriendLink/FriendLinksManger.aspx?CMD=List&FlId=" + id).Body);
             Assert.Equal(0, new FriendLinks().GetFrindLinksEntity(id).Flanguage);
-            Assert.Contains("删除成功", b.Get(S + "FriendLink/FriendLinksManger.aspx?CMD=Delete&FlId=" + id).Body);
+            Assert.Contains("删除成功", b.Delete(S + "FriendLink/FriendLinksManger.aspx?CMD=Delete&FlId=" + id).Body);
         }
 
         [Fact]
@@ -201,7 +201,7 @@ namespace CALDARIO.Tests
             int id = Id("select ID from Photos where PhotoName='p1'");
             Assert.Contains("修改成功", Post("Photo/PhotoManger.aspx?CMD=Edit&PId=" + id, "PhotoName_Input", "p2", "PhotoPath_Input", "UploadFiles/q.jpg", "Button1", "x"));
             Assert.Contains("PId=" + id + "\">p2", b.Get(S + "Photo/PhotoList.aspx").Body);
-            Assert.Contains("删除成功", b.Get(S + "Photo/PhotoManger.aspx?CMD=Delete&PId=" + id).Body);
+            Assert.Contains("删除成功", b.Delete(S + "Photo/PhotoManger.aspx?CMD=Delete&PId=" + id).Body);
         }
 
         [Fact]
@@ -231,7 +231,7 @@ namespace CALDARIO.Tests
                 "!VoteChild1", "是", "!VoteCount1", "5", "Button1", "x"));
             Assert.Equal(5, Assert.Single(new Votes().GetVoteListByClassId(id)).Count);
             Assert.Equal(0, new Votes().GetVoteClassEntity(id).VoteType);
-            Assert.Contains("删除成功", b.Get(S + "Vote/VoteManger.aspx?CMD=Delete&VId=" + id).Body);
+            Assert.Contains("删除成功", b.Delete(S + "Vote/VoteManger.aspx?CMD=Delete&VId=" + id).Body);
             Assert.Equal(0, Id("select count(*) from Vote where ClassId=@p0", id));
         }
     }

@@ -216,6 +216,13 @@ namespace CALDARIO.Tests
             return Read(client.PostAsync(site.Url(path), new FormUrlEncodedContent(fields)).Result);
         }
 
+        /// <summary>Deletes as the admin's delete button does: posts the delete token of the admin page at path to it.</summary>
+        public Page Delete(string path)
+        {
+            string token = Regex.Match(Get(path).Body, "id=\"DeleteToken\" value=\"([^\"]*)\"").Groups[1].Value;
+            return Post(path, new Dictionary<string, string> { { "DeleteToken", token } });
+        }
+
         /// <summary>Posts the page's form back with its hidden fields and the given fields.</summary>
         public Page PostBack(Page page, Dictionary<string, string> fields)
         {

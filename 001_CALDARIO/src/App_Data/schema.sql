@@ -23,13 +23,13 @@ CREATE TABLE Module (ID INTEGER PRIMARY KEY AUTOINCREMENT, PageCode TEXT, Module
 INSERT INTO Module (PageCode, ModuleName) VALUES
   ('LJ0001', '中文新闻分类'), ('LJ0002', '英文新闻分类'), ('LJ0003', '中文新闻'), ('LJ0004', '英文新闻'),
   ('LJ0005', '中文新闻评论'), ('LJ0006', '中文下载分类'), ('LJ0007', '英文下载分类'), ('LJ0008', '中文下载'),
-  ('LJ0009', '英文下载'), ('LJ0011', '中文产品分类'), ('LJ0012', '英文产品分类'), ('LJ0013', '中文产品'),
+  ('LJ0009', '英文下载'), ('LJ0010', '中文下载评论'), ('LJ0011', '中文产品分类'), ('LJ0012', '英文产品分类'), ('LJ0013', '中文产品'),
   ('LJ0014', '英文产品'), ('LJ0015', '中文产品评论'), ('LJ0016', '中文其他信息分类'), ('LJ0017', '英文其他信息分类'),
   ('LJ0018', '中文其他信息'), ('LJ0019', '英文其他信息'), ('LJ0020', '中文关于我们'), ('LJ0021', '英文关于我们'),
   ('LJ0022', '网站留言'), ('LJ0024', '管理员'), ('LJ0025', '管理员角色权限'), ('LJ0026', '会员角色'),
   ('LJ0027', '会员'), ('LJ0029', '中文公告'), ('LJ0030', '英文公告'), ('LJ0031', '首页Flash'),
   ('LJ0032', '在线QQ'), ('LJ0033', '友情链接'), ('LJ0034', '网站调查'), ('LJ0035', '导航菜单'),
-  ('LJ0036', '网站底部信息'), ('LJ0037', '中文订单'), ('LJ0038', '英文订单');
+  ('LJ0036', '网站底部信息'), ('LJ0037', '中文订单'), ('LJ0038', '英文订单'), ('LJ0039', '图片');
 -- The first admin: user admin, password admin888 (stored as Common.md5(pwd, 16)); its role holds every right.
 INSERT INTO AdminRoles (RoleName, RoleDiscp) VALUES ('超级管理员', '拥有全部权限');
 INSERT INTO Admin (UserName, PassWord, RoleId, IsLock, LastLoginTime) VALUES ('admin', '469e80d32c0559f8', 1, 0, datetime('now'));

@@ -1,11 +1,21 @@
-// The admin pages' scripts (the master page loads this file): tick every row, confirm a delete,
-// and the order lists (move an item up or down, select all before posting the order).
+// The admin pages' scripts (the master page loads this file): tick every row, confirm a delete
+// and post it with the master page's delete token, and the order lists (move an item up or down,
+// select all before posting the order).
 function SelectAll() {
     var all = document.getElementById('CheckboxAll'), boxes = document.getElementsByName('Checkbox');
     for (var i = 0; i < boxes.length; i++) boxes[i].checked = all.checked;
 }
 function DelData(url) {
-    if (confirm('确定要删除吗?')) location.href = url;
+    if (!confirm('确定要删除吗?')) return;
+    var f = document.createElement('form'), t = document.createElement('input');
+    f.method = 'post';
+    f.action = url;
+    t.type = 'hidden';
+    t.name = 'DeleteToken';
+    t.value = document.getElementById('DeleteToken').value;
+    f.appendChild(t);
+    document.body.appendChild(f);
+    f.submit();
 }
 function MoveItem(list, step) {
     var i = list.selectedIndex, j = i + step;

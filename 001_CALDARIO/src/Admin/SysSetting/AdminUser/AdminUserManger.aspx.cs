@@ -46,7 +46,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(AdminId);
+                    if (DeletePosted()) DelData(AdminId);
                     break;
             }
 

@@ -42,7 +42,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(RoleId);
+                    if (DeletePosted()) DelData(RoleId);
                     break;
             }
 

@@ -42,7 +42,7 @@ namespace CALDARIO.Admin.SysSetting.Comm
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(CommId);
+                    if (DeletePosted()) DelData(CommId);
                     break;
 
             }

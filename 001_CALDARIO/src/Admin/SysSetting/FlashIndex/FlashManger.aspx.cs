@@ -54,7 +54,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(FlashId);
+                    if (DeletePosted()) DelData(FlashId);
                     break;
             }
         }

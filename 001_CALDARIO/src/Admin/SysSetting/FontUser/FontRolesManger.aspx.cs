@@ -44,9 +44,9 @@ namespace CALDARIO.Admin.SysSetting.FontUser
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    // Delete runs on a plain GET during the first load; the JavaScript DelData
-                    // wrapper on the button is the only step before it.
-                    DelData(RoleId);
+                    // Delete runs only on a POST with the delete token during the first load (no view
+                    // state); the JavaScript DelData wrapper on the button posts it.
+                    if (DeletePosted()) DelData(RoleId);
                     break;
             }
         }

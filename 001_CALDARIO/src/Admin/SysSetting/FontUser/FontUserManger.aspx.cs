@@ -47,7 +47,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(UserId);
+                    if (DeletePosted()) DelData(UserId);
                     break;
 
 

@@ -67,9 +67,9 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
                     AddDeleteButton() ;
                     break;
                 case "Delete":
-                    // Deletes directly on a GET with CMD=Delete. The delete button sends that
-                    // request through the client-side DelData function.
-                    DelData(FlId);
+                    // Deletes only on a POST with CMD=Delete and the delete token. The delete button
+                    // sends that request through the client-side DelData function.
+                    if (DeletePosted()) DelData(FlId);
                     break;
             }
 

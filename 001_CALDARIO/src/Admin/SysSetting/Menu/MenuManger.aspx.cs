@@ -51,7 +51,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
                     break;
                 case "Delete":
 
-                    DelData(MId);
+                    if (DeletePosted()) DelData(MId);
                     break;
             }
         }
@@ -123,6 +123,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
         }
         private void DelData(int id)
         {
+            CheckCurrentRole("LJ0035", PopedomType.Delete);
             int rusult = 0;
             MenuClassEntity mce = new MenuClassEntity();
             mce.ID = MId;

@@ -11,7 +11,7 @@ using DataLayer.WebControls;
 
 namespace CALDARIO.Admin.SysSetting.Photo
 {
-    public partial class PhotoManger : System.Web.UI.Page
+    public partial class PhotoManger : DataLayer.AdminBasePage
     {
         Photos ps;
 
@@ -20,6 +20,7 @@ namespace CALDARIO.Admin.SysSetting.Photo
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0039", PopedomType.Browse);
             ps = new Photos();
             if (!IsPostBack)
             {
@@ -44,7 +45,7 @@ namespace CALDARIO.Admin.SysSetting.Photo
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(PId);
+                    if (DeletePosted()) DelData(PId);
                     break;
             }
         }
@@ -96,12 +97,14 @@ namespace CALDARIO.Admin.SysSetting.Photo
 
             if (CMD == "New")
             {
+                CheckCurrentRole("LJ0039", PopedomType.Add);
                 pe.DataTable_Action_ = DataTable_Action.Insert;
                 ps.RUD_PhotoEntity(pe);
                 EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
             }
             else if (CMD == "Edit")
             {
+                CheckCurrentRole("LJ0039", PopedomType.Edit);
                 pe.DataTable_Action_ = DataTable_Action.Update;
                 pe.ID = PId;
                 ps.RUD_PhotoEntity(pe);
@@ -113,6 +116,7 @@ namespace CALDARIO.Admin.SysSetting.Photo
 
         private void DelData(int id)
         {
+            CheckCurrentRole("LJ0039", PopedomType.Delete);
             int result = 0;
             PhotoEntity pe = new PhotoEntity();
             pe.ID = id;

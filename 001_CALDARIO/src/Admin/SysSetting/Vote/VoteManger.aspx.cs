@@ -53,7 +53,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(VId);
+                    if (DeletePosted()) DelData(VId);
                     break;
 
 

@@ -122,6 +122,7 @@ namespace CALDARIO.Admin.en.Abouts
             }
             else if (CMD == "Delete")
             {
+                if (!DeletePosted()) return;
                 DeleteCat(AboutID);
                 EventMessage.MessageBox((int)MessageType.Information, "操作成功", string.Format("删除分类({0})成功!", ce.EnTitle), Icon_Type.Ask, Common.GetHomeBaseUrl("AdminAbouts.aspx"),Common.BuildJs);
             }

@@ -11,8 +11,8 @@ namespace CALDARIO.Admin.en.Down
     using DataLayer.WebControls;
 
     /// <summary>
-    /// Admin page that shows one English download category for editing and, when opened with
-    /// CMD=Delete, removes it with all its descendants.
+    /// Admin page that shows one English download category for editing and, when posted with
+    /// CMD=Delete and the delete token, removes it with all its descendants.
     /// </summary>
     public class AdminEditDownClass : AdminBasePage
     {
@@ -85,9 +85,9 @@ namespace CALDARIO.Admin.en.Down
             ClassDescp_Input.Text = en.EnClassDescp;
             CatListTitle.Text = string.Format("<a href='EnAdminDownClass.aspx'>下载分类列表</a>{0}", nc.GetEnDownClassTitlePath(DownClassID, "EnAdminEditDownClass.aspx?DownClassID"));
 
-            // Deletion happens on a GET with CMD=Delete; the header button builds this URL through
-            // the page's DelData script.
-            if (CMD == "Delete")
+            // Deletion happens on a POST with CMD=Delete and the delete token; the header button
+            // posts to this URL through the page's DelData script.
+            if (CMD == "Delete" && DeletePosted())
             {
                 // Descendants are removed first, and their lookup uses this ID as the parent, so
                 // the order of these calls decides what gets deleted.

@@ -95,7 +95,7 @@ public class EnAmminDownManger : AdminBasePage
                 break;
             case "Delete":
 
-                DelData(DownId);
+                if (DeletePosted()) DelData(DownId);
                 break;
 
 

@@ -88,9 +88,9 @@
   					AddDeleteButton();
   					break;
   				case "Delete":
-  					// Delete runs on a plain GET of this page with CMD=Delete, reached from the
-  					// JavaScript DelData link built below.
-  					DelData(EnNewId);
+  					// Delete runs only on a POST of this page with CMD=Delete and the delete token,
+  					// sent by the JavaScript DelData link built below; a plain GET deletes nothing.
+  					if(DeletePosted()) DelData(EnNewId);
   					break;
   				default:
   					break;

@@ -64,7 +64,7 @@ namespace CALDARIO.Admin.en.New
             //列出链接
             this.CatListTitle.Text = string.Format("<a href='EnAdminNewClass.aspx'>NewsClassTable</a>{0}", nc.GetEnNewClassTitlePath(EnNewClassID, "EnAdminEditNewClass.aspx?EnNewClassID"));
 
-            if (CMD == "Delete")
+            if (CMD == "Delete" && DeletePosted())
             {
                 DeleteCat(EnNewClassID);
                 n.DataTable_Action_ = DataTable_Action.Delete;

@@ -43,7 +43,7 @@ namespace CALDARIO.Admin.en.Others
 
             this.CatListTitle.Text = string.Format("<a href='EnAdminOtherClass.aspx'>信息分类列表</a>{0}", oc.GetEnOtherClassTitlePath(EnOtherClassID, "EnAdminEditOtherClass.aspx?EnOtherClassID"));
 
-            if (CMD == "Delete")
+            if (CMD == "Delete" && DeletePosted())
             {
 
                 DeleteCat(EnOtherClassID);

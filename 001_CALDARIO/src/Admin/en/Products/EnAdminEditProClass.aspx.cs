@@ -73,7 +73,7 @@ namespace CALDARIO.Admin.en.Products
 
             CatListTitle.Text = String.Format("<a href='EnAdminProClass.aspx'>产品分类列表</a>{0}", pc.GetEnProClassTitlePath(ProClassID, "EnAdminEditProClass.aspx?ProClassID"));
 
-            if (CMD == "Delete")
+            if (CMD == "Delete" && DeletePosted())
             {
                 DeleteCat(ProClassID);
                 

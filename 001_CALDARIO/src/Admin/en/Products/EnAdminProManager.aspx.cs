@@ -52,6 +52,7 @@ namespace CALDARIO.Admin.en.Products
                     break;
                 //删除
                 case "Delete":
+                    if (!DeletePosted()) break;
                     DelData(EnProId);
                     EventMessage.MessageBox(1, "操作成功", string.Format("删除ID({0})成功!", EnProId), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;

@@ -118,6 +118,7 @@ namespace CALDARIO.Admin.zh.Abouts
                     BindEditButton();
                     break;
                 case "Delete":
+                    if (!DeletePosted()) break;
                     DeleteCat(AboutID);
                     // Abouts.Title comes from the entity loaded before the delete, so it still
                     // shows the removed record's title.

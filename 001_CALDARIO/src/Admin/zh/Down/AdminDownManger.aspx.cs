@@ -70,7 +70,7 @@ namespace CALDARIO.Admin.zh.Down
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(DownId);
+                    if (DeletePosted()) DelData(DownId);
                     break;
             }
         }

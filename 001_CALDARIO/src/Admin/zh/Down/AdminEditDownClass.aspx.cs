@@ -53,7 +53,7 @@ namespace CALDARIO.Admin.zh.Down
 
             CatListTitle.Text = string.Format("<a href='AdminDownClass.aspx'>下载分类列表</a>{0}", nc.GetDownClassTitlePath(DownClassID, "AdminEditDownClass.aspx?DownClassID"));
 
-            if (CMD == "Delete")
+            if (CMD == "Delete" && DeletePosted())
             {
                 DeleteCat(DownClassID);
 

@@ -12,7 +12,7 @@ namespace CALDARIO.Admin.zh.Down
     /// <summary>
     /// 网站留言回复的管理页
     /// </summary>
-    public class DownReply : System.Web.UI.Page
+    public class DownReply : DataLayer.AdminBasePage
     {
         private DataLayer.Content.DownComment dc;
         private DataLayer.Content.Downs ds;
@@ -36,6 +36,7 @@ namespace CALDARIO.Admin.zh.Down
         private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
         protected void Page_Load(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0010", PopedomType.Browse);
             dc = new DataLayer.Content.DownComment();
             ds = new DataLayer.Content.Downs();
             ends = new DataLayer.Content.EnDowns();
@@ -61,7 +62,7 @@ namespace CALDARIO.Admin.zh.Down
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(CommId);
+                    if (DeletePosted()) DelData(CommId);
                     break;
             }
         }
@@ -115,6 +116,7 @@ namespace CALDARIO.Admin.zh.Down
 
         protected void Button1_Click(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0010", PopedomType.Edit);
             //提交回复
 
             DownCommentEntity ne = dc.GetDownCommentEntity(CommId);
@@ -133,6 +135,7 @@ namespace CALDARIO.Admin.zh.Down
         /// <param name="id">此记录的ID</param>
         private void DelData(int id)
         {
+            CheckCurrentRole("LJ0010", PopedomType.Delete);
             int rusult = 0;
             DownCommentEntity ne = new DownCommentEntity();
             ne.ID = id;

@@ -38,7 +38,7 @@ namespace CALDARIO.Admin.zh.New
             ClassTpath_Input.Text = m.ClassTpath;
             ClassDescp_Input.Text = m.ClassDescp;
             CatListTitle.Text = string.Format("<a href='AdminNewClass.aspx'>新闻分类列表</a>{0}", nc.GetNewClassTitlePath(NewClassID, "AdminEditNewClass.aspx?NewClassId"));
-            if (CMD == "Delete")
+            if (CMD == "Delete" && DeletePosted())
             {
                 DeleteCat(NewClassID);
                 m.DataTable_Action_ = DataTable_Action.Delete;

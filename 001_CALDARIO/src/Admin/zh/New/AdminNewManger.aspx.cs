@@ -90,7 +90,7 @@ namespace CALDARIO.Admin.zh.New
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(NewId);
+                    if (DeletePosted()) DelData(NewId);
                     break;
                 default: break;
             }

@@ -68,10 +68,10 @@ namespace CALDARIO.Admin.zh.New
                 case "Edit":
                     AddDeleteButton();
                     break;
-                // A GET with CMD=Delete deletes the comment. The client-side DelData call only
-                // asks for confirmation before it goes to this URL.
+                // A POST with CMD=Delete and the delete token deletes the comment. The client-side
+                // DelData call asks for confirmation before it posts to this URL.
                 case "Delete":
-                    DelData(CommId);
+                    if (DeletePosted()) DelData(CommId);
                     break;
             }
 

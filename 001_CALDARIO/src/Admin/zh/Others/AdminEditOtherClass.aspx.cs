@@ -41,7 +41,7 @@ namespace CALDARIO.Admin.zh.Others
             ClassTpath_Input.Text = entity.ClassTpath;
             ClassDescp_Input.Text = entity.ClassDescp;
             this.CatListTitle.Text = string.Format("<a href='AdminOtherClass.aspx'>信息分类列表</a>{0}", oc.GetOtherClassTitlePath(OtherClassID, "AddOtherClass.aspx?OtherClassID"));
-            if (CMD == "Delete")
+            if (CMD == "Delete" && DeletePosted())
             {
                 DeleteCat(OtherClassID);//先删除子目录
                 entity.DataTable_Action_ = DataTable_Action.Delete;

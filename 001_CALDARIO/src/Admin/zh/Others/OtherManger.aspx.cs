@@ -45,7 +45,7 @@ namespace CALDARIO.Admin.zh.Others
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(OtherId);
+                    if (DeletePosted()) DelData(OtherId);
                     break;
 
             }

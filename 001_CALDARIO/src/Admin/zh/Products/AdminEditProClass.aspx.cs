@@ -57,7 +57,7 @@ namespace CALDARIO.Admin.zh.Products
             ClassDescp_Input.Text = pce.ClassDescp;
 
             CatListTitle.Text = String.Format("<a href='AdminProClass.aspx'>产品分类列表</a>{0}", pc.GetProClassTitlePath(ProClassID, "AdminEditProClass.aspx?ProClassID"));
-            if (CMD == "Delete")
+            if (CMD == "Delete" && DeletePosted())
             {
                 DeleteCat(ProClassID);
                 pce.DataTable_Action_ = DataTable_Action.Delete;

@@ -53,6 +53,7 @@ namespace CALDARIO.Admin.zh.Products
                      AddDeleteButton();
                     break;
                 case "Delete":
+                    if (!DeletePosted()) break;
                     DelData(ProId);
                     EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除ID({0})成功!", ProId), Icon_Type.Success, Common.GetHomeBaseUrl("Pro.aspx"));
                      break;

@@ -66,7 +66,7 @@ namespace CALDARIO.Admin.zh.Products
                     AddDeleteButton();
                     break;
                 case "Delete":
-                    DelData(CommId);
+                    if (DeletePosted()) DelData(CommId);
                     break;
             }
         }
