@@ -80,7 +80,8 @@ namespace CALDARIO.Tests
                 id = Db.Insert("insert into News (Title, ClassId, ClassPath, NewContent, NewRcount) values (@p0, @p1, @p2, '新闻正文', 4)", "新闻-" + i + "-", cls, "," + cls + ",");
             Page list = b.Get("/NewIndex.aspx?NewClassId=" + cls);
             Assert.Contains("分页新闻类", list.Body);
-            Assert.DoesNotContain("新闻-" + size + "-", list.Body);
+            // the side modules list the newest news of every class: only the class's list counts
+            Assert.DoesNotContain("新闻-" + size + "-", list.Body.Substring(list.Body.IndexOf("class=\"newlist\"")));
             string two = PageTwo(list, "newlistpager").Body;
             Assert.Contains("新闻-" + size + "-", two);
             Assert.Contains("<img src=\"logo.gif\"", two);

@@ -12,7 +12,7 @@ using DataLayer.WebControls;
 
 namespace CALDARIO.Admin.SysSetting.Photo
 {
-    public partial class PhotoList : System.Web.UI.Page
+    public partial class PhotoList : DataLayer.AdminBasePage
     {
         Photos ps;
         protected void Page_Load(object sender, EventArgs e)
@@ -81,6 +81,7 @@ namespace CALDARIO.Admin.SysSetting.Photo
 
         protected void Button2_Click(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0039", PopedomType.Delete);
             string key = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             string[] value = key.Split(',');
             int n = 0;

@@ -12,7 +12,7 @@ using DataLayer.Content;
 
 namespace CALDARIO.Admin.zh.Down
 {
-    public partial class AdminDownComment : System.Web.UI.Page
+    public partial class AdminDownComment : DataLayer.AdminBasePage
     {
         DownComment dc;
         Downs ds;
@@ -159,6 +159,7 @@ namespace CALDARIO.Admin.zh.Down
 
         protected void Button2_Click(object sender, EventArgs e)
         {
+            CheckCurrentRole("LJ0010", PopedomType.Delete);
             string p = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
 
             string[] ListIDs = p.Split(',');
