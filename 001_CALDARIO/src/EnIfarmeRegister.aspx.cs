@@ -30,25 +30,25 @@ namespace CALDARIO
         protected void btnPwdModify_Click(object sender, EventArgs e)
         {
             UsersEntity ue = new UsersEntity();
-            ue.UserName = (string)DataLayer.Common.sink("UserName_Input", MethodType.Form, 10, 1, DataType.String);
+            ue.UserName = (string)DataLayer.Common.sink("UserName_Input", MethodType.Form, 10, (int)DataRequired.Required, DataType.String);
 
-            ue.Receiver = (string)DataLayer.Common.sink("Receiver_Input", MethodType.Form, 20, 1, DataType.String);
+            ue.Receiver = (string)DataLayer.Common.sink("Receiver_Input", MethodType.Form, 20, (int)DataRequired.Required, DataType.String);
 
-            ue.Sex = (int)DataLayer.Common.sink("Sex_Input", MethodType.Form, 2, 1, DataType.Int32);
+            ue.Sex = (int)DataLayer.Common.sink("Sex_Input", MethodType.Form, 2, (int)DataRequired.Required, DataType.Int32);
 
-            ue.Question = (string)DataLayer.Common.sink("Question_Input", MethodType.Form, 50, 1, DataType.String);
+            ue.Question = (string)DataLayer.Common.sink("Question_Input", MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
 
-            ue.Answer = (string)DataLayer.Common.sink("Answer_Input", MethodType.Form, 50, 1, DataType.String);
+            ue.Answer = (string)DataLayer.Common.sink("Answer_Input", MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
 
-            ue.CompanyName = (string)DataLayer.Common.sink("CompanyName_Input", MethodType.Form, 50, 1, DataType.String);
+            ue.CompanyName = (string)DataLayer.Common.sink("CompanyName_Input", MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
 
-            ue.UAdd = (string)DataLayer.Common.sink("UAdd_Input", MethodType.Form, 50, 1, DataType.String);
+            ue.UAdd = (string)DataLayer.Common.sink("UAdd_Input", MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
 
-            ue.PostCode = (string)DataLayer.Common.sink("PostCode_Input", MethodType.Form, 10, 1, DataType.String);
+            ue.PostCode = (string)DataLayer.Common.sink("PostCode_Input", MethodType.Form, 10, (int)DataRequired.Required, DataType.String);
 
-            ue.Phone = (string)DataLayer.Common.sink("Phone_Input", MethodType.Form, 20, 0, DataType.String);
+            ue.Phone = (string)DataLayer.Common.sink("Phone_Input", MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
 
-            ue.Mobile = (string)DataLayer.Common.sink("Mobile_Input", MethodType.Form, 20, 0, DataType.String);
+            ue.Mobile = (string)DataLayer.Common.sink("Mobile_Input", MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
 
             ue.LoginIp = DataLayer.Common.GetIPAddress();
 
@@ -56,17 +56,17 @@ namespace CALDARIO
 
             ue.LastLoginTime = DateTime.Now;
 
-            ue.HomePage = (string)DataLayer.Common.sink("HomePage_Input", MethodType.Form, 50, 0, DataType.String);
+            ue.HomePage = (string)DataLayer.Common.sink("HomePage_Input", MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
 
-            ue.Fax = (string)DataLayer.Common.sink("Fax_Input", MethodType.Form, 20, 0, DataType.String);
+            ue.Fax = (string)DataLayer.Common.sink("Fax_Input", MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
 
-            ue.Email = (string)DataLayer.Common.sink("Email_Input", MethodType.Form, 20, 0, DataType.String);
+            ue.Email = (string)DataLayer.Common.sink("Email_Input", MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
 
             ue.UserJF = 0;
 
-            string pw1 = (string)DataLayer.Common.sink("PassWord_Input1", MethodType.Form, 10, 1, DataType.String);
+            string pw1 = (string)DataLayer.Common.sink("PassWord_Input1", MethodType.Form, 10, (int)DataRequired.Required, DataType.String);
 
-            string pw2 = (string)DataLayer.Common.sink("PassWord_Input2", MethodType.Form, 10, 1, DataType.String);
+            string pw2 = (string)DataLayer.Common.sink("PassWord_Input2", MethodType.Form, 10, (int)DataRequired.Required, DataType.String);
             string checkcode = "";
             if (Session["CheckCode"] != null) checkcode = Session["CheckCode"].ToString();
             Session.Remove("CheckCode");

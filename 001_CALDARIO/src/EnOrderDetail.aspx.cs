@@ -20,7 +20,7 @@ namespace CALDARIO
         protected HtmlForm form1;
         protected Repeater gvShoppingCart;
 
-        private string OrderNum = Common.sink<string>("OrderNum", MethodType.QueryString, 21, 0, DataType.String);
+        private string OrderNum = Common.sink<string>("OrderNum", MethodType.QueryString, 21, (int)DataRequired.NoRequired, DataType.String);
 
 
         protected void Page_Load(object sender, EventArgs e)

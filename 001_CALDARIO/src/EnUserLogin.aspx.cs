@@ -24,7 +24,7 @@ namespace CALDARIO
         protected HtmlTable loginafer;
         protected Label lbusername;
 
-        String action = (String)DataLayer.Common.sink("Action", DataLayer.MethodType.QueryString, 3, 0, DataLayer.DataType.String);    //取操作类型
+        String action = (String)DataLayer.Common.sink("Action", DataLayer.MethodType.QueryString, 3, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);    //取操作类型
         users us;
 
         /// <summary>

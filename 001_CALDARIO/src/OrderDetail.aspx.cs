@@ -23,7 +23,7 @@ namespace CALDARIO
         protected HtmlForm form1;
         protected Repeater gvShoppingCart;
 
-        private string OrderNum = (string)Common.sink("OrderNum", MethodType.QueryString, 21, 0, DataType.String);
+        private string OrderNum = (string)Common.sink("OrderNum", MethodType.QueryString, 21, (int)DataRequired.NoRequired, DataType.String);
 
         #region 事件
         private Pro pro;

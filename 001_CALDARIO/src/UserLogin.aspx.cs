@@ -16,7 +16,7 @@ public class UserLogin : DataLayer.BasePage.UserPage
  
 
     users us;
-    string action = (string)DataLayer.Common.sink("Action", MethodType.QueryString, 3, 0, DataType.String);
+    string action = (string)DataLayer.Common.sink("Action", MethodType.QueryString, 3, (int)DataRequired.NoRequired, DataType.String);
 
     protected HtmlLink Skin;
     protected HtmlForm form1;

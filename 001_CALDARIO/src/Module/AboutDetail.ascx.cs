@@ -18,7 +18,7 @@ namespace CALDARIO.Module
     {
         Abouts abs;     //聚合关于我们类
 
-        int AboutId = (int)DataLayer.Common.sink("AboutId", DataLayer.MethodType.QueryString, 10, 0,DataLayer.DataType.Int32);
+        int AboutId = (int)DataLayer.Common.sink("AboutId", DataLayer.MethodType.QueryString, 10, (int)DataLayer.DataRequired.NoRequired,DataLayer.DataType.Int32);
         public string AboutTitle = "";
         public string AboutContent = "";
 
@@ -47,14 +47,14 @@ namespace CALDARIO.Module
                 //查出排序最前的关于我们
                 QueryParam Query = new QueryParam();
                 Query.Orderfld = "AOrder";
-                Query.OrderType = 0;
+                Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
                 int count = 0;
                 List<AboutsEntity> abslist = abs.GetAboutsList(Query, ref count);
                 if (count != 0) abe = abslist[0];
             }
             AboutContent = abe.AContent;
             AboutTitle = abe.Title;
-            this.SetTitle(abe.Title, "", "", 1);
+            this.SetTitle(abe.Title, "", "", (int)DataLayer.Language.Font);
         }
     }
 }

@@ -53,7 +53,7 @@ namespace CALDARIO.Module
             rpcommentlist.DataSource = list;
             rpcommentlist.DataBind();
 
-            SetTitle("留言频道", "", "", 1);
+            SetTitle("留言频道", "", "", (int)Language.Font);
 
         }
 

@@ -47,7 +47,7 @@ namespace CALDARIO.Module
             // Sorted by level then order so each parent's ul element exists before its children
             // are appended to it.
             qp.Orderfld = "ClassLeaf,ClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             List<DownClassEntity> ls = dc.GetDownClassList(qp, ref Icount);
 
             StringBuilder strbul = new StringBuilder();

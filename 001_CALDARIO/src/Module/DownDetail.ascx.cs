@@ -23,7 +23,7 @@ namespace CALDARIO.Module
         #region 事件
         private Downs ds;
         private DataLayer.Content.DownClass dc;
-        private int DId = (int)Common.sink("DId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private int DId = (int)Common.sink("DId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         /// <summary>
         /// 下载分类路
         /// </summary>
@@ -55,7 +55,7 @@ namespace CALDARIO.Module
             rpDownDetail.DataBind();
             //下载分类路径
             DownClassPath = string.Format("<a href=\"DownIndex.aspx\" >所有下载</a>{0}", dc.GetDownClassTitlePath(sor.DClassID, "DownIndex.aspx?DownClassId"));
-            SetTitle(sor.DName, sor.DKey, sor.DDescp, 1);
+            SetTitle(sor.DName, sor.DKey, sor.DDescp, (int)Language.Font);
             if (soryal.Count != 0)
             {
                 DownsEntity sc = soryal[0];

@@ -36,7 +36,7 @@ namespace CALDARIO.Module
 
             QueryParam qp = new QueryParam();
             qp.Orderfld = "AddDate";
-            qp.OrderType = 1;
+            qp.OrderType = (int)EnumHelper.OrderType.Desc;
             qp.PageIndex = downlistpager.CurrentPageIndex;
             qp.PageSize = downlistpager.PageSize;
             int Total = 0;
@@ -58,7 +58,7 @@ namespace CALDARIO.Module
             DownClassPath = string.Format("<a href=\"DownIndex.aspx\">所有下载</a>{0}", dc.GetDownClassTitlePath(DownClassId, "DownIndex.aspx?DownClassId"));
 
             string tips = ReturnClassName(DownClassId);
-            SetTitle(tips, "", "", 1);
+            SetTitle(tips, "", "", (int)Language.Font);
         }
 
         protected void downlistpager_PageChanged(object sender, EventArgs e)

@@ -27,7 +27,7 @@ namespace CALDARIO.Module
             QueryParam qp = new QueryParam();
             qp.Where = " where Flanguage = 1 ";
             qp.Orderfld = "ID";
-            qp.OrderType = 1;
+            qp.OrderType = (int)DataLayer.EnumHelper.OrderType.Desc;
             int num = 0;
             List<FriendLinksEntity> list = fls.GetFriendLinksList(qp,out num);
             rpFriendLinks.DataSource = list;

@@ -47,7 +47,7 @@ namespace CALDARIO.Module
             int count = 0;
             QueryParam Query = new QueryParam();
             Query.Orderfld = "MSort";
-            Query.OrderType = 0;
+            Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
             Query.Where = string.Format(" where Mstate ={0} and Mlanguage = {1}", 1, 1);
             List<MenuClassEntity> mcs = mc.GetMenuClassList(Query, ref count);
             rpMenulist.DataSource = mcs;

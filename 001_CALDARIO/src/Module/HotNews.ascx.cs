@@ -49,7 +49,7 @@ namespace CALDARIO.Module
             Qp.PageIndex = 1; //第一页
             Qp.PageSize = 10; //展示10条记录
             Qp.Orderfld = "NewRcount";
-            Qp.OrderType = 1; //降序排列TOP10
+            Qp.OrderType = (int)EnumHelper.OrderType.Desc; //降序排列TOP10
 
             int DataCount = 0; //返回记录数
 

@@ -54,7 +54,7 @@ namespace CALDARIO.Module
             int branchescount = 0;
             QueryParam Query = new QueryParam();
             Query.Orderfld = "ClassLeaf,ClassOrder";
-            Query.OrderType = 0;
+            Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
 
             List<NewClassEntity> nclist = nc.GetNewClassList(Query, ref count);
 

@@ -21,7 +21,7 @@ namespace CALDARIO.Module
                 BindData();
         }
 
-        private int NewId = Common.sink<int>("NewId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private int NewId = Common.sink<int>("NewId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string NewTitle = "";
         public string NewAddDate = "";
         public string NewAutor = "";
@@ -47,7 +47,7 @@ namespace CALDARIO.Module
             n.NewRcount = loo;
             n.DataTable_Action_ = DataTable_Action.Update;
             ns.RUD_NewsEntity(n);
-            base.SetTitle(NewTitle, n.NewKey, n.NewDesp, 1);
+            base.SetTitle(NewTitle, n.NewKey, n.NewDesp, (int)Language.Font);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace CALDARIO.Module
     {
         protected Repeater rpNewList;
         protected DataLayer.WebControls.AspNetPager newlistpager;
-        private int NewClasssId = (int)Common.sink("NewClassId", DataLayer.MethodType.QueryString, 10, 0, DataLayer.DataType.Int32);
+        private int NewClasssId = (int)Common.sink("NewClassId", DataLayer.MethodType.QueryString, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
         private DataLayer.Content.NewClass nc;
         private DataLayer.Content.News ns;
         public string NewClassPath = "";
@@ -51,7 +51,7 @@ namespace CALDARIO.Module
             newlistpager.RecordCount = Num;
             NewClassPath = string.Format("<a href=\"NewIndex.aspx\">所有新闻</a>{0}", nc.GetNewClassTitlePath(NewClasssId, "NewIndex.aspx?NewClassId"));
             string title = nc.GetNewClassTitle(NewClasssId);
-            SetTitle(title, "", "", 1);
+            SetTitle(title, "", "", (int)Language.Font);
         }
 
         protected void newlistpager_Changed(object sender, EventArgs e)

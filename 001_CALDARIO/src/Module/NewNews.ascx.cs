@@ -33,7 +33,7 @@ namespace CALDARIO.Module
             qp.PageIndex = 1;
             qp.PageSize = 10;
             qp.Orderfld = "AddDate";
-            qp.OrderType = 1;
+            qp.OrderType = (int)EnumHelper.OrderType.Desc;
             int Total = 0;
             List<NewsEntity> list = ns.GetNewsList(qp, ref Total);
             rpNewNews.DataSource = list;

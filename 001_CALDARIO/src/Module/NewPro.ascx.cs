@@ -42,7 +42,7 @@ namespace CALDARIO.Module
             QueryParam Query = new QueryParam();
             Query.ReturnFields = "ProLongName , ProShortName , ProDescp ,ProPrice ,ProPPice , ProBigPic,ProSmallPic";
             Query.Orderfld = "ProSortOrder";
-            Query.OrderType = 1;
+            Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Desc;
 
             int count = 0;
             List<ProductsEntity> probyid = pro.GetProductsList(Query, ref count);
@@ -50,7 +50,7 @@ namespace CALDARIO.Module
             rpProList.DataSource = probyid;
             rpProList.DataBind();
 
-            this.SetTitle("产品中心", "", "", 1);
+            this.SetTitle("产品中心", "", "", (int)DataLayer.Language.Font);
         }
     }
 }

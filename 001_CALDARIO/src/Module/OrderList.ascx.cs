@@ -52,7 +52,7 @@ namespace CALDARIO.Module
                 rporderlist.DataBind();
             }
 
-            this.SetTitle("查看订单","","",1);
+            this.SetTitle("查看订单","","",(int)DataLayer.Language.Font);
         }
 
         /// <summary>

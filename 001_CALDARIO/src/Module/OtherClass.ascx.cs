@@ -44,7 +44,7 @@ namespace CALDARIO.Module
             // each parent's ul element ahead of its children, because a child appends to "#ocnode"
             // plus its parent id, which must already exist.
             qp.Orderfld = "ClassLeaf,ClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             System.Collections.Generic.List<DataLayer.Components.OtherClassEntity> odl = this.oc.GetOtherClassList(qp, ref count);
             string str = "";//URL
             int currindex = 0;

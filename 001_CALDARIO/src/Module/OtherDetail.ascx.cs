@@ -23,7 +23,7 @@ namespace CALDARIO.Module
         public string OtherClassPath = "";
 
         //传递分类ID
-        int OId = (int)Common.sink("OId", MethodType.QueryString, 10, 0, DataType.Int32);
+        int OId = (int)Common.sink("OId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
 
 
 

@@ -18,7 +18,7 @@ namespace CALDARIO.Module
 
         #region 初始化变量
 
-        private int OtherClasssId = Common.sink<int>("OtherClassId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private int OtherClasssId = Common.sink<int>("OtherClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string OtherClassPath="";
         DataLayer.Content.OtherClass oc;
         OtherInfo oi;
@@ -57,7 +57,7 @@ namespace CALDARIO.Module
             otherlistpager.RecordCount = totle;
             OtherClassPath = string.Format("<a href=\"OtherIndex.aspx\">所有其他信息</a>{0}", oc.GetOtherClassTitlePath(OtherClasssId, "OtherIndex.aspx?OtherClassId"));
             string ClassTitle = oc.GetOtherClassTitle(OtherClasssId);
-            SetTitle(ClassTitle, "", "", 1);
+            SetTitle(ClassTitle, "", "", (int)Language.Font);
         }
 
 

@@ -18,7 +18,7 @@ namespace CALDARIO.Module
         protected Button btSub;
 
         //url传递产品ID
-        private int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
 
         //产品评论对象
         private DataLayer.Content.ProComment pct;
@@ -44,7 +44,7 @@ namespace CALDARIO.Module
 
             QueryParam Qp = new QueryParam();
             Qp.Orderfld = "PAddDate desc";
-            Qp.OrderType = 1;
+            Qp.OrderType = (int)EnumHelper.OrderType.Desc;
             Qp.Where = " where ProId = @p0 and PLanguang = 1"; //本产品的中文评论
 
 

@@ -17,7 +17,7 @@ namespace CALDARIO.Module
         /// <summary>
         /// Read from the query string "ProId" when the control is constructed, before Page_Load.
         /// </summary>
-        int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10, 0, DataType.Int32);
+        int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string ProLongName = "";
         public string ProGuChun = "";
         public string ProLookCount = "";
@@ -72,7 +72,7 @@ namespace CALDARIO.Module
             LiContent.Text = pro_e.ProContent;
             ProBigPic = pro_e.ProBigPic;
             ProClassPath = string.Format("<a href=\"ProList.aspx\">所有商品</a>{0}", pc.GetProClassTitlePath(pro_e.ProClassId, "ProList.aspx?ProClassId"));
-            base.SetTitle(pro_e.ProLongName, pro_e.ProKey, pro_e.ProDescp, 1);
+            base.SetTitle(pro_e.ProLongName, pro_e.ProKey, pro_e.ProDescp, (int)Language.Font);
             // The loaded entity is written back unchanged except for ProLookCount.
             pro_e.DataTable_Action_ = DataTable_Action.Update;
             pro_e.ProLookCount += 1;

@@ -25,7 +25,7 @@ namespace CALDARIO.Module
             if (!IsPostBack)
                 BindData();
         }
-        private int ProClassId = Common.sink<int>("ProClassId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private int ProClassId = Common.sink<int>("ProClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
 
         private void BindData()
         {
@@ -35,7 +35,7 @@ namespace CALDARIO.Module
             QueryParam qp = new QueryParam();
             qp.ReturnFields = "ProLongName , ProShortName , ProDescp ,ProPrice ,ProPPice , ProBigPic, ProSmallPic";
             qp.Orderfld = "ProSortOrder";
-            qp.OrderType = 1;
+            qp.OrderType = (int)EnumHelper.OrderType.Desc;
             qp.PageIndex = prolistpager.CurrentPageIndex;
             qp.PageSize = prolistpager.PageSize;
             List<ProductsEntity> pl = new List<ProductsEntity>();
@@ -54,7 +54,7 @@ namespace CALDARIO.Module
             //赋值
             this.ProClassPath = string.Format("<a href=\"ProList.aspx\">所有商品</a>{0}", proc.GetProClassTitlePath(ProClassId, "ProList.aspx?ProClassId"));
             string Pro_ClassName = proc.GetProClassTitle(ProClassId);
-            base.SetTitle(Pro_ClassName, "", "", 1);
+            base.SetTitle(Pro_ClassName, "", "", (int)Language.Font);
         }
         public string ProClassPath = "";
 

@@ -40,7 +40,7 @@ namespace CALDARIO.Module
         {
             QueryParam qp = new QueryParam();
             qp.Orderfld = "ID";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             int recordCount = 0;
             List<QQContactEntity> qqcont = qs.GetQQContactList(qp, ref recordCount);
             rpQQlist.DataSource = qqcont;

@@ -63,7 +63,7 @@ namespace CALDARIO.Module
             ProKind = sc.Count.ToString();
             Session["pricecount"] = PriceCount;
             
-            SetTitle("购物车", "", "", 1);          
+            SetTitle("购物车", "", "", (int)Language.Font);          
            
         }
 

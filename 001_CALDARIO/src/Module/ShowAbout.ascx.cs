@@ -31,7 +31,7 @@ namespace CALDARIO.Module
         {
 
             QueryParam qp = new QueryParam();
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.Orderfld = "AOrder";
             qp.PageSize = Common.GetSysSettingCache().IndexAboutNum;
             

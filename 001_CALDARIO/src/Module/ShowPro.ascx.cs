@@ -55,7 +55,7 @@ namespace CALDARIO.Module
             Query.Orderfld = "ProSortOrder";
             Query.PageSize = DataLayer.Common.GetSysSettingCache().IndexProNum;
             Query.PageIndex = PageIndex;
-            Query.OrderType = 1;
+            Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Desc;
             Query.Where = string.Format(" where ProIsNew = 1 and ProIsUp = 1");
             int count = 0;
             List<ProductsEntity> productslist = pro.GetProductsList(Query, ref count);

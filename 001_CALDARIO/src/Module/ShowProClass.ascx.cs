@@ -32,7 +32,7 @@ namespace CALDARIO.Module
             QueryParam qp = new QueryParam();
             qp.ReturnFields = "ClassName";
             qp.Orderfld = "ClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
 
             int rc = 0;
             List<ProClassEntity> list = pc.GetProClassChildList(ProClassId,ref rc);

@@ -51,7 +51,7 @@ namespace CALDARIO.Module
                 loginbefor.Visible = true;
                 loginafter.Visible = false;
             }
-            this.SetTitle("查看用户信息", "", "", 1);
+            this.SetTitle("查看用户信息", "", "", (int)DataLayer.Language.Font);
         }
     }
 }

@@ -75,7 +75,7 @@ namespace CALDARIO.Module
             CompanyName_Input.Text = ue.CompanyName;
             UAdd_Input.Text = ue.UAdd;
 
-            this.SetTitle("修改用户信息","","",1);
+            this.SetTitle("修改用户信息","","",(int)DataLayer.Language.Font);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace CALDARIO.Module
         {
             lblUserName.Text = Ue.UserName;
 
-            SetTitle("个性用户名密码", "", "", 1);
+            SetTitle("个性用户名密码", "", "", (int)Language.Font);
         }
         //编辑密码
         protected void btnPwdModify_Click(object sender, EventArgs e)

@@ -12,7 +12,7 @@ namespace CALDARIO.Module
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            SetTitle("用户注册", "", "", 1);
+            SetTitle("用户注册", "", "", (int)DataLayer.Language.Font);
         }
     }
 }

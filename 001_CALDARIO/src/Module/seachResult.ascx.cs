@@ -56,7 +56,7 @@ namespace CALDARIO.Module
                     qp.Where = where.ToString();
                     qp.ReturnFields = "ProLongName , ProShortName , ProDescp ,ProPrice ,ProPPice , ProBigPic, ProSmallPic"; ;
                     qp.Orderfld = "ProSortOrder";
-                    qp.OrderType = 1;
+                    qp.OrderType = (int)EnumHelper.OrderType.Desc;
                     qp.PageIndex = prolistpager.CurrentPageIndex; 
                     qp.PageSize = prolistpager.PageSize;
 
@@ -93,7 +93,7 @@ namespace CALDARIO.Module
                     downlistpager.RecordCount = rc;
                     break;
             }
-            SetTitle(prokey,"","",1);
+            SetTitle(prokey,"","",(int)Language.Font);
            
         }
 

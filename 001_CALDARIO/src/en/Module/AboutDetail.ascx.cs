@@ -14,7 +14,7 @@ namespace CALDARIO.en.Module
 {
     public class AboutDetail : DataLayer.BasePage.UserAscx
     {
-        private int AboutId = (int)Common.sink("AboutId", DataLayer.MethodType.QueryString, 10, 0, DataLayer.DataType.Int32);
+        private int AboutId = (int)Common.sink("AboutId", DataLayer.MethodType.QueryString, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
         private DataLayer.Content.EnAbouts abs;
         public string AboutTitle = "";
         public string AboutContent = "";
@@ -33,7 +33,7 @@ namespace CALDARIO.en.Module
             {
                 QueryParam qp = new QueryParam();
                 qp.Orderfld = "EnOrderBy";
-                qp.OrderType = 0;
+                qp.OrderType = (int)EnumHelper.OrderType.Asc;
                 int num = 0;
                 List<EnAboutsEntity> list = abs.GetEnAboutsList(qp, out num);
                 if (num != 0)
@@ -41,7 +41,7 @@ namespace CALDARIO.en.Module
             }
             AboutContent = aae.EnContent;
             AboutTitle = aae.EnTitle;
-            SetTitle(aae.EnTitle, "", "", 0);
+            SetTitle(aae.EnTitle, "", "", (int)Language.En);
         }
     }
 }

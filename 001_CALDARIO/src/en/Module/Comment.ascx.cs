@@ -49,7 +49,7 @@ namespace CALDARIO.en.Module
             QueryParam Query = new QueryParam();
             Query.Orderfld = "AddDate desc";
             Query.Where = " where Languangs = 0";
-            Query.OrderType = 1;
+            Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Desc;
 
             int listcount = 0;
             List<CommentEntity> clist = cs.GetCommentList(Query, ref listcount);
@@ -57,7 +57,7 @@ namespace CALDARIO.en.Module
             rpcommentlist.DataSource = clist;
             rpcommentlist.DataBind();
 
-            this.SetTitle("留言频道", "", "", 0);
+            this.SetTitle("留言频道", "", "", (int)DataLayer.Language.En);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace CALDARIO.en.Module
     public class DownClass : System.Web.UI.UserControl
     {
         protected Literal ShowScript;
-        private int DownClassId = (int)Common.sink("DownClassId", DataLayer.MethodType.QueryString, 10, 0, DataLayer.DataType.Int32);
+        private int DownClassId = (int)Common.sink("DownClassId", DataLayer.MethodType.QueryString, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
         private DataLayer.Content.EnDownClass dc;
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -36,7 +36,7 @@ namespace CALDARIO.en.Module
             String url = "";
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             List<EnDownClassEntity> list = dc.GetEnDownClassList(qp, ref num);
             StringBuilder ss = new StringBuilder();
             ss.Append("<script language='JavaScript'>\n");

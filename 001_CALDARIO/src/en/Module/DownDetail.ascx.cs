@@ -19,7 +19,7 @@ namespace CALDARIO.en.Module
         /// <summary>
         /// 当前下载ID
         /// </summary>
-        private int DId = (int)Common.sink("DId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private int DId = (int)Common.sink("DId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string DownClassPath = "";
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -39,7 +39,7 @@ namespace CALDARIO.en.Module
             this.rpDownDetail.DataSource = l;
             this.rpDownDetail.DataBind();
             DownClassPath = string.Format("<a href=\"EnDownIndex.aspx\" >All Downs</a>{0}", dc.GetEnDownClassTitlePath(de.EnDClassID, "EnDownIndex.aspx?DownClassId"));
-            SetTitle(de.EnDName, de.EnDKey, de.EnDDescp, 0);
+            SetTitle(de.EnDName, de.EnDKey, de.EnDDescp, (int)Language.En);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace CALDARIO.en.Module
 {
     public class DownList : DataLayer.BasePage.UserAscx
     {
-        int DownClassId = (int)DataLayer.Common.sink("DownClassId", DataLayer.MethodType.QueryString, 10, 0,DataLayer.DataType.Int32);      //栏目ID
+        int DownClassId = (int)DataLayer.Common.sink("DownClassId", DataLayer.MethodType.QueryString, 10, (int)DataLayer.DataRequired.NoRequired,DataLayer.DataType.Int32);      //栏目ID
 
         public String DownClassPath = "";
         public String DownCount = "";
@@ -51,7 +51,7 @@ namespace CALDARIO.en.Module
 
             QueryParam Query = new QueryParam();
             Query.Orderfld = "EnAddDate";
-            Query.OrderType = 1;
+            Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Desc;
             Query.PageIndex = downlistpager.CurrentPageIndex;
             Query.PageSize = downlistpager.PageSize;
             int count = 0;
@@ -78,7 +78,7 @@ namespace CALDARIO.en.Module
             DownClassPath = string.Format("<a href=\"EnDownIndex.aspx\">All Downs</a>{0}",dc.GetEnDownClassTitlePath(DownClassId,"EnDownIndex.aspx?DownClassId"));
 
             String NewClassName = ReturnClassName(DownClassId);
-            this.SetTitle(NewClassName,"","",0);
+            this.SetTitle(NewClassName,"","",(int)DataLayer.Language.En);
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace CALDARIO.en.Module
             QueryParam qd = new QueryParam();
             qd.Where = " where Flanguage = 0";
             qd.Orderfld = "ID";
-            qd.OrderType = 1;
+            qd.OrderType = (int)EnumHelper.OrderType.Desc;
             int RecordCount = 0;
             List<FriendLinksEntity> aedlist = fls.GetFriendLinksList(qd, out RecordCount);
             rpFriendLinks.DataSource = aedlist;

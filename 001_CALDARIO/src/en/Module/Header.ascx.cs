@@ -26,7 +26,7 @@ namespace CALDARIO.en.Module
             int totalCount = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "MSort";
-            qp.OrderType = 0;
+            qp.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
             qp.Where = string.Format(" where Mstate ={0} and Mlanguage = {1}", 1, 0);
             List<MenuClassEntity> menus = mc.GetMenuClassList(qp, ref totalCount);
             rpMenulist.DataSource = menus;

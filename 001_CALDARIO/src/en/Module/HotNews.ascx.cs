@@ -30,7 +30,7 @@ namespace CALDARIO.en.Module
             qm.PageIndex = 1;
             qm.PageSize = 10;
             qm.Orderfld = "NewRcount";
-            qm.OrderType = 1;
+            qm.OrderType = (int)DataLayer.EnumHelper.OrderType.Desc;
             int totalcount = 0;
             System.Collections.Generic.List<NewsEntity> hotnewsList = ns.GetNewsList(qm, ref totalcount);
             rpHotNews.DataSource = hotnewsList;

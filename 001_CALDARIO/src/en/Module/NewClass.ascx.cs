@@ -42,7 +42,7 @@ namespace CALDARIO.en.Module
             int indexnum = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
 
             List<EnNewClassEntity> list = nc.GetEnNewClassList(qp, ref total);
 

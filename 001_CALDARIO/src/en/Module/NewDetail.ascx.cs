@@ -22,7 +22,7 @@ namespace CALDARIO.en.Module
                 BindData();
         }
 
-        private int NewId = Common.sink<int>("NewId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private int NewId = Common.sink<int>("NewId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string NewTitle = "";
         public string NewAddDate = "";
         public string NewAutor = "";
@@ -42,7 +42,7 @@ namespace CALDARIO.en.Module
             NewContent.Text = n.EnNewContent;
             //对应的ClassName
             NewClassPath = string.Format("<a href=\"EnNewIndex.aspx\">All News</a>{0}", nc.GetEnNewClassTitlePath(n.EnClassId, "EnNewIndex.aspx?NewClassId"));
-            base.SetTitle(NewTitle, n.EnNewKey, n.EnNewDesp, 0);
+            base.SetTitle(NewTitle, n.EnNewKey, n.EnNewDesp, (int)Language.En);
 
             n.EnNewRcount += 1;
             n.DataTable_Action_ = DataTable_Action.Update;

@@ -75,7 +75,7 @@ namespace CALDARIO.en.Module
             NewClassPath =  String.Format("<a href=\"EnNewIndex.aspx\">All News</a>{0}", nc.GetEnNewClassTitlePath(NewClasssId, "EnNewIndex.aspx?NewClassId"));
 
             string TempPath = nc.GetEnNewClassTitle(NewClasssId);
-            SetTitle(TempPath, "", "", 0);
+            SetTitle(TempPath, "", "", (int)Language.En);
         }
 
         protected void newlistpager_Changed(object sender, EventArgs e)

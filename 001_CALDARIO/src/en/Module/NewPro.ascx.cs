@@ -43,7 +43,7 @@ namespace CALDARIO.en.Module
             rpProList.DataSource = list;
             rpProList.DataBind();
 
-            SetTitle("Products Center", "", "", 0);
+            SetTitle("Products Center", "", "", (int)Language.En);
         }
         #endregion
     }

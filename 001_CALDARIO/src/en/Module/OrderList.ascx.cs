@@ -52,7 +52,7 @@ namespace CALDARIO.en.Module
                 rporderlist.DataBind();
             }
 
-            this.SetTitle("Look OrderList","","",0);
+            this.SetTitle("Look OrderList","","",(int)DataLayer.Language.En);
         }
 
         /// <summary>

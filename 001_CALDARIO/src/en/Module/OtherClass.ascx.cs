@@ -37,7 +37,7 @@ namespace CALDARIO.en.Module
             int _id = 0;
             QueryParam qm = new QueryParam();
             qm.Orderfld = "EnClassLeaf,EnClassOrder";
-            qm.OrderType = 0;
+            qm.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
             List<EnOtherClassEntity> enClist = oc.GetEnOtherClassList(qm, ref totalcount);
             StringBuilder sb = new StringBuilder();
             sb.Append("<script language='JavaScript'>\n");

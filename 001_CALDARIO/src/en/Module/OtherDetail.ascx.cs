@@ -14,7 +14,7 @@ namespace CALDARIO.en.Module
 {
     public class OtherDetail : DataLayer.BasePage.UserAscx
     {
-        private int OId = (int)Common.sink("OId", DataLayer.MethodType.QueryString, 10, 0, DataLayer.DataType.Int32);
+        private int OId = (int)Common.sink("OId", DataLayer.MethodType.QueryString, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
         private DataLayer.Content.EnOtherInfo oi;
         private DataLayer.Content.EnOtherClass oc;
         public string OtherTitle = "";
@@ -37,7 +37,7 @@ namespace CALDARIO.en.Module
             AddDate = Common.formatDate(oie.EnAddDate);
             OtherContent.Text = oie.EnOtherContent;
             OtherClassPath = string.Format("<a href=\"EnOtherIndex.aspx\">All Other</a>{0}", oc.GetEnOtherClassTitlePath(oie.EnOtherClassId, "EnOtherIndex.aspx?OtherClassId"));
-            SetTitle(OtherTitle, oie.EnOtherKey, oie.EnOtherDescp,0);
+            SetTitle(OtherTitle, oie.EnOtherKey, oie.EnOtherDescp,(int)Language.En);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace CALDARIO.en.Module
     {
         protected System.Web.UI.WebControls.Repeater rpOtherList;
         protected DataLayer.WebControls.AspNetPager otherlistpager;
-        private int OtherClasssId = (int)DataLayer.Common.sink("OtherClassId", DataLayer.MethodType.Request, 10, 0, DataLayer.DataType.Int32);
+        private int OtherClasssId = (int)DataLayer.Common.sink("OtherClassId", DataLayer.MethodType.Request, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
         private DataLayer.Content.EnOtherClass oc;
         private DataLayer.Content.EnOtherInfo oi;
         public string OtherClassPath = "";
@@ -63,7 +63,7 @@ namespace CALDARIO.en.Module
             // chosen class.
             this.OtherClassPath = string.Format("<a href=\"EnOtherIndex.aspx\">All Others</a>{0}", oc.GetEnOtherClassTitlePath(this.OtherClasssId, "EnOtherIndex.aspx?OtherClassId"));
             string title = oc.GetEnOtherClassTitle(this.OtherClasssId);
-            SetTitle(title, "", "", 0);
+            SetTitle(title, "", "", (int)Language.En);
         }
 
         protected void otherlistpager_Changed(object sender, EventArgs e)

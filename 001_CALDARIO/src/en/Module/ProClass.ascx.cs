@@ -48,7 +48,7 @@ namespace CALDARIO.en.Module
 
             QueryParam param = new QueryParam();
             param.Orderfld = "EnClassLeaf,EnClassOrder";
-            param.OrderType = 0;
+            param.OrderType = (int)EnumHelper.OrderType.Asc;
             List<EnProClassEntity> ncList = pc.GetEnProClassList(param,ref pcCount);
             System.Text.StringBuilder strJs = new System.Text.StringBuilder();
             strJs.Append("<script language='JavaScript'>\n");

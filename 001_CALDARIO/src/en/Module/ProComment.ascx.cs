@@ -14,7 +14,7 @@
       {
           protected System.Web.UI.WebControls.Repeater rpcommentlist;
           protected System.Web.UI.WebControls.Button btSub;
-          private int ProId = (int)DataLayer.Common.sink("ProId", DataLayer.MethodType.Request, 10, 0, DataLayer.DataType.Int32);
+          private int ProId = (int)DataLayer.Common.sink("ProId", DataLayer.MethodType.Request, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
           private DataLayer.Content.ProComment pct;
           protected void Page_Load(object sender, EventArgs e)
           {
@@ -30,7 +30,7 @@
               DataLayer.Components.QueryParam qp = new DataLayer.Components.QueryParam();
               // The sort direction sits inside Orderfld; OrderType is set to 1 as well.
               qp.Orderfld = "PAddDate desc";
-              qp.OrderType = 1;
+              qp.OrderType = (int)EnumHelper.OrderType.Desc;
               qp.Where = " where ProId = @p0 and PLanguang = 0"; // this English product's comments
               int count = 0;
               List<DataLayer.Components.ProCommentEntity> list = this.pct.GetProCommentList(qp, ref count, this.ProId);

@@ -17,7 +17,7 @@ namespace CALDARIO.en.Module
         /// <summary>
         /// Read from the query string "ProId" when the control is constructed, before Page_Load.
         /// </summary>
-        int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10, 0, DataType.Int32);
+        int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string ProLongName = "";
         public string ProGuChun = "";
         public string ProLookCount = "";
@@ -72,7 +72,7 @@ namespace CALDARIO.en.Module
             LiContent.Text = en_pro_e.EnProContent;
             ProBigPic = en_pro_e.EnProBigPic;
             ProClassPath = string.Format("<a href=\"EnProList.aspx\">All Products</a>{0}", pc.GetEnProClassTitlePath(en_pro_e.EnProClassId, "EnProList.aspx?ProClassId"));
-            base.SetTitle(en_pro_e.EnProLongName, en_pro_e.EnProKey, en_pro_e.EnProDescp, 0);
+            base.SetTitle(en_pro_e.EnProLongName, en_pro_e.EnProKey, en_pro_e.EnProDescp, (int)Language.En);
             // The loaded entity is written back unchanged except for EnProLookCount.
             en_pro_e.DataTable_Action_ = DataTable_Action.Update;
             en_pro_e.EnProLookCount += 1;

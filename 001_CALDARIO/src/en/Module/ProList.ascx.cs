@@ -24,7 +24,7 @@ namespace CALDARIO.en.Module
         private EnPro pro;
 
         //传递分类ID
-        int ProClassId = (int)Common.sink("ProClassId", MethodType.QueryString, 10, 0, DataType.Int32);
+        int ProClassId = (int)Common.sink("ProClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
 
         //产品分类对象
         private EnProClass proc;
@@ -59,7 +59,7 @@ namespace CALDARIO.en.Module
             QueryParam Qp = new QueryParam();
             Qp.ReturnFields = "EnProLongName , EnProShortName , EnProDescp ,EnProPrice ,EnProPPice , EnProBigPic, EnProSmallPic";
             Qp.Orderfld = "EnProSortOrder";
-            Qp.OrderType = 1;
+            Qp.OrderType = (int)EnumHelper.OrderType.Desc;
 
             Qp.PageIndex = prolistpager.CurrentPageIndex;
             Qp.PageSize = prolistpager.PageSize;

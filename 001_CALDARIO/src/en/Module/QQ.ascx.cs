@@ -26,7 +26,7 @@ namespace CALDARIO.en.Module
         {
             QueryParam qp = new QueryParam();
             qp.Orderfld = "ID";
-            qp.OrderType = 0;
+            qp.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
             int num = 0;
             List<QQContactEntity> list = qs.GetQQContactList(qp, ref num);
             rpQQlist.DataSource = list;

@@ -39,7 +39,7 @@ namespace CALDARIO.en.Module
             ProKind = list.Count.ToString();
             Session["pricecount"] = PriceCount;
 
-            SetTitle("Shopping Cart", "", "", 0);
+            SetTitle("Shopping Cart", "", "", (int)Language.En);
 
         }
 

@@ -50,7 +50,7 @@ namespace CALDARIO.en.Module
             // product count.
             pa.PageSize = Common.GetSysSettingCache().IndexProNum;
             pa.PageIndex = PageIndex;
-            pa.OrderType = 1;
+            pa.OrderType = (int)EnumHelper.OrderType.Desc;
             // Only products marked both new and listed appear here.
             pa.Where = string.Format(" where EnProIsNew = 1 and EnProIsUp = 1");
             int pcount = 0;

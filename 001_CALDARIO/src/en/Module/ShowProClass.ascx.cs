@@ -17,7 +17,7 @@ namespace CALDARIO.en.Module
         private DataLayer.Content.ProClass pc;
 
         //传递分类ID
-        private int ProClassId = (int)Common.sink("ProClassId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private int ProClassId = (int)Common.sink("ProClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -38,7 +38,7 @@ namespace CALDARIO.en.Module
             QueryParam Qp = new QueryParam();
             Qp.ReturnFields = "ClassName";
             Qp.Orderfld = "ClassOrder";
-            Qp.OrderType = 0;
+            Qp.OrderType = (int)EnumHelper.OrderType.Asc;
 
             int DataCount = 0; //返回记录数
 

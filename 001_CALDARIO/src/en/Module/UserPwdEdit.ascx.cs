@@ -50,7 +50,7 @@ namespace CALDARIO.en.Module
         private void BindData()
         {
             this.lblUserName.Text = Ue.UserName;
-            this.SetTitle("Edit User PassWord", "", "", 0);
+            this.SetTitle("Edit User PassWord", "", "", (int)Language.En);
         }
 
         /// <summary>

@@ -23,8 +23,8 @@ namespace CALDARIO.en.Module
         protected DataLayer.WebControls.AspNetPager newlistpager;
         protected Repeater rpDownList;
         protected DataLayer.WebControls.AspNetPager downlistpager;
-        private string prokey = (string)Common.sink("key", MethodType.QueryString, 200, 0, DataType.String);
-        public int seachtype = (int)Common.sink("seachtype", MethodType.QueryString, 200, 0, DataType.Int32);
+        private string prokey = (string)Common.sink("key", MethodType.QueryString, 200, (int)DataRequired.NoRequired, DataType.String);
+        public int seachtype = (int)Common.sink("seachtype", MethodType.QueryString, 200, (int)DataRequired.NoRequired, DataType.Int32);
         protected void Page_Load(object sender, EventArgs e)
         {
             pro = new DataLayer.Content.EnPro();
@@ -79,7 +79,7 @@ namespace CALDARIO.en.Module
                     break;
                 
             }
-            SetTitle(prokey, "", "", 0);
+            SetTitle(prokey, "", "", (int)Language.En);
         }
         protected void downlistpager_PageChanged(object sender, EventArgs e)
         {

@@ -17,7 +17,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         DataLayer.Content.Admin ad = null;
         AdminRoles ar = null;
 
-        int AdminId = Convert.ToInt32(Common.sink("AdminId", MethodType.QueryString, 255, 0, DataType.Int32));//管理员ID
+        int AdminId = Convert.ToInt32(Common.sink("AdminId", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32));//管理员ID
 
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -17,8 +17,8 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
     public partial class AdminPremissionManger : AdminBasePage
     {
         #region 初始化变量
-        private int RoleID = Common.sink<int>("RoleID", MethodType.QueryString, 255, 1, DataType.Int32);
-        private string CMD = Common.sink<string>("CMD", MethodType.QueryString, 255, 1, DataType.String);
+        private int RoleID = Common.sink<int>("RoleID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
+        private string CMD = Common.sink<string>("CMD", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.String);
         private AdminRoles ars;
         private AdminPremission adp;
         #endregion
@@ -170,7 +170,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
                     }
                 }
             }
-            DataLayer.EventMessage.MessageBox(1, "操作成功", string.Format("修改角色({0})权限成功！", RoleID),Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminPremissionManger.aspx?RoleID={0}&CMD=List", RoleID)));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改角色({0})权限成功！", RoleID),Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminPremissionManger.aspx?RoleID={0}&CMD=List", RoleID)));
         }
     }
 }

@@ -25,7 +25,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         private void BindData()
         {
             DataLayer.Components.QueryParam q = new DataLayer.Components.QueryParam();
-            q.OrderType = 0;
+            q.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
             q.PageIndex =AspNetPager1.CurrentPageIndex;
             q.PageSize = AspNetPager1.PageSize;
             int totalcount = 0;

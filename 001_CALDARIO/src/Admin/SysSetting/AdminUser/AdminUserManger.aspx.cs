@@ -12,8 +12,8 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
     {
         DataLayer.Content.Admin ad;
         AdminRoles ar;
-        int AdminId = Convert.ToInt32(Common.sink("AdminId", MethodType.QueryString, 255, 0, DataType.Int32));
-        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, 1, DataType.String);
+        int AdminId = Convert.ToInt32(Common.sink("AdminId", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32));
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -96,12 +96,12 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         {
             AdminEntity ae = ad.GetAdminEntity(AdminId);
             ae.UserName = UserName_Input.Text.Trim();
-            string PassWord_Old_ = (string)Common.sink(PassWord_Old.UniqueID, MethodType.Form, 20, 1, DataType.String);
-            string PassWord_New1_ = (string)Common.sink(PassWord_New1.UniqueID, MethodType.Form, 20, 1, DataType.String);
-            string PassWord_New2_ = (string)Common.sink(PassWord_New2.UniqueID, MethodType.Form, 20, 1, DataType.String);
+            string PassWord_Old_ = (string)Common.sink(PassWord_Old.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.String);
+            string PassWord_New1_ = (string)Common.sink(PassWord_New1.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.String);
+            string PassWord_New2_ = (string)Common.sink(PassWord_New2.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.String);
             if (!PassWord_New1_.Equals(PassWord_New2_))
             {
-                EventMessage.MessageBox(2, "操作失败", "两次密码不相同", Icon_Type.Error, "history.back();", UrlType.JavaScript);
+                EventMessage.MessageBox((int)MessageType.Error, "操作失败", "两次密码不相同", Icon_Type.Error, "history.back();", UrlType.JavaScript);
             }
             if (CMD == "Edit")
             {
@@ -112,11 +112,11 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
                     ae.PassWord = Common.md5(PassWord_New1_, 16);
                     ae.DataTable_Action_ = DataTable_Action.Update;
                     ad.RUD_AdminEntity(ae);
-                    EventMessage.MessageBox(1, "操作成功", "修改用户成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改用户成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
                 }
                 else
                 {
-                    EventMessage.MessageBox(2, "操作失败", "输入旧的密码不对", Icon_Type.Error, "history.back();", UrlType.JavaScript);
+                    EventMessage.MessageBox((int)MessageType.Error, "操作失败", "输入旧的密码不对", Icon_Type.Error, "history.back();", UrlType.JavaScript);
                 }
 
             }
@@ -129,10 +129,10 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
             {
                 CheckCurrentRole("LJ0024", PopedomType.Edit);
                 AdminEntity ae = ad.GetAdminEntity(AdminId);
-                ae.IsLock = (int)Common.sink(IsLock.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
+                ae.IsLock = (int)Common.sink(IsLock.UniqueID, MethodType.Form, 5, (int)DataRequired.NoRequired, DataType.Bool);
                 ae.DataTable_Action_ = DataTable_Action.Update;
                 ad.RUD_AdminEntity(ae);
-                EventMessage.MessageBox(1, "操作成功", "修改锁定成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改锁定成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
             }
         }
 
@@ -142,11 +142,11 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
             {
                 CheckCurrentRole("LJ0024", PopedomType.Edit);
                 AdminEntity ae = ad.GetAdminEntity(AdminId);
-                string RoleId= Common.sink(drRole.UniqueID, MethodType.Form, 20, 1, DataType.String) as string;
+                string RoleId= Common.sink(drRole.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.String) as string;
                 ae.RoleId = Convert.ToInt32(RoleId);
                 ae.DataTable_Action_ = DataTable_Action.Update;
                 ad.RUD_AdminEntity(ae);
-                EventMessage.MessageBox(1, "操作成功", "修改角色成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改角色成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
             }
         }
 
@@ -160,11 +160,11 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
             iresult = ad.RUD_AdminEntity(ae);
             if (iresult > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功", Icon_Type.Success, Common.GetHomeBaseUrl("AdminUser.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "操作成功", "删除失败", Icon_Type.Error, Common.GetHomeBaseUrl("AdminUser.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "操作成功", "删除失败", Icon_Type.Error, Common.GetHomeBaseUrl("AdminUser.aspx"));
             }
         }
 

@@ -11,8 +11,8 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
     public partial class RoleManger : AdminBasePage
     {
         AdminRoles ar;
-        int RoleId = Convert.ToInt32(Common.sink("RoleId", MethodType.QueryString, 10, 0, DataType.Int32));
-        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        int RoleId = Convert.ToInt32(Common.sink("RoleId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32));
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -83,25 +83,25 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         protected void Button1_Click(object sender, EventArgs e)
         {
             AdminRolesEntity are = ar.GetAdminRolesEntity(RoleId);
-            are.RoleName = (string)Common.sink(RoleName_Input.UniqueID, MethodType.Form, 20, 1, DataType.String);
-            are.RoleDiscp = (string)Common.sink(RoleDiscp_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            are.RoleName = (string)Common.sink(RoleName_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.String);
+            are.RoleDiscp = (string)Common.sink(RoleDiscp_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             if (CMD == "New")
             {
                 CheckCurrentRole("LJ0025", PopedomType.Add);
                 are.DataTable_Action_ = DataTable_Action.Insert;
                 ar.RUD_AdminRolesEnity(are);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
             }
             else if (CMD == "Edit")
             {
                 CheckCurrentRole("LJ0025", PopedomType.Edit);
                 are.DataTable_Action_ = DataTable_Action.Update;
                 ar.RUD_AdminRolesEnity(are);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
             }
         }
 
@@ -115,7 +115,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
             iresult = ar.RUD_AdminRolesEnity(are);
             if (iresult > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminRoleList.aspx"));
             }
         }
     }

@@ -81,16 +81,16 @@ namespace CALDARIO.Admin.SysSetting.Bottom
                 ReturnNum = sd.RUD_SystemDataEntity(ent);
                 if (ReturnNum > 0)
                 {
-                    EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EditBottom.aspx"));
                 }
                 else
                 {
-                    EventMessage.MessageBox(1, "操作失败", "修改失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作失败", "修改失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
                 }
             }
             else
             {
-                EventMessage.MessageBox(1, "操作失败", "对不起,未注册用户不能修改底部!!!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作失败", "对不起,未注册用户不能修改底部!!!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
             }
         }
 
@@ -108,16 +108,16 @@ namespace CALDARIO.Admin.SysSetting.Bottom
 
                 if (ReturnNum > 0)
                 {
-                    EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EditBottom.aspx"));
                 }
                 else
                 {
-                    EventMessage.MessageBox(1, "操作失败", "修改失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作失败", "修改失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
                 }
             }
             else
             {
-                EventMessage.MessageBox(1, "操作失败", "对不起,未注册用户不能修改底部!!!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作失败", "对不起,未注册用户不能修改底部!!!", Icon_Type.Error, Common.GetHomeBaseUrl("EditBottom.aspx"));
             }
         }
 

@@ -94,7 +94,7 @@ namespace CALDARIO.Admin.SysSetting.Comm
                 ce.ReContent = (string)Common.sink(ReContent_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
                 ce.DataTable_Action_ = DataTable_Action.Update;
                 cts.RUD_CommentEntity(ce);
-                EventMessage.MessageBox(1, "操作成功", "添加回复成功!", Icon_Type.Success, Common.GetHomeBaseUrl("WebComment.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加回复成功!", Icon_Type.Success, Common.GetHomeBaseUrl("WebComment.aspx"));
             }
 
         }
@@ -109,7 +109,7 @@ namespace CALDARIO.Admin.SysSetting.Comm
             result = cts.RUD_CommentEntity(ole);
             if (result > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("WebComment.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("WebComment.aspx"));
             }
         }
     }

@@ -29,7 +29,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
             QueryParam qp = new QueryParam();
             qp.PageIndex = AspNetPager1.CurrentPageIndex;
             qp.PageSize = AspNetPager1.PageSize;
-            qp.OrderType = 1;
+            qp.OrderType = (int)EnumHelper.OrderType.Desc;
             int total = 0;
 
             List<FlashPicEntity> flashEn = fpc.GetFlashPicList(qp, ref total);
@@ -95,7 +95,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
                     fpc.RUD_FlashPicEntity(fpe);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", key), Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", key), Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
         }
 
         public string ReturnImgSrc(string urlstr)

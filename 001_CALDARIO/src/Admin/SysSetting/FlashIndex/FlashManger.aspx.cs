@@ -25,8 +25,8 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         protected HtmlTable PostButton;
         protected Button Button1;
 
-        private int FlashId = (int)Common.sink("FlashId", MethodType.QueryString, 10, 0, DataType.Int32);
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        private int FlashId = (int)Common.sink("FlashId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -102,9 +102,9 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         protected void Button1_Click(object sender, EventArgs e)
         {
             FlashPicEntity fpe = fpc.GetFlashPicEntity(FlashId);
-            fpe.PicTitle = (string)Common.sink(PicTitle_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            fpe.PicUrl = (string)Common.sink(PicUrl_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            fpe.PicHref = (string)Common.sink(PicHref_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            fpe.PicTitle = (string)Common.sink(PicTitle_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+            fpe.PicUrl = (string)Common.sink(PicUrl_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+            fpe.PicHref = (string)Common.sink(PicHref_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
 
             //如果操作命令存在,则放行.
             if (CMD == "New")
@@ -112,7 +112,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
                 CheckCurrentRole("LJ0031", PopedomType.Add);
                 fpe.DataTable_Action_ = DataTable_Action.Insert;
                 fpc.RUD_FlashPicEntity(fpe);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -120,11 +120,11 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
                 fpe.DataTable_Action_ = DataTable_Action.Update;
                 fpe.ID = FlashId;
                 fpc.RUD_FlashPicEntity(fpe);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("FlashList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("FlashList.aspx"));
             }
         }
 
@@ -138,7 +138,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
             i = fpc.RUD_FlashPicEntity(fpe);
             if (i > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
             }
         }
     }

@@ -35,7 +35,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
 		private void BindData()
 		{
 			DataLayer.Components.QueryParam qp = new DataLayer.Components.QueryParam();
-			qp.OrderType = 0;
+			qp.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
 			qp.PageIndex = AspNetPager1.CurrentPageIndex;
 			qp.PageSize = AspNetPager1.PageSize;
 			int count = 0;

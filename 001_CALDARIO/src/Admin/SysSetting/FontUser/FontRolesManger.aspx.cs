@@ -13,8 +13,8 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         /// Field initialisers run when the page object is built, so these query-string values are
         /// read once per request, before Page_Load.
         /// </summary>
-        int RoleId = (int)Common.sink("RoleId", MethodType.QueryString, 10, 0, DataType.Int32);
-        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        int RoleId = (int)Common.sink("RoleId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -89,8 +89,8 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         protected void Button1_Click(object sender, EventArgs e)
         {
             RolesEntity are = urs.GetRolesEntity(RoleId);
-            are.RoleName = (string)Common.sink(RoleName_Input.UniqueID, MethodType.Form, 20, 1, DataType.String);
-            are.Description = (string)Common.sink(RoleDiscp_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            are.RoleName = (string)Common.sink(RoleName_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.String);
+            are.Description = (string)Common.sink(RoleDiscp_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             are.IsDef = isdef.Checked ? 1 : 0;
             bool boolf = isdef.Checked;
             // When this role is not marked default, another default role must already exist.
@@ -100,7 +100,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
                 if (!boolf)
                 {
                     // The message box ends the response, so the save below does not run.
-                    EventMessage.MessageBox(2, "提示失败", "前台用户角色务必有一个是默认的", Icon_Type.Error, Common.GetHomeBaseUrl("FontRoleList.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Error, "提示失败", "前台用户角色务必有一个是默认的", Icon_Type.Error, Common.GetHomeBaseUrl("FontRoleList.aspx"));
                 }
             }
             // The permission check depends on CMD, so Add and Edit rights are checked separately.
@@ -109,7 +109,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
                 CheckCurrentRole("LJ0026", DataLayer.Components.PopedomType.Add);
                 are.DataTable_Action_ = DataTable_Action.Insert;
                 urs.RUD_RolesEntity(are);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FontRoleList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FontRoleList.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -117,11 +117,11 @@ namespace CALDARIO.Admin.SysSetting.FontUser
                 CheckCurrentRole("LJ0026", DataLayer.Components.PopedomType.Edit);
                 are.DataTable_Action_ = DataTable_Action.Update;
                 urs.RUD_RolesEntity(are);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FontRoleList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FontRoleList.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("FontRoleList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("FontRoleList.aspx"));
             }
         }
 
@@ -139,7 +139,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
             // A zero or negative result shows nothing at all.
             if (ret > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FontRoleList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FontRoleList.aspx"));
             }
         }
     }

@@ -148,7 +148,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
                     us.RUD_UsersEntity(user);
                 }
             }
-            DataLayer.EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", delids), DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", delids), DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
         }
 
         protected void Button1_Click(object sender, EventArgs e)
@@ -170,7 +170,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
                     us.RUD_UsersEntity(user);
                 }
             }
-            DataLayer.EventMessage.MessageBox(1, "批量更改成功", string.Format("批量更改({0})成功!", delids), DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量更改成功", string.Format("批量更改({0})成功!", delids), DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
         }
         public string ReturnRoleName(int id)
         {

@@ -19,7 +19,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         protected DropDownList druserroles;
         protected HtmlTableRow PostButton;
         protected Button Button1;
-        int UserId = (int)Common.sink("UserId", MethodType.QueryString, 10, 0, DataType.Int32);
+        int UserId = (int)Common.sink("UserId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.String);
         users us;
         UserRoles urs;
@@ -98,7 +98,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
             urse.RoleId = rid;
             urse.DataTable_Action_ = DataTable_Action.Update;
             us.RUD_UsersEntity(urse);
-            DataLayer.EventMessage.MessageBox(1, "操作成功", "修改成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
         }
 
         private void DelData(int id)
@@ -111,7 +111,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
             valid = us.RUD_UsersEntity(user);
             if (valid > 0)
             {
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "删除成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
             }
         }
     }

@@ -37,7 +37,7 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
             QueryParam qp = new QueryParam();
             qp.PageIndex = this.AspNetPager1.CurrentPageIndex;
             qp.PageSize = this.AspNetPager1.PageSize;
-            qp.OrderType = 1;
+            qp.OrderType = (int)EnumHelper.OrderType.Desc;
             int reCount;
             List<FriendLinksEntity> list = flk.GetFriendLinksList(qp, out reCount);
             this.GridView1.DataSource = list;
@@ -73,7 +73,7 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
         {
             CheckCurrentRole("LJ0033", PopedomType.Delete);
             //批量删除
-            string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             int id = 0;
             foreach (string s in ids.Split(','))
             {
@@ -85,7 +85,7 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
                     flk.RUD_FriendLinksEntity(fl);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Success, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Success, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
         }
     }
 }

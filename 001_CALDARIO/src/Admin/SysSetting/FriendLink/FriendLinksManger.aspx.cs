@@ -19,11 +19,11 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
         /// <summary>
         /// 参数ID
         /// </summary>
-        int FlId = (int)Common.sink("FlId", MethodType.Request, 10, 0, DataType.Int32);
+        int FlId = (int)Common.sink("FlId", MethodType.Request, 10, (int)DataRequired.NoRequired, DataType.Int32);
         /// <summary>
         /// 操作命令 List 列表 New 新建 Edit 修改
         /// </summary>
-        string CMD = (string)Common.sink("CMD", MethodType.Request, 10, 1, DataType.String);
+        string CMD = (string)Common.sink("CMD", MethodType.Request, 10, (int)DataRequired.Required, DataType.String);
         /// <summary>
         /// Every request needs query rights for this link list. Create, edit and delete rights are
         /// checked at the point of use.
@@ -137,10 +137,10 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
             // The stored entity is loaded first, so fields the form does not post keep their
             // stored values.
             FriendLinksEntity flEntity = flk.GetFrindLinksEntity(FlId);
-            flEntity.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            flEntity.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
             // Pic may be empty (the fourth argument is 0). Title and Url are required (1).
-            flEntity.Pic = (string)Common.sink(Pic_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            flEntity.Url = (string)Common.sink(Url_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            flEntity.Pic = (string)Common.sink(Pic_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+            flEntity.Url = (string)Common.sink(Url_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
             // Writes back the same 1/0 values that OnStartData reads.
             flEntity.Flanguage = rdlanguage.Checked ? 1 : 0;
             switch (CMD)
@@ -149,7 +149,7 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
                     CheckCurrentRole("LJ0033", PopedomType.Add);
                     flEntity.DataTable_Action_ = DataTable_Action.Insert;
                     flk.RUD_FriendLinksEntity(flEntity);
-                    EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
                     break;
                 case "Edit":
                     CheckCurrentRole("LJ0033", PopedomType.Edit);
@@ -157,11 +157,11 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
                     // The ID is set again from the request, so the update targets FlId.
                     flEntity.ID = FlId;
                     flk.RUD_FriendLinksEntity(flEntity);
-                    EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
                     break;
                 // Any CMD other than New or Edit reports an error and writes nothing.
                 default:
-                    EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
                     break;
             }
         }
@@ -184,7 +184,7 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
             // affected, no message is shown.
             if (ReturnVal > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FriendLinksList.aspx"));
             }
 
         }

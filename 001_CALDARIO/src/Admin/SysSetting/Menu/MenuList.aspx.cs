@@ -30,7 +30,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
             int ipagecount = 0;  //把ID,类别分类名称字段查询出来           
             QueryParam qp = new QueryParam();
             qp.Orderfld = "MSort";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             List<MenuClassEntity> list = mc.GetMenuClassList(qp, ref ipagecount);
             OrderByListItems.DataSource = list;
             OrderByListItems.DataTextField = "Title";
@@ -49,7 +49,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
             qp.PageIndex = AspNetPager1.CurrentPageIndex;
             qp.PageSize = AspNetPager1.PageSize;
             qp.Orderfld = "MSort";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             int ipagecount = 0;
             List<MenuClassEntity> list = mc.GetMenuClassList(qp, ref ipagecount);
             GridView1.DataSource = list;
@@ -88,7 +88,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0035", PopedomType.Delete);
-            string str = Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String) as string;
+            string str = Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String) as string;
             string[] strArray = str.Split(',');
             int iresult = 0;
             string ids = "";
@@ -106,12 +106,12 @@ namespace CALDARIO.Admin.SysSetting.Menu
                         ids += string.Format("{0},", id);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Success, Common.GetHomeBaseUrl("MenuList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Success, Common.GetHomeBaseUrl("MenuList.aspx"));
         }
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            string str = Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String) as string;
+            string str = Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String) as string;
             if (str.Length > 0)
             {
                 string[] strArray = str.Split(',');
@@ -122,7 +122,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
                         mc.Update_MenuClass(string.Format("MSort={0}", i + 1), string.Format("ID={0}", sortId));
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format("排序列表成功!"), Icon_Type.Success, Common.GetHomeBaseUrl("MenuList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序列表成功!"), Icon_Type.Success, Common.GetHomeBaseUrl("MenuList.aspx"));
 
         }
     }

@@ -20,8 +20,8 @@ namespace CALDARIO.Admin.SysSetting.Menu
         protected CheckBox rdlanguage;
         protected System.Web.UI.HtmlControls.HtmlTable PostButton;
         protected Button Button1;
-        private int MId = (int)Common.sink("MId",MethodType.QueryString,10,0, DataType.Int32);
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        private int MId = (int)Common.sink("MId",MethodType.QueryString,10,(int)DataRequired.NoRequired, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
         protected void Page_Load(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0035", PopedomType.Browse);
@@ -93,8 +93,8 @@ namespace CALDARIO.Admin.SysSetting.Menu
         protected void Button1_Click(object sender, EventArgs e)
         {
             MenuClassEntity mce = mc.GetMenuClassEntity(MId);
-            mce.Title = (string)Common.sink(this.Title_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            mce.Url = (string)Common.sink(this.Url_Input.UniqueID, MethodType.Form,200,0, DataType.String);
+            mce.Title = (string)Common.sink(this.Title_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+            mce.Url = (string)Common.sink(this.Url_Input.UniqueID, MethodType.Form,200,(int)DataRequired.NoRequired, DataType.String);
             mce.Mlanguage = this.rdlanguage.Checked ? 1 : 0;
             mce.MState = this.rdMState.Checked ? 1 : 0;
             if (CMD == "New")
@@ -103,7 +103,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
                 mce.Mtype = 0;
                 mce.DataTable_Action_ = DataTable_Action.Insert;
                 mc.RUD_MenuClassEntity(mce);
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Information, Common.GetHomeBaseUrl("MenuList.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.Information, Common.GetHomeBaseUrl("MenuList.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -111,12 +111,12 @@ namespace CALDARIO.Admin.SysSetting.Menu
                 mce.DataTable_Action_ = DataTable_Action.Update;
                 mce.ID = MId;
                 mc.RUD_MenuClassEntity(mce);
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Information, Common.GetHomeBaseUrl("MenuList.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Information, Common.GetHomeBaseUrl("MenuList.aspx"));
 
             }
             else
             {
-                DataLayer.EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("MenuList.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("MenuList.aspx"));
             }
            
            
@@ -131,7 +131,7 @@ namespace CALDARIO.Admin.SysSetting.Menu
             rusult = mc.RUD_MenuClassEntity(mce);
             if (rusult > 0)
             {
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("MenuList.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("MenuList.aspx"));
             }
         }
         

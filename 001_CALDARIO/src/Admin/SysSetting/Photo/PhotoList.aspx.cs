@@ -30,7 +30,7 @@ namespace CALDARIO.Admin.SysSetting.Photo
             qp.PageIndex = AspNetPager1.CurrentPageIndex;
             qp.PageSize = AspNetPager1.PageSize;
             qp.Orderfld = "AddDate";
-            qp.OrderType = 1;
+            qp.OrderType = (int)EnumHelper.OrderType.Desc;
             int total = 0;
 
             List<PhotoEntity> PhotoEn = ps.GetPhotoList(qp, ref total);
@@ -96,7 +96,7 @@ namespace CALDARIO.Admin.SysSetting.Photo
                     ps.RUD_PhotoEntity(pe);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", key), Icon_Type.Success, Common.GetHomeBaseUrl("PhotoList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", key), Icon_Type.Success, Common.GetHomeBaseUrl("PhotoList.aspx"));
         }
 
         public string ReturnImgSrc(string urlstr)

@@ -15,8 +15,8 @@ namespace CALDARIO.Admin.SysSetting.Photo
     {
         Photos ps;
 
-        private int PId = (int)Common.sink("PId", MethodType.QueryString, 10, 0, DataType.Int32);
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        private int PId = (int)Common.sink("PId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -89,18 +89,18 @@ namespace CALDARIO.Admin.SysSetting.Photo
         {
             PhotoEntity pe = ps.GetPhotoEntity(PId);
 
-            pe.PhotoName = (string)Common.sink(PhotoName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            pe.PhotoPath = (string)Common.sink(PhotoPath_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            pe.PhotoUrl = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            pe.PhotoDescp = (string)Common.sink(PhotoDescp_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            pe.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, 0, DataType.DateTime);
+            pe.PhotoName = (string)Common.sink(PhotoName_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+            pe.PhotoPath = (string)Common.sink(PhotoPath_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+            pe.PhotoUrl = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+            pe.PhotoDescp = (string)Common.sink(PhotoDescp_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+            pe.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.DateTime);
 
             if (CMD == "New")
             {
                 CheckCurrentRole("LJ0039", PopedomType.Add);
                 pe.DataTable_Action_ = DataTable_Action.Insert;
                 ps.RUD_PhotoEntity(pe);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -108,10 +108,10 @@ namespace CALDARIO.Admin.SysSetting.Photo
                 pe.DataTable_Action_ = DataTable_Action.Update;
                 pe.ID = PId;
                 ps.RUD_PhotoEntity(pe);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
             }
             else
-                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
         }
 
         private void DelData(int id)
@@ -124,7 +124,7 @@ namespace CALDARIO.Admin.SysSetting.Photo
             result = ps.RUD_PhotoEntity(pe);
             if (result > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Error, Common.GetHomeBaseUrl("PhotoList.aspx"));
             }
         }
     }

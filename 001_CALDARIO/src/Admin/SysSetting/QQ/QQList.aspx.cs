@@ -44,7 +44,7 @@ namespace CALDARIO.Admin.SysSetting.QQ
             QueryParam qp = new QueryParam();
             qp.PageIndex = AspNetPager1.CurrentPageIndex;
             qp.PageSize = AspNetPager1.PageSize;
-            qp.OrderType = 1;
+            qp.OrderType = (int)EnumHelper.OrderType.Desc;
             qp.Where = " where CType = 1";
             int RecordCount = 0;
             List<QQContactEntity> qce = qs.GetQQContactList(qp, ref RecordCount);
@@ -89,7 +89,7 @@ namespace CALDARIO.Admin.SysSetting.QQ
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0032", PopedomType.Delete);
-            string idList = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string idList = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             string[] sIDs = idList.Split(',');
             int m = 0;
             for (int i = 0; i < sIDs.Length; i++)
@@ -102,17 +102,17 @@ namespace CALDARIO.Admin.SysSetting.QQ
                     qs.RUD_QQContactEntity(q);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", idList), Icon_Type.Success, Common.GetHomeBaseUrl("QQList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", idList), Icon_Type.Success, Common.GetHomeBaseUrl("QQList.aspx"));
         }
 
         protected void button1_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0032", PopedomType.Edit);
             QQContactEntity q = qs.GetMsnEntity();
-            q.Num = (string)Common.sink(Num_Input.UniqueID, MethodType.Form, 20, 1, DataType.String);
-            q.AsName = (string)Common.sink(AsName_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
-            q.OnLine = (string)Common.sink(OnLine_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
-            q.UnLine = (string)Common.sink(UnLine_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
+            q.Num = (string)Common.sink(Num_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.String);
+            q.AsName = (string)Common.sink(AsName_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
+            q.OnLine = (string)Common.sink(OnLine_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
+            q.UnLine = (string)Common.sink(UnLine_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
 
             q.State = 1;
             q.Skin = "1";
@@ -121,7 +121,7 @@ namespace CALDARIO.Admin.SysSetting.QQ
             m = qs.Insert_Update_MsnEntity(q);
             if (m > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("QQList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("QQList.aspx"));
             }
         }
     }

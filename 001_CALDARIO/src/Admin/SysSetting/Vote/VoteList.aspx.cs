@@ -34,7 +34,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
             QueryParam qp = new QueryParam();
             qp.PageIndex = this.AspNetPager1.CurrentPageIndex;
             qp.PageSize = this.AspNetPager1.PageSize;
-            qp.OrderType = 1;
+            qp.OrderType = (int)EnumHelper.OrderType.Desc;
             int reCount;
             List<VoteClassEntity> vclist = vt.GetVoteClassList(qp, out reCount);
             this.GridView1.DataSource = vclist;
@@ -75,7 +75,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
         {
             base.CheckCurrentRole("LJ0034", PopedomType.Delete);
             //批量删除
-            string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             string[] ids_arr = (ids).Split(',');
             int id = 0;
             for (int i = 0; i < ids_arr.Length; i++)
@@ -91,7 +91,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
                     vt.DelVoteByClassId(id);//删除对应问题
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Information, Common.GetHomeBaseUrl("VoteList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Information, Common.GetHomeBaseUrl("VoteList.aspx"));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
 {
     public class VoteManger : AdminBasePage
     {
-        int VId = (int)Common.sink("VId", MethodType.QueryString, 10, 0, DataType.Int32);
+        int VId = (int)Common.sink("VId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.String);
         Votes vt;
         protected HeadMenuWebControls HeadMenuWebControls1;
@@ -130,7 +130,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
 
         private void SaveChildVote(int classid)
         {
-            int VCount = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
+            int VCount = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
             List<VoteEntity> childs = new List<VoteEntity>();
 
             if (VCount > 0)
@@ -177,7 +177,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
                 {
                     SaveChildVote(vcid);
                 }
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "添加成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("VoteList.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("VoteList.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -188,11 +188,11 @@ namespace CALDARIO.Admin.SysSetting.Vote
                 {
                     SaveChildVote(VId);
                 }
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "修改成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("VoteList.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("VoteList.aspx"));
             }
             else
             {
-                DataLayer.EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", DataLayer.Components.Icon_Type.Error, DataLayer.Common.GetHomeBaseUrl("VoteList.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", DataLayer.Components.Icon_Type.Error, DataLayer.Common.GetHomeBaseUrl("VoteList.aspx"));
             }
         }
 
@@ -208,7 +208,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
             childid = vt.DelVoteByClassId(VId);
             if (valid > 0 && childid > 0)
             {
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "删除成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("VoteList.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("VoteList.aspx"));
             }
         }
     }

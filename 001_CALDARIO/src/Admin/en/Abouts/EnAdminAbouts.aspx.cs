@@ -37,7 +37,7 @@ namespace CALDARIO.Admin.en.Abouts
             int total = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnOrderBy";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             List<EnAboutsEntity> list = ab.GetEnAboutsList(qp, out total);
             OrderByListItems.DataSource = list;
             OrderByListItems.DataTextField = "EnTitle";
@@ -161,7 +161,7 @@ namespace CALDARIO.Admin.en.Abouts
                     ab.RUD_EnAboutsEntity(australian);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format(CultureInfo.InvariantCulture, "批量删除({0})成功!", Checkbox), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format(CultureInfo.InvariantCulture, "批量删除({0})成功!", Checkbox), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
         }
 
         protected void AspNetPager1_PageChanged1(object sender, EventArgs e)
@@ -186,7 +186,7 @@ namespace CALDARIO.Admin.en.Abouts
                     }
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format(CultureInfo.InvariantCulture, "排序列表成功!"), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format(CultureInfo.InvariantCulture, "排序列表成功!"), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
         }
     }
 }

@@ -30,10 +30,10 @@ namespace CALDARIO.Admin.en.Abouts
         protected Button Button1;
 
         //传递参数分类ID
-        private int AboutID = (int)Common.sink("IDX", MethodType.QueryString, 255, 0, DataType.Int32);
+        private int AboutID = (int)Common.sink("IDX", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32);
 
         //操作类型
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, 1, DataType.String);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.String);
 
         //英文简介对象
         private EnAbouts ab;

@@ -81,9 +81,9 @@ public class EnAfficheManger : AdminBasePage
         EnAfficheEntity entity = new EnAfficheEntity();
 
 
-        entity.EnTitle = (string)DataLayer.Common.sink(this.Title_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-        entity.AddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, MethodType.Form, 20, 0, DataType.DateTime);
-        entity.EnContent = (string)DataLayer.Common.sink(this.AContent_Input.UniqueID, MethodType.Form, 0, 0, DataType.String);
+        entity.EnTitle = (string)DataLayer.Common.sink(this.Title_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+        entity.AddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.DateTime);
+        entity.EnContent = (string)DataLayer.Common.sink(this.AContent_Input.UniqueID, MethodType.Form, 0, (int)DataRequired.NoRequired, DataType.String);
 
         entity.EnAboutUs = (string)AboutUs_Input.Value;
 

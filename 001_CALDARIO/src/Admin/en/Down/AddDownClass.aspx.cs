@@ -33,7 +33,7 @@ namespace CALDARIO.Admin.en.Down
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            DownClassID = Common.sink<int>("DownClassID", MethodType.QueryString, 255, 0, DataType.Int32);
+            DownClassID = Common.sink<int>("DownClassID", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32);
             nc = new EnDownClass();
             //绑定按钮
             BindButton();
@@ -88,7 +88,7 @@ namespace CALDARIO.Admin.en.Down
             int ParentId = 0;
             int.TryParse(HFClassID.Value, out ParentId);
             EnDownClassEntity n = nc.GetEnDownClassEntity(ParentId);
-            n.EnClassName = Common.sink<string>(ClassName_Input.UniqueID, MethodType.Form,50, 1, DataType.String);
+            n.EnClassName = Common.sink<string>(ClassName_Input.UniqueID, MethodType.Form,50, (int)DataRequired.Required, DataType.String);
             if (n.ID == 0)
             {
                 n.EnClassLeaf = 1;
@@ -106,14 +106,14 @@ namespace CALDARIO.Admin.en.Down
                 n.EnClassParentId = ParentId;
                 n.EnClassPath = string.Format("{0}{1},", n.EnClassPath, DateTime.Now.ToString("yyyyMMddHHmmssffff"));
             }
-            n.EnClassTpath = Common.sink<string>(ClassTpath_Input.UniqueID, MethodType.Form, 50, 0, DataType.String);
-            n.EnClassKey = Common.sink<string>(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            n.EnClassDescp = Common.sink<string>(ClassDescp_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            n.EnClassTpath = Common.sink<string>(ClassTpath_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
+            n.EnClassKey = Common.sink<string>(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            n.EnClassDescp = Common.sink<string>(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
             n.DataTable_Action_ = DataTable_Action.Insert;
             nc.RUD_EnDownClassEntity(n);
             //更新子节点量
             nc.UpdateEnDownClass("EnClassChildCount=EnClassChildCount+1", string.Format("ID={0}", ParentId));
-            EventMessage.MessageBox(1, "操作成功", string.Format("增加下载分类({0})成功!", n.EnClassName), Icon_Type.Information, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("增加下载分类({0})成功!", n.EnClassName), Icon_Type.Information, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"));
         }
     }
 }

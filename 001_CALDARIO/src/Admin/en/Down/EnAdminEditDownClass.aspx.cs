@@ -106,7 +106,7 @@ namespace CALDARIO.Admin.en.Down
                     QueryParam qp = new QueryParam();
                     qp.Where = string.Format("Where EnClassParentId={0}", en.EnClassParentId);
                     qp.Orderfld = "EnClassLeaf,EnClassOrder";
-                    qp.OrderType = 0;
+                    qp.OrderType = (int)EnumHelper.OrderType.Asc;
                     List<EnDownClassEntity> ls = nc.GetEnDownClassList(qp, ref PageCount);
                     int Itemp = 1;
                     foreach (EnDownClassEntity item in ls)
@@ -115,7 +115,7 @@ namespace CALDARIO.Admin.en.Down
                         Itemp += 1;
                     }
                 }
-                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", en.EnClassName), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"), Common.BuildJs);
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!", en.EnClassName), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"), Common.BuildJs);
             }
         }
         /// <summary>
@@ -155,7 +155,7 @@ namespace CALDARIO.Admin.en.Down
             en.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
             en.DataTable_Action_ = DataTable_Action.Update;
             nc.RUD_EnDownClassEntity(en);
-            EventMessage.MessageBox(1, "操作成功", string.Format("修改下载分类ID({0})成功!", en.ID), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改下载分类ID({0})成功!", en.ID), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"));
         }
 
         /// <summary>

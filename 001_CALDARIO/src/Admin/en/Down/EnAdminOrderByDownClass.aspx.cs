@@ -49,7 +49,7 @@ namespace CALDARIO.Admin.en.Down
 
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.Where = string.Format("Where EnClassParentId={0}", DownClassID);
 
             List<EnDownClassEntity> list = nc.GetEnDownClassList(qp, ref Total);
@@ -82,7 +82,7 @@ namespace CALDARIO.Admin.en.Down
                     }
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format(CultureInfo.InvariantCulture, "排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("EnAdminDownClass.aspx?EnDownClassID={0}", DownClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format(CultureInfo.InvariantCulture, "排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("EnAdminDownClass.aspx?EnDownClassID={0}", DownClassID)));
         }
     }
 }

@@ -15,8 +15,8 @@ namespace CALDARIO.Admin.en.Down
 {
 public class EnAmminDownManger : AdminBasePage
 {
-    int DownId = (int)DataLayer.Common.sink("DownId", MethodType.QueryString, 10, 0, DataType.Int32);//下载记录ID
-    string CMD = (string)DataLayer.Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String); //操作命令   
+    int DownId = (int)DataLayer.Common.sink("DownId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);//下载记录ID
+    string CMD = (string)DataLayer.Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String); //操作命令   
 
     protected HeadMenuWebControls HeadMenuWebControls1;
     protected TabOptionWebControls TabOptionWebControls1;
@@ -185,23 +185,23 @@ public class EnAmminDownManger : AdminBasePage
 
 
         //设置实体
-        entity.EnDClassID = (int)DataLayer.Common.sink(this.HFClassID.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
+        entity.EnDClassID = (int)DataLayer.Common.sink(this.HFClassID.UniqueID, MethodType.Form, 10, (int)DataRequired.Required, DataType.Int32);
         entity.EnDContent = DContent_Input.Value;
-        entity.EnDKey = (string)DataLayer.Common.sink(this.DKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-        entity.EnDDescp = (string)DataLayer.Common.sink(this.DDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-        entity.EnDName = (string)DataLayer.Common.sink(this.DName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-        entity.EnFileSize = (string)DataLayer.Common.sink(this.FileSize_Input.UniqueID, MethodType.Form, 10, 0, DataType.String);
-        entity.EnDownloadUrl = (string)DataLayer.Common.sink(this.DownloadUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+        entity.EnDKey = (string)DataLayer.Common.sink(this.DKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+        entity.EnDDescp = (string)DataLayer.Common.sink(this.DDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+        entity.EnDName = (string)DataLayer.Common.sink(this.DName_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+        entity.EnFileSize = (string)DataLayer.Common.sink(this.FileSize_Input.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.String);
+        entity.EnDownloadUrl = (string)DataLayer.Common.sink(this.DownloadUrl_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
 
 
-        entity.EnDSystem = (string)DataLayer.Common.sink(this.DSystem_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-        entity.EnDTemplate = (string)DataLayer.Common.sink(this.DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-        entity.EnHits = (int)DataLayer.Common.sink(this.Hits_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
-        entity.EnLanguage = (string)DataLayer.Common.sink(this.Language_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
-        entity.EnPhotoUrl = (string)DataLayer.Common.sink(this.PhotoUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
-        entity.EnSoftclass = (string)DataLayer.Common.sink(this.Softclass_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-        entity.EnAddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, MethodType.Form, 20, 0, DataType.DateTime);
-        entity.EnDTemplate = (string)DataLayer.Common.sink(this.DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+        entity.EnDSystem = (string)DataLayer.Common.sink(this.DSystem_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+        entity.EnDTemplate = (string)DataLayer.Common.sink(this.DTemplate_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+        entity.EnHits = (int)DataLayer.Common.sink(this.Hits_Input.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        entity.EnLanguage = (string)DataLayer.Common.sink(this.Language_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
+        entity.EnPhotoUrl = (string)DataLayer.Common.sink(this.PhotoUrl_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
+        entity.EnSoftclass = (string)DataLayer.Common.sink(this.Softclass_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+        entity.EnAddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.DateTime);
+        entity.EnDTemplate = (string)DataLayer.Common.sink(this.DTemplate_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
 
        
         entity.EnDClassPath = dc.GetEnDownClassEntity(Convert.ToInt16(entity.EnDClassID)).EnClassPath;

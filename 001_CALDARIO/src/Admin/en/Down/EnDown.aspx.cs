@@ -164,9 +164,9 @@ namespace CALDARIO.Admin.en.Down
             {
 
                 if (this.OrderType == 0) //如果当前是升序,则更改为降序
-                    this.OrderType = 1;
+                    this.OrderType = (int)EnumHelper.OrderType.Desc;
                 else
-                    this.OrderType = 0;
+                    this.OrderType = (int)EnumHelper.OrderType.Asc;
 
             }
             this.Orderfld = e.SortExpression;
@@ -248,7 +248,7 @@ namespace CALDARIO.Admin.en.Down
             CheckCurrentRole("LJ0009", PopedomType.Delete);
 
 
-            string CommonID = (string)DataLayer.Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string CommonID = (string)DataLayer.Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
 
 
             int ID = 0;

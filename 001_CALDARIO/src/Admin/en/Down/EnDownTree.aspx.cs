@@ -51,7 +51,7 @@ namespace CALDARIO.Admin.en.Down
 
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
 
 
             List<EnDownClassEntity> list = EnDownclass.GetEnDownClassList(qp, ref count);

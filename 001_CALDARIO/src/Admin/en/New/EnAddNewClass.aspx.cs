@@ -44,7 +44,7 @@ namespace CALDARIO.Admin.en.New
         {
            
 
-            EnNewClassID = (int)DataLayer.Common.sink("EnNewClassID", MethodType.QueryString, 255, 0, DataType.Int32); //接收新闻分类ID
+            EnNewClassID = (int)DataLayer.Common.sink("EnNewClassID", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32); //接收新闻分类ID
             
             //实例化新闻分类
             nc = new EnNewClass();
@@ -119,7 +119,7 @@ namespace CALDARIO.Admin.en.New
 
            
 
-            entity2.EnClassName = (string)DataLayer.Common.sink(this.ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
+            entity2.EnClassName = (string)DataLayer.Common.sink(this.ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
 
 
             if (entity2.ID == 0)
@@ -142,9 +142,9 @@ namespace CALDARIO.Admin.en.New
 
             }
 
-            entity2.EnClassTpath = (string)DataLayer.Common.sink(this.ClassTpath_Input.UniqueID, MethodType.Form, 50, 0, DataType.String);
-            entity2.EnClassKey = (string)DataLayer.Common.sink(this.ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            entity2.EnClassDescp = (string)DataLayer.Common.sink(this.ClassDescp_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            entity2.EnClassTpath = (string)DataLayer.Common.sink(this.ClassTpath_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
+            entity2.EnClassKey = (string)DataLayer.Common.sink(this.ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            entity2.EnClassDescp = (string)DataLayer.Common.sink(this.ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
 
 
 

@@ -30,8 +30,8 @@ namespace CALDARIO.Admin.en.New
         protected HtmlTableRow SubmitTr;
         protected Button Button1;
 
-        private int EnNewClassID = Common.sink<int>("EnNewClassID", MethodType.QueryString, 255, 1, DataType.Int32);
-        private string CMD = Common.sink<string>("CMD", MethodType.QueryString, 255, 0, DataType.String);
+        private int EnNewClassID = Common.sink<int>("EnNewClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
+        private string CMD = Common.sink<string>("CMD", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.String);
         EnNewClass nc;
 
         protected void Page_Load(object sender, EventArgs e)
@@ -79,7 +79,7 @@ namespace CALDARIO.Admin.en.New
                     //EnClassParentId
                     qp.Where = String.Format("Where EnClassParentId={0}", n.EnClassParentId);
                     qp.Orderfld = "EnClassLeaf,EnClassOrder";
-                    qp.OrderType = 0;
+                    qp.OrderType = (int)EnumHelper.OrderType.Asc;
                     List<EnNewClassEntity> nlist = nc.GetEnNewClassList(qp, ref totalCount);
                     int count = 1;
 
@@ -89,7 +89,7 @@ namespace CALDARIO.Admin.en.New
                         count++;
                     }
                 }
-                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", n.EnClassName), Icon_Type.Information, Common.GetHomeBaseUrl("EnAdminNewClass.aspx"), Common.BuildJs);
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!", n.EnClassName), Icon_Type.Information, Common.GetHomeBaseUrl("EnAdminNewClass.aspx"), Common.BuildJs);
             }
         }
         /// <summary>
@@ -122,13 +122,13 @@ namespace CALDARIO.Admin.en.New
         {
             CheckCurrentRole("LJ0002", PopedomType.Add);
             EnNewClassEntity n = nc.GetEnNewClassEntity(EnNewClassID);
-            n.EnClassName = Common.sink<string>(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
-            n.EnClassTpath = Common.sink<string>(ClassTpath_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            n.EnClassKey = Common.sink<string>(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            n.EnClassDescp = Common.sink<string>(ClassDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            n.EnClassName = Common.sink<string>(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
+            n.EnClassTpath = Common.sink<string>(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            n.EnClassKey = Common.sink<string>(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            n.EnClassDescp = Common.sink<string>(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
             n.DataTable_Action_ = DataTable_Action.Update;
             nc.RUD_EnNewClassEntity(n);
-            EventMessage.MessageBox(1, "操作成功", string.Format("ID({0})成功!", n.ID), Icon_Type.Information, Common.GetHomeBaseUrl(string.Format("EnAdminNewClass.aspx?EnNewClassID={0}", EnNewClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("ID({0})成功!", n.ID), Icon_Type.Information, Common.GetHomeBaseUrl(string.Format("EnAdminNewClass.aspx?EnNewClassID={0}", EnNewClassID)));
         }
         /// <summary>
         /// 删除该级别

@@ -30,7 +30,7 @@ namespace CALDARIO.Admin.en.New
             int Total = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassPath,EnClassOrder,EnClassLeaf";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.ReturnFields = "*";
             List<EnNewClassEntity> ClassElist = ennc.GetEnNewClassList(qp, ref Total);
             this.GridView1.DataSource = ClassElist;
@@ -71,7 +71,7 @@ namespace CALDARIO.Admin.en.New
         {
             CheckCurrentRole("LJ0002", PopedomType.Delete);
 
-            string p = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string p = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
 
             string[] ListIDs = p.Split(',');
             int id = 0;
@@ -85,7 +85,7 @@ namespace CALDARIO.Admin.en.New
                     ennc.DeteteCatClass(ennce);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", p), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminNewClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", p), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminNewClass.aspx"));
         }
 
         public string ReturnClassName(int id)

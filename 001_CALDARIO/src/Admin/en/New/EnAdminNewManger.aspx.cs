@@ -45,8 +45,8 @@
   		/// NewId is read from the request as an int of at most 10 characters; the 0 argument
   		/// appears to mark it as not required.
   		/// </summary>
-  		private int EnNewId = (int)DataLayer.Common.sink("NewId", DataLayer.MethodType.Request, 10, 0, DataLayer.DataType.Int32);
-  		private string CMD = (string)DataLayer.Common.sink("CMD", DataLayer.MethodType.Request, 10, 1, DataLayer.DataType.String);
+  		private int EnNewId = (int)DataLayer.Common.sink("NewId", DataLayer.MethodType.Request, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
+  		private string CMD = (string)DataLayer.Common.sink("CMD", DataLayer.MethodType.Request, 10, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
   		private DataLayer.Content.EnNewClass nc;
   		private DataLayer.Content.EnNews ns;
   		private DataLayer.Content.EnPro pro;

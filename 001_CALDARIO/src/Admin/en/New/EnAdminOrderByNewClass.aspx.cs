@@ -26,7 +26,7 @@ namespace CALDARIO.Admin.en.New {
         private EnNewClass nc;
         public string OrderByListItems_UniqueID;
 
-        private int EnNewClassID = (int)Common.sink("EnNewClassID", MethodType.QueryString, 255, 1, DataType.Int32);
+        private int EnNewClassID = (int)Common.sink("EnNewClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
         protected void Page_Load(object sender, EventArgs e) {
             //实例化
             nc = new EnNewClass();
@@ -55,7 +55,7 @@ namespace CALDARIO.Admin.en.New {
             int recordCount = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.Where = string.Format("Where EnClassParentId={0}",EnNewClassID);
             List<EnNewClassEntity> ncs = nc.GetEnNewClassList(qp, ref recordCount);
             OrderByListItems.DataSource = ncs;
@@ -68,7 +68,7 @@ namespace CALDARIO.Admin.en.New {
 
         protected void Button2_Click(object sender, EventArgs e) {
             CheckCurrentRole("LJ0002", PopedomType.Edit);
-            string data = Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String).ToString();
+            string data = Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String).ToString();
             if (data.Length > 0) {
                 string[] ids = data.Split(',');
                 int i;
@@ -79,7 +79,7 @@ namespace CALDARIO.Admin.en.New {
                     }
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("EnAdminNewClass.aspx?NewClassID={0}", EnNewClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("EnAdminNewClass.aspx?NewClassID={0}", EnNewClassID)));
         }
     }
 

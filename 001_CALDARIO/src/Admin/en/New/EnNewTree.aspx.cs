@@ -25,7 +25,7 @@ namespace CALDARIO.Admin.en.New
             int indexnum = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
 
             List<EnNewClassEntity> list = EnNewclass.GetEnNewClassList(qp, ref total);
 

@@ -168,7 +168,7 @@ namespace CALDARIO.Admin.en.New
         {
             CheckCurrentRole("LJ0004", PopedomType.Delete);
             // The comma-joined IDs, for example "2,5", are limited to 2000 characters.
-            string CheckBoxCode = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string CheckBoxCode = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
 
             string[] cc = CheckBoxCode.Split(new char[] { ',' });
             int Code = 0;
@@ -185,7 +185,7 @@ namespace CALDARIO.Admin.en.New
              }
 
             // The message repeats the posted ID list as it was received.
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", CheckBoxCode), Icon_Type.Success, Common.GetHomeBaseUrl("EnNews.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", CheckBoxCode), Icon_Type.Success, Common.GetHomeBaseUrl("EnNews.aspx"));
         }
 
         /// <summary>

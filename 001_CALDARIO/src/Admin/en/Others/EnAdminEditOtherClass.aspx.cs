@@ -13,8 +13,8 @@ namespace CALDARIO.Admin.en.Others
 {
     public partial class EnAdminEditOtherClass : AdminBasePage
     {
-        int EnOtherClassID = (int)Common.sink("EnOtherClassID", MethodType.QueryString, 255, 1, DataType.Int32);
-        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, 0, DataType.String);
+        int EnOtherClassID = (int)Common.sink("EnOtherClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.String);
 
         EnOtherClass oc;
 
@@ -61,7 +61,7 @@ namespace CALDARIO.Admin.en.Others
                     QueryParam qp = new QueryParam();
                     qp.Where = string.Format("Where EnClassParentId={0}", ocColEntitiy.EnClassParentId);
                     qp.Orderfld = "EnClassLeaf,EnClassOrder";
-                    qp.OrderType = 0;
+                    qp.OrderType = (int)EnumHelper.OrderType.Asc;
                     List<EnOtherClassEntity> ocElist = oc.GetEnOtherClassList(qp, ref Total);
                     int a = 1;
                     foreach (EnOtherClassEntity e1 in ocElist)
@@ -70,7 +70,7 @@ namespace CALDARIO.Admin.en.Others
                         a++;
                     }
                 }
-                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", ocColEntitiy.EnClassName), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"), Common.BuildJs);
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!", ocColEntitiy.EnClassName), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"), Common.BuildJs);
             }
         }
 
@@ -99,15 +99,15 @@ namespace CALDARIO.Admin.en.Others
 
             EnOtherClassEntity ocElist = oc.GetEnOtherClassEntity(EnOtherClassID);
 
-            ocElist.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
-            ocElist.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            ocElist.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            ocElist.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ocElist.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
+            ocElist.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ocElist.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ocElist.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
             ocElist.DataTable_Action_ = DataTable_Action.Update;
 
             oc.RUD_EnOtherClassEntity(ocElist);
 
-            EventMessage.MessageBox(1, "操作成功", string.Format("修改信息分类ID({0})成功!", ocElist.ID), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改信息分类ID({0})成功!", ocElist.ID), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
         }
 
         private void DeleteCat(int EnOtherClassID)

@@ -68,7 +68,7 @@ namespace CALDARIO.Admin.en.Others
             int rc = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.Where = String.Format("Where EnClassParentId={0}", EnOtherClassID);
             List<EnOtherClassEntity> oList = oc.GetEnOtherClassList(qp, ref rc);
             OrderByListItems.DataSource = oList;

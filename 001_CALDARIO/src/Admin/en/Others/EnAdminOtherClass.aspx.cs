@@ -51,7 +51,7 @@ namespace CALDARIO.Admin.en.Others
         {
             QueryParam param = new QueryParam();            
             param.Orderfld = "EnClassPath,EnClassOrder,EnClassLeaf";
-            param.OrderType = 0;
+            param.OrderType = (int)EnumHelper.OrderType.Asc;
             param.ReturnFields = "*";
             int recordcout = 0;
             List<EnOtherClassEntity> enocl = enoc.GetEnOtherClassList(param, ref recordcout);
@@ -102,7 +102,7 @@ namespace CALDARIO.Admin.en.Others
         protected void Button2_Click(object sender, EventArgs e)
         {
             base.CheckCurrentRole("LJ0017", PopedomType.Delete);
-            string str = Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String).ToString();
+            string str = Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String).ToString();
             string[] strall = str.Split(',');
             int ccid = 0;
             for (int i = 0; i < strall.Length; i++)
@@ -115,7 +115,7 @@ namespace CALDARIO.Admin.en.Others
                     enoc.DeteteCatClass(enocEntity);
                 } 
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", str), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", str), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
         }
 
         /// <summary>

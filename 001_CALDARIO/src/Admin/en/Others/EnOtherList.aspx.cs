@@ -171,7 +171,7 @@ namespace CALDARIO.Admin.en.Others
         {
             CheckCurrentRole("LJ0019", PopedomType.Delete);
             // The posted IDs come as one comma-separated string, e.g. "3,8,11".
-            string cid = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string cid = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             String[] al = cid.Split(',');
             int ii = 0;
             for (int iii = 0; iii < al.Length; iii++)
@@ -185,7 +185,7 @@ namespace CALDARIO.Admin.en.Others
                     enoi.RUD_EnOtherInfoEntity(eoi);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", cid), Icon_Type.Success, Common.GetHomeBaseUrl("EnOtherList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", cid), Icon_Type.Success, Common.GetHomeBaseUrl("EnOtherList.aspx"));
         }
 
 

@@ -108,7 +108,7 @@ namespace CALDARIO.Admin.en.Others
                 this.CheckCurrentRole("LJ0019", PopedomType.Add);
                 oie.DataTable_Action_ = DataTable_Action.Insert;
                 enoi.RUD_EnOtherInfoEntity(oie);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnOtherList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnOtherList.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -116,11 +116,11 @@ namespace CALDARIO.Admin.en.Others
                 oie.DataTable_Action_ = DataTable_Action.Update;
                 oie.ID = OtherId;
                 enoi.RUD_EnOtherInfoEntity(oie);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnOtherList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnOtherList.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("EnOtherList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("EnOtherList.aspx"));
             }
 
         }
@@ -135,7 +135,7 @@ namespace CALDARIO.Admin.en.Others
             result = enoi.RUD_EnOtherInfoEntity(ole);
             if (result > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnOtherList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnOtherList.aspx"));
             }
         }
     }

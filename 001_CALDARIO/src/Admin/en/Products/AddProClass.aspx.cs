@@ -14,7 +14,7 @@ namespace CALDARIO.Admin.en.Products
         EnProClass pc;
         protected void Page_Load(object sender, EventArgs e)
         {
-            ProClassID = Convert.ToInt32(Common.sink("ProClassID", MethodType.QueryString, 255, 0, DataType.Int32));
+            ProClassID = Convert.ToInt32(Common.sink("ProClassID", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32));
             pc = new EnProClass();
 
             BindButton();
@@ -60,7 +60,7 @@ namespace CALDARIO.Admin.en.Products
             int faclassid = 0;
             int.TryParse(HFClassID.Value, out faclassid);
             EnProClassEntity en = pc.GetEnProClassEntity(faclassid);
-            en.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
+            en.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
             if (en.ID == 0)
             {
                 en.EnClassLeaf = 1;
@@ -78,13 +78,13 @@ namespace CALDARIO.Admin.en.Products
             }
 
 
-            en.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, 0, DataType.String);
-            en.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            en.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            en.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
+            en.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            en.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
             en.DataTable_Action_ = DataTable_Action.Insert;
             pc.RUD_EnProClassEntity(en);
             pc.UpdateEnProClass("EnClassChildCount=EnClassChildCount+1", string.Format("ID={0}", faclassid));
-            EventMessage.MessageBox(1, "操作成功", string.Format("增加产品分类({0})成功!", en.EnClassName), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminProClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("增加产品分类({0})成功!", en.EnClassName), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminProClass.aspx"));
 
         }
     }

@@ -13,7 +13,7 @@ namespace CALDARIO.Admin.en.Products
 {
     public partial class AdminOderByProClass : DataLayer.AdminBasePage
     {
-        int ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, 1, DataType.Int32);
+        int ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
         EnProClass pc;
         public string OrderByListItems_UniqueID;
 
@@ -47,7 +47,7 @@ namespace CALDARIO.Admin.en.Products
             int Total = 0;
             QueryParam qp=new QueryParam ();
             qp.Orderfld ="EnClassLeaf,EnClassOrder";
-            qp.OrderType =0;
+            qp.OrderType =(int)EnumHelper.OrderType.Asc;
             qp.Where =string.Format("Where EnClassParentId={0}",ProClassID);
 
             List<EnProClassEntity> pcelist = pc.GetEnProClassList(qp, ref Total);
@@ -66,7 +66,7 @@ namespace CALDARIO.Admin.en.Products
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0012", PopedomType.Edit);
-            string lst = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String);
+            string lst = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
             if (lst.Length > 0)
             {
                 string[] IDs = lst.Split(',');
@@ -80,7 +80,7 @@ namespace CALDARIO.Admin.en.Products
                     }
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Error, Common.GetHomeBaseUrl(string.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Error, Common.GetHomeBaseUrl(string.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID)));
         }
     }
 }

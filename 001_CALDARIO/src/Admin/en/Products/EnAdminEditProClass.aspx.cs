@@ -87,7 +87,7 @@ namespace CALDARIO.Admin.en.Products
                     QueryParam qp = new QueryParam();
                     qp.Where = String.Format("Where EnClassParentId={0}", ph.EnClassParentId);
                     qp.Orderfld = "EnClassLeaf,EnClassOrder";
-                    qp.OrderType = 0;
+                    qp.OrderType = (int)EnumHelper.OrderType.Asc;
 
                     List<EnProClassEntity> pList = pc.GetEnProClassList(qp, ref rc);
                     rc = 1;

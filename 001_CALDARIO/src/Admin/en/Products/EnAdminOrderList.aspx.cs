@@ -162,7 +162,7 @@ namespace CALDARIO.Admin.en.Products
             CheckCurrentRole("LJ0038", PopedomType.Delete);
             // Checkboxes that share one name come back as a single comma-joined value, e.g.
             // "12,15,20".
-            string cid = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string cid = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             String[] al = cid.Split(',');
             int ii = 0;
             for (int iii = 0; iii < al.Length; iii++)
@@ -177,7 +177,7 @@ namespace CALDARIO.Admin.en.Products
                     ol.RUD_OrderListEntity(ine);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", cid), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", cid), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
         }
 
 

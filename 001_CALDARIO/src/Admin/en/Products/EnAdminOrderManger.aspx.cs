@@ -16,8 +16,8 @@ namespace CALDARIO.Admin.en.Products
     //OrderDetail  OrderList
     public partial class EnAdminOrderManger : AdminBasePage
     {
-        int OrderId = (int)Common.sink("OrderId", MethodType.QueryString, 10, 0, DataType.Int32);
-        string OrderNum = (string)Common.sink("OrderNum", MethodType.QueryString, 21, 0, DataType.String);
+        int OrderId = (int)Common.sink("OrderId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        string OrderNum = (string)Common.sink("OrderNum", MethodType.QueryString, 21, (int)DataRequired.NoRequired, DataType.String);
 
         DataLayer.Content.OrderDetail odl;
         DataLayer.Content.EnPro enpro;
@@ -104,11 +104,11 @@ namespace CALDARIO.Admin.en.Products
            a=ol.RUD_OrderListEntity(ae);
            if (a > 0)
            {
-               EventMessage.MessageBox(1, "操作成功", "处理成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
+               EventMessage.MessageBox((int)MessageType.Success, "操作成功", "处理成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
            }
            else
            {
-               EventMessage.MessageBox(1, "操作错误", "处理失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
+               EventMessage.MessageBox((int)MessageType.Success, "操作错误", "处理失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
            }
 
 

@@ -26,7 +26,7 @@ namespace CALDARIO.Admin.en.Products
         {
             QueryParam q = new QueryParam();
             q.Orderfld = "EnClassPath,EnClassOrder,EnClassLeaf";
-            q.OrderType = 0;
+            q.OrderType = (int)EnumHelper.OrderType.Asc;
             q.ReturnFields = "*";
             int index = 0;
             List<EnProClassEntity> elist = enpc.GetEnProClassList(q, ref index);
@@ -63,7 +63,7 @@ namespace CALDARIO.Admin.en.Products
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0012", PopedomType.Delete);
-            string iitem = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string iitem = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             string[] iarr = iitem.Split(',');
             int iid = 0;
             for (int i = 0; i < iarr.Length; i++)
@@ -76,7 +76,7 @@ namespace CALDARIO.Admin.en.Products
                     enpc.DeteteCatClass(enpc1);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", iitem), Icon_Type.Information, Common.GetHomeBaseUrl("EnAdminProClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", iitem), Icon_Type.Information, Common.GetHomeBaseUrl("EnAdminProClass.aspx"));
         }
 
         public string ReturnClassName(int id)

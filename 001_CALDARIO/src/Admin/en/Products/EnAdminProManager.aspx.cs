@@ -10,8 +10,8 @@ namespace CALDARIO.Admin.en.Products
 {
     public partial class EnAdminProManager : AdminBasePage
     {
-        private int EnProId = (int)Common.sink("EnProId", MethodType.QueryString, 10, 0, DataType.Int32);
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        private int EnProId = (int)Common.sink("EnProId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
         private DataLayer.Content.EnPro pro;
         private EnProClass pc;
         private EnNews ns;
@@ -54,11 +54,11 @@ namespace CALDARIO.Admin.en.Products
                 case "Delete":
                     if (!DeletePosted()) break;
                     DelData(EnProId);
-                    EventMessage.MessageBox(1, "操作成功", string.Format("删除ID({0})成功!", EnProId), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除ID({0})成功!", EnProId), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;
                 //提示
                 default:
-                    EventMessage.MessageBox(2, "不存在操作字符串!", "不存在操作字符串!", Icon_Type.Error, Common.GetHomeBaseUrl("Default.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Error, "不存在操作字符串!", "不存在操作字符串!", Icon_Type.Error, Common.GetHomeBaseUrl("Default.aspx"));
                     break;
             }
         }
@@ -312,31 +312,31 @@ namespace CALDARIO.Admin.en.Products
         protected void Button1_Click(object sender, EventArgs e)
         {
             EnProductsEntity proe = new EnProductsEntity();
-            proe.EnProNum = (string)Common.sink(ProNum_Input.UniqueID, MethodType.Form, 30, 1, DataType.String);
-            string LongName = (string)Common.sink(ProLongName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            string ShortName = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            proe.EnProNum = (string)Common.sink(ProNum_Input.UniqueID, MethodType.Form, 30, (int)DataRequired.Required, DataType.String);
+            string LongName = (string)Common.sink(ProLongName_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+            string ShortName = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
             proe.EnProLongName = LongName.Replace(",", " ");
             proe.EnProShortName = ShortName.Replace(",", " ");
-            proe.EnProJF = (int)Common.sink(ProJF_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
-            proe.EnProGuChun = (int)Common.sink(ProGuChun_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
-            proe.EnProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
-            proe.EnProIsNew = (int)Common.sink(ProIsNew_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
-            proe.EnProIsRec = (int)Common.sink(ProIsRec_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
-            proe.EnProIsSpec = (int)Common.sink(ProIsSpec_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
-            proe.EnProIsUp = (int)Common.sink(ProIsUp_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
-            proe.EnProLookCount = (int)Common.sink(ProLookCount_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
-            proe.EnProSortOrder = (int)Common.sink(ProSortOrder_Input.UniqueID, MethodType.Form, 20, 0, DataType.Int32);
-            proe.EnProClassId = (int)Common.sink(HFProClassId.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
-            proe.EnProTemPath = (string)Common.sink(ProTemPath_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            proe.EnProAddDate = (DateTime)Common.sink(ProAddDate_Input.UniqueID, MethodType.Form, 12, 1, DataType.DateTime);
+            proe.EnProJF = (int)Common.sink(ProJF_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Int32);
+            proe.EnProGuChun = (int)Common.sink(ProGuChun_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Int32);
+            proe.EnProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Bool);
+            proe.EnProIsNew = (int)Common.sink(ProIsNew_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Bool);
+            proe.EnProIsRec = (int)Common.sink(ProIsRec_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Bool);
+            proe.EnProIsSpec = (int)Common.sink(ProIsSpec_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Bool);
+            proe.EnProIsUp = (int)Common.sink(ProIsUp_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Bool);
+            proe.EnProLookCount = (int)Common.sink(ProLookCount_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Int32);
+            proe.EnProSortOrder = (int)Common.sink(ProSortOrder_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Int32);
+            proe.EnProClassId = (int)Common.sink(HFProClassId.UniqueID, MethodType.Form, 10, (int)DataRequired.Required, DataType.Int32);
+            proe.EnProTemPath = (string)Common.sink(ProTemPath_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+            proe.EnProAddDate = (DateTime)Common.sink(ProAddDate_Input.UniqueID, MethodType.Form, 12, (int)DataRequired.Required, DataType.DateTime);
             proe.EnProContent = ProContent_Input.Value;
-            proe.EnProBigPic = (string)Common.sink(ProBigPic_Value.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            proe.EnProSmallPic = (string)Common.sink(ProSmallPic_Value.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            proe.EnProKey = (string)Common.sink(ProKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            proe.EnProDescp = (string)Common.sink(ProDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            proe.EnProRole = string.Format(",{0},", (string)Common.sink("checkbox1", MethodType.Form, 100, 0, DataType.String));
-            proe.EnProPrice = decimal.Parse(Common.sink(ProPrice_Input.UniqueID, MethodType.Form, 20, 1, DataType.Float).ToString());
-            proe.EnProPPice = decimal.Parse(Common.sink(ProPPice_Input.UniqueID, MethodType.Form, 20, 1, DataType.Float).ToString());
+            proe.EnProBigPic = (string)Common.sink(ProBigPic_Value.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+            proe.EnProSmallPic = (string)Common.sink(ProSmallPic_Value.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+            proe.EnProKey = (string)Common.sink(ProKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            proe.EnProDescp = (string)Common.sink(ProDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            proe.EnProRole = string.Format(",{0},", (string)Common.sink("checkbox1", MethodType.Form, 100, (int)DataRequired.NoRequired, DataType.String));
+            proe.EnProPrice = decimal.Parse(Common.sink(ProPrice_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.Float).ToString());
+            proe.EnProPPice = decimal.Parse(Common.sink(ProPPice_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.Float).ToString());
             proe.EnProClassPath = pc.GetEnProClassEntity(proe.EnProClassId).EnClassPath;
             proe.EnProNews = SaveAddNews();
             proe.EnProIds = SaveAddPro();
@@ -354,9 +354,9 @@ namespace CALDARIO.Admin.en.Products
                     if (id > 0)
                     {
                         SaveRolePrice(id);
-                        EventMessage.MessageBox(1, "操作成功", string.Format("添加ID({0})成功!", id), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
+                        EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("添加ID({0})成功!", id), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
                     }
-                    EventMessage.MessageBox(2, "操作失败", "添加失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Error, "操作失败", "添加失败!", Icon_Type.Error, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;
                 //编辑
                 case "Edit":
@@ -368,13 +368,13 @@ namespace CALDARIO.Admin.en.Products
                     if (nid > 0)
                     {
                         SaveRolePrice(EnProId);
-                        EventMessage.MessageBox(1, "操作成功", string.Format("修改ID({0})成功!", EnProId), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
+                        EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改ID({0})成功!", EnProId), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
                     }
-                    EventMessage.MessageBox(2, "操作失败", string.Format("修改ID({0})失败!", EnProId), Icon_Type.Error, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Error, "操作失败", string.Format("修改ID({0})失败!", EnProId), Icon_Type.Error, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;
                 //提示
                 default:
-                    EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("EnPro.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("EnPro.aspx"));
                     break;
             }
         }
@@ -405,12 +405,12 @@ namespace CALDARIO.Admin.en.Products
         private string SaveAttName()
         {
             string arr = "";
-            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
+            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
             if (numindex > 0)
             {
                 for (int i = 0; i < numindex; i++)
                 {
-                    string unit = (string)Common.sink(string.Format("ProAtt{0}", i + 1), MethodType.Form, 20, 0, DataType.String);
+                    string unit = (string)Common.sink(string.Format("ProAtt{0}", i + 1), MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
                     arr += string.Format("{0}§", unit);
                 }
             }
@@ -420,12 +420,12 @@ namespace CALDARIO.Admin.en.Products
         private string SaveAttValue()
         {
             string arr = "";
-            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
+            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
             if (numindex > 0)
             {
                 for (int i = 0; i < numindex; i++)
                 {
-                    string unit = (string)Common.sink(string.Format("ProAttValue{0}", i + 1), MethodType.Form, 20, 0, DataType.String);
+                    string unit = (string)Common.sink(string.Format("ProAttValue{0}", i + 1), MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
                     arr += string.Format("{0}§", unit);
                 }
             }
@@ -444,7 +444,7 @@ namespace CALDARIO.Admin.en.Products
             {
                 foreach (RolesEntity r in relist)
                 {
-                    decimal price = decimal.Parse(Common.sink(string.Format("uprice{0}", r.ID), MethodType.Form, 10, 0, DataType.Float).ToString());
+                    decimal price = decimal.Parse(Common.sink(string.Format("uprice{0}", r.ID), MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Float).ToString());
                     RolesPriceEntity rpe = rp.GetRolesPriceEntityBy(r.ID, id, 0);
                     if (rpe.ID > 0)
                     {

@@ -180,7 +180,7 @@ namespace CALDARIO.Admin.en.Products
             CheckCurrentRole("LJ0014", PopedomType.Delete);
             // Checked IDs arrive as one comma-separated string, for example "3,7,12", and are
             // capped at 2000 characters.
-            string CheckBoxCode = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string CheckBoxCode = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
 
             string[] cc = CheckBoxCode.Split(new char[] { ',' });
             int Code = 0;
@@ -199,7 +199,7 @@ namespace CALDARIO.Admin.en.Products
 
             // The message repeats the raw posted string, whether or not each delete affected a
             // row.
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", CheckBoxCode), Icon_Type.Success, Common.GetHomeBaseUrl("Enpro.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", CheckBoxCode), Icon_Type.Success, Common.GetHomeBaseUrl("Enpro.aspx"));
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace CALDARIO.Admin.en.Products
             int i = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             List<EnProClassEntity> list = Enproclass.GetEnProClassList(qp, ref iresult);
             StringBuilder sbscript = new StringBuilder();
             sbscript.Append("<script language='JavaScript'>\n");

@@ -21,11 +21,11 @@ namespace CALDARIO.Admin.zh.Abouts
         /// <summary>
         /// 参数ID号:从 Common.sink("IDX", 2, 255, 0, 3)方法获取
         /// </summary>
-        int AboutID = (int)Common.sink("IDX", MethodType.Request, 255, 0, DataType.Int32);
+        int AboutID = (int)Common.sink("IDX", MethodType.Request, 255, (int)DataRequired.NoRequired, DataType.Int32);
         /// <summary>
         /// 操作命令 List 列表 New 新建 Edit 修改
         /// </summary>
-        string CMD = (string)Common.sink("CMD", MethodType.Request, 255, 1, DataType.String);
+        string CMD = (string)Common.sink("CMD", MethodType.Request, 255, (int)DataRequired.Required, DataType.String);
 
 
         DataLayer.Content.Abouts ab;
@@ -122,10 +122,10 @@ namespace CALDARIO.Admin.zh.Abouts
                     DeleteCat(AboutID);
                     // Abouts.Title comes from the entity loaded before the delete, so it still
                     // shows the removed record's title.
-                    EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", Abouts.Title), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"), Common.BuildJs);
+                    EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!", Abouts.Title), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"), Common.BuildJs);
                     break;
                 default:
-                    EventMessage.MessageBox(1, "错误", string.Format("没有这个指令!", Abouts.Title), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"), Common.BuildJs);
+                    EventMessage.MessageBox((int)MessageType.Success, "错误", string.Format("没有这个指令!", Abouts.Title), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"), Common.BuildJs);
                     break;
             }
 
@@ -149,13 +149,13 @@ namespace CALDARIO.Admin.zh.Abouts
 
             // Fields are read from the raw post by the control's UniqueID, the name the browser
             // sends for that input.
-            Abouts.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 255, 1, DataType.DateTime);
-            Abouts.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 255, 1, DataType.String);
+            Abouts.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 255, (int)DataRequired.Required, DataType.DateTime);
+            Abouts.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 255, (int)DataRequired.Required, DataType.String);
 
            
             // Template is the only field allowed to be empty here (the fourth argument is 0, not 1
             // as for the other fields).
-            Abouts.TemPlate = (string)Common.sink(Template_Input.UniqueID, MethodType.Form, 255, 0, DataType.String);
+            Abouts.TemPlate = (string)Common.sink(Template_Input.UniqueID, MethodType.Form, 255, (int)DataRequired.NoRequired, DataType.String);
 
 
             switch (CMD)
@@ -167,13 +167,13 @@ namespace CALDARIO.Admin.zh.Abouts
                     Abouts.AOrder = iCount + 1;
                     Abouts.DataTable_Action_ = DataTable_Action.Insert;
                     ab.RUD_AboutsEntity(Abouts);
-                    EventMessage.MessageBox(1, "添加成功", string.Format("添加({0})成功!", Abouts.ID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "添加成功", string.Format("添加({0})成功!", Abouts.ID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
                     break;
                 case "Edit":
                     CheckCurrentRole("LJ0020", PopedomType.Edit);
                     Abouts.DataTable_Action_ = DataTable_Action.Update;
                     ab.RUD_AboutsEntity(Abouts);
-                    EventMessage.MessageBox(1, "修改成功", string.Format("修改({0})成功!", Abouts.ID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
+                    EventMessage.MessageBox((int)MessageType.Success, "修改成功", string.Format("修改({0})成功!", Abouts.ID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
                     break;
             }
         }
@@ -196,11 +196,11 @@ namespace CALDARIO.Admin.zh.Abouts
             // missing ID, is reported as a failure.
             if (ReturnVal == 1)
             {
-                EventMessage.MessageBox(1, "删除成功", string.Format("删除({0})成功!", AboutsID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "删除成功", string.Format("删除({0})成功!", AboutsID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "删除失败", string.Format("删除({0})失败!", AboutsID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "删除失败", string.Format("删除({0})失败!", AboutsID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
             }
         }
 

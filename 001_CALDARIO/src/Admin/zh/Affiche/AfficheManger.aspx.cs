@@ -37,11 +37,11 @@ namespace CALDARIO.Admin.zh.Affiche
             CheckCurrentRole("LJ0029", PopedomType.Edit);
             int ret = 0;
             AfficheEntity ae = new AfficheEntity();
-            ae.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            ae.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             // The posted date is cast straight to DateTime, so sink must return a DateTime for
             // DataType.DateTime.
-            ae.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, 0, DataType.DateTime);
-            ae.AContent = (string)Common.sink(AContent_Input.UniqueID, MethodType.Form, 0, 0, DataType.String);
+            ae.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.DateTime);
+            ae.AContent = (string)Common.sink(AContent_Input.UniqueID, MethodType.Form, 0, (int)DataRequired.NoRequired, DataType.String);
             // The FCKeditor value is stored as posted, without going through sink and its length
             // limit.
             ae.AboutUs = AboutUs_Input.Value;
@@ -49,11 +49,11 @@ namespace CALDARIO.Admin.zh.Affiche
             // Only a positive return counts as a saved record.
             if (ret > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "保存成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AfficheManger.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "保存成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AfficheManger.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "操作失败", "保存失败!", Icon_Type.Error, Common.GetHomeBaseUrl("afficheManger.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "操作失败", "保存失败!", Icon_Type.Error, Common.GetHomeBaseUrl("afficheManger.aspx"));
             }
         }
     }

@@ -98,7 +98,7 @@ namespace CALDARIO.Admin.zh.Down
 
            //上级子记录加1
             nc.UpdateDownClass("ClassChildCount=ClassChildCount+1", string.Format("ID={0}", (int)parentid));
-            EventMessage.MessageBox(1, "操作成功", string.Format(CultureInfo.InvariantCulture, "增加下载分类({0})成功!", newsbean.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}",parentid)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format(CultureInfo.InvariantCulture, "增加下载分类({0})成功!", newsbean.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}",parentid)));
         }
     }
 }

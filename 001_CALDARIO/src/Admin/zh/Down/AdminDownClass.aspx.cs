@@ -37,7 +37,7 @@ namespace CALDARIO.Admin.zh.Down
         {
             QueryParam qp = new QueryParam();
             qp.Orderfld = "ClassPath,ClassOrder,ClassLeaf";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.ReturnFields = "*";
             int reCount = 0;
             List<DownClassEntity> dce = dc.GetDownClassList(qp, ref reCount);
@@ -83,7 +83,7 @@ namespace CALDARIO.Admin.zh.Down
         {
             base.CheckCurrentRole("LJ0006", PopedomType.Delete);
             //批量删除
-            string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             // Parts that are not whole numbers are skipped, so an empty or stray entry is ignored.
             string[] ids_arr = (ids).Split(',');
             int id = 0;
@@ -101,7 +101,7 @@ namespace CALDARIO.Admin.zh.Down
             }
             // The success message lists every posted id, even ones that were skipped or not
             // deleted.
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Information, Common.GetHomeBaseUrl("AdminDownClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Information, Common.GetHomeBaseUrl("AdminDownClass.aspx"));
         }
         public string ReturnClassName(int id)
         {

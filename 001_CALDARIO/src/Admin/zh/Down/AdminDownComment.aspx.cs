@@ -160,7 +160,7 @@ namespace CALDARIO.Admin.zh.Down
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0010", PopedomType.Delete);
-            string p = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string p = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
 
             string[] ListIDs = p.Split(',');
             int id = 0;
@@ -174,7 +174,7 @@ namespace CALDARIO.Admin.zh.Down
                     dc.RUD_DownCommentEntity(dce);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", p), Icon_Type.Error, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", p), Icon_Type.Error, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
         }
 
         public string ReturnDownName(int id, int Language)

@@ -38,8 +38,8 @@ namespace CALDARIO.Admin.zh.Down
         protected HtmlTable PostButton;
         protected Button Button1;
 
-        private int DownId = (int)Common.sink("DownId", MethodType.QueryString, 10, 0, DataType.Int32);
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        private int DownId = (int)Common.sink("DownId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
         private DownClass dc;
         private Downs ds;
 
@@ -131,22 +131,22 @@ namespace CALDARIO.Admin.zh.Down
         protected void Button1_Click(object sender, EventArgs e)
         {
             DownsEntity de = ds.GetDownsEntity(DownId);
-            de.DClassID = (int)Common.sink(HFClassID.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
+            de.DClassID = (int)Common.sink(HFClassID.UniqueID, MethodType.Form, 10, (int)DataRequired.Required, DataType.Int32);
             de.DContent = DContent_Input.Value;
-            de.DKey = (string)Common.sink(DKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            de.DDescp = (string)Common.sink(DDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            de.DName = (string)Common.sink(DName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            de.FileSize = (string)Common.sink(FileSize_Input.UniqueID, MethodType.Form, 10, 0, DataType.String);
-            de.DownloadUrl = (string)Common.sink(DownloadUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
-            de.DSystem = (string)Common.sink(DSystem_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            de.DTemplate = (string)Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            de.Hits = (int)Common.sink(Hits_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
-            de.Language = (string)Common.sink(Language_Input.UniqueID, MethodType.Form, 20, 0, DataType.String);
-            de.PhotoUrl = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
-            de.Softclass = (string)Common.sink(Softclass_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            de.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, 0, DataType.DateTime);
+            de.DKey = (string)Common.sink(DKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            de.DDescp = (string)Common.sink(DDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            de.DName = (string)Common.sink(DName_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+            de.FileSize = (string)Common.sink(FileSize_Input.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.String);
+            de.DownloadUrl = (string)Common.sink(DownloadUrl_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
+            de.DSystem = (string)Common.sink(DSystem_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+            de.DTemplate = (string)Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+            de.Hits = (int)Common.sink(Hits_Input.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
+            de.Language = (string)Common.sink(Language_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
+            de.PhotoUrl = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
+            de.Softclass = (string)Common.sink(Softclass_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+            de.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.DateTime);
 
-            de.DTemplate = (string)Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            de.DTemplate = (string)Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             de.DClassPath = dc.GetDownClassEntity(de.DClassID).ClassPath;
             //如果操作命令存在,则放行.
             if (CMD == "New")
@@ -154,7 +154,7 @@ namespace CALDARIO.Admin.zh.Down
                 CheckCurrentRole("LJ0008", PopedomType.Browse);
                 de.DataTable_Action_ = DataTable_Action.Insert;
                 ds.RUD_DownsEntity(de);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("Down.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("Down.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -162,11 +162,11 @@ namespace CALDARIO.Admin.zh.Down
                 de.DataTable_Action_ = DataTable_Action.Update;
                 de.ID = DownId;
                 ds.RUD_DownsEntity(de);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("Down.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("Down.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("Down.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("Down.aspx"));
             }
         }
 
@@ -180,7 +180,7 @@ namespace CALDARIO.Admin.zh.Down
             i = ds.RUD_DownsEntity(de);
             if (i > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("Down.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("Down.aspx"));
             }
         }
 

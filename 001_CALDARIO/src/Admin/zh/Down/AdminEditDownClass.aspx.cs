@@ -13,8 +13,8 @@ namespace CALDARIO.Admin.zh.Down
 {
     public partial class AdminEditDownClass : AdminBasePage
     {
-        int DownClassID = (int)Common.sink("DownClassID", MethodType.QueryString, 255, 1, DataType.Int32);
-        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, 0, DataType.String);
+        int DownClassID = (int)Common.sink("DownClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.String);
 
         DataLayer.Content.DownClass nc;
         protected void Page_Load(object sender, EventArgs e)
@@ -69,7 +69,7 @@ namespace CALDARIO.Admin.zh.Down
                     QueryParam q = new QueryParam();
                     q.Where = string.Format("Where ClassParentId={0}", ne.ClassParentId);
                     q.Orderfld = "ClassLeaf,ClassOrder";
-                    q.OrderType = 0;
+                    q.OrderType = (int)EnumHelper.OrderType.Asc;
                     List<DownClassEntity> nel = nc.GetDownClassList(q, ref count);
                     int i = 1;
                     foreach (DownClassEntity nele in nel)
@@ -79,7 +79,7 @@ namespace CALDARIO.Admin.zh.Down
                     }
 
                 }
-                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", ne.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl("AdminDownClass.aspx"),Common.BuildJs);
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!", ne.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl("AdminDownClass.aspx"),Common.BuildJs);
 
 
 
@@ -111,15 +111,15 @@ namespace CALDARIO.Admin.zh.Down
 
             DownClassEntity ne = nc.GetDownClassEntity(DownClassID);
 
-            ne.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
-            ne.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            ne.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            ne.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            ne.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
+            ne.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ne.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ne.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
             ne.DataTable_Action_ = DataTable_Action.Update;
 
             nc.RUD_DownClassEntity(ne);
 
-            EventMessage.MessageBox(1, "操作成功", string.Format("修改下载分类ID({0})成功!", ne.ID), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}", DownClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改下载分类ID({0})成功!", ne.ID), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}", DownClassID)));
         }
 
 

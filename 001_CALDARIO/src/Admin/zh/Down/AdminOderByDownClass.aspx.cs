@@ -56,7 +56,7 @@ namespace CALDARIO.Admin.zh.Down
             int record = 0;
             QueryParam query = new QueryParam();
             query.Orderfld = "ClassLeaf,ClassOrder";
-            query.OrderType = 0;
+            query.OrderType = (int)EnumHelper.OrderType.Asc;
             query.Where = string.Format("Where ClassParentId={0}", DownClassID);
             List<DownClassEntity> list = nc.GetDownClassList(query, ref record);
             OrderByListItems.DataSource = list;
@@ -82,7 +82,7 @@ namespace CALDARIO.Admin.zh.Down
                         nc.UpdateDownClass(string.Format("ClassOrder={0}", i + 1), string.Format("ID={0}", id));
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Success,
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Success,
               Common.GetHomeBaseUrl("AdminDownClass.aspx"));
         }
     }

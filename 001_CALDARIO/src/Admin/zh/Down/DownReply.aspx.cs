@@ -32,8 +32,8 @@ namespace CALDARIO.Admin.zh.Down
         protected System.Web.UI.HtmlControls.HtmlTable PostButton;
         protected Button Button1;
         //页面参数
-        private int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, 0, DataType.Int32);
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        private int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
         protected void Page_Load(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0010", PopedomType.Browse);
@@ -123,10 +123,10 @@ namespace CALDARIO.Admin.zh.Down
             if (ne.ID != 0)
             {
                 //note: 页面数据----数据对象修改
-                ne.DReContent = (string)Common.sink(this.DReContent_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+                ne.DReContent = (string)Common.sink(this.DReContent_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
                 ne.DataTable_Action_ = DataTable_Action.Update;
                 dc.RUD_DownCommentEntity(ne);
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "添加回复成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加回复成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
             }
         }
         /// <summary>
@@ -143,7 +143,7 @@ namespace CALDARIO.Admin.zh.Down
             rusult = dc.RUD_DownCommentEntity(ne);
             if (rusult > 0)
             {
-                DataLayer.EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
+                DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
             }
         }
     }

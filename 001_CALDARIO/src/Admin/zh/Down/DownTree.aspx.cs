@@ -36,7 +36,7 @@ namespace CALDARIO.Admin.zh.Down
             int recordcount = 0;
             QueryParam query = new QueryParam();
             query.Orderfld = "ClassLeaf,ClassOrder";
-            query.OrderType = 0;
+            query.OrderType = (int)EnumHelper.OrderType.Asc;
             List<DownClassEntity> list = downclass.GetDownClassList(query, ref record);
             StringBuilder sbl = new StringBuilder();
             sbl.Append("<script language='JavaScript'>\n");

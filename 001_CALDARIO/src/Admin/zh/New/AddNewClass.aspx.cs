@@ -41,7 +41,7 @@ namespace CALDARIO.Admin.zh.New
         {
             // Read on every request, including postbacks, so the redirect targets and the parent
             // stay consistent.
-            NewClassID = (int)Common.sink("NewClassID", MethodType.QueryString, 255, 0, DataType.Int32);
+            NewClassID = (int)Common.sink("NewClassID", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32);
             this.nc = new NewClass();
             BindButton();
             if (!this.Page.IsPostBack)
@@ -87,7 +87,7 @@ namespace CALDARIO.Admin.zh.New
             // Loading the parent gives ID 0 when no parent exists. That takes the top-level
             // branch.
             NewClassEntity ne = nc.GetNewClassEntity(ClassParentID);
-            ne.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
+            ne.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
             if (ne.ID == 0)
             {
                 ne.ClassLeaf = 1;
@@ -110,16 +110,16 @@ namespace CALDARIO.Admin.zh.New
                 ne.ClassParentId = ClassParentID;
                 ne.ClassPath = string.Format("{0}{1},", ne.ClassPath, DateTime.Now.ToString("yyyyMMddHHmmssffff"));
             }
-            ne.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, 0, DataType.String);
-            ne.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            ne.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            ne.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
+            ne.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ne.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
             // The action is Add, so the reused parent values are inserted as a new row and the
             // parent row itself is not overwritten.
             ne.DataTable_Action_ = DataTable_Action.Insert;
             nc.RUD_NewClassEntity(ne);
             // Adds one to the parent's child count. For a top-level class this targets ID=0.
             nc.UpdateNewClass("ClassChildCount=ClassChildCount+1", string.Format("ID={0}", ClassParentID));
-            EventMessage.MessageBox(1, "操作成功", string.Format("增加新闻分类({0})成功!", ne.ClassName), Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("增加新闻分类({0})成功!", ne.ClassName), Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewClass.aspx"));
 
         }
     }

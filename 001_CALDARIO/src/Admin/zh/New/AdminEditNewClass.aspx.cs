@@ -15,8 +15,8 @@ namespace CALDARIO.Admin.zh.New
     public partial class AdminEditNewClass : AdminBasePage
     {
         NewClass nc;
-        private int NewClassID = Common.sink<int>("NewClassID", MethodType.QueryString, 255, 1, DataType.Int32);
-        private string CMD = Common.sink<string>("CMD", MethodType.QueryString, 255, 0, DataType.String);
+        private int NewClassID = Common.sink<int>("NewClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
+        private string CMD = Common.sink<string>("CMD", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.String);
         protected void Page_Load(object sender, EventArgs e)
         {
             nc = new NewClass();
@@ -50,7 +50,7 @@ namespace CALDARIO.Admin.zh.New
                     QueryParam PagerParam = new QueryParam();
                     PagerParam.Where = string.Format("Where ClassParentId={0}", m.ClassParentId);
                     PagerParam.Orderfld = "ClassLeaf,ClassOrder";
-                    PagerParam.OrderType = 0;
+                    PagerParam.OrderType = (int)EnumHelper.OrderType.Asc;
                     List<NewClassEntity> list = nc.GetNewClassList(PagerParam, ref TotleCount);
                     int j = 1;
                     foreach (NewClassEntity mi in list)
@@ -59,7 +59,7 @@ namespace CALDARIO.Admin.zh.New
                         j++;
                     }
                 }
-                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", m.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl("AdminNewClass.aspx"), Common.BuildJs);
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!", m.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl("AdminNewClass.aspx"), Common.BuildJs);
             }
         }
 
@@ -82,13 +82,13 @@ namespace CALDARIO.Admin.zh.New
         {
             CheckCurrentRole("LJ0001", PopedomType.Edit);
             NewClassEntity m = nc.GetNewClassEntity(NewClassID);
-            m.ClassName = Common.sink<string>(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
-            m.ClassTpath = Common.sink<string>(ClassTpath_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            m.ClassKey = Common.sink<string>(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            m.ClassDescp = Common.sink<string>(ClassDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+            m.ClassName = Common.sink<string>(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
+            m.ClassTpath = Common.sink<string>(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            m.ClassKey = Common.sink<string>(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            m.ClassDescp = Common.sink<string>(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
             m.DataTable_Action_ = DataTable_Action.Update;
             nc.RUD_NewClassEntity(m);
-            EventMessage.MessageBox(1, "操作成功", string.Format("修改新闻分类ID({0})成功!", m.ID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminNewClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改新闻分类ID({0})成功!", m.ID), Icon_Type.Success, Common.GetHomeBaseUrl("AdminNewClass.aspx"));
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace CALDARIO.Admin.zh.New
         protected void BindData() {
             DataLayer.Components.QueryParam qp = new DataLayer.Components.QueryParam();
             qp.Orderfld = "ClassPath,ClassOrder,ClassLeaf";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.ReturnFields = "*";
             int RowCount = 0;
             List<NewClassEntity> NewClassEntity = nc.GetNewClassList(qp,ref RowCount);
@@ -72,7 +72,7 @@ namespace CALDARIO.Admin.zh.New
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0001", PopedomType.Delete);
-            string CheckBox = (string)DataLayer.Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string CheckBox = (string)DataLayer.Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             string[] strid = CheckBox.Split(',');
             int nid = 0;
             for (int i = 0; i < strid.Length; i++)

@@ -142,7 +142,7 @@ namespace CALDARIO.Admin.zh.New
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0005", PopedomType.Delete);//权限检查
-            string check = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string check = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             string temp = check;
             string[] arry= temp.Split(',');
             int id = 0;
@@ -156,7 +156,7 @@ namespace CALDARIO.Admin.zh.New
                     nct.RUD_NewCommentEntity(it);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", check), Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewComment.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", check), Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewComment.aspx"));
         }
         public string ReturnNewName(int id, int Language)
         {

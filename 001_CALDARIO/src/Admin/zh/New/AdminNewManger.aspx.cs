@@ -55,9 +55,9 @@ namespace CALDARIO.Admin.zh.New
         DataLayer.Content.Pro pro;
         DataLayer.Content.UserRoles us;
         //接收新闻ID
-        private int NewId = (int)Common.sink("NewId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private int NewId = (int)Common.sink("NewId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         //获取命令类型
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -246,32 +246,32 @@ namespace CALDARIO.Admin.zh.New
         protected void Button1_Click(object sender, EventArgs e)
         {
             NewsEntity ne = new NewsEntity();
-            string Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            string Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
             //防止单个标题逗号截字
             ne.Title = Title.Replace(","," ");
-            ne.Plusher = (string)Common.sink(Plusher_Input.UniqueID, MethodType.Form, 100, 1, DataType.String);
-            ne.NewSource = (string)Common.sink(NewSource_Input.UniqueID, MethodType.Form, 100, 0, DataType.String);
-            ne.CommCount = (int)Common.sink(CommCount_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
-            ne.IsFirst = (int)Common.sink(IsFirst_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
-            ne.IsHot = (int)Common.sink(IsHot_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
-            ne.IsPic = (int)Common.sink(IsPic_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
-            ne.IsRec = (int)Common.sink(IsRec_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
-            ne.IsShowFont = (int)Common.sink(IsShowFont_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
-            ne.IsTop = (int)Common.sink(IsTop_Input.UniqueID, MethodType.Form, 5, 0, DataType.Bool);
-            ne.SortNum = (int)Common.sink(SortNum_Input.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
-            ne.NewTpath = (string)Common.sink(NewTpath_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
-            ne.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, 1, DataType.DateTime);
+            ne.Plusher = (string)Common.sink(Plusher_Input.UniqueID, MethodType.Form, 100, (int)DataRequired.Required, DataType.String);
+            ne.NewSource = (string)Common.sink(NewSource_Input.UniqueID, MethodType.Form, 100, (int)DataRequired.NoRequired, DataType.String);
+            ne.CommCount = (int)Common.sink(CommCount_Input.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
+            ne.IsFirst = (int)Common.sink(IsFirst_Input.UniqueID, MethodType.Form, 5, (int)DataRequired.NoRequired, DataType.Bool);
+            ne.IsHot = (int)Common.sink(IsHot_Input.UniqueID, MethodType.Form, 5, (int)DataRequired.NoRequired, DataType.Bool);
+            ne.IsPic = (int)Common.sink(IsPic_Input.UniqueID, MethodType.Form, 5, (int)DataRequired.NoRequired, DataType.Bool);
+            ne.IsRec = (int)Common.sink(IsRec_Input.UniqueID, MethodType.Form, 5, (int)DataRequired.NoRequired, DataType.Bool);
+            ne.IsShowFont = (int)Common.sink(IsShowFont_Input.UniqueID, MethodType.Form, 5, (int)DataRequired.NoRequired, DataType.Bool);
+            ne.IsTop = (int)Common.sink(IsTop_Input.UniqueID, MethodType.Form, 5, (int)DataRequired.NoRequired, DataType.Bool);
+            ne.SortNum = (int)Common.sink(SortNum_Input.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
+            ne.NewTpath = (string)Common.sink(NewTpath_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
+            ne.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.DateTime);
             ne.NewContent = NewContent_Input.Value;
-            ne.NewDesp = (string)Common.sink(NewDesp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            ne.NewKey = (string)Common.sink(NewKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            ne.NewReContent = (string)Common.sink(NewReContent_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            ne.RoleId = string.Format(",{0},", (string)Common.sink("checkbox1", MethodType.Form, 100, 0, DataType.String));
-            ne.ClassId = (int)Common.sink(HFClassId.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
+            ne.NewDesp = (string)Common.sink(NewDesp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ne.NewKey = (string)Common.sink(NewKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ne.NewReContent = (string)Common.sink(NewReContent_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            ne.RoleId = string.Format(",{0},", (string)Common.sink("checkbox1", MethodType.Form, 100, (int)DataRequired.NoRequired, DataType.String));
+            ne.ClassId = (int)Common.sink(HFClassId.UniqueID, MethodType.Form, 10, (int)DataRequired.Required, DataType.Int32);
             //保存相关新闻,产品
             ne.AndNews = SaveAddNew();
             ne.AndPros = SaveAddPro();
             ne.ClassPath = nc.GetNewClassEntity(ne.ClassId).ClassPath;
-            ne.NewPic = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 200, 0, DataType.String);
+            ne.NewPic = (string)Common.sink(PhotoUrl_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             if (CMD == "New")
             {
                 CheckCurrentRole("LJ0003", PopedomType.Add);

@@ -22,7 +22,7 @@ namespace CALDARIO.Admin.zh.New
         protected ListBox OrderByListItems;
         protected Button Button2;
         NewClass nc;
-        int NewClassID = (int)Common.sink("NewClassID", MethodType.QueryString, 255, 1, DataType.Int32);
+        int NewClassID = (int)Common.sink("NewClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
         public string OrderByListItems_UniqueID;
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -52,7 +52,7 @@ namespace CALDARIO.Admin.zh.New
             int rescount = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "ClassLeaf,ClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.Where = string.Format("Where ClassParentId={0}", NewClassID);
             List<NewClassEntity> rc = nc.GetNewClassList(qp, ref rescount);
             OrderByListItems.DataSource = rc;
@@ -82,7 +82,7 @@ namespace CALDARIO.Admin.zh.New
                     }
                 }
             }
-            EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminNewClass.aspx?NewClassID={0}", NewClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminNewClass.aspx?NewClassID={0}", NewClassID)));
         }
     }
 }

@@ -33,8 +33,8 @@ namespace CALDARIO.Admin.zh.New
         /// The comment id comes from the query string, up to 10 digits. CMD is a string of up to 10
         /// characters that picks List, Edit or Delete. Any other value only shows the data.
         /// </summary>
-        int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, 0, DataType.Int32);
-        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
         NewsComment ncomm;
         DataLayer.Content.News ns;
         EnNews ens;
@@ -134,10 +134,10 @@ namespace CALDARIO.Admin.zh.New
             {
                 // The reply is read from the posted form, up to 500 characters, and replaces any
                 // earlier reply.
-                ne.NReContent = (string)Common.sink(NReContent_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+                ne.NReContent = (string)Common.sink(NReContent_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
                 ne.DataTable_Action_ = DataTable_Action.Update;
                 ncomm.RUD_NewCommentEntity(ne);
-                EventMessage.MessageBox(1, "操作成功", "添加回复成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewComment.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加回复成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewComment.aspx"));
             }
         }
 
@@ -152,7 +152,7 @@ namespace CALDARIO.Admin.zh.New
             // If nothing was deleted, no message is shown and the page just renders.
             if (resqul > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewComment.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewComment.aspx"));
             }
         }
     }

@@ -39,7 +39,7 @@ namespace CALDARIO.Admin.zh.New
             // Rows come sorted by level then order, so every parent folder variable N{ID} is
             // declared before any child line uses it.
             qp.Orderfld = "ClassLeaf,ClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             List<NewClassEntity> ls = newclass.GetNewClassList(qp, ref Icount);
 
             StringBuilder strbul = new StringBuilder();

@@ -166,7 +166,7 @@ namespace CALDARIO.Admin.zh.New
                     nsinfo.RUD_NewsEntity(entity);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", delids), Icon_Type.Success, Common.GetHomeBaseUrl("News.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", delids), Icon_Type.Success, Common.GetHomeBaseUrl("News.aspx"));
         }
         /// <summary>
         /// 返回分类名称

@@ -20,7 +20,7 @@ namespace CALDARIO.Admin.zh.Others
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            OtherClassID = (int)Common.sink("OtherClassID", MethodType.QueryString, 255, 0, DataType.Int32);
+            OtherClassID = (int)Common.sink("OtherClassID", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32);
             // Created on every request, before BindButton, because both the first render and
             // Button1_Click use it.
             oc = new OtherClass();
@@ -70,7 +70,7 @@ namespace CALDARIO.Admin.zh.Others
             int.TryParse(HFClassID.Value, out PId);
 
             OtherClassEntity oce = oc.GetOtherClassEntity(PId);
-            oce.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
+            oce.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
             // An entity whose ID is 0 means no parent was loaded, so the new class goes at the top
             // level.
             if (oce.ID == 0)
@@ -95,14 +95,14 @@ namespace CALDARIO.Admin.zh.Others
                 oce.ClassParentId = PId;
                 oce.ClassPath = string.Format("{0}{1},", oce.ClassPath, System.DateTime.Now.ToString("yyyyMMddHHmmssffff"));
             }
-            oce.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, 0, DataType.String);
-            oce.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            oce.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            oce.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
+            oce.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            oce.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
             oce.DataTable_Action_ = DataTable_Action.Insert;
             oc.RUD_OtherClassEntity(oce);
             //修改主栏目的
             oc.UpdateOtherClass("ClassChildCount=ClassChildCount+1", string.Format("ID={0}", PId));
-            EventMessage.MessageBox(1, "操作成功", string.Format("增加信息分类({0})成功!", oce.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl("AdminOtherClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("增加信息分类({0})成功!", oce.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl("AdminOtherClass.aspx"));
         }
     }
 }

@@ -53,7 +53,7 @@ namespace CALDARIO.Admin.zh.Others
                     QueryParam query = new QueryParam();
                     query.Where = string.Format("Where ClassParentId={0}", entity.ClassParentId);
                     query.Orderfld = "ClassLeaf,ClassOrder";
-                    query.OrderType = 0;
+                    query.OrderType = (int)EnumHelper.OrderType.Asc;
                     List<OtherClassEntity> list = oc.GetOtherClassList(query, ref record);
                     int r_id = 1;
                     foreach (OtherClassEntity entity1 in list)
@@ -62,7 +62,7 @@ namespace CALDARIO.Admin.zh.Others
                         r_id += 1;
                     }
                 }
-                EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!",
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!",
                     entity.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl("AdminOtherClass.aspx"), Common.BuildJs);
             }
 
@@ -104,7 +104,7 @@ namespace CALDARIO.Admin.zh.Others
                 DataType.String);          
             entity.DataTable_Action_ = DataTable_Action.Update;
             oc.RUD_OtherClassEntity(entity);
-            EventMessage.MessageBox(1, "操作成功", string.Format("修改信息分类ID({0})成功!", entity.ID), Icon_Type.Success,
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改信息分类ID({0})成功!", entity.ID), Icon_Type.Success,
                 Common.GetHomeBaseUrl(string.Format("AdminOtherClass.aspx?OtherClassID={0}", OtherClassID)));
         }
 

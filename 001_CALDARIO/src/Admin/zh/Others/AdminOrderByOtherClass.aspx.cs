@@ -56,7 +56,7 @@ namespace CALDARIO.Admin.zh.Others
         }
 
 
-        int OtherClassID = (int)DataLayer.Common.sink("OtherClassID",MethodType.QueryString,255,1,DataType.Int32);
+        int OtherClassID = (int)DataLayer.Common.sink("OtherClassID",MethodType.QueryString,255,(int)DataRequired.Required,DataType.Int32);
         /// <summary>
         /// 绑定数据
         /// </summary>
@@ -87,7 +87,7 @@ namespace CALDARIO.Admin.zh.Others
         {
             CheckCurrentRole("LJ0016", PopedomType.Edit);
 
-            string value = (string)DataLayer.Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String);
+            string value = (string)DataLayer.Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
             if (value.Length > 0)
             {
                 string[] array = value.Split(new char[] { ',' });
@@ -98,7 +98,7 @@ namespace CALDARIO.Admin.zh.Others
                     oc.UpdateOtherClass(string.Format("ClassOrder={0}", (i + 1)), string.Format("ID={0}", id));
                 }
             }
-            DataLayer.EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Information, DataLayer.Common.GetHomeBaseUrl(string.Format("AdminOtherClass.aspx?OtherClassID={0}",OtherClassID)));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Information, DataLayer.Common.GetHomeBaseUrl(string.Format("AdminOtherClass.aspx?OtherClassID={0}",OtherClassID)));
 
         }
     }

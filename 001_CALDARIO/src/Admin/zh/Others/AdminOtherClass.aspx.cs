@@ -39,7 +39,7 @@ namespace CALDARIO.Admin.zh.Others
            
             QueryParam query = new QueryParam();
             query.Orderfld = "ClassPath,ClassOrder,ClassLeaf";
-            query.OrderType = 0;
+            query.OrderType = (int)EnumHelper.OrderType.Asc;
             query.ReturnFields = "*";
             int record = 0;
             List<OtherClassEntity> list = oc.GetOtherClassList(query, ref record);
@@ -100,7 +100,7 @@ namespace CALDARIO.Admin.zh.Others
                     oc.DeteteCatClass(entity);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", sCheckboxList), Icon_Type.Success,
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", sCheckboxList), Icon_Type.Success,
                 Common.GetHomeBaseUrl("AdminOtherClass.aspx"));
 
         }

@@ -164,7 +164,7 @@ namespace CALDARIO.Admin.zh.Others
                     oi.RUD_OtherInfoEntity(entity);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", sCheckboxList), Icon_Type.Success,
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", sCheckboxList), Icon_Type.Success,
                 Common.GetHomeBaseUrl("OtherList.aspx"));
 
         }

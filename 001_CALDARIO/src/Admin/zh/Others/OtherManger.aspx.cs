@@ -108,7 +108,7 @@ namespace CALDARIO.Admin.zh.Others
                 this.CheckCurrentRole("LJ0018", PopedomType.Add);
                 oie.DataTable_Action_ = DataTable_Action.Insert;
                 oi.RUD_OtherInfoEntity(oie);
-                EventMessage.MessageBox(1, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("OtherList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加成功!", Icon_Type.Success, Common.GetHomeBaseUrl("OtherList.aspx"));
             }
             else if (CMD == "Edit")
             {
@@ -116,11 +116,11 @@ namespace CALDARIO.Admin.zh.Others
                 oie.DataTable_Action_ = DataTable_Action.Update;
                 oie.ID = OtherId;
                 oi.RUD_OtherInfoEntity(oie);
-                EventMessage.MessageBox(1, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("OtherList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("OtherList.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(2, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("OtherList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Error, "CMD值无效", "无效操作命令!", Icon_Type.Error, Common.GetHomeBaseUrl("OtherList.aspx"));
             }
 
         }
@@ -135,7 +135,7 @@ namespace CALDARIO.Admin.zh.Others
             result = oi.RUD_OtherInfoEntity(ole);
             if (result > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("OtherList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("OtherList.aspx"));
             }
         }
     }

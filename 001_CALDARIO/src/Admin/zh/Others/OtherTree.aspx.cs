@@ -37,7 +37,7 @@ namespace CALDARIO.Admin.zh.Others
             // Sorting by ClassLeaf first, ascending, puts every level ahead of the next one. This
             // keeps each N<id> variable declared before any child uses it.
             qp.Orderfld = "ClassLeaf,ClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             List<OtherClassEntity> ocdlist = oc.GetOtherClassList(qp, ref count);
 
             StringBuilder sb = new StringBuilder();

@@ -29,7 +29,7 @@ namespace CALDARIO.Admin.zh.Products
         private int ProClassID = 0;
         protected void Page_Load(object sender, EventArgs e)
         {
-            ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, 0, DataType.Int32);
+            ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, (int)DataRequired.NoRequired, DataType.Int32);
             pc = new ProClass();
             BindButton();
             if (!this.Page.IsPostBack)
@@ -69,7 +69,7 @@ namespace CALDARIO.Admin.zh.Products
             int ParentID = 0;
             int.TryParse(HFClassID.Value, out ParentID);
             ProClassEntity it = pc.GetProClassEntity(ParentID);
-            it.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, 1, DataType.String);
+            it.ClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
             if (it.ID == 0)
             {
                 it.ClassLeaf = 1;
@@ -85,13 +85,13 @@ namespace CALDARIO.Admin.zh.Products
                 it.ClassParentId =ParentID;
                 it.ClassPath = it.ClassPath + DateTime.Now.ToString("yyyyMMddHHmmssffff")+",";
             }
-            it.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, 0, DataType.String);
-            it.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            it.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, 1, DataType.String);
+            it.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
+            it.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            it.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
             it.DataTable_Action_ = DataTable_Action.Insert;
             pc.RUD_ProClassEntity(it);
             pc.UpdateProClass("ClassChildCount=ClassChildCount+1", string.Format("ID={0}", ParentID));
-            EventMessage.MessageBox(1, "操作成功", string.Format("增加产品分类({0})成功!", it.ClassName), Icon_Type.Information, Common.GetHomeBaseUrl("AdminProClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("增加产品分类({0})成功!", it.ClassName), Icon_Type.Information, Common.GetHomeBaseUrl("AdminProClass.aspx"));
         }
     }
 }

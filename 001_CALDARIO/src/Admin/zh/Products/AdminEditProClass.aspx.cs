@@ -15,8 +15,8 @@ namespace CALDARIO.Admin.zh.Products
     public class AdminEditProClass : DataLayer.AdminBasePage
     {
         private DataLayer.Content.ProClass pc;
-        private int ProClassID = (int)Common.sink("ProClassID", DataLayer.MethodType.QueryString, 255, 1, DataLayer.DataType.Int32);
-        private string CMD = (string)Common.sink("CMD", DataLayer.MethodType.QueryString, 255, 0, DataLayer.DataType.String);
+        private int ProClassID = (int)Common.sink("ProClassID", DataLayer.MethodType.QueryString, 255, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", DataLayer.MethodType.QueryString, 255, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
         protected HeadMenuWebControls HeadMenuWebControls1;
         protected TabOptionWebControls TabOptionWebControls1;
         protected TabOptionItem TabOptionItem1;
@@ -69,7 +69,7 @@ namespace CALDARIO.Admin.zh.Products
                     QueryParam qp = new QueryParam();
                     qp.Where = String.Format("Where ClassParentId={0}", pce.ClassParentId);
                     qp.Orderfld = "ClassLeaf,ClassOrder";
-                    qp.OrderType = 0;
+                    qp.OrderType = (int)EnumHelper.OrderType.Asc;
                     List<ProClassEntity> cists = pc.GetProClassList(qp, ref num);
                     num = 1;
                     foreach (ProClassEntity cs in cists)
@@ -78,7 +78,7 @@ namespace CALDARIO.Admin.zh.Products
                         num++;
                     }
                 }
-                DataLayer.EventMessage.MessageBox(1, "操作成功", string.Format("删除分类({0})成功!", pce.ClassName), Icon_Type.None, Common.GetHomeBaseUrl("AdminProClass.aspx"),Common.BuildJs);
+                DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!", pce.ClassName), Icon_Type.None, Common.GetHomeBaseUrl("AdminProClass.aspx"),Common.BuildJs);
             }
             
         }
@@ -104,13 +104,13 @@ namespace CALDARIO.Admin.zh.Products
         {
             CheckCurrentRole("LJ0011", PopedomType.Edit);
             ProClassEntity pce = pc.GetProClassEntity(ProClassID);
-            pce.ClassName = (string)Common.sink(ClassName_Input.UniqueID, DataLayer.MethodType.Form, 50, 1, DataLayer.DataType.String);
-            pce.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, DataLayer.MethodType.Form, 500, 0, DataLayer.DataType.String);
-            pce.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, DataLayer.MethodType.Form, 500, 0, DataLayer.DataType.String);
-            pce.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, DataLayer.MethodType.Form, 500, 0, DataLayer.DataType.String);
+            pce.ClassName = (string)Common.sink(ClassName_Input.UniqueID, DataLayer.MethodType.Form, 50, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
+            pce.ClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, DataLayer.MethodType.Form, 500, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
+            pce.ClassKey = (string)Common.sink(ClassKey_Input.UniqueID, DataLayer.MethodType.Form, 500, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
+            pce.ClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, DataLayer.MethodType.Form, 500, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
             pce.DataTable_Action_ = DataTable_Action.Update;
             pc.RUD_ProClassEntity(pce);
-            DataLayer.EventMessage.MessageBox(1, "操作成功", string.Format("修改新闻分类ID({0})成功!", pce.ID), Icon_Type.None, Common.GetHomeBaseUrl(string.Format("AdminProClass.aspx?ProClassID={0}", ProClassID)));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改新闻分类ID({0})成功!", pce.ID), Icon_Type.None, Common.GetHomeBaseUrl(string.Format("AdminProClass.aspx?ProClassID={0}", ProClassID)));
         }
 
         private void DeleteCat(int ProClassID)

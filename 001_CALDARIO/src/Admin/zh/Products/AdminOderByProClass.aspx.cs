@@ -20,7 +20,7 @@ namespace CALDARIO.Admin.zh.Products
         protected Label CatListTitle;
         protected ListBox OrderByListItems;
         protected Button Button2;
-        private int ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, 1, DataType.Int32);
+        private int ProClassID = (int)Common.sink("ProClassID", MethodType.QueryString, 255, (int)DataRequired.Required, DataType.Int32);
         private DataLayer.Content.ProClass pc;
         public string OrderByListItems_UniqueID;
         protected void Page_Load(object sender, EventArgs e)
@@ -50,7 +50,7 @@ namespace CALDARIO.Admin.zh.Products
             int num = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "ClassLeaf,ClassOrder";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.Where = string.Format("Where ClassParentId={0}", ProClassID);
             List<ProClassEntity> proclasslist = pc.GetProClassList(qp, ref num);
             OrderByListItems.DataSource = proclasslist;
@@ -70,7 +70,7 @@ namespace CALDARIO.Admin.zh.Products
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0011", PopedomType.Edit);
-            string value = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, 1, DataType.String);
+            string value = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
             if (value.Length > 0)
             {
                 string[] strlist = value.Split(',');
@@ -81,7 +81,7 @@ namespace CALDARIO.Admin.zh.Products
                         pc.UpdateProClass(string.Format("ClassOrder={0}", i + 1), string.Format("ID={0}", id));
                 }
             }
-            DataLayer.EventMessage.MessageBox(1, "操作成功", string.Format("排序子分类成功!"), Icon_Type.None, Common.GetHomeBaseUrl(string.Format("AdminProClass.aspx?ProClassID={0}", ProClassID)));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.None, Common.GetHomeBaseUrl(string.Format("AdminProClass.aspx?ProClassID={0}", ProClassID)));
         }
     }
 }

@@ -165,7 +165,7 @@ namespace CALDARIO.Admin.zh.Products
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0037", PopedomType.Delete);
-            string str = Common.sink<string>("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string str = Common.sink<string>("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             string[] cbs = str.Split(',');
             int val = 0;
             for (int i = 0; i < cbs.Length; i++)
@@ -179,7 +179,7 @@ namespace CALDARIO.Admin.zh.Products
                 }
             }
 
-            DataLayer.EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", str), Icon_Type.Information, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", str), Icon_Type.Information, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
         }
         /// <summary>
         /// 返回订单状态

@@ -27,8 +27,8 @@ namespace CALDARIO.Admin.zh.Products
         /// Read once when the page object is built: the order number from the query string, limited
         /// to 21 characters, and the order id, limited to 10 digits.
         /// </summary>
-        private string OrderNum = (string)Common.sink("OrderNum", MethodType.QueryString, 21, 0, DataType.String);
-        private int OrderId = (int)Common.sink("OrderId", MethodType.QueryString, 10, 0, DataType.Int32);
+        private string OrderNum = (string)Common.sink("OrderNum", MethodType.QueryString, 21, (int)DataRequired.NoRequired, DataType.String);
+        private int OrderId = (int)Common.sink("OrderId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         DataLayer.Content.OrderDetail odl;
         DataLayer.Content.Pro pro;
         DataLayer.Content.OrderList ol;
@@ -121,11 +121,11 @@ namespace CALDARIO.Admin.zh.Products
             // the order list.
             if (resqul > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "处理成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "处理成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
             }
             else
             {
-                EventMessage.MessageBox(1, "操作错误", "处理失败!", Icon_Type.Error, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作错误", "处理失败!", Icon_Type.Error, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
             }
         }
     }

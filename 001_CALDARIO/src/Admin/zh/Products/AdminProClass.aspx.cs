@@ -30,7 +30,7 @@ namespace CALDARIO.Admin.zh.Products
         {
             QueryParam qp=new QueryParam();
             qp.Orderfld = "ClassPath,ClassOrder,ClassLeaf";
-            qp.OrderType = 0;
+            qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.ReturnFields = "*";
             int temp = 0;
             List<ProClassEntity> liste=pc.GetProClassList(qp,ref temp);
@@ -65,7 +65,7 @@ namespace CALDARIO.Admin.zh.Products
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0011", PopedomType.Delete);//权限检查
-            string check = (string)Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String);
+            string check = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             string temp = check;
             string[] arry = temp.Split(',');
             int id = 0;
@@ -79,7 +79,7 @@ namespace CALDARIO.Admin.zh.Products
                     pc.DeteteCatClass(it);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", check), Icon_Type.Information, Common.GetHomeBaseUrl("AdminProClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", check), Icon_Type.Information, Common.GetHomeBaseUrl("AdminProClass.aspx"));
         }
         public string ReturnClassName(int id)
         {

@@ -188,7 +188,7 @@ namespace CALDARIO.Admin.zh.Products
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0015", PopedomType.Delete);
-            string allid = Common.sink("Checkbox", MethodType.Form, 2000, 1, DataType.String).ToString();
+            string allid = Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String).ToString();
             String[] ids = allid.Split(',');
             int id = 0;
             // Ids that do not parse as int are skipped, so an empty selection deletes nothing.
@@ -204,7 +204,7 @@ namespace CALDARIO.Admin.zh.Products
                 }
             }
             // The success message repeats the raw posted id string.
-            EventMessage.MessageBox(1, "批量删除成功", string.Format( "批量删除({0})成功!",allid), Icon_Type.Success, Common.GetHomeBaseUrl("AdminProComment.aspx")); 
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format( "批量删除({0})成功!",allid), Icon_Type.Success, Common.GetHomeBaseUrl("AdminProComment.aspx")); 
         }
 
         /// <summary>

@@ -20,8 +20,8 @@ namespace CALDARIO.Admin.zh.Products
         News ns;
         UserRoles us;
         RolesPrice rp;
-        private int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10,0,DataType.Int32);
-        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10,1,DataType.String);
+        private int ProId = (int)Common.sink("ProId", MethodType.QueryString, 10,(int)DataRequired.NoRequired,DataType.Int32);
+        private string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10,(int)DataRequired.Required,DataType.String);
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -310,31 +310,31 @@ namespace CALDARIO.Admin.zh.Products
         protected void Button1_Click(object sender, EventArgs e)
         {
            ProductsEntity proe =new ProductsEntity(); 
-            proe.ProNum =(string) Common.sink(ProNum_Input.UniqueID,MethodType.Form, 30,1,DataType.String);
-            string longname =(string)Common.sink(ProLongName_Input.UniqueID,MethodType.Form, 200,1,DataType.String);
-            string shortname = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Form, 200, 1, DataType.String);
+            proe.ProNum =(string) Common.sink(ProNum_Input.UniqueID,MethodType.Form, 30,(int)DataRequired.Required,DataType.String);
+            string longname =(string)Common.sink(ProLongName_Input.UniqueID,MethodType.Form, 200,(int)DataRequired.Required,DataType.String);
+            string shortname = (string)Common.sink(ProShortName_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
             proe.ProLongName = longname.Replace(",", " ");
             proe.ProShortName =shortname.Replace(",", " ");
-            proe.ProJF =(int) Common.sink(ProJF_Input.UniqueID,MethodType.Form, 20,0,DataType.Int32);
-            proe.ProGuChun =(int)Common.sink(ProGuChun_Input.UniqueID,MethodType.Form, 20,0,DataType.Int32);
-            proe.ProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Form, 20, 0, DataType.Bool);
-            proe.ProIsNew =(int)Common.sink(ProIsNew_Input.UniqueID,MethodType.Form, 20,0,DataType.Bool);
-            proe.ProIsRec =(int)Common.sink(ProIsRec_Input.UniqueID,MethodType.Form, 20,0,DataType.Bool);
-            proe.ProIsSpec =(int)Common.sink(ProIsSpec_Input.UniqueID,MethodType.Form, 20,0,DataType.Bool);
-            proe.ProIsUp =(int)Common.sink(ProIsUp_Input.UniqueID,MethodType.Form, 20,0,DataType.Bool);
-            proe.ProLookCount =(int)Common.sink(ProLookCount_Input.UniqueID,MethodType.Form, 20,0,DataType.Int32);
-            proe.ProSortOrder=(int)Common.sink(ProSortOrder_Input.UniqueID,MethodType.Form, 20,0,DataType.Int32);
-            proe.ProClassId = (int)Common.sink(HFProClassId.UniqueID, MethodType.Form, 10, 1, DataType.Int32);
-            proe.ProTemPath = (string)Common.sink(ProTemPath_Input.UniqueID, MethodType.Form,200,0,DataType.String);
-            proe.ProAddDate =(DateTime) Common.sink(ProAddDate_Input.UniqueID,MethodType.Form, 12,1,DataType.DateTime);
+            proe.ProJF =(int) Common.sink(ProJF_Input.UniqueID,MethodType.Form, 20,(int)DataRequired.NoRequired,DataType.Int32);
+            proe.ProGuChun =(int)Common.sink(ProGuChun_Input.UniqueID,MethodType.Form, 20,(int)DataRequired.NoRequired,DataType.Int32);
+            proe.ProIsHot = (int)Common.sink(ProIsHot_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.Bool);
+            proe.ProIsNew =(int)Common.sink(ProIsNew_Input.UniqueID,MethodType.Form, 20,(int)DataRequired.NoRequired,DataType.Bool);
+            proe.ProIsRec =(int)Common.sink(ProIsRec_Input.UniqueID,MethodType.Form, 20,(int)DataRequired.NoRequired,DataType.Bool);
+            proe.ProIsSpec =(int)Common.sink(ProIsSpec_Input.UniqueID,MethodType.Form, 20,(int)DataRequired.NoRequired,DataType.Bool);
+            proe.ProIsUp =(int)Common.sink(ProIsUp_Input.UniqueID,MethodType.Form, 20,(int)DataRequired.NoRequired,DataType.Bool);
+            proe.ProLookCount =(int)Common.sink(ProLookCount_Input.UniqueID,MethodType.Form, 20,(int)DataRequired.NoRequired,DataType.Int32);
+            proe.ProSortOrder=(int)Common.sink(ProSortOrder_Input.UniqueID,MethodType.Form, 20,(int)DataRequired.NoRequired,DataType.Int32);
+            proe.ProClassId = (int)Common.sink(HFProClassId.UniqueID, MethodType.Form, 10, (int)DataRequired.Required, DataType.Int32);
+            proe.ProTemPath = (string)Common.sink(ProTemPath_Input.UniqueID, MethodType.Form,200,(int)DataRequired.NoRequired,DataType.String);
+            proe.ProAddDate =(DateTime) Common.sink(ProAddDate_Input.UniqueID,MethodType.Form, 12,(int)DataRequired.Required,DataType.DateTime);
             proe.ProContent = ProContent_Input.Value;
-            proe.ProBigPic = (string)Common.sink(ProBigPic_Value.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            proe.ProSmallPic = (string)Common.sink(ProSmallPic_Value.UniqueID, MethodType.Form, 200, 1, DataType.String);
-            proe.ProKey = (string)Common.sink(ProKey_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            proe.ProDescp = (string)Common.sink(ProDescp_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
-            proe.ProRole = string.Format(",{0},",(string)Common.sink("checkbox1",MethodType.Form, 100,0,DataType.String));
-            proe.ProPrice = decimal.Parse(Common.sink(ProPrice_Input.UniqueID, MethodType.Form, 20, 1, DataType.Float).ToString());
-            proe.ProPPice = decimal.Parse(Common.sink(ProPPice_Input.UniqueID, MethodType.Form, 20, 1, DataType.Float).ToString());
+            proe.ProBigPic = (string)Common.sink(ProBigPic_Value.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+            proe.ProSmallPic = (string)Common.sink(ProSmallPic_Value.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
+            proe.ProKey = (string)Common.sink(ProKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            proe.ProDescp = (string)Common.sink(ProDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            proe.ProRole = string.Format(",{0},",(string)Common.sink("checkbox1",MethodType.Form, 100,(int)DataRequired.NoRequired,DataType.String));
+            proe.ProPrice = decimal.Parse(Common.sink(ProPrice_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.Float).ToString());
+            proe.ProPPice = decimal.Parse(Common.sink(ProPPice_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.Float).ToString());
             proe.ProClassPath = pc.GetProClassEntity(proe.ProClassId).ClassPath;
             proe.ProNews = SaveAddNews();
             proe.ProIds = SaveAddPro();
@@ -398,12 +398,12 @@ namespace CALDARIO.Admin.zh.Products
         private string SaveAttName()
         {
             string re = "";
-            int i = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
+            int i = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
             if (i > 0)
             {
                 for (int o = 0; o < i; o++)
                 {
-                    string name = (string)Common.sink(string.Format("ProAtt{0}", o+1), MethodType.Form, 20,0, DataType.String);
+                    string name = (string)Common.sink(string.Format("ProAtt{0}", o+1), MethodType.Form, 20,(int)DataRequired.NoRequired, DataType.String);
                     re += string.Format("{0}§", name);
                 }
             }
@@ -413,12 +413,12 @@ namespace CALDARIO.Admin.zh.Products
         private string SaveAttValue()
         {
             string re = "";
-            int i = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, 0, DataType.Int32);
+            int i = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
             if (i > 0)
             {
                 for (int o = 0; o < i; o++)
                 {
-                    string namev = (string)Common.sink(string.Format("ProAttValue{0}", o + 1), MethodType.Form, 20,0,DataType.String);
+                    string namev = (string)Common.sink(string.Format("ProAttValue{0}", o + 1), MethodType.Form, 20,(int)DataRequired.NoRequired,DataType.String);
                     re += string.Format("{0}§", namev);
                 }
             }
@@ -469,7 +469,7 @@ namespace CALDARIO.Admin.zh.Products
             {
                 foreach (RolesEntity rle in rules)
                 {
-                    decimal PriceQ = decimal.Parse(Common.sink(string.Format("uprice{0}", rle.ID), MethodType.Form, 10,0,DataType.Float).ToString());
+                    decimal PriceQ = decimal.Parse(Common.sink(string.Format("uprice{0}", rle.ID), MethodType.Form, 10,(int)DataRequired.NoRequired,DataType.Float).ToString());
                     RolesPriceEntity rre = rp.GetRolesPriceEntityBy(rle.ID, id, 1);
                     if (rre.ID != 0)
                     {

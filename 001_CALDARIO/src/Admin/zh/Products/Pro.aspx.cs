@@ -101,11 +101,11 @@ namespace CALDARIO.Admin.zh.Products
             {
                 if (this.OrderType == 0)
                 {
-                    this.OrderType = 1;
+                    this.OrderType = (int)EnumHelper.OrderType.Desc;
                 }
                 else
                 {
-                    this.OrderType = 0;
+                    this.OrderType = (int)EnumHelper.OrderType.Asc;
                 }
             }
             this.Orderfld = e.SortExpression;
@@ -211,7 +211,7 @@ namespace CALDARIO.Admin.zh.Products
                     pro.RUD_ProductsEntity(pe);
                 }
             }
-            EventMessage.MessageBox(1, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Success, Common.GetHomeBaseUrl("pro.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", ids), Icon_Type.Success, Common.GetHomeBaseUrl("pro.aspx"));
         }
 
         /// <summary>

@@ -26,8 +26,8 @@ namespace CALDARIO.Admin.zh.Products
         /// CommId and CMD come from the query string when the page object is created, so they are
         /// available before Page_Load runs.
         /// </summary>
-        int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, 0, DataType.Int32);
-        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, 1, DataType.String);
+        int CommId = (int)Common.sink("CommId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        string CMD = (string)Common.sink("CMD", MethodType.QueryString, 10, (int)DataRequired.Required, DataType.String);
         ProComment pc;
         DataLayer.Content.Pro p;
         EnPro ep;
@@ -132,10 +132,10 @@ namespace CALDARIO.Admin.zh.Products
                 // The reply is read from the posted form by the text box's UniqueID; the 500
                 // passed here is the same kind of argument as the 10 used for the query-string
                 // values.
-                pe.PReContent = (string)Common.sink(this.PReContent_Input.UniqueID, MethodType.Form, 500, 0, DataType.String);
+                pe.PReContent = (string)Common.sink(this.PReContent_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
                 pe.DataTable_Action_ = DataTable_Action.Update;
                 pc.RUD_ProCommentEntity(pe);
-                EventMessage.MessageBox(1, "操作成功", "添加回复成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminProComment.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "添加回复成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminProComment.aspx"));
             }
         }
         #endregion
@@ -155,7 +155,7 @@ namespace CALDARIO.Admin.zh.Products
             _retval = pc.RUD_ProCommentEntity(pe);
             if (_retval > 0)
             {
-                EventMessage.MessageBox(1, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminProComment.aspx"));
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminProComment.aspx"));
             }
         }
         #endregion

@@ -37,7 +37,7 @@ namespace CALDARIO.Admin.zh.Products
             int count = 0;
             QueryParam QP = new QueryParam();
             QP.Orderfld = "ClassLeaf,ClassOrder";
-            QP.OrderType = 0;
+            QP.OrderType = (int)EnumHelper.OrderType.Asc;
 
 
             //进行查询
