@@ -58,14 +58,14 @@ namespace DataLayer
             EventMessage.MessageBox((int)MessageType.Error, "操作失败", msg, Icon_Type.Error, "history.back();", UrlType.JavaScript);
         }
 
-        internal static object Check(string name, string value, int maxLen, int required, DataType type, Action<string> refuse)
+        internal static object Check(string label, string value, int maxLen, int required, DataType type, Action<string> refuse)
         {
             value = (value ?? "").Trim();
             if (value.Length == 0)
             {
                 if (required == (int)DataRequired.Required)
                 {
-                    refuse(string.Format("{0} 不能为空!", name));
+                    refuse(string.Format("{0} 不能为空!", label));
                     return null;
                 }
                 switch (type)
@@ -79,7 +79,7 @@ namespace DataLayer
             }
             if (maxLen > 0 && value.Length > maxLen)
             {
-                refuse(string.Format("{0} 长度不能超过 {1}!", name, maxLen));
+                refuse(string.Format("{0} 长度不能超过 {1}!", label, maxLen));
                 return null;
             }
             int i; decimal d; DateTime t;
@@ -102,7 +102,7 @@ namespace DataLayer
                 default:
                     return value;
             }
-            refuse(string.Format("{0} 格式不正确!", name));
+            refuse(string.Format("{0} 格式不正确!", label));
             return null;
         }
 
@@ -168,8 +168,7 @@ namespace DataLayer
         /// <summary>The full URL of a page in the current page's folder.</summary>
         public static string GetHomeBaseUrl(string page)
         {
-            HttpRequest req = HttpContext.Current.Request;
-            return VirtualPathUtility.GetDirectory(req.Path) + page;
+            return VirtualPathUtility.GetDirectory(HttpContext.Current.Request.Path) + page;
         }
 
         public static string GetIPAddress()

@@ -117,8 +117,8 @@ namespace DataLayer
                     : qp.OrderType == (int)EnumHelper.OrderType.Desc ? " desc" : " asc");
             if (qp.PageSize <= 0)
                 return ToList<T>(Query(sql, args));
-            List<object> a = new List<object>(args) { qp.PageSize, (Math.Max(qp.PageIndex, 1) - 1) * qp.PageSize };
-            return ToList<T>(Query(sql + string.Format(" limit @p{0} offset @p{1}", args.Length, args.Length + 1), a.ToArray()));
+            List<object> pageArgs = new List<object>(args) { qp.PageSize, (Math.Max(qp.PageIndex, 1) - 1) * qp.PageSize };
+            return ToList<T>(Query(sql + string.Format(" limit @p{0} offset @p{1}", args.Length, args.Length + 1), pageArgs.ToArray()));
         }
 
         private static HashSet<string> Columns(string table)

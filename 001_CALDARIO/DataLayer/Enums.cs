@@ -18,7 +18,7 @@ namespace DataLayer
     /// <summary>A head-menu button's URL is a link or a script.</summary>
     public enum UrlType { Href = 0, JavaScript = 1 }
 
-    /// <summary>The front a page belongs to (SetTitle).</summary>
+    /// <summary>The front a page or a row belongs to (SetTitle, the language columns).</summary>
     public enum Language { En = 0, Font = 1 }
 
     /// <summary>The language Votes.GetVoteClassEntityDefault picks the current vote of.</summary>

@@ -21,7 +21,7 @@ namespace ValdeRex
             // Without copy.txt next to the program, the text box stays empty.
             if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "copy.txt")))
             {
-                using (StreamReader sr = File.OpenText((Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "copy.txt"))))
+                using (StreamReader sr = File.OpenText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "copy.txt")))
                 {
                     mxTextBox1.Text = sr.ReadToEnd();
                 }

@@ -1,6 +1,6 @@
 namespace DataLayer.Components
 {
-    /// <summary>A English download class, one node of its class tree.</summary>
+    /// <summary>An English download class, one node of its class tree.</summary>
     public class EnDownClassEntity : EnClassEntity
     {
     }

@@ -1,6 +1,6 @@
 namespace DataLayer.Components
 {
-    /// <summary>A English news class, one node of its class tree.</summary>
+    /// <summary>An English news class, one node of its class tree.</summary>
     public class EnNewClassEntity : EnClassEntity
     {
     }

@@ -22,7 +22,7 @@ namespace DataLayer.Content
             return DbHelper.RUD("EnAbouts", e);
         }
 
-        /// <summary>Sets a fragment ("AOrder=1") on the rows a condition ("ID=5") picks.</summary>
+        /// <summary>Sets a fragment ("EnOrderBy=1") on the rows a condition ("ID=5") picks.</summary>
         public int UpdateEnAbouts(string set, string where)
         {
             return DbHelper.Execute(string.Format("update [EnAbouts] set {0} where {1}", set, where));

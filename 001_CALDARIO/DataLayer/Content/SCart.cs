@@ -30,12 +30,12 @@ namespace DataLayer.Content
 
         public List<ShoppingCartEntity> GetShoppingCartList(int userId)
         {
-            return GetCartList("Products", "Pro", userId, 1);
+            return GetCartList("Products", "Pro", userId, (int)Language.Font);
         }
 
         public List<ShoppingCartEntity> GetEnShoppingCartList(int userId)
         {
-            return GetCartList("EnProducts", "EnPro", userId, 0);
+            return GetCartList("EnProducts", "EnPro", userId, (int)Language.En);
         }
 
         /// <summary>

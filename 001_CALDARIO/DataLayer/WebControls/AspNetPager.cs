@@ -12,10 +12,10 @@ namespace DataLayer.WebControls
     {
         public event EventHandler PageChanged;
 
-        private T Get<T>(string key, T value)
+        private T Get<T>(string key, T defaultValue)
         {
             object o = ViewState[key];
-            return o == null ? value : (T)o;
+            return o == null ? defaultValue : (T)o;
         }
 
         public int CurrentPageIndex { get { return Get("CurrentPageIndex", 1); } set { ViewState["CurrentPageIndex"] = value; } }
@@ -35,15 +35,15 @@ namespace DataLayer.WebControls
 
         protected override void Render(HtmlTextWriter writer)
         {
-            int count = Math.Max(1, (RecordCount + PageSize - 1) / Math.Max(1, PageSize));
+            int pageCount = Math.Max(1, (RecordCount + PageSize - 1) / Math.Max(1, PageSize));
             int current = CurrentPageIndex;
-            writer.Write("<div class=\"pager\">" + string.Format(CustomInfoHTML, RecordCount, current, count, PageSize, "/") + " ");
+            writer.Write("<div class=\"pager\">" + string.Format(CustomInfoHTML, RecordCount, current, pageCount, PageSize, "/") + " ");
             Link(writer, FirstPageText, 1, current > 1);
             Link(writer, PrevPageText, current - 1, current > 1);
-            for (int i = Math.Max(1, current - 4); i <= Math.Min(count, Math.Max(1, current - 4) + 9); i++)
+            for (int i = Math.Max(1, current - 4); i <= Math.Min(pageCount, Math.Max(1, current - 4) + 9); i++)
                 Link(writer, i.ToString(), i, i != current);
-            Link(writer, NextPageText, current + 1, current < count);
-            Link(writer, LastPageText, count, current < count);
+            Link(writer, NextPageText, current + 1, current < pageCount);
+            Link(writer, LastPageText, pageCount, current < pageCount);
             writer.Write("</div>");
         }
 
