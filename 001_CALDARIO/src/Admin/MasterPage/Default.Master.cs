@@ -35,7 +35,7 @@ namespace CALDARIO.Admin.MasterPage
             DateJs.Attributes.Add("type", "text/javascript");
             DateJs.Attributes.Add("charset", "utf-8");
             this.Page.Header.Controls.Add(DateJs);
-            this.Page.Header.Controls[2].Visible = false;
+            DateJs.Visible = false;
 
             //Pop-up js (the upload buttons' framed pop-up)
             HtmlGenericControl PopJs = new HtmlGenericControl("script");
