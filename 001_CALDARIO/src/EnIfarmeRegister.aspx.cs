@@ -80,14 +80,10 @@ namespace CALDARIO
 
             if (pw1 == pw2)
             {
-                int result = 0;
-
                 ue.PassWord = DataLayer.Common.md5(pw1, 16);
                 ue.RoleId = urs.GetDefaultRoles();//获取默认角色
 
-                result = us.RUD_UsersEntity(ue);
-
-                if (result > 0)
+                if (us.RUD_UsersEntity(ue) > 0)
                 {
                     DataLayer.Common.MessBox("All Right,Please Login",
                                              "EnDefault.aspx", System.Web.HttpContext.Current);

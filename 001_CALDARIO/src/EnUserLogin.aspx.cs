@@ -61,12 +61,10 @@ namespace CALDARIO
         /// <param name="e">包含事件数据的对象。</param>
         protected void ImageButton1_Click(object sender, EventArgs e)
         {
-            bool count = false;
             string strname = tbloginname.Text.Trim();
             string strpwd = tbloginpwd.Text.Trim();
 
-            count = us.CheckUser(strname, strpwd);
-            if (count)
+            if (us.CheckUser(strname, strpwd))
             {
                 //写Cookie
                 DataLayer.Common.SetCookie(strname,"FontUser");

@@ -21,7 +21,7 @@ namespace CALDARIO
         }
         private void BindData()
         {
-            VoteClassEntity vce = vts.GetVoteClassEntityDefault(0);
+            VoteClassEntity vce = vts.GetVoteClassEntityDefault((int)DataLayer.Language.En);
             VoteTitle = vce.VoteTitle;
             List<VoteEntity> voteList = vts.GetVoteListByClassId(vce.ID);
             for (int i = 0; i < voteList.Count; i++)
@@ -41,9 +41,9 @@ namespace CALDARIO
             // With no votes cast yet every bar is 1 pixel wide, which also avoids dividing by
             // zero.
             if (VoteNum == 0) return 1;
-            int W = (int)Math.Floor(Num * 1.000M / VoteNum * 170);
-            if (W < 1) W = 1;
-            return W;
+            int width = (int)Math.Floor(Num * 1.000M / VoteNum * 170);
+            if (width < 1) width = 1;
+            return width;
         }
     }
 }

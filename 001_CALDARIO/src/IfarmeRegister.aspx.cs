@@ -39,10 +39,10 @@ namespace CALDARIO
             u.UserJF = 0;
             string pwd = (string)Common.sink("PassWord_Input1", MethodType.Form, 10, (int)DataRequired.Required, DataType.String);
             string pwd2 = (string)Common.sink("PassWord_Input2", MethodType.Form, 10, (int)DataRequired.Required, DataType.String);
-            string pwd72 = "";
-            if (Session["CheckCode"] != null) pwd72 = Session["CheckCode"].ToString();
+            string checkcode = "";
+            if (Session["CheckCode"] != null) checkcode = Session["CheckCode"].ToString();
             Session.Remove("CheckCode");
-            if (pwd72 == "" || imgcode.Text.Trim() != pwd72)
+            if (checkcode == "" || imgcode.Text.Trim() != checkcode)
             {
                 Common.MessBox("验证码错误!!!", "IfarmeRegister.aspx", System.Web.HttpContext.Current);
             }
@@ -50,11 +50,9 @@ namespace CALDARIO
                 Common.MessBox("用户名已经注册!!", "IfarmeRegister.aspx", System.Web.HttpContext.Current);
             if (pwd == pwd2)
             {
-                int i = 0;
                 u.PassWord = Common.md5(pwd,16);
                 u.RoleId = urs.GetDefaultRoles();
-                i = us.RUD_UsersEntity(u);
-                if (i > 0)
+                if (us.RUD_UsersEntity(u) > 0)
                 {
                     Common.MessBox("注册成功,请登录", "Default.aspx", System.Web.HttpContext.Current);
                 }

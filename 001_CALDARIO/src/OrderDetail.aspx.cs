@@ -57,8 +57,8 @@ namespace CALDARIO
             int recordCount = 0;
             QueryParam qp = new QueryParam();
             qp.Where = string.Format(" where OrderNum = '{0}' and OrderNum in (select OrderNum from OrderList where UserId = {1}) ",(OrderNum ?? string.Empty).Replace("'", "''"), Ue.ID);
-            List<OrderDetailEntity> sc = od.GetOrderDetailList(qp, ref recordCount);
-            gvShoppingCart.DataSource = sc;
+            List<OrderDetailEntity> odlist = od.GetOrderDetailList(qp, ref recordCount);
+            gvShoppingCart.DataSource = odlist;
             gvShoppingCart.DataBind();
         }
 

@@ -69,15 +69,13 @@ public class UserLogin : DataLayer.BasePage.UserPage
 
     protected void ImageButton1_Click(object sender, EventArgs e)
     {
-        bool IslgSuccess = false;
 
         
         string lgname =tbloginname.Text.Trim();
         string lgpwd = tbloginpwd.Text.Trim();
        
 
-        IslgSuccess = us.CheckUser(lgname, lgpwd);
-        if (IslgSuccess)
+        if (us.CheckUser(lgname, lgpwd))
         {
             Common.SetCookie(lgname, "FontUser");
             Response.Redirect("UserLogin.aspx");

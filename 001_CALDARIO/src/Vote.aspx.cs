@@ -49,7 +49,7 @@ namespace CALDARIO
         /// </summary>
         private void BindData()
         {
-            VoteClassEntity vcent = vts.GetVoteClassEntityDefault(1);
+            VoteClassEntity vcent = vts.GetVoteClassEntityDefault((int)Language.Font);
             VoteTitle = vcent.VoteTitle;
             List<VoteEntity> velist = vts.GetVoteListByClassId(vcent.ID);
             for (int i = 0; i < velist.Count; i++)
@@ -68,9 +68,9 @@ namespace CALDARIO
         public int ReturnWCount(int Num)
         {
             if (VoteNum == 0) return 1;
-            int wcount = (int)Math.Floor((decimal)Num * 1.000M / VoteNum * 170);
-            if (wcount < 1) wcount = 1;
-            return wcount;
+            int width = (int)Math.Floor(Num * 1.000M / VoteNum * 170);
+            if (width < 1) width = 1;
+            return width;
         }
         #endregion
 	}

@@ -23,8 +23,7 @@ namespace CALDARIO.Admin
             string picPath = UpPhoto();
             if (!string.IsNullOrEmpty(picPath))
             {
-                ClientScriptManager cs = this.Page.ClientScript;
-                cs.RegisterStartupScript(typeof(string), "TabJs", "<script language='javascript'>window.returnVal=\"" + picPath + "\";window.parent.hidePopWin(true);</script>");
+                this.Page.ClientScript.RegisterStartupScript(typeof(string), "TabJs", "<script language='javascript'>window.returnVal=\"" + picPath + "\";window.parent.hidePopWin(true);</script>");
             }
         }
         /// <summary>

@@ -37,16 +37,14 @@ namespace CALDARIO.Login
         /// <param name="e">包含事件数据的对象。</param>
         protected void btSub_Click(object sender, EventArgs e)
         {
-            bool count = false;
-            String CheckMa = CheckCode.Text.Trim();
+            String enteredCode = CheckCode.Text.Trim();
             String name = AdminName.Text.Trim();
             String pwd = Password.Text.Trim();
-            String CheckB = Convert.ToString(Session["CheckCode"]);
+            String checkcode = Convert.ToString(Session["CheckCode"]);
             Session.Remove("CheckCode");
-            if (CheckB != "" && CheckB.Equals(CheckMa))
+            if (checkcode != "" && checkcode.Equals(enteredCode))
             {
-                count = ad.CheckAdminLogin(name,pwd);
-                if (count)
+                if (ad.CheckAdminLogin(name,pwd))
                 {
                     DataLayer.Common.SetCookie(name,"Admin");                    
                     if (!IsLocalUrl(Request["returnurl"]))

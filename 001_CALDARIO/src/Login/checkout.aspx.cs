@@ -10,7 +10,6 @@ namespace CALDARIO.Login
 		protected System.Web.UI.HtmlControls.HtmlForm form1;
 	    protected void Page_Load(object sender, EventArgs e)
 		{
-			String username = this.Context.User.Identity.Name; 
 			 //注销登陆,清除COOKIE
 			FormsAuthentication.SignOut();
 			
