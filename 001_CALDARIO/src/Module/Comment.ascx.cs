@@ -68,7 +68,7 @@ namespace CALDARIO.Module
             ce.Title = PTitle_Input.Text.Trim();
             ce.UserName = PUserName_Input.Text.Trim();
             ce.Email = PEmail_Input.Text.Trim();
-            ce.Languangs = 1;
+            ce.Languangs = (int)Language.Font;
             ce.CContent = PContent_Input.Text.Trim();
             ce.AddDate = DateTime.Now;
             ce.UsserIp = DataLayer.Common.GetIPAddress();

@@ -48,7 +48,7 @@ namespace CALDARIO.Module
             {
                 OrderListEntity ole = new OrderListEntity();
                 ole.OrderAdd = txtUserAddress.Text.Trim();
-                ole.Orderlanguage = 1;
+                ole.Orderlanguage = (int)Language.Font;
                 ole.OrderNum = string.Format("O-{0}", Common.sRndNum(5));
                 ole.OrderPhone = txtUserTel.Text.Trim();
                 ole.OrderPostCode = txtUserPostCode.Text.Trim();
@@ -59,18 +59,17 @@ namespace CALDARIO.Module
                 ole.DataTable_Action_ = DataTable_Action.Insert;
                 ol.RUD_OrderListEntity(ole);
                 List<int> productidlist = SplitProSession();
-                List<int> count = SplitCountSession();
-                List<decimal> pircelist = SplitPrice();
-                decimal counts = GetPriceCount();
+                List<int> countList = SplitCountSession();
+                List<decimal> priceList = SplitPrice();
                 for (int i = 0; i < productidlist.Count; i++)
                 {
                     OrderDetailEntity ode = new OrderDetailEntity();
                     ode.DataTable_Action_ = DataTable_Action.Insert;
-                    ode.Olanguage = 1;
+                    ode.Olanguage = (int)Language.Font;
                     ode.OrderNum = ole.OrderNum;
                     ode.Product_Id = productidlist[i];
-                    ode.Product_Num = count[i];
-                    ode.Price = pircelist[i];
+                    ode.Product_Num = countList[i];
+                    ode.Price = priceList[i];
                     od.RUD_OrderDetailEntity(ode);
                 }
                 DelCart();
@@ -81,13 +80,13 @@ namespace CALDARIO.Module
         {
             if (Ue.ID != 0)
             {
-                List<SCartEntity> sce = sc.GetSCartEntityBy(Ue.ID);
-                for (int i = 0; i < sce.Count; i++)
+                List<SCartEntity> cartRows = sc.GetSCartEntityBy(Ue.ID);
+                for (int i = 0; i < cartRows.Count; i++)
                 {
-                    SCartEntity sc1 = new SCartEntity();
-                    sc1.ID = sce[i].ID;
-                    sc1.DataTable_Action_ = DataTable_Action.Delete;
-                    sc.RUD_SCartEntity(sc1);
+                    SCartEntity cartRow = new SCartEntity();
+                    cartRow.ID = cartRows[i].ID;
+                    cartRow.DataTable_Action_ = DataTable_Action.Delete;
+                    sc.RUD_SCartEntity(cartRow);
                 }
             }
  
@@ -100,10 +99,8 @@ namespace CALDARIO.Module
                 string[] strarray = Session["productids"].ToString().Split(',');
                 for (int i = 0; i < strarray.Length; i++)
                 {
-                    bool b = false;
                     int id = 0;
-                    b = int.TryParse(strarray[i], out id);
-                    if (b) idlist.Add(id);
+                    if (int.TryParse(strarray[i], out id)) idlist.Add(id);
                 }
 
             }
@@ -111,50 +108,44 @@ namespace CALDARIO.Module
         }
         private List<int> SplitCountSession()
         {
-            List<int> idlist = new List<int>();
+            List<int> countList = new List<int>();
             if (Session["count"] != null)
             {
                 string[] strarray = Session["count"].ToString().Split(',');
                 for (int i = 0; i < strarray.Length; i++)
                 {
-                    bool b = false;
-                    int id = 0;
-                    b = int.TryParse(strarray[i], out id);
-                    if (b) idlist.Add(id);
+                    int count = 0;
+                    if (int.TryParse(strarray[i], out count)) countList.Add(count);
                 }
             }
-            return idlist;
+            return countList;
         }
         private decimal  GetPriceCount()
         {
-            decimal count = 0.00m;
+            decimal priceCount = 0.00m;
             if (Session["pricecount"] != null)
             {
-                decimal dd = 0.00m;
-                bool  bidd = false;
-                bidd = decimal.TryParse(Session["pricecount"].ToString(), out dd);
-                if(bidd)
+                decimal price = 0.00m;
+                if (decimal.TryParse(Session["pricecount"].ToString(), out price))
                 {
-                    count = dd;
+                    priceCount = price;
                 }
             }
-            return count;
+            return priceCount;
         }
         private List<decimal> SplitPrice()
         {
-            List<decimal> pircelist = new List<decimal>();
+            List<decimal> priceList = new List<decimal>();
             if (Session["price"] != null)
             {
                 string[] strarray = Session["price"].ToString().Split(',');
                 for (int i = 0; i < strarray.Length; i++)
                 {
-                    bool b = false;
-                    decimal id = 0.00m;
-                    b = decimal.TryParse(strarray[i], out id);
-                    if (b) pircelist.Add(id);
+                    decimal price = 0.00m;
+                    if (decimal.TryParse(strarray[i], out price)) priceList.Add(price);
                 }
             }
-            return pircelist;        
+            return priceList;        
         }
     }
 }

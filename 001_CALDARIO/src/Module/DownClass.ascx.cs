@@ -42,13 +42,12 @@ namespace CALDARIO.Module
         {
             int Icount = 0;
             string Url = "";
-            int Laer = 0;
             QueryParam qp = new QueryParam();
             // Sorted by level then order so each parent's ul element exists before its children
             // are appended to it.
             qp.Orderfld = "ClassLeaf,ClassOrder";
             qp.OrderType = (int)EnumHelper.OrderType.Asc;
-            List<DownClassEntity> ls = dc.GetDownClassList(qp, ref Icount);
+            List<DownClassEntity> list = dc.GetDownClassList(qp, ref Icount);
 
             StringBuilder strbul = new StringBuilder();
             strbul.Append("<script language='JavaScript'>\n");
@@ -56,9 +55,8 @@ namespace CALDARIO.Module
             strbul.Append("$(document).ready(function(){\n");
             strbul.Append("$(\"#downclasstree\").treeview({collapsed: true});\n");
             strbul.Append("var downbranches=\"\";\n");
-            foreach (DownClassEntity item in ls)
+            foreach (DownClassEntity item in list)
             {
-                Laer++;
                 Url = "DownIndex.aspx?DownClassId=" + item.ID.ToString();
                 // Level 1 rows are appended to the tree root; deeper rows go into the ul with id
                 // dcnode plus their parent ID.

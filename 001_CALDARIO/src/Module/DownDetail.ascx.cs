@@ -47,21 +47,20 @@ namespace CALDARIO.Module
         /// </summary>
         private void BindData()
         {
-            DownsEntity sor = new DownsEntity();
-            List<DownsEntity> soryal = new List<DownsEntity>();
-            sor = ds.GetDownsEntity(DId);
-            soryal.Add(sor);
-            rpDownDetail.DataSource = soryal;
+            List<DownsEntity> downList = new List<DownsEntity>();
+            DownsEntity down = ds.GetDownsEntity(DId);
+            downList.Add(down);
+            rpDownDetail.DataSource = downList;
             rpDownDetail.DataBind();
             //下载分类路径
-            DownClassPath = string.Format("<a href=\"DownIndex.aspx\" >所有下载</a>{0}", dc.GetDownClassTitlePath(sor.DClassID, "DownIndex.aspx?DownClassId"));
-            SetTitle(sor.DName, sor.DKey, sor.DDescp, (int)Language.Font);
-            if (soryal.Count != 0)
+            DownClassPath = string.Format("<a href=\"DownIndex.aspx\" >所有下载</a>{0}", dc.GetDownClassTitlePath(down.DClassID, "DownIndex.aspx?DownClassId"));
+            SetTitle(down.DName, down.DKey, down.DDescp, (int)Language.Font);
+            if (downList.Count != 0)
             {
-                DownsEntity sc = soryal[0];
-                sc.Hits += 1;
-                sc.DataTable_Action_ = DataTable_Action.Update;
-                ds.RUD_DownsEntity(sc);
+                DownsEntity row = downList[0];
+                row.Hits += 1;
+                row.DataTable_Action_ = DataTable_Action.Update;
+                ds.RUD_DownsEntity(row);
             }
         }
         #endregion

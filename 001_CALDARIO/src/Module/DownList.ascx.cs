@@ -57,8 +57,8 @@ namespace CALDARIO.Module
             //绑定类别数据
             DownClassPath = string.Format("<a href=\"DownIndex.aspx\">所有下载</a>{0}", dc.GetDownClassTitlePath(DownClassId, "DownIndex.aspx?DownClassId"));
 
-            string tips = ReturnClassName(DownClassId);
-            SetTitle(tips, "", "", (int)Language.Font);
+            string className = ReturnClassName(DownClassId);
+            SetTitle(className, "", "", (int)Language.Font);
         }
 
         protected void downlistpager_PageChanged(object sender, EventArgs e)

@@ -48,7 +48,7 @@ namespace CALDARIO.Module
             QueryParam Query = new QueryParam();
             Query.Orderfld = "MSort";
             Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
-            Query.Where = string.Format(" where Mstate ={0} and Mlanguage = {1}", 1, 1);
+            Query.Where = string.Format(" where Mstate ={0} and Mlanguage = {1}", 1, (int)DataLayer.Language.Font);
             List<MenuClassEntity> mcs = mc.GetMenuClassList(Query, ref count);
             rpMenulist.DataSource = mcs;
             rpMenulist.DataBind();

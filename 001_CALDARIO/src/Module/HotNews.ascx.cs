@@ -54,9 +54,9 @@ namespace CALDARIO.Module
             int DataCount = 0; //返回记录数
 
             //进行查询
-            List<NewsEntity> HotNews = ns.GetNewsList(Qp, ref DataCount);
+            List<NewsEntity> hotNewsList = ns.GetNewsList(Qp, ref DataCount);
 
-            rpHotNews.DataSource = HotNews;
+            rpHotNews.DataSource = hotNewsList;
             rpHotNews.DataBind();
 
 

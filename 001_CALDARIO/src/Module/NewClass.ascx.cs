@@ -51,7 +51,6 @@ namespace CALDARIO.Module
         {
             int count = 0;
             String link = "";
-            int branchescount = 0;
             QueryParam Query = new QueryParam();
             Query.Orderfld = "ClassLeaf,ClassOrder";
             Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
@@ -67,7 +66,6 @@ namespace CALDARIO.Module
 
             foreach (NewClassEntity classentity in nclist)
             {
-                branchescount++;
                 link = "NewIndex.aspx?NewClassId=" + classentity.ID.ToString();
 
                 if (classentity.ClassLeaf == 1)    //如果是节点

@@ -37,14 +37,14 @@ namespace CALDARIO.Module
             NewAddDate = Common.formatDate(n.AddDate);
             NewAutor = n.Plusher;
             //访问数加1
-            int loo = n.NewRcount + 1;
-            NewRcount = loo.ToString();
+            int readCount = n.NewRcount + 1;
+            NewRcount = readCount.ToString();
             //显示内容
             NewContent.Text = n.NewContent;
             //对应的ClassName
             NewClassPath = string.Format("<a href=\"NewIndex.aspx\">所有新闻</a>{0}", nc.GetNewClassTitlePath(n.ClassId, "NewIndex.aspx?NewClassId"));
 
-            n.NewRcount = loo;
+            n.NewRcount = readCount;
             n.DataTable_Action_ = DataTable_Action.Update;
             ns.RUD_NewsEntity(n);
             base.SetTitle(NewTitle, n.NewKey, n.NewDesp, (int)Language.Font);

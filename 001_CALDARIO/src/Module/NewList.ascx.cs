@@ -16,7 +16,7 @@ namespace CALDARIO.Module
     {
         protected Repeater rpNewList;
         protected DataLayer.WebControls.AspNetPager newlistpager;
-        private int NewClasssId = (int)Common.sink("NewClassId", DataLayer.MethodType.QueryString, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
+        private int NewClassId = (int)Common.sink("NewClassId", DataLayer.MethodType.QueryString, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
         private DataLayer.Content.NewClass nc;
         private DataLayer.Content.News ns;
         public string NewClassPath = "";
@@ -37,20 +37,20 @@ namespace CALDARIO.Module
             qp.PageIndex = newlistpager.CurrentPageIndex;
             qp.PageSize = newlistpager.PageSize;
             int Num = 0;
-            if (NewClasssId == 0)
+            if (NewClassId == 0)
             {
                 nsl = ns.GetNewsList(qp, ref Num);
             }
             else
             {
-                nsl = ns.GetNewsListAllByClassId(NewClasssId, qp, ref Num);
+                nsl = ns.GetNewsListAllByClassId(NewClassId, qp, ref Num);
 
             }
             rpNewList.DataSource = nsl;
             rpNewList.DataBind();
             newlistpager.RecordCount = Num;
-            NewClassPath = string.Format("<a href=\"NewIndex.aspx\">所有新闻</a>{0}", nc.GetNewClassTitlePath(NewClasssId, "NewIndex.aspx?NewClassId"));
-            string title = nc.GetNewClassTitle(NewClasssId);
+            NewClassPath = string.Format("<a href=\"NewIndex.aspx\">所有新闻</a>{0}", nc.GetNewClassTitlePath(NewClassId, "NewIndex.aspx?NewClassId"));
+            string title = nc.GetNewClassTitle(NewClassId);
             SetTitle(title, "", "", (int)Language.Font);
         }
 
@@ -61,12 +61,12 @@ namespace CALDARIO.Module
 
         public string ReturnIsPic(int ispic)
         {
-            string PicUrl = "";
+            string picHtml = "";
             if (ispic == 1)
             {
-                PicUrl = "<img src=\"Images/icon-viewpic.gif\"/>";
+                picHtml = "<img src=\"Images/icon-viewpic.gif\"/>";
             }
-            return PicUrl;
+            return picHtml;
 
         }
 

@@ -45,9 +45,9 @@ namespace CALDARIO.Module
             Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Desc;
 
             int count = 0;
-            List<ProductsEntity> probyid = pro.GetProductsList(Query, ref count);
+            List<ProductsEntity> proList = pro.GetProductsList(Query, ref count);
 
-            rpProList.DataSource = probyid;
+            rpProList.DataSource = proList;
             rpProList.DataBind();
 
             this.SetTitle("产品中心", "", "", (int)DataLayer.Language.Font);

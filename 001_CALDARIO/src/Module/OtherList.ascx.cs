@@ -18,7 +18,7 @@ namespace CALDARIO.Module
 
         #region 初始化变量
 
-        private int OtherClasssId = Common.sink<int>("OtherClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        private int OtherClassId = Common.sink<int>("OtherClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string OtherClassPath="";
         DataLayer.Content.OtherClass oc;
         OtherInfo oi;
@@ -43,20 +43,20 @@ namespace CALDARIO.Module
             Qp.PageIndex = otherlistpager.CurrentPageIndex;
             Qp.PageSize = otherlistpager.PageSize;
 
-            int totle = 0;
-            if (OtherClasssId == 0)
+            int count = 0;
+            if (OtherClassId == 0)
             {
-                list = oi.GetOtherInfoList(Qp, ref totle);
+                list = oi.GetOtherInfoList(Qp, ref count);
             }
             else
             {
-                list = oi.GetOtherInfoListAllByClassId(OtherClasssId, Qp, ref totle);
+                list = oi.GetOtherInfoListAllByClassId(OtherClassId, Qp, ref count);
             }
             rpOtherList.DataSource = list;
             rpOtherList.DataBind();
-            otherlistpager.RecordCount = totle;
-            OtherClassPath = string.Format("<a href=\"OtherIndex.aspx\">所有其他信息</a>{0}", oc.GetOtherClassTitlePath(OtherClasssId, "OtherIndex.aspx?OtherClassId"));
-            string ClassTitle = oc.GetOtherClassTitle(OtherClasssId);
+            otherlistpager.RecordCount = count;
+            OtherClassPath = string.Format("<a href=\"OtherIndex.aspx\">所有其他信息</a>{0}", oc.GetOtherClassTitlePath(OtherClassId, "OtherIndex.aspx?OtherClassId"));
+            string ClassTitle = oc.GetOtherClassTitle(OtherClassId);
             SetTitle(ClassTitle, "", "", (int)Language.Font);
         }
 

@@ -40,7 +40,6 @@ namespace CALDARIO.Module
         {
             int count = 0;
             string link = "";
-            int j = 0;
 
             //产品分类
 
@@ -61,7 +60,6 @@ namespace CALDARIO.Module
 
             foreach (var entity in list)
             {
-                j++;
                 link = "ProList.aspx?ProClassId=" + entity.ID.ToString();
                 if (entity.ClassLeaf == 1)
                 {

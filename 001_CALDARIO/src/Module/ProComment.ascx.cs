@@ -52,9 +52,9 @@ namespace CALDARIO.Module
             int DataCount = 0; //返回记录数
 
             //进行查询
-            List<ProCommentEntity> ProducList = pct.GetProCommentList(Qp, ref DataCount, ProId);
+            List<ProCommentEntity> commentList = pct.GetProCommentList(Qp, ref DataCount, ProId);
 
-            rpcommentlist.DataSource = ProducList;
+            rpcommentlist.DataSource = commentList;
             rpcommentlist.DataBind();
         }
 
@@ -63,7 +63,7 @@ namespace CALDARIO.Module
         {
 
             //返回
-            int retsql = 0;
+            int result = 0;
             //实例化
             ProCommentEntity pce = new ProCommentEntity();
 
@@ -71,14 +71,14 @@ namespace CALDARIO.Module
             pce.PTitle = (string)Common.sinkFont("主题", "PTitle_Input", MethodType.Form, 100, (int)DataRequired.Required, DataType.String);//标题
             pce.PUserName = (string)Common.sinkFont("用户名", "PUserName_Input", MethodType.Form, 10, (int)DataRequired.Required, DataType.String);//用户
             pce.PEmail = (string)Common.sinkFont("Email", "PEmail_Input", MethodType.Form, 100, (int)DataRequired.Required, DataType.Email);//用户Email
-            pce.PLanguang = 1; //语言版本
+            pce.PLanguang = (int)Language.Font; //语言版本
             pce.PContent = (string)Common.sinkFont("内容", "PContent_Input", MethodType.Form, 400, (int)DataRequired.Required, DataType.String);//用户内容
             pce.ProId = ProId;  //产品ID
             pce.PAddDate = DateTime.Now; //提交的时间
             pce.PUsserIp = Common.GetIPAddress(); //用户IP
             pce.DataTable_Action_ = DataTable_Action.Insert;
-            retsql = pct.RUD_ProCommentEntity(pce);
-            if (retsql > 0)
+            result = pct.RUD_ProCommentEntity(pce);
+            if (result > 0)
             {
                 Common.MessBox("提交成功", string.Format("ProDetail.aspx?ProId={0}", ProId), HttpContext.Current);
             }

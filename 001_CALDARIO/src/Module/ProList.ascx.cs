@@ -31,7 +31,7 @@ namespace CALDARIO.Module
         {
             //分页控件使用
             prolistpager.PageSize = Common.GetSysSettingCache().FontProsNum;
-            int influencenumber = 0;
+            int count = 0;
             QueryParam qp = new QueryParam();
             qp.ReturnFields = "ProLongName , ProShortName , ProDescp ,ProPrice ,ProPPice , ProBigPic, ProSmallPic";
             qp.Orderfld = "ProSortOrder";
@@ -42,15 +42,15 @@ namespace CALDARIO.Module
             //是否进行了筛选
             if (ProClassId == 0)
             {
-                pl = pro.GetProductsList(qp, ref influencenumber);
+                pl = pro.GetProductsList(qp, ref count);
             }
             else
             {
-                pl = pro.GetProductsListAllByClassId(ProClassId, qp, ref influencenumber);
+                pl = pro.GetProductsListAllByClassId(ProClassId, qp, ref count);
             }
             rpProList.DataSource = pl;
             rpProList.DataBind();
-            prolistpager.RecordCount = influencenumber;
+            prolistpager.RecordCount = count;
             //赋值
             this.ProClassPath = string.Format("<a href=\"ProList.aspx\">所有商品</a>{0}", proc.GetProClassTitlePath(ProClassId, "ProList.aspx?ProClassId"));
             string Pro_ClassName = proc.GetProClassTitle(ProClassId);

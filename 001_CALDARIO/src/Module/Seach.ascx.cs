@@ -42,11 +42,11 @@ namespace CALDARIO.Module
 
             string key=keyword.Text.Trim();
 
-            string backurl = string.Format("?seachtype={0}&key={1}",seachtype,Server.UrlEncode(key));
+            string query = string.Format("?seachtype={0}&key={1}",seachtype,Server.UrlEncode(key));
 
 
 
-            Response.Redirect("SeachResult.aspx" + backurl);
+            Response.Redirect("SeachResult.aspx" + query);
 
 
 

@@ -57,10 +57,10 @@ namespace CALDARIO.Module
         /// </summary>
         private void BindData()
         {
-            List<ShoppingCartEntity> sc = this.sc.GetShoppingCartList(Ue.ID);
-            rpcartlist.DataSource = sc;
+            List<ShoppingCartEntity> cartList = this.sc.GetShoppingCartList(Ue.ID);
+            rpcartlist.DataSource = cartList;
             rpcartlist.DataBind();
-            ProKind = sc.Count.ToString();
+            ProKind = cartList.Count.ToString();
             Session["pricecount"] = PriceCount;
             
             SetTitle("购物车", "", "", (int)Language.Font);          
@@ -88,31 +88,31 @@ namespace CALDARIO.Module
         /// </summary>
         protected void updatecount_Click1(object sender, EventArgs e)
         {
-            List<int> ccount = new List<int>();
-            List<int> sid = new List<int>();
+            List<int> counts = new List<int>();
+            List<int> cartIds = new List<int>();
             foreach (RepeaterItem rpi in rpcartlist.Items)
             {
-                bool bolr = false;
-                bool bolsid = false;
-                int cr;
-                int sidr;
+                bool countOk = false;
+                bool idOk = false;
+                int count;
+                int cartId;
                 TextBox tbcount = rpi.FindControl("tbcount") as TextBox;
                 HiddenField HFcartid = rpi.FindControl("HFcartid") as HiddenField;
-                bolr = int.TryParse(tbcount.Text.Trim(), out cr);
-                bolsid = int.TryParse(HFcartid.Value, out sidr);
-                if (bolr && bolsid)
+                countOk = int.TryParse(tbcount.Text.Trim(), out count);
+                idOk = int.TryParse(HFcartid.Value, out cartId);
+                if (countOk && idOk)
                 {
-                    ccount.Add(Math.Abs(cr));
-                    sid.Add(sidr);
+                    counts.Add(Math.Abs(count));
+                    cartIds.Add(cartId);
                 }
             }
-            for (int i = 0; i < sid.Count; i++)
+            for (int i = 0; i < cartIds.Count; i++)
             {
-                SCartEntity rcTup = sc.GetSCartEntity(sid[i]);
-                rcTup.Count = ccount[i];
-                rcTup.DataTable_Action_ = DataTable_Action.Update;
-                if (rcTup.UserId == Ue.ID)
-                    sc.RUD_SCartEntity(rcTup);
+                SCartEntity cartRow = sc.GetSCartEntity(cartIds[i]);
+                cartRow.Count = counts[i];
+                cartRow.DataTable_Action_ = DataTable_Action.Update;
+                if (cartRow.UserId == Ue.ID)
+                    sc.RUD_SCartEntity(cartRow);
             }
             Response.Redirect("ShoppingCart.aspx");
         }
@@ -122,24 +122,22 @@ namespace CALDARIO.Module
         /// </summary>
         protected void clearcount_Click(object sender, EventArgs e)
         {
-            List<int> sid = new List<int>();
+            List<int> cartIds = new List<int>();
             foreach (RepeaterItem rpi in rpcartlist.Items)
             {
-                bool bolsid = false;
-                int sidr;
+                int cartId;
                 HiddenField HFcartid = rpi.FindControl("HFcartid") as HiddenField;
-                bolsid = int.TryParse(HFcartid.Value, out sidr);
-                if (bolsid)
+                if (int.TryParse(HFcartid.Value, out cartId))
                 {
-                    sid.Add(sidr);
+                    cartIds.Add(cartId);
                 }
             }
-            for (int i = 0; i < sid.Count; i++)
+            for (int i = 0; i < cartIds.Count; i++)
             {
-                SCartEntity rcTup = sc.GetSCartEntity(sid[i]);
-                rcTup.DataTable_Action_ = DataTable_Action.Delete;
-                if (rcTup.UserId == Ue.ID)
-                    sc.RUD_SCartEntity(rcTup);
+                SCartEntity cartRow = sc.GetSCartEntity(cartIds[i]);
+                cartRow.DataTable_Action_ = DataTable_Action.Delete;
+                if (cartRow.UserId == Ue.ID)
+                    sc.RUD_SCartEntity(cartRow);
             }
             Response.Redirect("ShoppingCart.aspx");
         }
@@ -167,15 +165,15 @@ namespace CALDARIO.Module
                 StringBuilder price = new StringBuilder();
                 foreach (RepeaterItem rpi in rpcartlist.Items)
                 {
-                    HiddenField proid = rpi.FindControl("HFid") as HiddenField;
+                    HiddenField proIdField = rpi.FindControl("HFid") as HiddenField;
                     proids.Append(",");
-                    proids.Append(proid.Value);
-                    TextBox proco = rpi.FindControl("tbcount") as TextBox;
+                    proids.Append(proIdField.Value);
+                    TextBox countBox = rpi.FindControl("tbcount") as TextBox;
                     count.Append(",");
-                    count.Append(proco.Text.Trim());
-                    Label prl = rpi.FindControl("lbPrice") as Label;
+                    count.Append(countBox.Text.Trim());
+                    Label priceLabel = rpi.FindControl("lbPrice") as Label;
                     price.Append(",");
-                    price.Append(prl.Text.Trim());
+                    price.Append(priceLabel.Text.Trim());
                 }
                 Session["count"] = count.ToString();
                 Session["productids"] = proids.ToString();
@@ -187,11 +185,11 @@ namespace CALDARIO.Module
         /// <summary>
         /// 返回货币格式
         /// </summary>
-        /// <param name="decstr"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
-        public string DecToString(decimal decstr)
+        public string DecToString(decimal value)
         {
-            return decstr.ToString("f2");
+            return value.ToString("f2");
         }
         #endregion
 }

@@ -56,14 +56,13 @@ namespace CALDARIO.Module
             {
                 Repeater rp = (Repeater)e.Item.FindControl("rpShowNewList");
                 NewClassEntity _cItem = (NewClassEntity)e.Item.DataItem;
-                int ClassId = _cItem.ID;
 
                 QueryParam qp = new QueryParam();
                 qp.PageIndex = 1;
                 // The number of news items per class is taken from the cached site settings.
                 qp.PageSize = Common.GetSysSettingCache().IndexNewsNum;
                 int totalRecord = 0;
-                rp.DataSource = ns.GetNewsListAllByClassId(ClassId, qp, ref totalRecord);
+                rp.DataSource = ns.GetNewsListAllByClassId(_cItem.ID, qp, ref totalRecord);
                 rp.DataBind();
             }
         }

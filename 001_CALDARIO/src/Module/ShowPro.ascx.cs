@@ -58,9 +58,7 @@ namespace CALDARIO.Module
             Query.OrderType = (int)DataLayer.EnumHelper.OrderType.Desc;
             Query.Where = string.Format(" where ProIsNew = 1 and ProIsUp = 1");
             int count = 0;
-            List<ProductsEntity> productslist = pro.GetProductsList(Query, ref count);
-
-            return productslist;
+            return pro.GetProductsList(Query, ref count);
         }
     }
 }

@@ -29,11 +29,6 @@ namespace CALDARIO.Module
 
         private void BindData()
         {
-            QueryParam qp = new QueryParam();
-            qp.ReturnFields = "ClassName";
-            qp.Orderfld = "ClassOrder";
-            qp.OrderType = (int)EnumHelper.OrderType.Asc;
-
             int rc = 0;
             List<ProClassEntity> list = pc.GetProClassChildList(ProClassId,ref rc);
             rpProClass.DataSource = list;

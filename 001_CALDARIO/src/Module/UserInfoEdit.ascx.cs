@@ -85,7 +85,7 @@ namespace CALDARIO.Module
         /// <param name="e">包含事件数据的对象。</param>
         protected void btsub_Click(object sender, EventArgs e)
         {
-            int count = 0;
+            int result = 0;
             string username = HttpContext.Current.User.Identity.Name;
 
             UsersEntity ue = us.GetUsersEntityByName(username);
@@ -93,7 +93,6 @@ namespace CALDARIO.Module
             ue.Email = Email_Input.Text.Trim();
             ue.Phone = Phone_Input.Text.Trim();
             ue.Mobile = Mobile_Input.Text.Trim();
-            ue.Phone = Phone_Input.Text.Trim();
             ue.PostCode = PostCode_Input.Text.Trim();
             ue.Receiver = Receiver_Input.Text.Trim();
             ue.Fax = Fax_Input.Text.Trim();
@@ -101,8 +100,8 @@ namespace CALDARIO.Module
             ue.UAdd = UAdd_Input.Text.Trim();
 
             ue.DataTable_Action_ = DataLayer.DataTable_Action.Update;
-            count = us.RUD_UsersEntity(ue);
-            if (count > 0)
+            result = us.RUD_UsersEntity(ue);
+            if (result > 0)
             {
                 DataLayer.Common.MessBox("更改成功", "UserInfo.aspx", HttpContext.Current);
             }

@@ -39,11 +39,11 @@ namespace CALDARIO.Module
                 if (us.CheckUser(username, txtValidateNum.Text.Trim()))
                 {
                     UsersEntity userinfo = Ue;
-                    int tt = 0;
+                    int result = 0;
                     userinfo.PassWord = Common.md5(txtPwdConfirm.Text.Trim(), 16);
                     userinfo.DataTable_Action_ = DataTable_Action.Update;
-                    tt = us.RUD_UsersEntity(userinfo);
-                    if (tt > 0)
+                    result = us.RUD_UsersEntity(userinfo);
+                    if (result > 0)
                     {
                         Common.MessBox("更新成功", "UserPwdEdit.aspx", HttpContext.Current);
                     }

@@ -51,21 +51,21 @@ namespace CALDARIO.Module
             //投票默认标题
             VoteTitle = vc.VoteTitle;
             VoteId = vc.ID;
-            List<VoteEntity> ve = vts.GetVoteListByClassId(vc.ID);
+            List<VoteEntity> votes = vts.GetVoteListByClassId(vc.ID);
 
             //是否是中文版 是否单选
-            if (vc.VLanguage == 1 && vc.VoteType == 1)
+            if (vc.VLanguage == (int)Language.Font && vc.VoteType == 1)
             {
-                foreach (VoteEntity v in ve)
+                foreach (VoteEntity v in votes)
                 {
                     liVote.Text += string.Format("<input type='radio' id='radio{0}' value='{0}' name='radvote'/>{1}[<font color=\"red\">{2}</font>]<br>", v.ID, v.Question, v.Count);
                 }
                 return;
             }
             //判端单选多选
-            if (vc.VLanguage == 1 && vc.VoteType==0)
+            if (vc.VLanguage == (int)Language.Font && vc.VoteType==0)
             {
-                foreach (VoteEntity v in ve)
+                foreach (VoteEntity v in votes)
                 {
                     liVote.Text += string.Format("<input type='checkbox' id='radio{0}' value='{0}' name='radvote'/>{1}[<font color=\"red\">{2}</font>]<br>", v.ID, v.Question, v.Count);
                 }
@@ -81,7 +81,7 @@ namespace CALDARIO.Module
             string vids = "";
             //获取 提交到的 票选的ID
             if (Request.Form["radvote"] != null)
-                vids = Request.Form["radvote"].ToString();
+                vids = Request.Form["radvote"];
 
             string[] vidarr = vids.Split(new char[1] { ',' });
             int vid = 0;

@@ -15,7 +15,7 @@ namespace CALDARIO.Module
 {
     public class seachResult : DataLayer.BasePage.UserAscx
     {
-        private string prokey = (string)Common.sink("key", MethodType.QueryString, 200, (int)DataRequired.NoRequired,DataType.String);
+        private string key = (string)Common.sink("key", MethodType.QueryString, 200, (int)DataRequired.NoRequired,DataType.String);
         public int seachtype = (int)Common.sink("seachtype", MethodType.QueryString, 200, (int)DataRequired.NoRequired, DataType.Int32);
 
         Pro pro;
@@ -52,9 +52,9 @@ namespace CALDARIO.Module
             {
                 case 1:
                     prolistpager.PageSize = Common.GetSysSettingCache().FontProsNum;
-                    where.AppendFormat(" And ProLongName like '%{0}%' ", Common.inSQL(prokey));
+                    where.AppendFormat(" And ProLongName like '%{0}%' ", Common.inSQL(key));
                     qp.Where = where.ToString();
-                    qp.ReturnFields = "ProLongName , ProShortName , ProDescp ,ProPrice ,ProPPice , ProBigPic, ProSmallPic"; ;
+                    qp.ReturnFields = "ProLongName , ProShortName , ProDescp ,ProPrice ,ProPPice , ProBigPic, ProSmallPic";
                     qp.Orderfld = "ProSortOrder";
                     qp.OrderType = (int)EnumHelper.OrderType.Desc;
                     qp.PageIndex = prolistpager.CurrentPageIndex; 
@@ -69,31 +69,31 @@ namespace CALDARIO.Module
                     break;
                 case 2:
                     newlistpager.PageSize = Common.GetSysSettingCache().FontNewsNum;
-                    where.AppendFormat(" And [Title] like '%{0}%'", Common.inSQL(prokey));
+                    where.AppendFormat(" And [Title] like '%{0}%'", Common.inSQL(key));
                     qp.Where = where.ToString();
                     qp.PageIndex = newlistpager.CurrentPageIndex;
                     qp.PageSize = newlistpager.PageSize;
 
-                    List<NewsEntity> npr = ns.GetNewsList(qp, ref rc);
-                    rpNewList.DataSource = npr;
+                    List<NewsEntity> newsList = ns.GetNewsList(qp, ref rc);
+                    rpNewList.DataSource = newsList;
                     rpNewList.DataBind();
 
                     newlistpager.RecordCount = rc;
                     break;
                 case 3:
                     downlistpager.PageSize = Common.GetSysSettingCache().FontDownsNum;
-                    where.AppendFormat(" And DName like '%{0}%' ", Common.inSQL(prokey));
+                    where.AppendFormat(" And DName like '%{0}%' ", Common.inSQL(key));
                     qp.Where = where.ToString();
                     qp.PageIndex = downlistpager.CurrentPageIndex;
                     qp.PageSize = downlistpager.PageSize;
-                    List<DownsEntity> dpr = ds.GetDownsList(qp,ref rc);
-                    rpDownList.DataSource = dpr;
+                    List<DownsEntity> downList = ds.GetDownsList(qp,ref rc);
+                    rpDownList.DataSource = downList;
                     rpDownList.DataBind();
 
                     downlistpager.RecordCount = rc;
                     break;
             }
-            SetTitle(prokey,"","",(int)Language.Font);
+            SetTitle(key,"","",(int)Language.Font);
            
         }
 
@@ -116,12 +116,12 @@ namespace CALDARIO.Module
 
         public string ReturnIsPic(int ispic)
         {
-            string s = "";
+            string picHtml = "";
             if (ispic == 1)
             {
-                s = "<img src=\"Images/icon-viewpic.gif\"/>";
+                picHtml = "<img src=\"Images/icon-viewpic.gif\"/>";
             }
-            return s;
+            return picHtml;
         }
     }
 }
