@@ -26,11 +26,11 @@ namespace CALDARIO.en.Module
         }
         private void BindData()
         {
-            SystemDataEntity seae = sd.GetSystemDataEntity();
-            Phone = seae.CallPhone;
-            Email = seae.GcEmail;
-            Add = seae.GcAdd;
-            Post = seae.GcPost;
+            SystemDataEntity sde = sd.GetSystemDataEntity();
+            Phone = sde.CallPhone;
+            Email = sde.GcEmail;
+            Add = sde.GcAdd;
+            Post = sde.GcPost;
         }
     }
 }

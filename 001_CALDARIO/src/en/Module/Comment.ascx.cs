@@ -72,7 +72,7 @@ namespace CALDARIO.en.Module
             ce.Title = PTitle_Input.Text.Trim();
             ce.UserName = PUserName_Input.Text.Trim();
             ce.Email = PEmail_Input.Text.Trim();
-            ce.Languangs = 0;
+            ce.Languangs = (int)DataLayer.Language.En;
             ce.CContent = PContent_Input.Text.Trim();
             ce.AddDate = DateTime.Now;
             ce.UsserIp = DataLayer.Common.GetIPAddress();

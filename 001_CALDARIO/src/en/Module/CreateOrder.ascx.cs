@@ -56,7 +56,7 @@ namespace CALDARIO.en.Module
             {
                 OrderListEntity ols = new OrderListEntity();
                 ols.OrderAdd = txtUserAddress.Text.Trim();
-                ols.Orderlanguage = 0;
+                ols.Orderlanguage = (int)Language.En;
                 // The order number is "O-" plus the result of Common.sRndNum(5). Detail rows are
                 // tied to the header only by this number, so it is set before the loop copies it.
                 ols.OrderNum = string.Format( "O-{0}",Common.sRndNum(5));
@@ -78,7 +78,6 @@ namespace CALDARIO.en.Module
                 List<int> proids = SplitProSession();
                 List<int> counts = SplitCountSession();
                 List<decimal> prices = SplitPrice();
-                decimal pricecount = GetPriceCount();
 
                 // The loop runs over the product ids, so counts and prices must hold at least as
                 // many entries as proids.
@@ -86,7 +85,7 @@ namespace CALDARIO.en.Module
                 {
                     OrderDetailEntity ode = new OrderDetailEntity();
                     ode.DataTable_Action_ = DataTable_Action.Insert;
-                    ode.Olanguage = 0;
+                    ode.Olanguage = (int)Language.En;
                     ode.OrderNum = ols.OrderNum;
                     ode.Product_Id = proids[i];
                     ode.Product_Num = counts[i];
@@ -110,11 +109,11 @@ namespace CALDARIO.en.Module
             if (Ue.ID != 0)
             {
                 // One delete call is made per cart row returned for this user id.
-                List<SCartEntity> Scart = sc.GetSCartEntityBy(Ue.ID);
-                for (int n = 0; n < Scart.Count; n++)
+                List<SCartEntity> cartRows = sc.GetSCartEntityBy(Ue.ID);
+                for (int n = 0; n < cartRows.Count; n++)
                 {
                     SCartEntity scae = new SCartEntity();
-                    scae.ID = Scart[n].ID;
+                    scae.ID = cartRows[n].ID;
                     scae.DataTable_Action_ = DataTable_Action.Delete;
                     sc.RUD_SCartEntity(scae);
                 }
@@ -135,10 +134,8 @@ namespace CALDARIO.en.Module
                 string[] strs = str.Split(',');
                 for (int i = 0; i < strs.Length; i++)
                 {
-                    bool boolean = false;
-                    int oo = 0;
-                    boolean = int.TryParse(strs[i], out oo);
-                    if (boolean) retlist.Add(oo);
+                    int id = 0;
+                    if (int.TryParse(strs[i], out id)) retlist.Add(id);
                 }
             }
             return retlist;
@@ -153,10 +150,8 @@ namespace CALDARIO.en.Module
                 string[] strs = str.Split(',');
                 for (int i = 0; i < strs.Length; i++)
                 {
-                    bool boolean = false;
-                    int oo = 0;
-                    boolean = int.TryParse(strs[i], out oo);
-                    if (boolean) retlist.Add(oo);
+                    int count = 0;
+                    if (int.TryParse(strs[i], out count)) retlist.Add(count);
                 }
             }
             return retlist;
@@ -166,18 +161,16 @@ namespace CALDARIO.en.Module
         /// </summary>
         private decimal GetPriceCount()
         {
-            decimal dec = 0.00M;
+            decimal priceCount = 0.00M;
             if (Session["pricecount"] != null)
             {
                 decimal price = 0.00M;
-                bool boolean = false;
-                boolean = decimal.TryParse(Session["pricecount"].ToString(), out price);
-                if (boolean)
+                if (decimal.TryParse(Session["pricecount"].ToString(), out price))
                 {
-                    dec = price;
+                    priceCount = price;
                 }
             }
-            return dec;
+            return priceCount;
         }
         private List<decimal> SplitPrice()
         {
@@ -188,10 +181,8 @@ namespace CALDARIO.en.Module
                 string[] strs = str.Split(',');
                 for (int i = 0; i < strs.Length; i++)
                 {
-                    bool boolean = false;
-                    decimal oo = 0;
-                    boolean = decimal.TryParse(strs[i], out oo);
-                    if (boolean) retlist.Add(oo);
+                    decimal price = 0;
+                    if (decimal.TryParse(strs[i], out price)) retlist.Add(price);
                 }
             }
             return retlist;

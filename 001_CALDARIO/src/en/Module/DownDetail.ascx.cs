@@ -32,9 +32,8 @@ namespace CALDARIO.en.Module
         }
         private void BindData()
         {
-            EnDownsEntity de = new EnDownsEntity();
             List<EnDownsEntity> l = new List<EnDownsEntity>();
-            de = ds.GetEnDownsEntity(DId);
+            EnDownsEntity de = ds.GetEnDownsEntity(DId);
             l.Add(de);
             this.rpDownDetail.DataSource = l;
             this.rpDownDetail.DataBind();

@@ -77,8 +77,8 @@ namespace CALDARIO.en.Module
             DownCount = count.ToString();
             DownClassPath = string.Format("<a href=\"EnDownIndex.aspx\">All Downs</a>{0}",dc.GetEnDownClassTitlePath(DownClassId,"EnDownIndex.aspx?DownClassId"));
 
-            String NewClassName = ReturnClassName(DownClassId);
-            this.SetTitle(NewClassName,"","",(int)DataLayer.Language.En);
+            String className = ReturnClassName(DownClassId);
+            this.SetTitle(className,"","",(int)DataLayer.Language.En);
         }
 
         /// <summary>

@@ -26,8 +26,7 @@ namespace CALDARIO.en.Module
         }
 
         /// <summary>
-        /// Lists only links with Flanguage 0, ordered by ID with OrderType 1, the value the admin
-        /// grid marks as descending.
+        /// Lists only links with Flanguage 0, ordered by ID descending.
         /// </summary>
         private void BindData()
         {
@@ -36,8 +35,8 @@ namespace CALDARIO.en.Module
             qd.Orderfld = "ID";
             qd.OrderType = (int)EnumHelper.OrderType.Desc;
             int RecordCount = 0;
-            List<FriendLinksEntity> aedlist = fls.GetFriendLinksList(qd, out RecordCount);
-            rpFriendLinks.DataSource = aedlist;
+            List<FriendLinksEntity> links = fls.GetFriendLinksList(qd, out RecordCount);
+            rpFriendLinks.DataSource = links;
             rpFriendLinks.DataBind();
         }
     }

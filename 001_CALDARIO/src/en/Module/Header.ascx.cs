@@ -27,7 +27,7 @@ namespace CALDARIO.en.Module
             QueryParam qp = new QueryParam();
             qp.Orderfld = "MSort";
             qp.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
-            qp.Where = string.Format(" where Mstate ={0} and Mlanguage = {1}", 1, 0);
+            qp.Where = string.Format(" where Mstate ={0} and Mlanguage = {1}", 1, (int)DataLayer.Language.En);
             List<MenuClassEntity> menus = mc.GetMenuClassList(qp, ref totalCount);
             rpMenulist.DataSource = menus;
             rpMenulist.DataBind();

@@ -39,7 +39,6 @@ namespace CALDARIO.en.Module
         { 
             int total=0;
             string LinkUrl = "";
-            int indexnum = 0;
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
             qp.OrderType = (int)EnumHelper.OrderType.Asc;
@@ -54,7 +53,6 @@ namespace CALDARIO.en.Module
 
                 foreach (EnNewClassEntity en in list)
                 {
-                    indexnum ++;
                     LinkUrl = string.Format("EnNewIndex.aspx?NewClassId={0}", en.ID.ToString());
                     if (en.EnClassLeaf == 1)
                     {

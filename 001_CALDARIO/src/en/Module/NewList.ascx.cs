@@ -19,7 +19,7 @@ namespace CALDARIO.en.Module
         private EnNews ns;
         protected Repeater rpNewList;
         protected DataLayer.WebControls.AspNetPager newlistpager;
-        int NewClasssId = (int)Common.sink("NewClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
+        int NewClassId = (int)Common.sink("NewClassId", MethodType.QueryString, 10, (int)DataRequired.NoRequired, DataType.Int32);
         public string NewClassPath = "";
         #endregion
 
@@ -53,13 +53,13 @@ namespace CALDARIO.en.Module
             qp.PageSize = newlistpager.PageSize;
 
             int rc = 0;
-            if (NewClasssId == 0)
+            if (NewClassId == 0)
             {
                 news = ns.GetEnNewsList(qp, ref rc);
             }
             else
             {
-                news = ns.GetEnNewsListAllByClassId(NewClasssId, qp, ref rc);
+                news = ns.GetEnNewsListAllByClassId(NewClassId, qp, ref rc);
             }
 
             rpNewList.DataSource = news;
@@ -72,10 +72,10 @@ namespace CALDARIO.en.Module
             newlistpager.CustomInfoHTML = "Record Count：{0}  Page：{1}{4}{2}  Record：{3}";
             newlistpager.RecordCount = rc;
 
-            NewClassPath =  String.Format("<a href=\"EnNewIndex.aspx\">All News</a>{0}", nc.GetEnNewClassTitlePath(NewClasssId, "EnNewIndex.aspx?NewClassId"));
+            NewClassPath =  String.Format("<a href=\"EnNewIndex.aspx\">All News</a>{0}", nc.GetEnNewClassTitlePath(NewClassId, "EnNewIndex.aspx?NewClassId"));
 
-            string TempPath = nc.GetEnNewClassTitle(NewClasssId);
-            SetTitle(TempPath, "", "", (int)Language.En);
+            string title = nc.GetEnNewClassTitle(NewClassId);
+            SetTitle(title, "", "", (int)Language.En);
         }
 
         protected void newlistpager_Changed(object sender, EventArgs e)

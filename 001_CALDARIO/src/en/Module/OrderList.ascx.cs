@@ -46,9 +46,9 @@ namespace CALDARIO.en.Module
 
                 int count = 0;
 
-                List<OrderListEntity> gblist = ol.GetOrderListList(Query, ref count);
+                List<OrderListEntity> orders = ol.GetOrderListList(Query, ref count);
 
-                rporderlist.DataSource = gblist;
+                rporderlist.DataSource = orders;
                 rporderlist.DataBind();
             }
 

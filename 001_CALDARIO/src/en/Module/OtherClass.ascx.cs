@@ -34,7 +34,6 @@ namespace CALDARIO.en.Module
         {
             int totalcount = 0;
             string branchesUrl = "";
-            int _id = 0;
             QueryParam qm = new QueryParam();
             qm.Orderfld = "EnClassLeaf,EnClassOrder";
             qm.OrderType = (int)DataLayer.EnumHelper.OrderType.Asc;
@@ -49,7 +48,6 @@ namespace CALDARIO.en.Module
             // of its parent leaves it with no target.
             foreach (EnOtherClassEntity eno in enClist)
             {
-                _id++;
                 branchesUrl = "EnOtherIndex.aspx?OtherClassId=" + eno.ID.ToString();
                 // EnClassLeaf 1 rows hang directly off the tree root; every other row hangs off
                 // the ul of its parent.

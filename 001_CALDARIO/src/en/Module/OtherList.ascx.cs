@@ -16,7 +16,7 @@ namespace CALDARIO.en.Module
     {
         protected System.Web.UI.WebControls.Repeater rpOtherList;
         protected DataLayer.WebControls.AspNetPager otherlistpager;
-        private int OtherClasssId = (int)DataLayer.Common.sink("OtherClassId", DataLayer.MethodType.Request, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
+        private int OtherClassId = (int)DataLayer.Common.sink("OtherClassId", DataLayer.MethodType.Request, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
         private DataLayer.Content.EnOtherClass oc;
         private DataLayer.Content.EnOtherInfo oi;
         public string OtherClassPath = "";
@@ -41,14 +41,14 @@ namespace CALDARIO.en.Module
             qp.PageSize = this.otherlistpager.PageSize;
             int count = 0;
             //如果全部
-            if (OtherClasssId == 0)
+            if (OtherClassId == 0)
             {
                 //显示全部
                 list = oi.GetEnOtherInfoList(qp, ref count);
             }
             else
             {
-                list = oi.GetEnOtherInfoListAllByClassId(OtherClasssId, qp, ref count);
+                list = oi.GetEnOtherInfoListAllByClassId(OtherClassId, qp, ref count);
             }
             this.rpOtherList.DataSource = list;
             this.rpOtherList.DataBind();
@@ -61,8 +61,8 @@ namespace CALDARIO.en.Module
             otherlistpager.RecordCount = count;
             // The breadcrumb always starts with the All Others link, followed by the path for the
             // chosen class.
-            this.OtherClassPath = string.Format("<a href=\"EnOtherIndex.aspx\">All Others</a>{0}", oc.GetEnOtherClassTitlePath(this.OtherClasssId, "EnOtherIndex.aspx?OtherClassId"));
-            string title = oc.GetEnOtherClassTitle(this.OtherClasssId);
+            this.OtherClassPath = string.Format("<a href=\"EnOtherIndex.aspx\">All Others</a>{0}", oc.GetEnOtherClassTitlePath(this.OtherClassId, "EnOtherIndex.aspx?OtherClassId"));
+            string title = oc.GetEnOtherClassTitle(this.OtherClassId);
             SetTitle(title, "", "", (int)Language.En);
         }
 

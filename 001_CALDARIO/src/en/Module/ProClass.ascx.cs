@@ -44,12 +44,11 @@ namespace CALDARIO.en.Module
         {
             int pcCount = 0;
             string strLink = "";
-            int dsCount = 0;
 
             QueryParam param = new QueryParam();
             param.Orderfld = "EnClassLeaf,EnClassOrder";
             param.OrderType = (int)EnumHelper.OrderType.Asc;
-            List<EnProClassEntity> ncList = pc.GetEnProClassList(param,ref pcCount);
+            List<EnProClassEntity> list = pc.GetEnProClassList(param,ref pcCount);
             System.Text.StringBuilder strJs = new System.Text.StringBuilder();
             strJs.Append("<script language='JavaScript'>\n");
             strJs.Append("$(document).ready(function(){\n");
@@ -57,10 +56,9 @@ namespace CALDARIO.en.Module
             strJs.Append("$(\"#proclasstree\").treeview({collapsed: true});\n");
             strJs.Append("var probranches=\"\";\n");
 
-            foreach (EnProClassEntity row in ncList)
+            foreach (EnProClassEntity row in list)
             {
                 //遍历
-                dsCount += 1;
                 strLink = "EnProList.aspx?ProClassId=" + row.ID.ToString();
                 //添加最外层节点，没有子节点，不做子节点的ID
                 if (row.EnClassLeaf == 1)

@@ -46,8 +46,8 @@
               // The user name is limited to 10 characters, much shorter than the other fields.
               pce.PUserName = (string)DataLayer.Common.sinkFont("用户名", "PUserName_Input", DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
               pce.PEmail = (string)DataLayer.Common.sinkFont("Email", "PEmail_Input", DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Email);
-              // PLanguang 0 tags the comment as coming from the English pages.
-              pce.PLanguang = 0;
+              // PLanguang Language.En tags the comment as coming from the English pages.
+              pce.PLanguang = (int)Language.En;
               pce.PContent = (string)DataLayer.Common.sinkFont("内容", "PContent_Input", DataLayer.MethodType.Form, 400, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
               pce.ProId = this.ProId;
               pce.PAddDate = DateTime.Now;

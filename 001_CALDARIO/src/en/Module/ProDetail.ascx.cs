@@ -80,7 +80,7 @@ namespace CALDARIO.en.Module
         }
 
         /// <summary>
-        /// Only signed-in users can add to the cart; this module uses language flag 0. An existing
+        /// Only signed-in users can add to the cart; this module uses language flag Language.En. An existing
         /// cart row has its Count raised by one; otherwise a new row starts at 1. A return value
         /// above 0 counts as success.
         /// </summary>
@@ -88,14 +88,14 @@ namespace CALDARIO.en.Module
         {
             if (Ue.ID != 0)
             {
-                int rowid = 0;
+                int result = 0;
                 // The row is fetched before the existence check, so the Edit path keeps the stored
                 // fields. Only the Add path sets ProId and UserId.
-                SCartEntity se = sc.GetCartEntityBy(ProId, Ue.ID, 0);
+                SCartEntity se = sc.GetCartEntityBy(ProId, Ue.ID, (int)Language.En);
                 se.CAddDate = System.DateTime.Now;
-                se.Clanguage = 0;
+                se.Clanguage = (int)Language.En;
                 se.CheckOut = 0;
-                if (sc.IsInCart(ProId, Ue.ID, 0))
+                if (sc.IsInCart(ProId, Ue.ID, (int)Language.En))
                 {
                     se.DataTable_Action_ = DataTable_Action.Update;
                     se.Count += 1;
@@ -108,8 +108,8 @@ namespace CALDARIO.en.Module
                     se.DataTable_Action_ = DataTable_Action.Insert;
                 }
 
-                rowid = sc.RUD_SCartEntity(se);
-                if (rowid > 0) Common.MessBox("添加到购物车成功", "EnShoppingCart.aspx", System.Web.HttpContext.Current);
+                result = sc.RUD_SCartEntity(se);
+                if (result > 0) Common.MessBox("添加到购物车成功", "EnShoppingCart.aspx", System.Web.HttpContext.Current);
                 else Common.MessBox("添加到购物车失败", string.Format("EnProDetail.aspx?ProId={0}", ProId), System.Web.HttpContext.Current);
             }
             else

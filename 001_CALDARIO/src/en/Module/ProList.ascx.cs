@@ -53,7 +53,7 @@ namespace CALDARIO.en.Module
         private void BindData()
         {
             //查询返回的字段，按类型and 新闻发布时间
-            prolistpager.PageSize = Common.GetSysSettingCache().FontProsNum; ;
+            prolistpager.PageSize = Common.GetSysSettingCache().FontProsNum;
 
 
             QueryParam Qp = new QueryParam();

@@ -35,16 +35,16 @@ namespace CALDARIO.en.Module
 
         public string RetrunHref(int ctype, string Num)
         {
-            string Herf = "";
+            string href = "";
             if (ctype == 1)
             {
-                Herf = string.Format(@"tencent://message/?uin={0}&Site=QQ:{0}&Menu=yes", Num);
+                href = string.Format(@"tencent://message/?uin={0}&Site=QQ:{0}&Menu=yes", Num);
             }
             else
             {
-                Herf = string.Format(@"msnim:chat?contact={0}&Site={0}", Num);
+                href = string.Format(@"msnim:chat?contact={0}&Site={0}", Num);
             }
-            return Herf;
+            return href;
         }
 
 

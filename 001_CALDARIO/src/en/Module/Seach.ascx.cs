@@ -34,9 +34,9 @@ namespace CALDARIO.en.Module
                 seachtype = 3;
             }
             string key =keyword.Text.Trim();
-            string url
+            string query
                 = string.Format("?seachtype={0}&key={1}",seachtype,HttpUtility.UrlEncode(key));
-            Response.Redirect("EnSeachResult.aspx"+url);
+            Response.Redirect("EnSeachResult.aspx"+query);
 
 
         }

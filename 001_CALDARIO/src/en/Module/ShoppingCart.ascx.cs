@@ -92,11 +92,9 @@ namespace CALDARIO.en.Module
             List<int> cartidlist = new List<int>();
             foreach (RepeaterItem rpitem in rpcartlist.Items)
             {
-                bool isint = false;
                 int cartid = 0;
                 HiddenField hf = rpitem.FindControl("HFcartid") as HiddenField;
-                isint = int.TryParse(hf.Value, out cartid);
-                if (isint)
+                if (int.TryParse(hf.Value, out cartid))
                 {
                     cartidlist.Add(cartid);
                 }
@@ -126,7 +124,7 @@ namespace CALDARIO.en.Module
             if (rpcartlist.Items.Count > 0)
             {
                 StringBuilder sbidlist = new StringBuilder();
-                StringBuilder sbcountiist = new StringBuilder();
+                StringBuilder sbcountlist = new StringBuilder();
                 StringBuilder sbpricelist = new StringBuilder();
                 foreach (RepeaterItem rpitem in rpcartlist.Items)
                 {
@@ -134,13 +132,13 @@ namespace CALDARIO.en.Module
                     sbidlist.Append(",");
                     sbidlist.Append(hf.Value);
                     TextBox tb = rpitem.FindControl("tbcount") as TextBox;
-                    sbcountiist.Append(",");
-                    sbcountiist.Append(tb.Text.Trim());
+                    sbcountlist.Append(",");
+                    sbcountlist.Append(tb.Text.Trim());
                     Label lb = rpitem.FindControl("lbPrice") as Label;
                     sbpricelist.Append(",");
                     sbpricelist.Append(lb.Text.Trim());
                 }
-                Session["count"] = sbcountiist.ToString();
+                Session["count"] = sbcountlist.ToString();
                 Session["productids"] = sbidlist.ToString();
                 Session["price"] = sbpricelist.ToString();
                 Response.Redirect("EnCreatOrder.aspx");
@@ -149,9 +147,9 @@ namespace CALDARIO.en.Module
         /// <summary>
         /// 格式化字符串为货币
         /// </summary>
-        public string DecToString(Decimal decstr)
+        public string DecToString(Decimal value)
         {
-            return decstr.ToString("f2");
+            return value.ToString("f2");
         }
     }
 }

@@ -69,12 +69,11 @@ namespace CALDARIO.en.Module
             {
                 Repeater rp = (Repeater)e.Item.FindControl("rpShowNewList");
                 EnNewClassEntity nce = (EnNewClassEntity)e.Item.DataItem;
-                int NewClassId = nce.ID;     //取栏目ID
                 QueryParam Query = new QueryParam();
                 Query.PageIndex = 1;
                 Query.PageSize = DataLayer.Common.GetSysSettingCache().IndexNewsNum; //显示数量
                 int count = 0;
-                rp.DataSource = ns.GetEnNewsListAllByClassId(NewClassId, Query, ref count);
+                rp.DataSource = ns.GetEnNewsListAllByClassId(nce.ID, Query, ref count);
                 rp.DataBind();
             }
         }

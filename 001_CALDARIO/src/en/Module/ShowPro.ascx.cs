@@ -54,8 +54,7 @@ namespace CALDARIO.en.Module
             // Only products marked both new and listed appear here.
             pa.Where = string.Format(" where EnProIsNew = 1 and EnProIsUp = 1");
             int pcount = 0;
-            List<EnProductsEntity> ls = pro.GetEnProductsList(pa, ref pcount);
-            return ls;
+            return pro.GetEnProductsList(pa, ref pcount);
         }
     }
 }

@@ -35,11 +35,6 @@ namespace CALDARIO.en.Module
         /// </summary>
         private void BindData()
         {
-            QueryParam Qp = new QueryParam();
-            Qp.ReturnFields = "ClassName";
-            Qp.Orderfld = "ClassOrder";
-            Qp.OrderType = (int)EnumHelper.OrderType.Asc;
-
             int DataCount = 0; //返回记录数
 
             //查询当前分类的子分类

@@ -84,7 +84,7 @@ namespace CALDARIO.en.Module
         //用户信息修改
         protected void btsub_Click(object sender, EventArgs e)
         {
-            int retsql = 0;
+            int result = 0;
 
             //获取用户名
             string UserName = HttpContext.Current.User.Identity.Name;
@@ -97,7 +97,6 @@ namespace CALDARIO.en.Module
             user.Email = Email_Input.Text.Trim();
             user.Phone = Phone_Input.Text.Trim();
             user.Mobile = Mobile_Input.Text.Trim();
-            user.Phone = Phone_Input.Text.Trim();
             user.PostCode = PostCode_Input.Text.Trim();
             user.Receiver = Receiver_Input.Text.Trim();
             user.Fax = Fax_Input.Text.Trim();
@@ -106,8 +105,8 @@ namespace CALDARIO.en.Module
 
 
             user.DataTable_Action_ = DataTable_Action.Update;
-            retsql = us.RUD_UsersEntity(user);
-            if (retsql > 0)
+            result = us.RUD_UsersEntity(user);
+            if (result > 0)
             {
                 Common.MessBox("Update Success", "EnUserInfo.aspx", HttpContext.Current);
             }

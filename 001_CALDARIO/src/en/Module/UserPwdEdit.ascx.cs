@@ -65,11 +65,11 @@ namespace CALDARIO.en.Module
                 if (us.CheckUser(UserName, txtValidateNum.Text.Trim()))
                 {
                     UsersEntity ue = Ue;                
-                    int i = 0;
+                    int result = 0;
                     ue.PassWord = Common.md5(txtPwdConfirm.Text.Trim(), 16);
                     ue.DataTable_Action_ = DataTable_Action.Update;
-                    i = us.RUD_UsersEntity(ue);
-                    if (i > 0)
+                    result = us.RUD_UsersEntity(ue);
+                    if (result > 0)
                     {
                         Common.MessBox("Update Success", "EnUserPwdEdit.aspx", HttpContext.Current);
                     }

@@ -44,11 +44,11 @@ namespace CALDARIO.en.Module
         /// </summary>
         void BindData()
         {
-            VoteClassEntity vtd = vts.GetVoteClassEntityDefault(0);
+            VoteClassEntity vtd = vts.GetVoteClassEntityDefault((int)DataLayer.Language.En);
             VoteTitle = vtd.VoteTitle;
             VoteId = vtd.ID;
             List<VoteEntity> lstVoteEntity = vts.GetVoteListByClassId(vtd.ID);
-            if (vtd.VLanguage == 0 && vtd.VoteType == 1)   //单选投票，语言为英文
+            if (vtd.VLanguage == (int)DataLayer.Language.En && vtd.VoteType == 1)   //单选投票，语言为英文
             {
                 foreach (VoteEntity vte in lstVoteEntity)
                 {
@@ -57,7 +57,7 @@ namespace CALDARIO.en.Module
                 }
             }
             else
-                if (vtd.VLanguage == 0 && vtd.VoteType == 0)   //多选投票，语言为英文
+                if (vtd.VLanguage == (int)DataLayer.Language.En && vtd.VoteType == 0)   //多选投票，语言为英文
                 {
                     foreach (VoteEntity vte in lstVoteEntity)
                     {
@@ -75,7 +75,7 @@ namespace CALDARIO.en.Module
         protected void imgvotebt_Click(object sender, EventArgs e)
         {
             String strvoteid = "";
-            if (Request.Form["radvote"] != null) strvoteid = Request.Form["radvote"].ToString();
+            if (Request.Form["radvote"] != null) strvoteid = Request.Form["radvote"];
             String[] arrvoteid = strvoteid.Split(',');
             int vid = 0;
             for (int i = 0; i < arrvoteid.Length; i++)

@@ -23,7 +23,7 @@ namespace CALDARIO.en.Module
         protected DataLayer.WebControls.AspNetPager newlistpager;
         protected Repeater rpDownList;
         protected DataLayer.WebControls.AspNetPager downlistpager;
-        private string prokey = (string)Common.sink("key", MethodType.QueryString, 200, (int)DataRequired.NoRequired, DataType.String);
+        private string key = (string)Common.sink("key", MethodType.QueryString, 200, (int)DataRequired.NoRequired, DataType.String);
         public int seachtype = (int)Common.sink("seachtype", MethodType.QueryString, 200, (int)DataRequired.NoRequired, DataType.Int32);
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -43,43 +43,43 @@ namespace CALDARIO.en.Module
             {
                 case 1:
                     this.prolistpager.PageSize = Common.GetSysSettingCache().FontProsNum;
-                    sb.AppendFormat(" And EnProLongName like '%{0}%' ",Common.inSQL(prokey));
+                    sb.AppendFormat(" And EnProLongName like '%{0}%' ",Common.inSQL(key));
                     q.Where = sb.ToString();
                     q.ReturnFields = "EnProLongName , EnProShortName , EnProDescp ,EnProPrice ,EnProPPice , EnProBigPic, EnProSmallPic";
                     q.Orderfld = "EnProSortOrder";
                     q.OrderType = (int)EnumHelper.OrderType.Desc;
                     q.PageIndex = prolistpager.CurrentPageIndex;
                     q.PageSize = prolistpager.PageSize;
-                    List<DataLayer.Components.EnProductsEntity> l = pro.GetEnProductsList(q, ref totalcount);
-                    this.rpProList.DataSource = l;
+                    List<DataLayer.Components.EnProductsEntity> proList = pro.GetEnProductsList(q, ref totalcount);
+                    this.rpProList.DataSource = proList;
                     this.rpProList.DataBind();
                     this.prolistpager.RecordCount = totalcount;
                     break;
                 case 2:
                     this.newlistpager.PageSize = Common.GetSysSettingCache().FontNewsNum;
-                    sb.AppendFormat(" And [EnTitle] like '%{0}%'",Common.inSQL(prokey));
+                    sb.AppendFormat(" And [EnTitle] like '%{0}%'",Common.inSQL(key));
                     q.Where = sb.ToString();
                     q.PageIndex = this.newlistpager.CurrentPageIndex;
                     q.PageSize = this.newlistpager.PageSize;
-                    List<DataLayer.Components.EnNewsEntity> ll = ns.GetEnNewsList(q, ref totalcount);
-                    this.rpNewList.DataSource = ll;
+                    List<DataLayer.Components.EnNewsEntity> newsList = ns.GetEnNewsList(q, ref totalcount);
+                    this.rpNewList.DataSource = newsList;
                     this.rpNewList.DataBind();
                     this.newlistpager.RecordCount = totalcount;
                     break;
                 case 3:
                     this.downlistpager.PageSize = Common.GetSysSettingCache().FontDownsNum;
-                    sb.AppendFormat(" And EnDName like '%{0}%' ",Common.inSQL(prokey));
+                    sb.AppendFormat(" And EnDName like '%{0}%' ",Common.inSQL(key));
                     q.Where = sb.ToString();
                     q.PageIndex = this.downlistpager.CurrentPageIndex;
                     q.PageSize = this.downlistpager.PageSize;
-                    List<DataLayer.Components.EnDownsEntity> lk =  ds.GetEnDownsList(q, out totalcount);
-                    this.rpDownList.DataSource= lk;
+                    List<DataLayer.Components.EnDownsEntity> downList =  ds.GetEnDownsList(q, out totalcount);
+                    this.rpDownList.DataSource= downList;
                     this.rpDownList.DataBind();
                     this.downlistpager.RecordCount = totalcount;
                     break;
                 
             }
-            SetTitle(prokey, "", "", (int)Language.En);
+            SetTitle(key, "", "", (int)Language.En);
         }
         protected void downlistpager_PageChanged(object sender, EventArgs e)
         {
@@ -96,12 +96,12 @@ namespace CALDARIO.en.Module
 
         public string ReturnIsPic(int ispic)
         {
-            string tmstr = "";
+            string picHtml = "";
             if (ispic == 1)
             {
-                tmstr = "<img src=\"Images/icon-viewpic.gif\"/>";
+                picHtml = "<img src=\"Images/icon-viewpic.gif\"/>";
             }
-            return tmstr;
+            return picHtml;
         }
     }
 }
