@@ -38,8 +38,8 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         {
             //获得职位列表
             int iCount = 0;
-            List<AdminRolesEntity> icList = ar.GetAdminRolesList(new QueryParam(), ref iCount);
-            drRole.DataSource = icList;
+            List<AdminRolesEntity> roleList = ar.GetAdminRolesList(new QueryParam(), ref iCount);
+            drRole.DataSource = roleList;
             drRole.DataTextField = "RoleName";
             drRole.DataValueField = "ID";
             drRole.DataBind();

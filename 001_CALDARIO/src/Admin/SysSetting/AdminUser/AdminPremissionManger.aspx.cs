@@ -47,8 +47,8 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         /// </summary>
         private void OnDisp()
         {
-            List<ModuleEntity> ListMes = adp.GetModeuleList();
-            Module_Main.DataSource = ListMes;
+            List<ModuleEntity> moduleList = adp.GetModeuleList();
+            Module_Main.DataSource = moduleList;
             Module_Main.DataBind();
         }
         /// <summary>
@@ -110,7 +110,7 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
             AdminPremissionEntity Ade = adp.GetAdminPremissionBy(RoleID, temp.PageCode);
             string checkimg = string.Format("<img src='{0}'>", ResolveClientUrl("~/Admin/images/ok.gif"));
             string wrongimg = string.Format("<img src='{0}'>", ResolveClientUrl("~/Admin/images/wrong.gif"));
-            string img = "";
+            string cellHtml = "";
             string ischeck = "";
             int i = 1;
             for (int j = 0; j < 4; j++)
@@ -121,19 +121,19 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
                 {
                     if ((Ade.PValue & i) == i)
                     {
-                        img = checkimg;
+                        cellHtml = checkimg;
                         ischeck = "checked";
                     }
                     else
                     {
-                        img = wrongimg;
+                        cellHtml = wrongimg;
                         ischeck = "";
                     }
                     if (CMD == "Edit")
                     {
-                        img = string.Format("<input type=checkbox id='PageCode{0}' name='PageCode{0}' value={1}  {2}>", temp.PageCode, i, ischeck);
+                        cellHtml = string.Format("<input type=checkbox id='PageCode{0}' name='PageCode{0}' value={1}  {2}>", temp.PageCode, i, ischeck);
                     }
-                    Lab.Text = img;
+                    Lab.Text = cellHtml;
                 }
             }
         }

@@ -137,8 +137,8 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
                     {
                         if (item.Controls[0] is LinkButton)
                         {
-                            string sortOrder = (item.Controls[0] as LinkButton).CommandArgument;
-                            if (sortOrder == Orderfld)
+                            string sortField = (item.Controls[0] as LinkButton).CommandArgument;
+                            if (sortField == Orderfld)
                             {
                                 LinkButton btn = (LinkButton)item.Controls[0];
                                 btn.Text += string.Format("<img src='{0}' border='0'>", OrderType == (int)EnumHelper.OrderType.Asc ? Page.ResolveUrl("~/Admin/images/sort_asc.gif") : Page.ResolveUrl("~/Admin/images/sort_desc.gif"));

@@ -81,9 +81,9 @@ namespace CALDARIO.Admin.SysSetting.AdminUser
         private void OnStartData(AdminEntity ae)
         {
             UserName_Input.Text = ae.UserName;
-            IsLock.Checked = ae.IsLock == 1 ? true : false;
-            int ipagecount=0;
-            List<AdminRolesEntity> list = ar.GetAdminRolesList(new QueryParam(), ref ipagecount);
+            IsLock.Checked = ae.IsLock == 1;
+            int count=0;
+            List<AdminRolesEntity> list = ar.GetAdminRolesList(new QueryParam(), ref count);
             drRole.DataSource = list;
             drRole.DataTextField = "RoleName";
             drRole.DataValueField = "ID";

@@ -103,10 +103,10 @@ namespace CALDARIO.Admin.SysSetting.Comm
         {
             this.CheckCurrentRole("LJ0022", PopedomType.Delete);
             int result = 0;
-            CommentEntity ole = new CommentEntity();
-            ole.ID = id;
-            ole.DataTable_Action_ = DataTable_Action.Delete;
-            result = cts.RUD_CommentEntity(ole);
+            CommentEntity ce = new CommentEntity();
+            ce.ID = id;
+            ce.DataTable_Action_ = DataTable_Action.Delete;
+            result = cts.RUD_CommentEntity(ce);
             if (result > 0)
             {
                 EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("WebComment.aspx"));

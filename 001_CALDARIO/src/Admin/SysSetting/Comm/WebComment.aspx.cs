@@ -150,8 +150,8 @@ namespace CALDARIO.Admin.SysSetting.Comm
                     {
                         if (item.Controls[0] is LinkButton)
                         {
-                            string sortOrder = (item.Controls[0] as LinkButton).CommandArgument;
-                            if (sortOrder == Orderfld)
+                            string sortField = (item.Controls[0] as LinkButton).CommandArgument;
+                            if (sortField == Orderfld)
                             {
                                 LinkButton btn = (LinkButton)item.Controls[0];
                                 btn.Text += string.Format("<img src='{0}' border='0'>", OrderType == (int)EnumHelper.OrderType.Asc ? Page.ResolveUrl("~/Admin/images/sort_asc.gif") : Page.ResolveUrl("~/Admin/images/sort_desc.gif"));
@@ -182,10 +182,10 @@ namespace CALDARIO.Admin.SysSetting.Comm
             {
                 if (int.TryParse(ids[i], out iid))
                 {
-                    CommentEntity ee = new CommentEntity();
-                    ee.DataTable_Action_ = DataLayer.DataTable_Action.Delete;
-                    ee.ID = iid;
-                    cts.RUD_CommentEntity(ee);
+                    CommentEntity ce = new CommentEntity();
+                    ce.DataTable_Action_ = DataLayer.DataTable_Action.Delete;
+                    ce.ID = iid;
+                    cts.RUD_CommentEntity(ce);
                 }
             }
             EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", strid), Icon_Type.Success, Common.GetHomeBaseUrl("WebComment.aspx"));

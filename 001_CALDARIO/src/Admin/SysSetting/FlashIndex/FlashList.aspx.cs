@@ -32,9 +32,9 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
             qp.OrderType = (int)EnumHelper.OrderType.Desc;
             int total = 0;
 
-            List<FlashPicEntity> flashEn = fpc.GetFlashPicList(qp, ref total);
+            List<FlashPicEntity> flashList = fpc.GetFlashPicList(qp, ref total);
 
-            GridView1.DataSource = flashEn;
+            GridView1.DataSource = flashList;
             GridView1.DataBind();
             AspNetPager1.RecordCount = total;
         }
@@ -81,13 +81,13 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         protected void Button2_Click(object sender, EventArgs e)
         {
             this.CheckCurrentRole("LJ0031", PopedomType.Delete);
-            string key = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
-            string[] value = key.Split(',');
+            string checkedIds = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
+            string[] idArray = checkedIds.Split(',');
             int n = 0;
-            for (int i = 0; i < value.Length; i++)
+            for (int i = 0; i < idArray.Length; i++)
             {
 
-                if (int.TryParse(value[i], out n))
+                if (int.TryParse(idArray[i], out n))
                 {
                     FlashPicEntity fpe = new FlashPicEntity();
                     fpe.DataTable_Action_ = DataTable_Action.Delete;
@@ -95,7 +95,7 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
                     fpc.RUD_FlashPicEntity(fpe);
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", key), Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", checkedIds), Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
         }
 
         public string ReturnImgSrc(string urlstr)

@@ -131,12 +131,12 @@ namespace CALDARIO.Admin.SysSetting.FlashIndex
         private void DelData(int id)
         {
             CheckCurrentRole("LJ0031", PopedomType.Delete);
-            int i = 0;
+            int result = 0;
             FlashPicEntity fpe = new FlashPicEntity();
             fpe.ID = FlashId;
             fpe.DataTable_Action_ = DataTable_Action.Delete;
-            i = fpc.RUD_FlashPicEntity(fpe);
-            if (i > 0)
+            result = fpc.RUD_FlashPicEntity(fpe);
+            if (result > 0)
             {
                 EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("FlashList.aspx"));
             }

@@ -82,7 +82,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
             RoleName_Input.Text = are.RoleName;
             RoleDiscp_Input.Text = are.Description;
             // Only a stored value of 1 counts as default.
-            isdef.Checked = are.IsDef == 1 ? true : false;
+            isdef.Checked = are.IsDef == 1;
         }
 
         //数据写入  创建新角色，编辑角色
@@ -92,12 +92,12 @@ namespace CALDARIO.Admin.SysSetting.FontUser
             are.RoleName = (string)Common.sink(RoleName_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.Required, DataType.String);
             are.Description = (string)Common.sink(RoleDiscp_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             are.IsDef = isdef.Checked ? 1 : 0;
-            bool boolf = isdef.Checked;
+            bool hasDefault = isdef.Checked;
             // When this role is not marked default, another default role must already exist.
-            if (!boolf)
+            if (!hasDefault)
             {
-                boolf = urs.IsHaveDef();
-                if (!boolf)
+                hasDefault = urs.IsHaveDef();
+                if (!hasDefault)
                 {
                     // The message box ends the response, so the save below does not run.
                     EventMessage.MessageBox((int)MessageType.Error, "提示失败", "前台用户角色务必有一个是默认的", Icon_Type.Error, Common.GetHomeBaseUrl("FontRoleList.aspx"));

@@ -154,8 +154,8 @@ namespace CALDARIO.Admin.SysSetting.FontUser
         protected void Button1_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0027", PopedomType.Delete);
-            string delids = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.NoRequired, DataType.String);
-            string[] arr = delids.Split(',');
+            string checkedIds = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.NoRequired, DataType.String);
+            string[] arr = checkedIds.Split(',');
             int idp = 0;
             for (int i = 0; i < arr.Length; i++)
             {
@@ -170,7 +170,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
                     us.RUD_UsersEntity(user);
                 }
             }
-            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量更改成功", string.Format("批量更改({0})成功!", delids), DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量更改成功", string.Format("批量更改({0})成功!", checkedIds), DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
         }
         public string ReturnRoleName(int id)
         {

@@ -77,7 +77,7 @@ namespace CALDARIO.Admin.SysSetting.FontUser
             HeadMenuWebControls1.ButtonList.Add(bt);
 
         }
-        private void OnStartData(UsersEntity urse)
+        private void OnStartData(UsersEntity user)
         {
 
             QueryParam qp = new QueryParam();
@@ -87,29 +87,28 @@ namespace CALDARIO.Admin.SysSetting.FontUser
             this.druserroles.DataValueField = "ID";
             this.druserroles.DataSource = result;
             this.druserroles.DataBind();
-            this.druserroles.SelectedValue = urse.RoleId.ToString();
+            this.druserroles.SelectedValue = user.RoleId.ToString();
         }
         protected void Button1_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0027", PopedomType.Edit);
-            UsersEntity urse = us.GetUsersEntity(UserId);
+            UsersEntity user = us.GetUsersEntity(UserId);
             string roleid = (string)Common.sink(druserroles.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
-            int rid = int.Parse(roleid);
-            urse.RoleId = rid;
-            urse.DataTable_Action_ = DataTable_Action.Update;
-            us.RUD_UsersEntity(urse);
+            user.RoleId = int.Parse(roleid);
+            user.DataTable_Action_ = DataTable_Action.Update;
+            us.RUD_UsersEntity(user);
             DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
         }
 
         private void DelData(int id)
         {
             CheckCurrentRole("LJ0027", PopedomType.Delete);
-            int valid = 0;
+            int result = 0;
             UsersEntity user = new UsersEntity();
             user.ID = id;
             user.DataTable_Action_ = DataTable_Action.Delete;
-            valid = us.RUD_UsersEntity(user);
-            if (valid > 0)
+            result = us.RUD_UsersEntity(user);
+            if (result > 0)
             {
                 DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("FontUserList.aspx"));
             }

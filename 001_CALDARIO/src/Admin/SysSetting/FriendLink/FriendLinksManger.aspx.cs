@@ -126,8 +126,8 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
             Url_Input.Text = fle.Url;
 
 
-            // Flanguage 1 checks the box. Any other stored value leaves it unchecked.
-            rdlanguage.Checked = fle.Flanguage == 1 ? true : false;
+            // A Chinese-front Flanguage (Language.Font) checks the box. Any other stored value leaves it unchecked.
+            rdlanguage.Checked = fle.Flanguage == (int)Language.Font;
 
         }
 
@@ -138,11 +138,11 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
             // stored values.
             FriendLinksEntity flEntity = flk.GetFrindLinksEntity(FlId);
             flEntity.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
-            // Pic may be empty (the fourth argument is 0). Title and Url are required (1).
+            // Pic may be empty (the fourth argument is NoRequired). Title and Url are Required.
             flEntity.Pic = (string)Common.sink(Pic_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             flEntity.Url = (string)Common.sink(Url_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
-            // Writes back the same 1/0 values that OnStartData reads.
-            flEntity.Flanguage = rdlanguage.Checked ? 1 : 0;
+            // Writes back the same Font/En values that OnStartData reads.
+            flEntity.Flanguage = rdlanguage.Checked ? (int)Language.Font : (int)Language.En;
             switch (CMD)
             {
                 case "New":

@@ -27,11 +27,11 @@ namespace CALDARIO.Admin.SysSetting.Menu
 
         private void OnStart()
         {
-            int ipagecount = 0;  //把ID,类别分类名称字段查询出来           
+            int count = 0;  //把ID,类别分类名称字段查询出来           
             QueryParam qp = new QueryParam();
             qp.Orderfld = "MSort";
             qp.OrderType = (int)EnumHelper.OrderType.Asc;
-            List<MenuClassEntity> list = mc.GetMenuClassList(qp, ref ipagecount);
+            List<MenuClassEntity> list = mc.GetMenuClassList(qp, ref count);
             OrderByListItems.DataSource = list;
             OrderByListItems.DataTextField = "Title";
             OrderByListItems.DataValueField = "ID";
@@ -50,11 +50,11 @@ namespace CALDARIO.Admin.SysSetting.Menu
             qp.PageSize = AspNetPager1.PageSize;
             qp.Orderfld = "MSort";
             qp.OrderType = (int)EnumHelper.OrderType.Asc;
-            int ipagecount = 0;
-            List<MenuClassEntity> list = mc.GetMenuClassList(qp, ref ipagecount);
+            int count = 0;
+            List<MenuClassEntity> list = mc.GetMenuClassList(qp, ref count);
             GridView1.DataSource = list;
             GridView1.DataBind();
-            AspNetPager1.RecordCount = ipagecount;
+            AspNetPager1.RecordCount = count;
         }
 
         protected void AspNetPager1_PageChanged(object sender, EventArgs e)
@@ -98,10 +98,10 @@ namespace CALDARIO.Admin.SysSetting.Menu
 
                 if (int.TryParse(strArray[i], out id))
                 {
-                    MenuClassEntity e2 = mc.GetMenuClassEntity(id);
-                    e2.DataTable_Action_ = DataTable_Action.Delete;
-                    e2.ID = id;
-                    iresult = mc.RUD_MenuClassEntity(e2);
+                    MenuClassEntity mce = mc.GetMenuClassEntity(id);
+                    mce.DataTable_Action_ = DataTable_Action.Delete;
+                    mce.ID = id;
+                    iresult = mc.RUD_MenuClassEntity(mce);
                     if (iresult > 0)
                         ids += string.Format("{0},", id);
                 }
@@ -117,12 +117,12 @@ namespace CALDARIO.Admin.SysSetting.Menu
                 string[] strArray = str.Split(',');
                 for (int i = 0; i < strArray.Length; i++)
                 {
-                    int sortId;
-                    if (int.TryParse(strArray[i], out sortId))
-                        mc.Update_MenuClass(string.Format("MSort={0}", i + 1), string.Format("ID={0}", sortId));
+                    int id;
+                    if (int.TryParse(strArray[i], out id))
+                        mc.Update_MenuClass(string.Format("MSort={0}", i + 1), string.Format("ID={0}", id));
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序列表成功!"), Icon_Type.Success, Common.GetHomeBaseUrl("MenuList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序列表成功!", Icon_Type.Success, Common.GetHomeBaseUrl("MenuList.aspx"));
 
         }
     }

@@ -34,8 +34,8 @@ namespace CALDARIO.Admin.SysSetting.Menu
 
         private void OnStart()
         {
-            MenuClassEntity obj = mc.GetMenuClassEntity(MId);
-            OnStartData(obj);
+            MenuClassEntity mce = mc.GetMenuClassEntity(MId);
+            OnStartData(mce);
             switch (CMD)
             {
                 case "List":
@@ -87,15 +87,15 @@ namespace CALDARIO.Admin.SysSetting.Menu
         {
             this.Title_Input.Text = mce.Title;
             this.Url_Input.Text = mce.Url;
-            this.rdlanguage.Checked = mce.Mlanguage == 1 ? true : false;
-            this.rdMState.Checked = mce.MState == 1 ? true : false;
+            this.rdlanguage.Checked = mce.Mlanguage == (int)Language.Font;
+            this.rdMState.Checked = mce.MState == 1;
         }
         protected void Button1_Click(object sender, EventArgs e)
         {
             MenuClassEntity mce = mc.GetMenuClassEntity(MId);
             mce.Title = (string)Common.sink(this.Title_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
             mce.Url = (string)Common.sink(this.Url_Input.UniqueID, MethodType.Form,200,(int)DataRequired.NoRequired, DataType.String);
-            mce.Mlanguage = this.rdlanguage.Checked ? 1 : 0;
+            mce.Mlanguage = this.rdlanguage.Checked ? (int)Language.Font : (int)Language.En;
             mce.MState = this.rdMState.Checked ? 1 : 0;
             if (CMD == "New")
             {
@@ -124,12 +124,12 @@ namespace CALDARIO.Admin.SysSetting.Menu
         private void DelData(int id)
         {
             CheckCurrentRole("LJ0035", PopedomType.Delete);
-            int rusult = 0;
+            int result = 0;
             MenuClassEntity mce = new MenuClassEntity();
             mce.ID = MId;
             mce.DataTable_Action_ = DataTable_Action.Delete;
-            rusult = mc.RUD_MenuClassEntity(mce);
-            if (rusult > 0)
+            result = mc.RUD_MenuClassEntity(mce);
+            if (result > 0)
             {
                 DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("MenuList.aspx"));
             }

@@ -33,9 +33,9 @@ namespace CALDARIO.Admin.SysSetting.Photo
             qp.OrderType = (int)EnumHelper.OrderType.Desc;
             int total = 0;
 
-            List<PhotoEntity> PhotoEn = ps.GetPhotoList(qp, ref total);
+            List<PhotoEntity> photoList = ps.GetPhotoList(qp, ref total);
 
-            GridView1.DataSource = PhotoEn;
+            GridView1.DataSource = photoList;
             GridView1.DataBind();
             AspNetPager1.RecordCount = total;
         }
@@ -82,13 +82,13 @@ namespace CALDARIO.Admin.SysSetting.Photo
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0039", PopedomType.Delete);
-            string key = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
-            string[] value = key.Split(',');
+            string checkedIds = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
+            string[] idArray = checkedIds.Split(',');
             int n = 0;
-            for (int i = 0; i < value.Length; i++)
+            for (int i = 0; i < idArray.Length; i++)
             {
 
-                if (int.TryParse(value[i], out n))
+                if (int.TryParse(idArray[i], out n))
                 {
                     PhotoEntity pe = new PhotoEntity();
                     pe.DataTable_Action_ = DataTable_Action.Delete;
@@ -96,7 +96,7 @@ namespace CALDARIO.Admin.SysSetting.Photo
                     ps.RUD_PhotoEntity(pe);
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", key), Icon_Type.Success, Common.GetHomeBaseUrl("PhotoList.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", checkedIds), Icon_Type.Success, Common.GetHomeBaseUrl("PhotoList.aspx"));
         }
 
         public string ReturnImgSrc(string urlstr)

@@ -47,8 +47,8 @@ namespace CALDARIO.Admin.SysSetting.QQ
             qp.OrderType = (int)EnumHelper.OrderType.Desc;
             qp.Where = " where CType = 1";
             int RecordCount = 0;
-            List<QQContactEntity> qce = qs.GetQQContactList(qp, ref RecordCount);
-            GridView1.DataSource = qce;
+            List<QQContactEntity> qqList = qs.GetQQContactList(qp, ref RecordCount);
+            GridView1.DataSource = qqList;
             GridView1.DataBind();
             AspNetPager1.RecordCount = RecordCount;
 
@@ -91,14 +91,14 @@ namespace CALDARIO.Admin.SysSetting.QQ
             CheckCurrentRole("LJ0032", PopedomType.Delete);
             string idList = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             string[] sIDs = idList.Split(',');
-            int m = 0;
+            int id = 0;
             for (int i = 0; i < sIDs.Length; i++)
             {
-                if (int.TryParse(sIDs[i], out m))
+                if (int.TryParse(sIDs[i], out id))
                 {
                     QQContactEntity q = new QQContactEntity();
                     q.DataTable_Action_ = DataTable_Action.Delete;
-                    q.ID = m;
+                    q.ID = id;
                     qs.RUD_QQContactEntity(q);
                 }
             }
@@ -117,9 +117,9 @@ namespace CALDARIO.Admin.SysSetting.QQ
             q.State = 1;
             q.Skin = "1";
             q.CType = 2;
-            int m = 0;
-            m = qs.Insert_Update_MsnEntity(q);
-            if (m > 0)
+            int result = 0;
+            result = qs.Insert_Update_MsnEntity(q);
+            if (result > 0)
             {
                 EventMessage.MessageBox((int)MessageType.Success, "操作成功", "修改成功!", Icon_Type.Success, Common.GetHomeBaseUrl("QQList.aspx"));
             }

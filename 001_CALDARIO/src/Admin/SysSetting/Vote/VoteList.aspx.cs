@@ -51,7 +51,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
         /// </summary>
         protected void GridView1_RowCreated(object sender, GridViewRowEventArgs e)
         {
-            int resqul;
+            int id;
             TableCell cell;
             if (e.Row.RowType == DataControlRowType.Header)
             {
@@ -63,11 +63,11 @@ namespace CALDARIO.Admin.SysSetting.Vote
             }
             else
             {
-                resqul = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
+                id = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
                 cell = new TableCell();
                 cell.Width = Unit.Pixel(5);
                 cell.Text = string.Format(@" <input name='Checkbox' id='Checkbox' value='{0}' type='checkbox' />"
-                  , resqul);
+                  , id);
                 e.Row.Cells.AddAt(0, cell);
             }
         }
@@ -76,7 +76,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
             base.CheckCurrentRole("LJ0034", PopedomType.Delete);
             //批量删除
             string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
-            string[] ids_arr = (ids).Split(',');
+            string[] ids_arr = ids.Split(',');
             int id = 0;
             for (int i = 0; i < ids_arr.Length; i++)
             {

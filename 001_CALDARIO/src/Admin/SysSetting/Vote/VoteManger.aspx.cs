@@ -100,7 +100,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
             {
                 VoteType_2.Checked = true;
             }
-            if (vc.VLanguage == 1)
+            if (vc.VLanguage == (int)Language.Font)
             {
                 VLanguage1.Checked = true;
             }
@@ -108,7 +108,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
             {
                 VLanguage2.Checked = true;
             }
-            this.VState1.Checked = (vc.VState == 1) ? true : false;
+            this.VState1.Checked = vc.VState == 1;
             BindChildVote();
         }
 
@@ -130,12 +130,12 @@ namespace CALDARIO.Admin.SysSetting.Vote
 
         private void SaveChildVote(int classid)
         {
-            int VCount = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
+            int childCount = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
             List<VoteEntity> childs = new List<VoteEntity>();
 
-            if (VCount > 0)
+            if (childCount > 0)
             {
-                for (int i = 0; i < VCount; i++)
+                for (int i = 0; i < childCount; i++)
                 {
                     VoteEntity entity = new VoteEntity();
                     string question = (string)Common.sink(string.Format("VoteChild{0}", i + 1), MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
@@ -158,7 +158,7 @@ namespace CALDARIO.Admin.SysSetting.Vote
         {
             VoteClassEntity vc = vt.GetVoteClassEntity(VId);
             vc.VoteType = (VoteType_1.Checked) ? 1 : 0;
-            vc.VLanguage = (VLanguage1.Checked) ? 1 : 0;
+            vc.VLanguage = (VLanguage1.Checked) ? (int)Language.Font : (int)Language.En;
             vc.VState = (VState1.Checked) ? 1 : 0;
             vc.VoteTitle = (string)Common.sink(VoteTitle_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             int vcid = 0;
@@ -199,14 +199,14 @@ namespace CALDARIO.Admin.SysSetting.Vote
         private void DelData(int id)
         {
             CheckCurrentRole("LJ0034", PopedomType.Delete);
-            int valid = 0;
-            int childid = 0;
+            int result = 0;
+            int childCount = 0;
             VoteClassEntity vc = new VoteClassEntity();
             vc.ID = VId;
             vc.DataTable_Action_ = DataTable_Action.Delete;
-            valid = vt.RUD_VoteClassEntity(vc);
-            childid = vt.DelVoteByClassId(VId);
-            if (valid > 0 && childid > 0)
+            result = vt.RUD_VoteClassEntity(vc);
+            childCount = vt.DelVoteByClassId(VId);
+            if (result > 0 && childCount > 0)
             {
                 DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", DataLayer.Components.Icon_Type.Success, DataLayer.Common.GetHomeBaseUrl("VoteList.aspx"));
             }
