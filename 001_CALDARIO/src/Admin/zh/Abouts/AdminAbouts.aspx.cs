@@ -136,8 +136,8 @@ namespace CALDARIO.Admin.zh.Abouts
                     {
                         if (item.Controls[0] is LinkButton)
                         {
-                            string sortOrder = (item.Controls[0] as LinkButton).CommandArgument;
-                            if (sortOrder == Orderfld)
+                            string sortField = (item.Controls[0] as LinkButton).CommandArgument;
+                            if (sortField == Orderfld)
                             {
                                 LinkButton btn = (LinkButton)item.Controls[0];
                                 btn.Text += string.Format("<img src='{0}' border='0'>", OrderType == (int)EnumHelper.OrderType.Asc ? Page.ResolveUrl("~/Admin/images/sort_asc.gif") : Page.ResolveUrl("~/Admin/images/sort_desc.gif"));
@@ -201,7 +201,7 @@ namespace CALDARIO.Admin.zh.Abouts
                     }
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序列表成功!"), Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序列表成功!", Icon_Type.Success, Common.GetHomeBaseUrl("AdminAbouts.aspx"));
         }
     }
 }

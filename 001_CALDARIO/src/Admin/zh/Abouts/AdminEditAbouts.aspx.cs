@@ -64,12 +64,12 @@ namespace CALDARIO.Admin.zh.Abouts
         /// </summary>
         private void BindLookButton()
         {
-            DataLayer.WebControls.HeadMenuButtonItem NewsInfo = new DataLayer.WebControls.HeadMenuButtonItem();
-            NewsInfo.ButtonPopedom = PopedomType.Edit;
-            NewsInfo.ButtonName = "企业资讯";
+            DataLayer.WebControls.HeadMenuButtonItem editButton = new DataLayer.WebControls.HeadMenuButtonItem();
+            editButton.ButtonPopedom = PopedomType.Edit;
+            editButton.ButtonName = "企业资讯";
             // In list mode the button leads to the same page in edit mode for the same IDX.
-            NewsInfo.ButtonUrl = string.Format("AdminEditAbouts.aspx?IDX={0}&CMD=Edit", AboutID);
-            HeadMenuWebControls1.ButtonList.Add(NewsInfo);
+            editButton.ButtonUrl = string.Format("AdminEditAbouts.aspx?IDX={0}&CMD=Edit", AboutID);
+            HeadMenuWebControls1.ButtonList.Add(editButton);
         }
         /// <summary>
         /// 读修改按钮组
@@ -77,13 +77,13 @@ namespace CALDARIO.Admin.zh.Abouts
         private void BindEditButton()
         {
         
-            DataLayer.WebControls.HeadMenuButtonItem EditB = new DataLayer.WebControls.HeadMenuButtonItem();
+            DataLayer.WebControls.HeadMenuButtonItem deleteButton = new DataLayer.WebControls.HeadMenuButtonItem();
             // Only users with delete rights see this button.
-            EditB.ButtonPopedom = PopedomType.Delete;
+            deleteButton.ButtonPopedom = PopedomType.Delete;
             // The URL is passed to the client-side DelData function rather than followed directly.
-            EditB.ButtonUrl = string.Format("DelData('?CMD=Delete&IDX={0}')", AboutID);
-            EditB.ButtonUrlType = UrlType.JavaScript;
-            HeadMenuWebControls1.ButtonList.Add(EditB);
+            deleteButton.ButtonUrl = string.Format("DelData('?CMD=Delete&IDX={0}')", AboutID);
+            deleteButton.ButtonUrlType = UrlType.JavaScript;
+            HeadMenuWebControls1.ButtonList.Add(deleteButton);
         }
 
         /// <summary>
@@ -153,8 +153,8 @@ namespace CALDARIO.Admin.zh.Abouts
             Abouts.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 255, (int)DataRequired.Required, DataType.String);
 
            
-            // Template is the only field allowed to be empty here (the fourth argument is 0, not 1
-            // as for the other fields).
+            // Template is the only field allowed to be empty here (it is read with
+            // DataRequired.NoRequired, not Required as for the other fields).
             Abouts.TemPlate = (string)Common.sink(Template_Input.UniqueID, MethodType.Form, 255, (int)DataRequired.NoRequired, DataType.String);
 
 

@@ -64,41 +64,41 @@ namespace CALDARIO.Admin.zh.Down
             int total=0;
             int parentid=0;
             int.TryParse(this.HFClassID.Value,out parentid);
-            DownClassEntity newsbean = nc.GetDownClassEntity(parentid);
+            DownClassEntity entity = nc.GetDownClassEntity(parentid);
 
-            newsbean.ClassName = (string)Common.sink(this.ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
+            entity.ClassName = (string)Common.sink(this.ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
 
-            if (newsbean.ID == 0)
+            if (entity.ID == 0)
             {
-                newsbean.ClassLeaf = 1;
+                entity.ClassLeaf = 1;
                 nc.GetDownClassList(new QueryParam(), ref total);
                 //order
-                newsbean.ClassOrder = total + 1;
+                entity.ClassOrder = total + 1;
                 //path
-                newsbean.ClassPath = string.Format(",{0},", DateTime.Now.ToString("yyyyMMddHHmmssffff"));
+                entity.ClassPath = string.Format(",{0},", DateTime.Now.ToString("yyyyMMddHHmmssffff"));
             }
             else
             {
-                newsbean.ClassLeaf = newsbean.ClassLeaf + 1;
+                entity.ClassLeaf = entity.ClassLeaf + 1;
                 //order
-                newsbean.ClassOrder = newsbean.ClassChildCount + 1;
+                entity.ClassOrder = entity.ClassChildCount + 1;
                 //子节点清零
-                newsbean.ClassChildCount = 0;
+                entity.ClassChildCount = 0;
                 //上级分类ID
-                newsbean.ClassParentId = parentid;
+                entity.ClassParentId = parentid;
                 //路径增加
-                newsbean.ClassPath = string.Format("{0}{1},", newsbean.ClassPath, DateTime.Now.ToString("yyyyMMddHHmmssffff"));
+                entity.ClassPath = string.Format("{0}{1},", entity.ClassPath, DateTime.Now.ToString("yyyyMMddHHmmssffff"));
             }
 
-            newsbean.ClassTpath = (string)Common.sink(this.ClassTpath_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
-            newsbean.ClassKey = (string)Common.sink(this.ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
-            newsbean.ClassDescp = (string)Common.sink(this.ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
-            newsbean.DataTable_Action_ = DataTable_Action.Insert;
-            nc.RUD_DownClassEntity(newsbean);
+            entity.ClassTpath = (string)Common.sink(this.ClassTpath_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.NoRequired, DataType.String);
+            entity.ClassKey = (string)Common.sink(this.ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            entity.ClassDescp = (string)Common.sink(this.ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
+            entity.DataTable_Action_ = DataTable_Action.Insert;
+            nc.RUD_DownClassEntity(entity);
 
            //上级子记录加1
-            nc.UpdateDownClass("ClassChildCount=ClassChildCount+1", string.Format("ID={0}", (int)parentid));
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format(CultureInfo.InvariantCulture, "增加下载分类({0})成功!", newsbean.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}",parentid)));
+            nc.UpdateDownClass("ClassChildCount=ClassChildCount+1", string.Format("ID={0}", parentid));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format(CultureInfo.InvariantCulture, "增加下载分类({0})成功!", entity.ClassName), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminDownClass.aspx?DownClassID={0}",parentid)));
         }
     }
 }

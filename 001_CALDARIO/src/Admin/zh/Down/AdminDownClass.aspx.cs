@@ -56,7 +56,7 @@ namespace CALDARIO.Admin.zh.Down
         /// </summary>
         protected void GridView1_RowCreated(object sender, GridViewRowEventArgs e)
         {
-            int resqul;
+            int id;
             TableCell cell;
             if (e.Row.RowType == DataControlRowType.Header)
             {
@@ -70,11 +70,11 @@ namespace CALDARIO.Admin.zh.Down
             {
                 // Runs for every row type other than the header, such as the footer or pager, and
                 // expects each to have an ID on its DataItem.
-                resqul = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
+                id = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
                 cell = new TableCell();
                 cell.Width = Unit.Pixel(5);
                 cell.Text = string.Format(@" <input name='Checkbox' id='Checkbox' value='{0}' type='checkbox' />"
-                  , resqul);
+                  , id);
                 e.Row.Cells.AddAt(0, cell);
             }
         }
@@ -85,7 +85,7 @@ namespace CALDARIO.Admin.zh.Down
             //批量删除
             string ids = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
             // Parts that are not whole numbers are skipped, so an empty or stray entry is ignored.
-            string[] ids_arr = (ids).Split(',');
+            string[] ids_arr = ids.Split(',');
             int id = 0;
             for (int i = 0; i < ids_arr.Length; i++)
             {
@@ -123,21 +123,21 @@ namespace CALDARIO.Admin.zh.Down
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
                 Literal LitFirst = (Literal)e.Row.FindControl("LitFirst");
-                string cStr = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
-                string cimg = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
-                string cimg1 = "<img src=\"../../images/file.gif\" align=absmiddle />";
-                string cimg2 = "<img src=\"../../images/t.gif\" align=absmiddle />";
+                string spanFormat = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
+                string folderImg = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
+                string fileImg = "<img src=\"../../images/file.gif\" align=absmiddle />";
+                string lineImg = "<img src=\"../../images/t.gif\" align=absmiddle />";
                 DownClassEntity dcl = (DownClassEntity)e.Row.DataItem;
                 int nLeaf = dcl.ClassLeaf;
                 // Level 1 shows an open-folder icon. Deeper levels are indented 20px per level, so
                 // level 3 is 60px wide and right-aligned.
                 if (nLeaf == 1)
                 {
-                    LitFirst.Text = cimg;
+                    LitFirst.Text = folderImg;
                 }
                 else
                 {
-                    LitFirst.Text = string.Format(cStr, nLeaf * 20, cimg2, cimg1);
+                    LitFirst.Text = string.Format(spanFormat, nLeaf * 20, lineImg, fileImg);
                 }
             }
         }

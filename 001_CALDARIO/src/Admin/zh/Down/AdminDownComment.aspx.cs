@@ -136,8 +136,8 @@ namespace CALDARIO.Admin.zh.Down
                 {
                     if (cc.Controls.Count > 0 && cc.Controls[0] is LinkButton)
                     {
-                        string cn = ((LinkButton)cc.Controls[0]).CommandArgument;
-                        if (cn == Orderfld)
+                        string sortField = ((LinkButton)cc.Controls[0]).CommandArgument;
+                        if (sortField == Orderfld)
                         {
                             LinkButton lb = (LinkButton)cc.Controls[0];
                             lb.Text += string.Format("<img src='{0}' border='0'>", OrderType == 0 ? Page.ResolveUrl("~/Admin/images/sort_asc.gif") : Page.ResolveUrl("~/Admin/images/sort_desc.gif"));
@@ -160,9 +160,9 @@ namespace CALDARIO.Admin.zh.Down
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0010", PopedomType.Delete);
-            string p = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
+            string checkedIds = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
 
-            string[] ListIDs = p.Split(',');
+            string[] ListIDs = checkedIds.Split(',');
             int id = 0;
             for (int i = 0; i < ListIDs.Length; i++)
             {
@@ -174,13 +174,13 @@ namespace CALDARIO.Admin.zh.Down
                     dc.RUD_DownCommentEntity(dce);
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", p), Icon_Type.Error, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", checkedIds), Icon_Type.Error, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
         }
 
         public string ReturnDownName(int id, int Language)
         {
             string s = "";
-            if (Language == 1)
+            if (Language == (int)DataLayer.Language.Font)
             {
                 s = ds.GetDownsEntityTitle(id) + "";
             }

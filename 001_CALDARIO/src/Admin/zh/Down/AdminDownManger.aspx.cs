@@ -122,7 +122,6 @@ namespace CALDARIO.Admin.zh.Down
             Softclass_Input.Text = de.Softclass;
             Hits_Input.Text = de.Hits.ToString();
             Language_Input.Text = de.Language;
-            DownloadUrl_Input.Text = de.DownloadUrl;
             FileSize_Input.Text = de.FileSize;
             DContent_Input.Value = de.DContent;
             PhotoUrl_Input.Text = de.PhotoUrl;
@@ -146,7 +145,6 @@ namespace CALDARIO.Admin.zh.Down
             de.Softclass = (string)Common.sink(Softclass_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             de.AddDate = (DateTime)Common.sink(AddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.DateTime);
 
-            de.DTemplate = (string)Common.sink(DTemplate_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             de.DClassPath = dc.GetDownClassEntity(de.DClassID).ClassPath;
             //如果操作命令存在,则放行.
             if (CMD == "New")
@@ -173,12 +171,12 @@ namespace CALDARIO.Admin.zh.Down
         private void DelData(int id)
         {
             CheckCurrentRole("LJ0008", PopedomType.Delete);
-            int i = 0;
+            int result = 0;
             DownsEntity de = new DownsEntity();
             de.ID = DownId;
             de.DataTable_Action_ = DataTable_Action.Delete;
-            i = ds.RUD_DownsEntity(de);
-            if (i > 0)
+            result = ds.RUD_DownsEntity(de);
+            if (result > 0)
             {
                 EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Success, Common.GetHomeBaseUrl("Down.aspx"));
             }

@@ -70,11 +70,11 @@ namespace CALDARIO.Admin.zh.Down
                     q.Where = string.Format("Where ClassParentId={0}", ne.ClassParentId);
                     q.Orderfld = "ClassLeaf,ClassOrder";
                     q.OrderType = (int)EnumHelper.OrderType.Asc;
-                    List<DownClassEntity> nel = nc.GetDownClassList(q, ref count);
+                    List<DownClassEntity> siblings = nc.GetDownClassList(q, ref count);
                     int i = 1;
-                    foreach (DownClassEntity nele in nel)
+                    foreach (DownClassEntity sibling in siblings)
                     {
-                        nc.UpdateDownClass(string.Format("ClassOrder={0}", i), string.Format("ID = {0}", nele.ID));
+                        nc.UpdateDownClass(string.Format("ClassOrder={0}", i), string.Format("ID = {0}", sibling.ID));
                         i++;
                     }
 
@@ -130,8 +130,8 @@ namespace CALDARIO.Admin.zh.Down
             int count = 0;
             QueryParam q = new QueryParam();
             q.Where = string.Format("Where ClassParentId={0}", DownClassID);
-            List<DownClassEntity> nl = nc.GetDownClassList(q,ref count);
-            foreach (DownClassEntity child in nl)
+            List<DownClassEntity> children = nc.GetDownClassList(q,ref count);
+            foreach (DownClassEntity child in children)
             {
 
                 child.DataTable_Action_ = DataTable_Action.Delete;

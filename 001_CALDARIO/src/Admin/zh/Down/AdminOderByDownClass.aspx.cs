@@ -82,7 +82,7 @@ namespace CALDARIO.Admin.zh.Down
                         nc.UpdateDownClass(string.Format("ClassOrder={0}", i + 1), string.Format("ID={0}", id));
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Success,
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序子分类成功!", Icon_Type.Success,
               Common.GetHomeBaseUrl("AdminDownClass.aspx"));
         }
     }

@@ -46,13 +46,13 @@ namespace CALDARIO.Admin.zh.Down
             qp.PageSize = AspNetPager1.PageSize;//每页记录数量
             qp.Orderfld = Orderfld;//排序字段
             qp.OrderType = OrderType;//排序类型
-            int PageCount = 0;//记录数
-            List<DownsEntity> ls = ds.GetDownsList(qp, ref PageCount, Key_Input.Text);//按分页查询数据列表
+            int count = 0;//记录数
+            List<DownsEntity> ls = ds.GetDownsList(qp, ref count, Key_Input.Text);//按分页查询数据列表
             GridView1.DataSource = ls;
             GridView1.DataBind();
             // The record count is given to the pager after binding so it can work out how many
             // pages there are.
-            AspNetPager1.RecordCount = PageCount;
+            AspNetPager1.RecordCount = count;
         }
         /// <summary>
         /// 页码更改事件
@@ -153,7 +153,7 @@ namespace CALDARIO.Admin.zh.Down
 
         protected void GridView1_RowCreated(object sender, GridViewRowEventArgs e)
         {
-            int ID = 0;
+            int id = 0;
             // An extra first cell is added to each row: a select-all checkbox in the header and,
             // in data rows, a checkbox carrying the row ID, all named Checkbox so checked values
             // post together.
@@ -183,11 +183,11 @@ namespace CALDARIO.Admin.zh.Down
             else
             {
                 // This branch also runs for footer and pager rows, not just data rows.
-                ID = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
+                id = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
 
                 TableCell tc = new TableCell();
                 tc.Width = Unit.Pixel(5);
-                tc.Text = string.Format(" <input name='Checkbox' id='Checkbox' value='{0}' type='checkbox' />", ID);
+                tc.Text = string.Format(" <input name='Checkbox' id='Checkbox' value='{0}' type='checkbox' />", id);
                 e.Row.Cells.AddAt(0, tc);
             }
         }

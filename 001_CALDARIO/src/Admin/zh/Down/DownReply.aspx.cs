@@ -104,7 +104,7 @@ namespace CALDARIO.Admin.zh.Down
             this.DReContent_Input.Text = dce.DReContent;
             this.DUsserIp_Input.Text = dce.DUserIp;
             this.DAddDate_Input.Text = Common.formatDate(dce.DAddDate);
-            if (dce.DLanguage == 1)
+            if (dce.DLanguage == (int)Language.Font)
             {
                 this.DId_Input.Text = ds.GetDownsEntityTitle(dce.DId);
             }
@@ -136,12 +136,12 @@ namespace CALDARIO.Admin.zh.Down
         private void DelData(int id)
         {
             CheckCurrentRole("LJ0010", PopedomType.Delete);
-            int rusult = 0;
+            int result = 0;
             DownCommentEntity ne = new DownCommentEntity();
             ne.ID = id;
             ne.DataTable_Action_ = DataTable_Action.Delete;
-            rusult = dc.RUD_DownCommentEntity(ne);
-            if (rusult > 0)
+            result = dc.RUD_DownCommentEntity(ne);
+            if (result > 0)
             {
                 DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminDownComment.aspx"));
             }

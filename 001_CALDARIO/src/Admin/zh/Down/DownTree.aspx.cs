@@ -32,8 +32,7 @@ namespace CALDARIO.Admin.zh.Down
         private void OutJs()
         {
             int record = 0;
-            string ID = "";
-            int recordcount = 0;
+            string id = "";
             QueryParam query = new QueryParam();
             query.Orderfld = "ClassLeaf,ClassOrder";
             query.OrderType = (int)EnumHelper.OrderType.Asc;
@@ -45,8 +44,7 @@ namespace CALDARIO.Admin.zh.Down
             sbl.Append("treeRoot = gFld(\"mainbody\", \"下载分类列表\", \"0\",\"0\")\n");
             foreach (DownClassEntity entity in list)
             {
-                recordcount++;
-                ID = entity.ID.ToString();
+                id = entity.ID.ToString();
                 #region ok
                 if (entity.ClassLeaf == 1)
                 {
@@ -54,12 +52,12 @@ namespace CALDARIO.Admin.zh.Down
                     if (entity.ClassChildCount == 0)
                     {
                         sbl.AppendFormat("insDoc(treeRoot,gLnk(\"mainbody\",\"{0}\",\"\",\"{1}\"))\n",
-                            Common.ReplaceJs(entity.ClassName), ID);
+                            Common.ReplaceJs(entity.ClassName), id);
                     }
                     else
                     {
                         sbl.AppendFormat("N{0}=insFld(treeRoot,gFld(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n",
-                            entity.ID, Common.ReplaceJs(entity.ClassName), ID);
+                            entity.ID, Common.ReplaceJs(entity.ClassName), id);
 
                     }
                 }
@@ -69,12 +67,12 @@ namespace CALDARIO.Admin.zh.Down
                     if (entity.ClassChildCount == 0)
                     {
                         sbl.AppendFormat("insDoc(N{0},gLnk(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n",
-                            entity.ClassParentId, Common.ReplaceJs(entity.ClassName), ID);
+                            entity.ClassParentId, Common.ReplaceJs(entity.ClassName), id);
                     }
                     else
                     {
                         sbl.AppendFormat("N{0}=insFld(N{1},gFld(\"mainbody\",\"{2}\",\"\",\"{3}\"))\n",
-                            entity.ID, entity.ClassParentId, Common.ReplaceJs(entity.ClassName), ID);
+                            entity.ID, entity.ClassParentId, Common.ReplaceJs(entity.ClassName), id);
                     }
                 }
                 #endregion

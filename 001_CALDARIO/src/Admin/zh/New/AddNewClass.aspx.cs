@@ -83,7 +83,7 @@ namespace CALDARIO.Admin.zh.New
             int ClassParentID = 0;
             //父ID
             int.TryParse(this.HFClassID.Value, out ClassParentID);
-            int nouse = 0;
+            int total = 0;
             // Loading the parent gives ID 0 when no parent exists. That takes the top-level
             // branch.
             NewClassEntity ne = nc.GetNewClassEntity(ClassParentID);
@@ -91,10 +91,10 @@ namespace CALDARIO.Admin.zh.New
             if (ne.ID == 0)
             {
                 ne.ClassLeaf = 1;
-                nc.GetNewClassList(new QueryParam(), ref nouse);
+                nc.GetNewClassList(new QueryParam(), ref total);
                 // A top-level class gets its order from the total class count plus one. For
                 // example, 7 classes gives order 8.
-                ne.ClassOrder = nouse + 1;
+                ne.ClassOrder = total + 1;
                 // The path is a list of comma-wrapped timestamp tokens. A top-level class gets
                 // ",T,". A child appends "T," to its parent's path, so ",A," becomes ",A,B,".
                 ne.ClassPath = string.Format(",{0},", DateTime.Now.ToString("yyyyMMddHHmmssffff"));

@@ -46,12 +46,12 @@ namespace CALDARIO.Admin.zh.New
                 if(m.ClassParentId!=0)
                 {
                     nc.UpdateNewClass("ClassChildCount=ClassChildCount-1", String.Format("ID = {0}", m.ClassParentId));
-                    int TotleCount = 0;
+                    int total = 0;
                     QueryParam PagerParam = new QueryParam();
                     PagerParam.Where = string.Format("Where ClassParentId={0}", m.ClassParentId);
                     PagerParam.Orderfld = "ClassLeaf,ClassOrder";
                     PagerParam.OrderType = (int)EnumHelper.OrderType.Asc;
-                    List<NewClassEntity> list = nc.GetNewClassList(PagerParam, ref TotleCount);
+                    List<NewClassEntity> list = nc.GetNewClassList(PagerParam, ref total);
                     int j = 1;
                     foreach (NewClassEntity mi in list)
                     {

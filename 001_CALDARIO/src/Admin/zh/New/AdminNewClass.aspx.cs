@@ -38,8 +38,8 @@ namespace CALDARIO.Admin.zh.New
             qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.ReturnFields = "*";
             int RowCount = 0;
-            List<NewClassEntity> NewClassEntity = nc.GetNewClassList(qp,ref RowCount);
-            this.GridView1.DataSource = NewClassEntity;
+            List<NewClassEntity> list = nc.GetNewClassList(qp,ref RowCount);
+            this.GridView1.DataSource = list;
             this.GridView1.DataBind();
         }
         //分页切换触发事件
@@ -72,8 +72,8 @@ namespace CALDARIO.Admin.zh.New
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0001", PopedomType.Delete);
-            string CheckBox = (string)DataLayer.Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
-            string[] strid = CheckBox.Split(',');
+            string checkedIds = (string)DataLayer.Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
+            string[] strid = checkedIds.Split(',');
             int nid = 0;
             for (int i = 0; i < strid.Length; i++)
             {
@@ -85,7 +85,7 @@ namespace CALDARIO.Admin.zh.New
                     nc.DeteteCatClass(NCE);
                 }
             }
-            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", HttpUtility.HtmlEncode(CheckBox)), Icon_Type.None, Common.GetHomeBaseUrl("AdminNewClass.aspx"));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", HttpUtility.HtmlEncode(checkedIds)), Icon_Type.None, Common.GetHomeBaseUrl("AdminNewClass.aspx"));
         }
         //返回栏目值
         public string ReturnClassName(int id)
@@ -107,19 +107,19 @@ namespace CALDARIO.Admin.zh.New
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
                 Literal li = (Literal)e.Row.FindControl("LitFirst");
-                string divstr = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
-                string img1 = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
-                string img2 = "<img src=\"../../images/file.gif\" align=absmiddle />";
-                string img3 = "<img src=\"../../images/t.gif\" align=absmiddle />";
+                string spanFormat = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
+                string folderImg = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
+                string fileImg = "<img src=\"../../images/file.gif\" align=absmiddle />";
+                string lineImg = "<img src=\"../../images/t.gif\" align=absmiddle />";
                 NewClassEntity ne = (NewClassEntity)e.Row.DataItem;
                 int ClassLeaf = ne.ClassLeaf;
                 if (ClassLeaf == 1)
                 {
-                    li.Text = img1;
+                    li.Text = folderImg;
                 }
                 else
                 {
-                    li.Text = string.Format(divstr, ClassLeaf * (20), img3, img2);
+                    li.Text = string.Format(spanFormat, ClassLeaf * (20), lineImg, fileImg);
                 }
             }
         }

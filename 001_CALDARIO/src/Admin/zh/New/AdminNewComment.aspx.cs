@@ -37,11 +37,11 @@ namespace CALDARIO.Admin.zh.New
             qp.PageSize = AspNetPager1.PageSize;
             qp.Orderfld=Orderfld;
             qp.OrderType=OrderType;
-            int temp = 0;
-            List<NewCommentEntity> nce = nct.GetNewCommentList(qp, ref temp);
+            int count = 0;
+            List<NewCommentEntity> nce = nct.GetNewCommentList(qp, ref count);
             GridView1.DataSource = nce;
             GridView1.DataBind();
-            AspNetPager1.RecordCount = temp;
+            AspNetPager1.RecordCount = count;
         }
         protected void AspNetPager1_PageChanged(object sender, EventArgs e)
         {
@@ -143,8 +143,7 @@ namespace CALDARIO.Admin.zh.New
         {
             CheckCurrentRole("LJ0005", PopedomType.Delete);//权限检查
             string check = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
-            string temp = check;
-            string[] arry= temp.Split(',');
+            string[] arry= check.Split(',');
             int id = 0;
             for (int i = 0; i < arry.Length; i++)
             {
@@ -161,7 +160,7 @@ namespace CALDARIO.Admin.zh.New
         public string ReturnNewName(int id, int Language)
         {
             string NewName = "";
-            if (Language == 1)
+            if (Language == (int)DataLayer.Language.Font)
             {//中文
                 NewName = nsinfo.GetNewsEntityTitle(id) + "";
             }

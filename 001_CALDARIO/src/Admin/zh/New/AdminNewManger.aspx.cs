@@ -132,12 +132,12 @@ namespace CALDARIO.Admin.zh.New
             Plusher_Input.Text = ne.Plusher;
             NewSource_Input.Text = ne.NewSource;
             CommCount_Input.Text = ne.CommCount.ToString();
-            IsFirst_Input.Checked = ne.IsFirst == 1 ? true : false;
-            IsHot_Input.Checked = ne.IsHot == 1 ? true : false;
-            IsPic_Input.Checked = ne.IsPic == 1 ? true : false;
-            IsRec_Input.Checked = ne.IsRec == 1 ? true : false;
-            IsShowFont_Input.Checked = ne.IsShowFont == 1 ? true : false;
-            IsTop_Input.Checked = ne.IsTop == 1 ? true : false;
+            IsFirst_Input.Checked = ne.IsFirst == 1;
+            IsHot_Input.Checked = ne.IsHot == 1;
+            IsPic_Input.Checked = ne.IsPic == 1;
+            IsRec_Input.Checked = ne.IsRec == 1;
+            IsShowFont_Input.Checked = ne.IsShowFont == 1;
+            IsTop_Input.Checked = ne.IsTop == 1;
             SortNum_Input.Text = ne.SortNum.ToString();
             NewTpath_Input.Text = ne.NewTpath;
             AddDate_Input.Text = Common.formatDate(ne.AddDate);
@@ -166,8 +166,7 @@ namespace CALDARIO.Admin.zh.New
             {
                 for (int i = 0; i < AddNews.Length; i++)
                 {
-                    ListItem li = new ListItem();
-                    li = MultiListBox2.FirstListBox.Items.FindByValue(AddNews[i]);
+                    ListItem li = MultiListBox2.FirstListBox.Items.FindByValue(AddNews[i]);
                     if (li != null)
                     {
                         MultiListBox2.FirstListBox.Items.Remove(li);
@@ -180,18 +179,17 @@ namespace CALDARIO.Admin.zh.New
         private void BindAddPro()
         {
             int RowCount=0;
-            List<ProductsEntity> nes = pro.GetProductsListShort(new QueryParam(), ref RowCount);
-            this.MultiListBox1.FirstListBox.DataSource = nes;
+            List<ProductsEntity> pros = pro.GetProductsListShort(new QueryParam(), ref RowCount);
+            this.MultiListBox1.FirstListBox.DataSource = pros;
             MultiListBox1.DataTextField = "ProShortName";
             MultiListBox1.DataValueField = "ID";
             this.MultiListBox1.DataBind();
-            string[] AddNews = ns.GetNewsAddPro(NewId);
-            if (AddNews != null && AddNews.Length > 0)
+            string[] AddPros = ns.GetNewsAddPro(NewId);
+            if (AddPros != null && AddPros.Length > 0)
             {
-                for (int i = 0; i < AddNews.Length; i++)
+                for (int i = 0; i < AddPros.Length; i++)
                 {
-                    ListItem li = new ListItem();
-                    li = MultiListBox1.FirstListBox.Items.FindByValue(AddNews[i]);
+                    ListItem li = MultiListBox1.FirstListBox.Items.FindByValue(AddPros[i]);
                     if (li != null)
                     {
                         MultiListBox1.FirstListBox.Items.Remove(li);
@@ -211,13 +209,13 @@ namespace CALDARIO.Admin.zh.New
             res.Add(re);
             int RowCount = 0;
             QueryParam qp = new QueryParam();
-            List<RolesEntity> res1 = us.GetRolesList(qp, ref RowCount);
-            foreach (RolesEntity e in res1)
+            List<RolesEntity> roles = us.GetRolesList(qp, ref RowCount);
+            foreach (RolesEntity e in roles)
             {
                 res.Add(e);
             }
             string MyRole = ns.GetNewsEntity(NewId).RoleId;
-            string htl = "";
+            string html = "";
             if (res.Count > 0)
             {
                 for (int i = 0; i < res.Count; i++)
@@ -237,10 +235,10 @@ namespace CALDARIO.Admin.zh.New
                     {
                         str = "";
                     }
-                    htl += string.Format("<input type='checkbox' name='checkbox1' id='checkbox1' value='{0}' {1} />{2}", res[i].ID, str, res[i].RoleName);
+                    html += string.Format("<input type='checkbox' name='checkbox1' id='checkbox1' value='{0}' {1} />{2}", res[i].ID, str, res[i].RoleName);
                 }
             }
-            LiNewRole.Text = htl;
+            LiNewRole.Text = html;
         }
         //保存新闻数据
         protected void Button1_Click(object sender, EventArgs e)
@@ -308,16 +306,16 @@ namespace CALDARIO.Admin.zh.New
         //保存相关产品
         private string SaveAddPro()
         {
-            string strAddNews = "";
+            string strAddPros = "";
             foreach (ListItem li in MultiListBox1.SecondListBox.Items)
             {
-                strAddNews += string.Format(",{0}", li.Value);
+                strAddPros += string.Format(",{0}", li.Value);
             }
-            if (!strAddNews.Equals(""))
+            if (!strAddPros.Equals(""))
             {
-                strAddNews += ",";
+                strAddPros += ",";
             }
-            return strAddNews;
+            return strAddPros;
         }
 
         //删除操作

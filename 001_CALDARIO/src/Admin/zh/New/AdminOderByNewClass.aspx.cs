@@ -82,7 +82,7 @@ namespace CALDARIO.Admin.zh.New
                     }
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminNewClass.aspx?NewClassID={0}", NewClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序子分类成功!", Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("AdminNewClass.aspx?NewClassID={0}", NewClassID)));
         }
     }
 }

@@ -113,9 +113,9 @@ namespace CALDARIO.Admin.zh.New
             this.NReContent_Input.Text = ne.NReContent;
             this.NUsserIp_Input.Text = ne.NUsserIp;
             this.NAddDate_Input.Text = Common.formatDate(ne.NAddDate);
-            // Language 1 takes the title from the Chinese news table. Any other language value
+            // Language.Font takes the title from the Chinese news table. Any other language value
             // takes it from the English news table.
-            if (ne.NLanguang == 1)
+            if (ne.NLanguang == (int)Language.Font)
             {
                 this.NNewId_Input.Text = ns.GetNewsEntityTitle(ne.NNewId);
             }
@@ -144,13 +144,13 @@ namespace CALDARIO.Admin.zh.New
         private void DelData(int id)
         {
             base.CheckCurrentRole("LJ0005", PopedomType.Delete);
-            int resqul = 0;
+            int result = 0;
             NewCommentEntity ne = new NewCommentEntity();
             ne.ID = id;
             ne.DataTable_Action_ = DataTable_Action.Delete;
-            resqul = ncomm.RUD_NewCommentEntity(ne);
+            result = ncomm.RUD_NewCommentEntity(ne);
             // If nothing was deleted, no message is shown and the page just renders.
-            if (resqul > 0)
+            if (result > 0)
             {
                 EventMessage.MessageBox((int)MessageType.Success, "操作成功", "删除成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminNewComment.aspx"));
             }

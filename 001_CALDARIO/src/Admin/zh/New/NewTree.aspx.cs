@@ -33,8 +33,7 @@ namespace CALDARIO.Admin.zh.New
         private void OutJs()
         {
             int Icount = 0;
-            string Urls = "";
-            int Laer = 0;
+            string id = "";
             QueryParam qp = new QueryParam();
             // Rows come sorted by level then order, so every parent folder variable N{ID} is
             // declared before any child line uses it.
@@ -48,8 +47,7 @@ namespace CALDARIO.Admin.zh.New
             strbul.Append("treeRoot = gFld(\"mainbody\", \"新闻分类列表\", \"0\",\"0\")\n");
             foreach (NewClassEntity item in ls)
             {
-                Laer++;
-                Urls = item.ID.ToString();
+                id = item.ID.ToString();
                 // Level 1 rows hang off the tree root; deeper rows attach to the folder variable
                 // named after their parent ID.
                 if (item.ClassLeaf == 1)
@@ -58,22 +56,22 @@ namespace CALDARIO.Admin.zh.New
                     // becomes a folder stored in N{ID} for its children to use.
                     if (item.ClassChildCount == 0)
                     {
-                        strbul.AppendFormat("insDoc(treeRoot,gLnk(\"mainbody\",\"{0}\",\"\",\"{1}\"))\n", Common.ReplaceJs(item.ClassName), Urls);
+                        strbul.AppendFormat("insDoc(treeRoot,gLnk(\"mainbody\",\"{0}\",\"\",\"{1}\"))\n", Common.ReplaceJs(item.ClassName), id);
                     }
                     else
                     {
-                        strbul.AppendFormat("N{0}=insFld(treeRoot,gFld(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n", item.ID, Common.ReplaceJs(item.ClassName), Urls);
+                        strbul.AppendFormat("N{0}=insFld(treeRoot,gFld(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n", item.ID, Common.ReplaceJs(item.ClassName), id);
                     }
                 }
                 else
                 {
                     if (item.ClassChildCount == 0)
                     {
-                        strbul.AppendFormat("insDoc(N{0},gLnk(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n", item.ClassParentId, Common.ReplaceJs(item.ClassName), Urls);
+                        strbul.AppendFormat("insDoc(N{0},gLnk(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n", item.ClassParentId, Common.ReplaceJs(item.ClassName), id);
                     }
                     else
                     {
-                        strbul.AppendFormat("N{0}=insFld(N{1},gFld(\"mainbody\",\"{2}\",\"\",\"{3}\"))\n", item.ID, item.ClassParentId, Common.ReplaceJs(item.ClassName), Urls);
+                        strbul.AppendFormat("N{0}=insFld(N{1},gFld(\"mainbody\",\"{2}\",\"\",\"{3}\"))\n", item.ID, item.ClassParentId, Common.ReplaceJs(item.ClassName), id);
                     }
                 }
             }

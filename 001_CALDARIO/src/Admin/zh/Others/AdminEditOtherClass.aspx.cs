@@ -55,11 +55,11 @@ namespace CALDARIO.Admin.zh.Others
                     query.Orderfld = "ClassLeaf,ClassOrder";
                     query.OrderType = (int)EnumHelper.OrderType.Asc;
                     List<OtherClassEntity> list = oc.GetOtherClassList(query, ref record);
-                    int r_id = 1;
-                    foreach (OtherClassEntity entity1 in list)
+                    int order = 1;
+                    foreach (OtherClassEntity sibling in list)
                     {
-                        oc.UpdateOtherClass(string.Format("ClassOrder={0}", r_id), string.Format("ID={0}", entity1.ID));//重置其他ID
-                        r_id += 1;
+                        oc.UpdateOtherClass(string.Format("ClassOrder={0}", order), string.Format("ID={0}", sibling.ID));//重置其他ID
+                        order += 1;
                     }
                 }
                 EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!",
@@ -74,11 +74,11 @@ namespace CALDARIO.Admin.zh.Others
         private void BindButton()
         {
             //删除
-            HeadMenuButtonItem upbutton = new HeadMenuButtonItem();
-            upbutton.ButtonPopedom = PopedomType.Delete;
-            upbutton.ButtonUrl = string.Format("DelData('?CMD=Delete&OtherClassID={0}')", OtherClassID);
-            upbutton.ButtonUrlType = UrlType.JavaScript;
-            HeadMenuWebControls1.ButtonList.Add(upbutton);
+            HeadMenuButtonItem deleteButton = new HeadMenuButtonItem();
+            deleteButton.ButtonPopedom = PopedomType.Delete;
+            deleteButton.ButtonUrl = string.Format("DelData('?CMD=Delete&OtherClassID={0}')", OtherClassID);
+            deleteButton.ButtonUrlType = UrlType.JavaScript;
+            HeadMenuWebControls1.ButtonList.Add(deleteButton);
             //返回
             HeadMenuButtonItem backbutton = new HeadMenuButtonItem();
             backbutton.ButtonIcon = "back.gif";

@@ -98,7 +98,7 @@ namespace CALDARIO.Admin.zh.Others
                     oc.UpdateOtherClass(string.Format("ClassOrder={0}", (i + 1)), string.Format("ID={0}", id));
                 }
             }
-            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Information, DataLayer.Common.GetHomeBaseUrl(string.Format("AdminOtherClass.aspx?OtherClassID={0}",OtherClassID)));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序子分类成功!", Icon_Type.Information, DataLayer.Common.GetHomeBaseUrl(string.Format("AdminOtherClass.aspx?OtherClassID={0}",OtherClassID)));
 
         }
     }

@@ -117,20 +117,20 @@ namespace CALDARIO.Admin.zh.Others
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
                 Literal LitFirst = (Literal)e.Row.FindControl("LitFirst");
-                string filed = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
-                string branch_img = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
-                string item_img = "<img src=\"../../images/file.gif\" align=absmiddle />";
-                string pic = "<img src=\"../../images/t.gif\" align=absmiddle />";
+                string spanFormat = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
+                string folderImg = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
+                string fileImg = "<img src=\"../../images/file.gif\" align=absmiddle />";
+                string lineImg = "<img src=\"../../images/t.gif\" align=absmiddle />";
                 OtherClassEntity entity = (OtherClassEntity)e.Row.DataItem;
                 int leaf = entity.ClassLeaf;
 
                 if (leaf == 1)
                 {
-                    LitFirst.Text = branch_img;
+                    LitFirst.Text = folderImg;
                 }
                 else
                 {
-                    LitFirst.Text = string.Format(filed, leaf * 20, pic, item_img);
+                    LitFirst.Text = string.Format(spanFormat, leaf * 20, lineImg, fileImg);
                 }
             }
         }

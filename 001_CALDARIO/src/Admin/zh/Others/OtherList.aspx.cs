@@ -125,8 +125,8 @@ namespace CALDARIO.Admin.zh.Others
                 {
                     if (tc.Controls.Count > 0 && tc.Controls[0] is LinkButton)
                     {
-                        string ssortFld = ((LinkButton)tc.Controls[0]).CommandArgument;
-                        if (ssortFld == Orderfld)
+                        string sortField = ((LinkButton)tc.Controls[0]).CommandArgument;
+                        if (sortField == Orderfld)
                         {
                             LinkButton sortLb = (LinkButton)tc.Controls[0];
                             sortLb.Text += string.Format("<img src='{0}' border='0'>",

@@ -77,16 +77,16 @@ namespace CALDARIO.Admin.zh.Others
             HeadMenuWebControls1.ButtonList.Add(him);
         }
 
-        void OnStartData(OtherInfoEntity oi)
+        void OnStartData(OtherInfoEntity oie)
         {
-            OtherTitle_Input.Text = oi.OtherTitle;
-            OtherKey_Input.Text = oi.OtherKey;
-            OtherDescp_Input.Text = oi.OtherDescp;
-            HFOtherClassId.Value = oi.OtherClassId.ToString();
-            OtherClassId_Input.Text = oc.GetOtherClassTitle(oi.OtherClassId);
-            FCKOtherContent.Value = oi.OtherContent;
-            AddDate_Input.Text = Common.formatDate(oi.AddDate);
-            OtherTPlath_Input.Text = oi.OtherTPlath;
+            OtherTitle_Input.Text = oie.OtherTitle;
+            OtherKey_Input.Text = oie.OtherKey;
+            OtherDescp_Input.Text = oie.OtherDescp;
+            HFOtherClassId.Value = oie.OtherClassId.ToString();
+            OtherClassId_Input.Text = oc.GetOtherClassTitle(oie.OtherClassId);
+            FCKOtherContent.Value = oie.OtherContent;
+            AddDate_Input.Text = Common.formatDate(oie.AddDate);
+            OtherTPlath_Input.Text = oie.OtherTPlath;
         }
 
         protected void Button1_Click(object sender, EventArgs e)

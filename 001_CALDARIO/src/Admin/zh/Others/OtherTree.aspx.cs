@@ -32,7 +32,6 @@ namespace CALDARIO.Admin.zh.Others
         {
             int count = 0;
             string Id = "";
-            int I = 0;
             QueryParam qp = new QueryParam();
             // Sorting by ClassLeaf first, ascending, puts every level ahead of the next one. This
             // keeps each N<id> variable declared before any child uses it.
@@ -47,7 +46,6 @@ namespace CALDARIO.Admin.zh.Others
 
             foreach (OtherClassEntity ocd in ocdlist)
             {
-                I++;
                 Id = ocd.ID.ToString();
                 // Level 1 hangs off treeRoot and the rest hang off their parent. A node with no
                 // children becomes a link, and only nodes that have children get an N<id>

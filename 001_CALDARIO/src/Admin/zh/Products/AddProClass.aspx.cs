@@ -65,7 +65,7 @@ namespace CALDARIO.Admin.zh.Products
         protected void Button1_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0011", PopedomType.Add);//权限检查
-            int classlist = 0;
+            int total = 0;
             int ParentID = 0;
             int.TryParse(HFClassID.Value, out ParentID);
             ProClassEntity it = pc.GetProClassEntity(ParentID);
@@ -73,8 +73,8 @@ namespace CALDARIO.Admin.zh.Products
             if (it.ID == 0)
             {
                 it.ClassLeaf = 1;
-                pc.GetProClassList(new QueryParam(), ref classlist);
-                it.ClassOrder = classlist + 1;
+                pc.GetProClassList(new QueryParam(), ref total);
+                it.ClassOrder = total + 1;
                 it.ClassPath = string.Format(",{0},", DateTime.Now.ToString("yyyyMMddHHmmssffff"));
             }
             else

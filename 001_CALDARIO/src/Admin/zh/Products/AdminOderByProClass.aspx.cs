@@ -81,7 +81,7 @@ namespace CALDARIO.Admin.zh.Products
                         pc.UpdateProClass(string.Format("ClassOrder={0}", i + 1), string.Format("ID={0}", id));
                 }
             }
-            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.None, Common.GetHomeBaseUrl(string.Format("AdminProClass.aspx?ProClassID={0}", ProClassID)));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序子分类成功!", Icon_Type.None, Common.GetHomeBaseUrl(string.Format("AdminProClass.aspx?ProClassID={0}", ProClassID)));
         }
     }
 }

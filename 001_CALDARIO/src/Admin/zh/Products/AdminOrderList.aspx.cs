@@ -57,7 +57,7 @@ namespace CALDARIO.Admin.zh.Products
             qp.Orderfld = Orderfld;
             qp.OrderType = OrderType;
             int totalCount = 0;
-            qp.Where = string.Format(" where Orderlanguage = {0}", 1);
+            qp.Where = string.Format(" where Orderlanguage = {0}", (int)Language.Font);
             List<OrderListEntity> oll = ol.GetOrderListList(qp, ref totalCount);
             GridView1.DataSource = oll;
             GridView1.DataBind();

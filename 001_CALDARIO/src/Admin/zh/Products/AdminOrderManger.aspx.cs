@@ -104,7 +104,7 @@ namespace CALDARIO.Admin.zh.Products
             // The role check runs before the order is loaded, so a user without modify rights
             // never reaches the update.
             base.CheckCurrentRole("LJ0037", PopedomType.Edit);
-            int resqul = 0;
+            int result = 0;
             OrderListEntity ole = ol.GetOrderListEntity(OrderId);
             // The checks run in order, so if more than one button were checked the last one would
             // win. If none is checked, the loaded state is kept.
@@ -116,10 +116,10 @@ namespace CALDARIO.Admin.zh.Products
                 ole.OState = 3;
 
             ole.DataTable_Action_ = DataTable_Action.Update;
-            resqul = ol.RUD_OrderListEntity(ole);
+            result = ol.RUD_OrderListEntity(ole);
             // The row count from the update decides which message shows. Both messages go back to
             // the order list.
-            if (resqul > 0)
+            if (result > 0)
             {
                 EventMessage.MessageBox((int)MessageType.Success, "操作成功", "处理成功!", Icon_Type.Information, Common.GetHomeBaseUrl("AdminOrderList.aspx"));
             }

@@ -32,8 +32,8 @@ namespace CALDARIO.Admin.zh.Products
             qp.Orderfld = "ClassPath,ClassOrder,ClassLeaf";
             qp.OrderType = (int)EnumHelper.OrderType.Asc;
             qp.ReturnFields = "*";
-            int temp = 0;
-            List<ProClassEntity> liste=pc.GetProClassList(qp,ref temp);
+            int count = 0;
+            List<ProClassEntity> liste=pc.GetProClassList(qp,ref count);
             GridView1.DataSource = liste;
             GridView1.DataBind();
         }
@@ -66,8 +66,7 @@ namespace CALDARIO.Admin.zh.Products
         {
             CheckCurrentRole("LJ0011", PopedomType.Delete);//权限检查
             string check = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
-            string temp = check;
-            string[] arry = temp.Split(',');
+            string[] arry = check.Split(',');
             int id = 0;
             for (int i = 0; i < arry.Length; i++)
             {
@@ -99,19 +98,19 @@ namespace CALDARIO.Admin.zh.Products
             if(e.Row.RowType==DataControlRowType.DataRow)
             {
                 Literal ll = (Literal)e.Row.FindControl("LitFirst");
-                string spancss = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
-                string openfolder = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
-                string ifile = "<img src=\"../../images/file.gif\" align=absmiddle />";
-                string td = "<img src=\"../../images/t.gif\" align=absmiddle />";
-                ProClassEntity nce = (ProClassEntity)e.Row.DataItem;
-                int step = nce.ClassLeaf;
+                string spanFormat = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
+                string folderImg = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
+                string fileImg = "<img src=\"../../images/file.gif\" align=absmiddle />";
+                string lineImg = "<img src=\"../../images/t.gif\" align=absmiddle />";
+                ProClassEntity pce = (ProClassEntity)e.Row.DataItem;
+                int step = pce.ClassLeaf;
                 if(step==1)
                 {
-                    ll.Text=openfolder;
+                    ll.Text=folderImg;
                 }
                 else
                 {
-                    ll.Text = string.Format(spancss, step * 20, td, ifile);
+                    ll.Text = string.Format(spanFormat, step * 20, lineImg, fileImg);
                 }
             }
         }

@@ -48,8 +48,8 @@ namespace CALDARIO.Admin.zh.Products
             qd.Orderfld = Orderfld;
             qd.OrderType = OrderType;
             int RecordCount = 0;
-            List<ProCommentEntity> aedlist = nct.GetProCommentList(qd, ref RecordCount);
-            GridView1.DataSource = aedlist;
+            List<ProCommentEntity> list = nct.GetProCommentList(qd, ref RecordCount);
+            GridView1.DataSource = list;
             GridView1.DataBind();
 
             AspNetPager1.RecordCount = RecordCount;
@@ -208,14 +208,14 @@ namespace CALDARIO.Admin.zh.Products
         }
 
         /// <summary>
-        /// Language 1 reads the title from Pro, and any other value reads it from EnPro. Appending
+        /// Language.Font reads the title from Pro, and any other value reads it from EnPro. Appending
         /// "" turns a null title into an empty string. The name is cut to 60 characters, and "..."
         /// is always added, even to short names.
         /// </summary>
         public string ReturnProName(int id, int Language)
         {
             string proname = "";
-            if (Language == 1)
+            if (Language == (int)DataLayer.Language.Font)
             {
                 proname = p.GetProEntityTitle(id) + "";
             }

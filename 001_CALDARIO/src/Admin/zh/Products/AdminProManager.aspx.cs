@@ -102,11 +102,11 @@ namespace CALDARIO.Admin.zh.Products
             ProClassId_Input.Text = pc.GetProClassTitle(proe.ProClassId);
             ProNum_Input.Text = proe.ProNum;
             ProGuChun_Input.Text = proe.ProGuChun.ToString();
-            ProIsHot_Input.Checked = proe.ProIsHot == 1 ? true : false;//设置是否热卖
-            ProIsNew_Input.Checked = proe.ProIsNew == 1 ? true : false;
-            ProIsRec_Input.Checked = proe.ProIsRec == 1 ? true : false;
-            ProIsSpec_Input.Checked = proe.ProIsSpec == 1 ? true : false;
-            ProIsUp_Input.Checked = proe.ProIsUp == 1 ? true : false;
+            ProIsHot_Input.Checked = proe.ProIsHot == 1;//设置是否热卖
+            ProIsNew_Input.Checked = proe.ProIsNew == 1;
+            ProIsRec_Input.Checked = proe.ProIsRec == 1;
+            ProIsSpec_Input.Checked = proe.ProIsSpec == 1;
+            ProIsUp_Input.Checked = proe.ProIsUp == 1;
             ProLookCount_Input.Text = proe.ProLookCount.ToString();
             ProSortOrder_Input.Text = proe.ProSortOrder.ToString();
             ProJF_Input.Text = proe.ProJF.ToString();
@@ -146,8 +146,7 @@ namespace CALDARIO.Admin.zh.Products
             {
                 for (int i = 0; i < ns_s.Length; i++)
                 {
-                    ListItem li = new ListItem();
-                    li = MultiListBox2.FirstListBox.Items.FindByValue(ns_s[i]);
+                    ListItem li = MultiListBox2.FirstListBox.Items.FindByValue(ns_s[i]);
                     if (li != null)
                     {
                         MultiListBox2.FirstListBox.Items.Remove(li);
@@ -176,8 +175,7 @@ namespace CALDARIO.Admin.zh.Products
             {
                 for (int i = 0; i < ps.Length; i++)
                 {
-                    ListItem li = new ListItem();
-                    li = MultiListBox1.FirstListBox.Items.FindByValue(ps[i]);
+                    ListItem li = MultiListBox1.FirstListBox.Items.FindByValue(ps[i]);
                     if (li != null)
                     {
                         MultiListBox1.FirstListBox.Items.Remove(li);
@@ -193,9 +191,9 @@ namespace CALDARIO.Admin.zh.Products
         private void BindRolesLook()
         {
             List<RolesEntity> rollist = new List<RolesEntity>();
-            RolesEntity lim = new RolesEntity();
-            lim.ID = 0; lim.RoleName = "匿名用户"; lim.Description = "匿名用户";
-            rollist.Add(lim);
+            RolesEntity anonymous = new RolesEntity();
+            anonymous.ID = 0; anonymous.RoleName = "匿名用户"; anonymous.Description = "匿名用户";
+            rollist.Add(anonymous);
             int TotalCount=0;
             QueryParam qup = new QueryParam();
             List<RolesEntity> role = us.GetRolesList(qup, ref TotalCount);
@@ -261,13 +259,13 @@ namespace CALDARIO.Admin.zh.Products
         {
             int totalCount = 0;
             QueryParam qup = new QueryParam();
-            List<RolesEntity> rules = us.GetRolesList(qup, ref totalCount);
+            List<RolesEntity> roles = us.GetRolesList(qup, ref totalCount);
             string listr = "<table>{0}</table>";
             string tri = "";
-            foreach (RolesEntity re in rules)
+            foreach (RolesEntity re in roles)
             {
-                string q = rp.GetRolesPriceEntityBy(re.ID,ProId, 1).Price.ToString("0.00");
-                tri += string.Format("<tr><td><input name=\"uprice{0}\" id=\"uprice{0}\"  value=\"{1}\"/>{2}</td></tr>", re.ID,q, HttpUtility.HtmlEncode(re.RoleName));
+                string price = rp.GetRolesPriceEntityBy(re.ID,ProId, (int)Language.Font).Price.ToString("0.00");
+                tri += string.Format("<tr><td><input name=\"uprice{0}\" id=\"uprice{0}\"  value=\"{1}\"/>{2}</td></tr>", re.ID,price, HttpUtility.HtmlEncode(re.RoleName));
             }
             if (tri != "")
             {
@@ -282,24 +280,24 @@ namespace CALDARIO.Admin.zh.Products
         {
             if (CMD == "New")
             {
-                bool ni = true;
-                string newstr ="";
-                while (ni)
+                bool exists = true;
+                string proNum ="";
+                while (exists)
                 {
-                    newstr = string.Format("P-{0}", Common.sRndNum(5));
-                    ni = BoolNum(newstr);
+                    proNum = string.Format("P-{0}", Common.sRndNum(5));
+                    exists = ProNumExists(proNum);
                 }
-                ProNum_Input.Text = newstr;
+                ProNum_Input.Text = proNum;
             }
         }
 
-        private bool BoolNum(string rudnum)
+        private bool ProNumExists(string proNum)
         {
             QueryParam qup = new QueryParam();
-            qup.Where = string.Format("where ProNum = '{0}'", rudnum);
+            qup.Where = string.Format("where ProNum = '{0}'", proNum);
             int totalCount = 0;
             pro.GetProductsList(qup, ref totalCount);
-            return totalCount > 0 ? true : false;
+            return totalCount > 0;
         }
 
         /// <summary>
@@ -357,8 +355,8 @@ namespace CALDARIO.Admin.zh.Products
                 CheckCurrentRole("LJ0013", PopedomType.Edit);
                 proe.DataTable_Action_ = DataTable_Action.Update;
                 proe.ID = ProId;
-                int eidProId = pro.RUD_ProductsEntity(proe);
-                if (eidProId > 0)
+                int result = pro.RUD_ProductsEntity(proe);
+                if (result > 0)
                 {
                     SaveRolePrice(ProId);
                     EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改ID({0})成功!", ProId), Icon_Type.Success, Common.GetHomeBaseUrl("Pro.aspx"));
@@ -382,11 +380,11 @@ namespace CALDARIO.Admin.zh.Products
             re = pro.RUD_ProductsEntity(pror);
             if (re > 0)
             {
-                List<RolesPriceEntity> rpl = rp.GetRolesPriceListByProId(ProId, 1);
-                foreach (RolesPriceEntity kgo in rpl)
+                List<RolesPriceEntity> rpl = rp.GetRolesPriceListByProId(ProId, (int)Language.Font);
+                foreach (RolesPriceEntity rolePrice in rpl)
                 {
-                    kgo.DataTable_Action_ = DataTable_Action.Delete;
-                    rp.RUD_RolesPriceEntity(kgo);
+                    rolePrice.DataTable_Action_ = DataTable_Action.Delete;
+                    rp.RUD_RolesPriceEntity(rolePrice);
                 }
             }
         }
@@ -398,10 +396,10 @@ namespace CALDARIO.Admin.zh.Products
         private string SaveAttName()
         {
             string re = "";
-            int i = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
-            if (i > 0)
+            int attCount = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
+            if (attCount > 0)
             {
-                for (int o = 0; o < i; o++)
+                for (int o = 0; o < attCount; o++)
                 {
                     string name = (string)Common.sink(string.Format("ProAtt{0}", o+1), MethodType.Form, 20,(int)DataRequired.NoRequired, DataType.String);
                     re += string.Format("{0}§", name);
@@ -413,10 +411,10 @@ namespace CALDARIO.Admin.zh.Products
         private string SaveAttValue()
         {
             string re = "";
-            int i = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
-            if (i > 0)
+            int attCount = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
+            if (attCount > 0)
             {
-                for (int o = 0; o < i; o++)
+                for (int o = 0; o < attCount; o++)
                 {
                     string namev = (string)Common.sink(string.Format("ProAttValue{0}", o + 1), MethodType.Form, 20,(int)DataRequired.NoRequired,DataType.String);
                     re += string.Format("{0}§", namev);
@@ -464,13 +462,13 @@ namespace CALDARIO.Admin.zh.Products
         private void SaveRolePrice(int id)
         {
             int totalCount = 0;
-            List<RolesEntity> rules = us.GetRolesList(new QueryParam(), ref totalCount);
+            List<RolesEntity> roles = us.GetRolesList(new QueryParam(), ref totalCount);
             if (totalCount != 0)
             {
-                foreach (RolesEntity rle in rules)
+                foreach (RolesEntity rle in roles)
                 {
                     decimal PriceQ = decimal.Parse(Common.sink(string.Format("uprice{0}", rle.ID), MethodType.Form, 10,(int)DataRequired.NoRequired,DataType.Float).ToString());
-                    RolesPriceEntity rre = rp.GetRolesPriceEntityBy(rle.ID, id, 1);
+                    RolesPriceEntity rre = rp.GetRolesPriceEntityBy(rle.ID, id, (int)Language.Font);
                     if (rre.ID != 0)
                     {
                         rre.DataTable_Action_ = DataTable_Action.Delete;
@@ -479,7 +477,7 @@ namespace CALDARIO.Admin.zh.Products
                     rre.RoleId = rle.ID;
                     rre.ProId = id;
                     rre.Price = PriceQ;
-                    rre.Language = 1;
+                    rre.Language = (int)Language.Font;
                     rre.DataTable_Action_ = DataTable_Action.Insert;
                     rp.RUD_RolesPriceEntity(rre);
                 }

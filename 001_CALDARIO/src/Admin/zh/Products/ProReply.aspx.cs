@@ -106,9 +106,9 @@ namespace CALDARIO.Admin.zh.Products
             this.PReContent_Input.Text = pe.PReContent;
             this.PUsserIp_Input.Text = pe.PUsserIp;
             this.PAddDate_Input.Text = DataLayer.Common.formatDate(pe.PAddDate);
-            // PLanguang 1 takes the product title from Pro; any other value takes it from EnPro,
-            // using the same ProId.
-            if (pe.PLanguang == 1)
+            // PLanguang Language.Font takes the product title from Pro; any other value takes it
+            // from EnPro, using the same ProId.
+            if (pe.PLanguang == (int)Language.Font)
             {
                 this.ProId_Input.Text = p.GetProEntityTitle(pe.ProId);
             }

@@ -34,7 +34,6 @@ namespace CALDARIO.Admin.zh.Products
 
 
             string id = "";
-            int count = 0;
             QueryParam QP = new QueryParam();
             QP.Orderfld = "ClassLeaf,ClassOrder";
             QP.OrderType = (int)EnumHelper.OrderType.Asc;
@@ -50,7 +49,6 @@ namespace CALDARIO.Admin.zh.Products
             sb.Append("treeRoot = gFld(\"mainbody\", \"产品分类列表\", \"0\",\"0\")\n");
             foreach (ProClassEntity pc in ProclassList)
             {
-                count++;
                 id = pc.ID.ToString();
                 if (pc.ClassLeaf == 1)
                 {
