@@ -155,10 +155,10 @@ namespace CALDARIO.Admin.en.Abouts
 
                 if (int.TryParse(strid[i], out id))
                 {
-                    EnAboutsEntity australian = new EnAboutsEntity();
-                    australian.DataTable_Action_ = DataTable_Action.Delete;
-                    australian.ID = id;
-                    ab.RUD_EnAboutsEntity(australian);
+                    EnAboutsEntity about = new EnAboutsEntity();
+                    about.DataTable_Action_ = DataTable_Action.Delete;
+                    about.ID = id;
+                    ab.RUD_EnAboutsEntity(about);
                 }
             }
             EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format(CultureInfo.InvariantCulture, "批量删除({0})成功!", Checkbox), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
@@ -173,20 +173,20 @@ namespace CALDARIO.Admin.en.Abouts
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            string classid = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
-            if (classid.Length > 0)
+            string orderedIds = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
+            if (orderedIds.Length > 0)
             {
-                string[] strArray = classid.Split(',');
+                string[] strArray = orderedIds.Split(',');
                 for (int i = 0; i < strArray.Length; i++)
                 {
-                    int orderId;
-                    if (int.TryParse(strArray[i], out orderId))
+                    int id;
+                    if (int.TryParse(strArray[i], out id))
                     {
-                        ab.UpdateEnAbouts(string.Format("EnOrderBy={0}", i + 1), string.Format("ID={0}", orderId));
+                        ab.UpdateEnAbouts(string.Format("EnOrderBy={0}", i + 1), string.Format("ID={0}", id));
                     }
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format(CultureInfo.InvariantCulture, "排序列表成功!"), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序列表成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminAbouts.aspx"));
         }
     }
 }

@@ -49,12 +49,12 @@ namespace CALDARIO.Admin.en.Abouts
             
 
             //返回
-            HeadMenuButtonItem Button2 = new HeadMenuButtonItem();   
-            Button2.ButtonIcon = "back.gif";
-            Button2.ButtonName = "返回";
-            Button2.ButtonPopedom = PopedomType.Browse;
-            Button2.ButtonUrl = "EnAdminAbouts.aspx?IDX={0}";
-            HeadMenuWebControls1.ButtonList.Add(Button2);
+            HeadMenuButtonItem backButton = new HeadMenuButtonItem();   
+            backButton.ButtonIcon = "back.gif";
+            backButton.ButtonName = "返回";
+            backButton.ButtonPopedom = PopedomType.Browse;
+            backButton.ButtonUrl = "EnAdminAbouts.aspx?IDX={0}";
+            HeadMenuWebControls1.ButtonList.Add(backButton);
 
 
 
@@ -71,11 +71,11 @@ namespace CALDARIO.Admin.en.Abouts
         //绑定查看的按钮
         private void BindLookButton()
         {
-            HeadMenuButtonItem addButton = new HeadMenuButtonItem();
-            addButton.ButtonPopedom = PopedomType.Edit;
-            addButton.ButtonName = "修改";
-            addButton.ButtonUrl = string.Format("EnAdminEditAbouts.aspx?IDX={0}&CMD=Edit", AboutID);
-            HeadMenuWebControls1.ButtonList.Add(addButton);
+            HeadMenuButtonItem editButton = new HeadMenuButtonItem();
+            editButton.ButtonPopedom = PopedomType.Edit;
+            editButton.ButtonName = "修改";
+            editButton.ButtonUrl = string.Format("EnAdminEditAbouts.aspx?IDX={0}&CMD=Edit", AboutID);
+            HeadMenuWebControls1.ButtonList.Add(editButton);
 
         }
 
@@ -136,8 +136,8 @@ namespace CALDARIO.Admin.en.Abouts
         protected void Button1_Click(object sender, EventArgs e)
         {
              //获取公司简介的记录数
-            int ConmpanyConnCount = 0;
-            ab.GetEnAboutsList(new DataLayer.Components.QueryParam(), out ConmpanyConnCount);
+            int count = 0;
+            ab.GetEnAboutsList(new DataLayer.Components.QueryParam(), out count);
 
             //初始化实体
             EnAboutsEntity ce = ab.GetEnAboutsEntity(AboutID);
@@ -156,7 +156,7 @@ namespace CALDARIO.Admin.en.Abouts
 
 
                 //排序
-                ce.EnOrderBy = ConmpanyConnCount + 1;
+                ce.EnOrderBy = count + 1;
 
                 ce.DataTable_Action_ = DataTable_Action.Insert;
                 //进行添加

@@ -85,7 +85,7 @@ public class EnAfficheManger : AdminBasePage
         entity.AddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.DateTime);
         entity.EnContent = (string)DataLayer.Common.sink(this.AContent_Input.UniqueID, MethodType.Form, 0, (int)DataRequired.NoRequired, DataType.String);
 
-        entity.EnAboutUs = (string)AboutUs_Input.Value;
+        entity.EnAboutUs = AboutUs_Input.Value;
 
 
         count = affc.RUD_EnAfficheEntity(entity);

@@ -110,23 +110,23 @@ namespace CALDARIO.Admin.en.Down
             {
                 Literal LitFirst = (Literal)e.Row.FindControl("LitFirst");
 
-                string PadStr = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
-                string openfolder = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
-                string file = "<img src=\"../../images/file.gif\" align=absmiddle />";
-                string space = "<img src=\"../../images/t.gif\" align=absmiddle />";
+                string spanFormat = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
+                string folderImg = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
+                string fileImg = "<img src=\"../../images/file.gif\" align=absmiddle />";
+                string lineImg = "<img src=\"../../images/t.gif\" align=absmiddle />";
 
                 EnDownClassEntity rowData = (EnDownClassEntity)e.Row.DataItem;
 
-                int rr = rowData.EnClassLeaf;
+                int level = rowData.EnClassLeaf;
 
-                if (rr == 1)
+                if (level == 1)
                 {
-                    LitFirst.Text = (openfolder);
+                    LitFirst.Text = folderImg;
 
                 }
                 else
                 {
-                    LitFirst.Text = (string.Format(PadStr, rr * 20, space, file));
+                    LitFirst.Text = string.Format(spanFormat, level * 20, lineImg, fileImg);
                 }
             }
         }

@@ -102,17 +102,17 @@ namespace CALDARIO.Admin.en.Down
 
                     // Remaining siblings are renumbered from 1 in their current order, so a gap
                     // left by the deleted one closes: orders 1,2,4 become 1,2,3.
-                    int PageCount = 0;
+                    int count = 0;
                     QueryParam qp = new QueryParam();
                     qp.Where = string.Format("Where EnClassParentId={0}", en.EnClassParentId);
                     qp.Orderfld = "EnClassLeaf,EnClassOrder";
                     qp.OrderType = (int)EnumHelper.OrderType.Asc;
-                    List<EnDownClassEntity> ls = nc.GetEnDownClassList(qp, ref PageCount);
-                    int Itemp = 1;
+                    List<EnDownClassEntity> ls = nc.GetEnDownClassList(qp, ref count);
+                    int order = 1;
                     foreach (EnDownClassEntity item in ls)
                     {
-                        nc.UpdateEnDownClass(string.Format("EnClassOrder={0}", Itemp), string.Format("ID = {0}", item.ID));
-                        Itemp += 1;
+                        nc.UpdateEnDownClass(string.Format("EnClassOrder={0}", order), string.Format("ID = {0}", item.ID));
+                        order += 1;
                     }
                 }
                 EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!", en.EnClassName), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminDownClass.aspx"), Common.BuildJs);
@@ -147,8 +147,8 @@ namespace CALDARIO.Admin.en.Down
             // Saving needs modify permission even though viewing needed only read.
             this.CheckCurrentRole("LJ0007", PopedomType.Edit);
             EnDownClassEntity en = nc.GetEnDownClassEntity(DownClassID);
-            // The name is capped at 50 characters with markup rejected; the other three fields
-            // allow up to 500 characters and keep markup.
+            // The name (up to 50 characters) is required; the other three fields are optional and
+            // allow up to 500 characters.
             en.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
             en.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
             en.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
@@ -168,10 +168,10 @@ namespace CALDARIO.Admin.en.Down
             // its ID and deleted the same way, so a whole subtree goes with one call.
             this.CheckCurrentRole("LJ0007", PopedomType.Delete);
             //遍历子节点
-            int PageCount = 0;
+            int count = 0;
             QueryParam qp = new QueryParam();
             qp.Where = string.Format("Where EnClassParentId={0}", DownClassID);
-            List<EnDownClassEntity> lsen = nc.GetEnDownClassList(qp, ref PageCount);
+            List<EnDownClassEntity> lsen = nc.GetEnDownClassList(qp, ref count);
             foreach (EnDownClassEntity EnDownClassEntityItem in lsen)
             {
                 EnDownClassEntityItem.DataTable_Action_ = DataTable_Action.Delete;

@@ -69,20 +69,20 @@ namespace CALDARIO.Admin.en.Down
         protected void Button2_Click(object sender, System.EventArgs e)
         {
             CheckCurrentRole("LJ0007", PopedomType.Edit);
-            string classid = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
-            if (classid.Length > 0)
+            string orderedIds = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
+            if (orderedIds.Length > 0)
             {
-                string[] strArray = classid.Split(',');
+                string[] strArray = orderedIds.Split(',');
                 for (int i = 0; i < strArray.Length; i++)
                 {
-                    int orderId;
-                    if (int.TryParse(strArray[i], out orderId))
+                    int id;
+                    if (int.TryParse(strArray[i], out id))
                     {
-                        nc.UpdateEnDownClass(string.Format("EnClassOrder={0}", i + 1), string.Format("ID={0}", orderId));
+                        nc.UpdateEnDownClass(string.Format("EnClassOrder={0}", i + 1), string.Format("ID={0}", id));
                     }
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format(CultureInfo.InvariantCulture, "排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("EnAdminDownClass.aspx?EnDownClassID={0}", DownClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序子分类成功!", Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("EnAdminDownClass.aspx?EnDownClassID={0}", DownClassID)));
         }
     }
 }

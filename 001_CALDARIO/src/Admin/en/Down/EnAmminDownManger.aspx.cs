@@ -162,7 +162,6 @@ public class EnAmminDownManger : AdminBasePage
         Softclass_Input.Text = de.EnSoftclass;
         Hits_Input.Text = de.EnHits.ToString();
         Language_Input.Text = de.EnLanguage;
-        DownloadUrl_Input.Text = de.EnDownloadUrl;
         FileSize_Input.Text = de.EnFileSize;
         DContent_Input.Value = de.EnDContent;
 
@@ -201,7 +200,6 @@ public class EnAmminDownManger : AdminBasePage
         entity.EnPhotoUrl = (string)DataLayer.Common.sink(this.PhotoUrl_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.Required, DataType.String);
         entity.EnSoftclass = (string)DataLayer.Common.sink(this.Softclass_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
         entity.EnAddDate = (DateTime)DataLayer.Common.sink(this.AddDate_Input.UniqueID, MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.DateTime);
-        entity.EnDTemplate = (string)DataLayer.Common.sink(this.DTemplate_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
 
        
         entity.EnDClassPath = dc.GetEnDownClassEntity(Convert.ToInt16(entity.EnDClassID)).EnClassPath;

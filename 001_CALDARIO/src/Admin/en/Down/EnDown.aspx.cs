@@ -190,7 +190,7 @@ namespace CALDARIO.Admin.en.Down
         {
 
             //列表中有ID和title属性
-            int newsID = 0;
+            int id = 0;
 
             if (e.Row.RowType == DataControlRowType.Header)
             {
@@ -208,10 +208,10 @@ namespace CALDARIO.Admin.en.Down
 
                     if (newtc.Controls.Count > 0 && newtc.Controls[0] is LinkButton)
                     {
-                        string linkname = ((LinkButton)newtc.Controls[0]).CommandArgument;//获得名称
+                        string sortField = ((LinkButton)newtc.Controls[0]).CommandArgument;//获得名称
 
 
-                        if (linkname == Orderfld)
+                        if (sortField == Orderfld)
                         {
 
                             LinkButton lb = (LinkButton)newtc.Controls[0];
@@ -226,11 +226,11 @@ namespace CALDARIO.Admin.en.Down
             else
             {
 
-                newsID = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
+                id = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "ID"));
 
                 TableCell tc = new TableCell();
                 tc.Width = Unit.Pixel(5);
-                tc.Text = string.Format(" <input name='Checkbox' id='Checkbox' value='{0}' type='checkbox' />", newsID);
+                tc.Text = string.Format(" <input name='Checkbox' id='Checkbox' value='{0}' type='checkbox' />", id);
 
                 e.Row.Cells.AddAt(0, tc);
             }
@@ -248,23 +248,23 @@ namespace CALDARIO.Admin.en.Down
             CheckCurrentRole("LJ0009", PopedomType.Delete);
 
 
-            string CommonID = (string)DataLayer.Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
+            string checkedIds = (string)DataLayer.Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
 
 
-            int ID = 0;
-            string[] id = CommonID.Split(',');
-            for (int i = 0; i < id.Length; i++)
+            int id = 0;
+            string[] idArray = checkedIds.Split(',');
+            for (int i = 0; i < idArray.Length; i++)
             {
-                if (int.TryParse(id[i], out ID))
+                if (int.TryParse(idArray[i], out id))
                 {
                     DataLayer.Components.EnDownsEntity entity = new DataLayer.Components.EnDownsEntity();
                     entity.DataTable_Action_ = DataTable_Action.Delete;
-                    entity.ID = ID;
+                    entity.ID = id;
                     ds.RUD_EnDownsEntity(entity);
                 }
 
             }
-            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", CommonID), Icon_Type.Success, Common.GetHomeBaseUrl("EnDown.aspx"));
+            DataLayer.EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", checkedIds), Icon_Type.Success, Common.GetHomeBaseUrl("EnDown.aspx"));
 
         }
 

@@ -47,7 +47,6 @@ namespace CALDARIO.Admin.en.Down
         {
             int count = 0;
             string id = "";
-            int IndentLength = 0;
 
             QueryParam qp = new QueryParam();
             qp.Orderfld = "EnClassLeaf,EnClassOrder";
@@ -63,7 +62,6 @@ namespace CALDARIO.Admin.en.Down
 
             foreach (EnDownClassEntity entity in list)
             {
-                IndentLength++;
 
 
                 id = entity.ID.ToString();

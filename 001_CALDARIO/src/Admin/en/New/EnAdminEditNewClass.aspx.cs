@@ -83,9 +83,9 @@ namespace CALDARIO.Admin.en.New
                     List<EnNewClassEntity> nlist = nc.GetEnNewClassList(qp, ref totalCount);
                     int count = 1;
 
-                    foreach (EnNewClassEntity dt in nlist)
+                    foreach (EnNewClassEntity sibling in nlist)
                     {
-                        nc.UpdateEnNewClass(string.Format("EnClassOrder={0}", count), string.Format("ID={0}", dt.ID));
+                        nc.UpdateEnNewClass(string.Format("EnClassOrder={0}", count), string.Format("ID={0}", sibling.ID));
                         count++;
                     }
                 }
@@ -141,11 +141,11 @@ namespace CALDARIO.Admin.en.New
             QueryParam qp = new QueryParam();
             qp.Where = string.Format("Where EnClassParentId={0}", EnNewClassID);
             List<EnNewClassEntity> nlist = nc.GetEnNewClassList(qp, ref totalCount);
-            foreach (EnNewClassEntity dt in nlist)
+            foreach (EnNewClassEntity child in nlist)
             {
-                dt.DataTable_Action_ = DataTable_Action.Delete;
-                nc.RUD_EnNewClassEntity(dt);
-                DeleteCat(dt.ID);
+                child.DataTable_Action_ = DataTable_Action.Delete;
+                nc.RUD_EnNewClassEntity(child);
+                DeleteCat(child.ID);
             }
         }
     }

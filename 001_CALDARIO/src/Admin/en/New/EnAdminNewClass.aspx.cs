@@ -71,9 +71,9 @@ namespace CALDARIO.Admin.en.New
         {
             CheckCurrentRole("LJ0002", PopedomType.Delete);
 
-            string p = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
+            string checkedIds = (string)Common.sink("Checkbox", MethodType.Form, 2000, (int)DataRequired.Required, DataType.String);
 
-            string[] ListIDs = p.Split(',');
+            string[] ListIDs = checkedIds.Split(',');
             int id = 0;
             for (int i = 0; i < ListIDs.Length; i++)
             {
@@ -85,7 +85,7 @@ namespace CALDARIO.Admin.en.New
                     ennc.DeteteCatClass(ennce);
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", p), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminNewClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", checkedIds), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminNewClass.aspx"));
         }
 
         public string ReturnClassName(int id)
@@ -107,19 +107,19 @@ namespace CALDARIO.Admin.en.New
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
                 Literal Lit = (Literal)e.Row.FindControl("LitFirst");
-                string sr = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
-                string sr1 = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
-                string sr2 = "<img src=\"../../images/file.gif\" align=absmiddle />";
-                string sr3 = "<img src=\"../../images/t.gif\" align=absmiddle />";
+                string spanFormat = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
+                string folderImg = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
+                string fileImg = "<img src=\"../../images/file.gif\" align=absmiddle />";
+                string lineImg = "<img src=\"../../images/t.gif\" align=absmiddle />";
 
                 EnNewClassEntity ec = (EnNewClassEntity)e.Row.DataItem;
-                int n = ec.EnClassLeaf;
-                if (n == 1)
+                int level = ec.EnClassLeaf;
+                if (level == 1)
                 {
-                    Lit.Text = sr1;
+                    Lit.Text = folderImg;
                 }
                 else
-                    Lit.Text = string.Format(sr, n * 20, sr3, sr2);
+                    Lit.Text = string.Format(spanFormat, level * 20, lineImg, fileImg);
             }
         }
     }

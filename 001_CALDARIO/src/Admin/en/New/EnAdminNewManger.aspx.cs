@@ -42,8 +42,7 @@
   		protected System.Web.UI.HtmlControls.HtmlTable PostButton;
   		protected System.Web.UI.WebControls.Button Button1;
   		/// <summary>
-  		/// NewId is read from the request as an int of at most 10 characters; the 0 argument
-  		/// appears to mark it as not required.
+  		/// NewId is read from the request as an int of at most 10 characters and is not required.
   		/// </summary>
   		private int EnNewId = (int)DataLayer.Common.sink("NewId", DataLayer.MethodType.Request, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
   		private string CMD = (string)DataLayer.Common.sink("CMD", DataLayer.MethodType.Request, 10, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
@@ -135,12 +134,12 @@
   			this.CommCount_Input.Text = ne.EnCommCount.ToString();
   			// The flags are stored as ints; only 1 counts as checked and any other value leaves
   			// the box clear.
-  			this.IsFirst_Input.Checked = (ne.EnIsFirst == 1)?true:false;
-  			this.IsHot_Input.Checked = (ne.EnIsHot == 1)?true:false;
-  			this.IsPic_Input.Checked = (ne.EnIsPic == 1)?true:false;
-  			this.IsRec_Input.Checked = (ne.EnIsRec == 1)?true:false;
-  			this.IsShowFont_Input.Checked = (ne.EnIsShowFont == 1)?true:false;
-  			this.IsTop_Input.Checked = (ne.EnIsTop == 1)?true:false;
+  			this.IsFirst_Input.Checked = ne.EnIsFirst == 1;
+  			this.IsHot_Input.Checked = ne.EnIsHot == 1;
+  			this.IsPic_Input.Checked = ne.EnIsPic == 1;
+  			this.IsRec_Input.Checked = ne.EnIsRec == 1;
+  			this.IsShowFont_Input.Checked = ne.EnIsShowFont == 1;
+  			this.IsTop_Input.Checked = ne.EnIsTop == 1;
   			this.SortNum_Input.Text = ne.EnSortNum.ToString();
   			this.NewTpath_Input.Text = ne.EnNewTpath;
   			this.AddDate_Input.Text = DataLayer.Common.formatDate(ne.EnAddDate);
@@ -168,17 +167,14 @@
   			this.MultiListBox2.DataValueField = "ID";
   			this.MultiListBox2.DataBind();
   			//绑定已经有的值
-  			string[] al = ns.GetEnNewsAddNews(this.EnNewId);
-  			if(al!=null)
+  			string[] newsIds = ns.GetEnNewsAddNews(this.EnNewId);
+  			if(newsIds!=null)
   			{
-  				if(al.Length!=0)
+  				if(newsIds.Length!=0)
   				{
-  					for(int i =0;i<al.Length;i++)
+  					for(int i =0;i<newsIds.Length;i++)
   					{
-  						System.Web.UI.WebControls.ListItem li = new System.Web.UI.WebControls.ListItem();
-  						// FindByValue replaces the ListItem created on the line above, so that new
-  						// item is never used.
-  						li = this.MultiListBox2.FirstListBox.Items.FindByValue(al[i]);
+  						System.Web.UI.WebControls.ListItem li = this.MultiListBox2.FirstListBox.Items.FindByValue(newsIds[i]);
   						if(li!=null)
   						{
   							this.MultiListBox2.FirstListBox.Items.Remove(li);
@@ -207,8 +203,7 @@
   				{
   					for(int i =0;i<pr.Length;i++)
   					{
-  						System.Web.UI.WebControls.ListItem li = new System.Web.UI.WebControls.ListItem();
-  						li = this.MultiListBox1.FirstListBox.Items.FindByValue(pr[i]);
+  						System.Web.UI.WebControls.ListItem li = this.MultiListBox1.FirstListBox.Items.FindByValue(pr[i]);
   						if(li!=null)
   						{
   							this.MultiListBox1.FirstListBox.Items.Remove(li);
@@ -223,15 +218,15 @@
   			// A pseudo-role with ID 0 for anonymous users is placed first, ahead of the roles from
   			// the database.
   			System.Collections.Generic.List<DataLayer.Components.RolesEntity> rlist = new System.Collections.Generic.List<DataLayer.Components.RolesEntity>();
-  			DataLayer.Components.RolesEntity dr = new DataLayer.Components.RolesEntity();
-  			dr.ID = 0;
-  			dr.RoleName = "匿名用户";
-  			dr.Description = "匿名用户";
-  			rlist.Add(dr);
+  			DataLayer.Components.RolesEntity anonymous = new DataLayer.Components.RolesEntity();
+  			anonymous.ID = 0;
+  			anonymous.RoleName = "匿名用户";
+  			anonymous.Description = "匿名用户";
+  			rlist.Add(anonymous);
   			int count = 0;
   			DataLayer.Components.QueryParam qp = new DataLayer.Components.QueryParam();
-  			System.Collections.Generic.List<DataLayer.Components.RolesEntity> rlist1 = us.GetRolesList(qp, ref count);
-  			foreach(DataLayer.Components.RolesEntity r in rlist1)
+  			System.Collections.Generic.List<DataLayer.Components.RolesEntity> roles = us.GetRolesList(qp, ref count);
+  			foreach(DataLayer.Components.RolesEntity r in roles)
   			{
   				rlist.Add(r);
   			}
@@ -276,9 +271,9 @@
   		protected void Button1_Click(object sender, System.EventArgs e)
   		{
   			DataLayer.Components.EnNewsEntity ne = new DataLayer.Components.EnNewsEntity();
-  			string Title = (string)DataLayer.Common.sink(this.Title_Input.UniqueID, DataLayer.MethodType.Form, 200, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
+  			string title = (string)DataLayer.Common.sink(this.Title_Input.UniqueID, DataLayer.MethodType.Form, 200, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
   			// Commas in the title are replaced with spaces.
-  			ne.EnTitle = Title.Replace(","," ");
+  			ne.EnTitle = title.Replace(","," ");
   			ne.EnPlusher = (string)DataLayer.Common.sink(this.Plusher_Input.UniqueID, DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.Required, DataLayer.DataType.String);
   			ne.EnNewSource = (string)DataLayer.Common.sink(this.NewSource_Input.UniqueID, DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
   			ne.EnCommCount = (int)DataLayer.Common.sink(this.CommCount_Input.UniqueID, DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.Int32);
@@ -300,8 +295,7 @@
   			ne.EnRoleId = string.Format(",{0},", (string)DataLayer.Common.sink("checkbox1", DataLayer.MethodType.Form, 100, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String));
   			ne.EnClassId = (int)DataLayer.Common.sink(this.HFClassId.UniqueID, DataLayer.MethodType.Form, 10, (int)DataLayer.DataRequired.Required, DataLayer.DataType.Int32);
   			ne.EnNewPic = (string)DataLayer.Common.sink(this.PhotoUrl_Input.UniqueID, DataLayer.MethodType.Form, 200, (int)DataLayer.DataRequired.NoRequired, DataLayer.DataType.String);
-  			// The class path is copied from the chosen class, so a missing class id fails here
-  			// before anything is saved.
+  			// The class path is copied from the chosen class.
   			ne.EnClassPath = nc.GetEnNewClassEntity(ne.EnClassId).EnClassPath;
   			ne.EnAddNews = SaveAddEnNew();
   			ne.EnAddPros = SaveAddPro();
@@ -335,9 +329,9 @@
   		private string SaveAddEnNew()
   		{
   			string s ="";
-  			foreach (System.Web.UI.WebControls.ListItem List in MultiListBox2.SecondListBox.Items)
+  			foreach (System.Web.UI.WebControls.ListItem item in MultiListBox2.SecondListBox.Items)
   			{
-  				s += string.Format(",{0}",List.Value);
+  				s += string.Format(",{0}",item.Value);
   			}
   			if(!s.Equals(""))
   			{
@@ -348,9 +342,9 @@
   	private string SaveAddPro()
   		{
   			string s ="";
-  			foreach (System.Web.UI.WebControls.ListItem List in MultiListBox1.SecondListBox.Items)
+  			foreach (System.Web.UI.WebControls.ListItem item in MultiListBox1.SecondListBox.Items)
   			{
-  				s += string.Format(",{0}",List.Value);
+  				s += string.Format(",{0}",item.Value);
   			}
   			if(!s.Equals(""))
   			{

@@ -68,9 +68,9 @@ namespace CALDARIO.Admin.en.New {
 
         protected void Button2_Click(object sender, EventArgs e) {
             CheckCurrentRole("LJ0002", PopedomType.Edit);
-            string data = Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String).ToString();
-            if (data.Length > 0) {
-                string[] ids = data.Split(',');
+            string orderedIds = Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String).ToString();
+            if (orderedIds.Length > 0) {
+                string[] ids = orderedIds.Split(',');
                 int i;
                 for (i = 0; i < ids.Length; i++) {
                     int id;
@@ -79,7 +79,7 @@ namespace CALDARIO.Admin.en.New {
                     }
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("EnAdminNewClass.aspx?NewClassID={0}", EnNewClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序子分类成功!", Icon_Type.Success, Common.GetHomeBaseUrl(string.Format("EnAdminNewClass.aspx?NewClassID={0}", EnNewClassID)));
         }
     }
 

@@ -100,7 +100,7 @@ namespace CALDARIO.Admin.en.New
         }
 
         /// <summary>
-        /// 排序方式：0为降序；1为升序
+        /// 排序方式：0为升序；1为降序
         /// </summary>
         public int OrderType
         {
@@ -134,10 +134,10 @@ namespace CALDARIO.Admin.en.New
                 {
                     if (T.Controls.Count > 0 && T.Controls[0] is LinkButton)
                     {
-                        string LinkButtonName = ((LinkButton)T.Controls[0]).CommandArgument;
+                        string sortField = ((LinkButton)T.Controls[0]).CommandArgument;
                         // Only the header link whose CommandArgument equals Orderfld gets the
                         // direction image.
-                        if (LinkButtonName == Orderfld)
+                        if (sortField == Orderfld)
                         {
                             LinkButton sortLinkButton = (LinkButton)T.Controls[0];
                             sortLinkButton.Text += string.Format("<img src='{0}' border='0'>", OrderType == 0 ? this.Page.ResolveUrl("~/Admin/images/sort_asc.gif") : this.Page.ResolveUrl("~/Admin/images/sort_desc.gif"));

@@ -30,16 +30,16 @@ namespace CALDARIO.Admin.en.Others
 
         private void OnStart()
         {
-            EnOtherClassEntity ocColEntitiy = oc.GetEnOtherClassEntity(EnOtherClassID);
-            ClassName_Input.Text = ocColEntitiy.EnClassName;
-            if (ocColEntitiy.EnClassParentId == 0)
+            EnOtherClassEntity entity = oc.GetEnOtherClassEntity(EnOtherClassID);
+            ClassName_Input.Text = entity.EnClassName;
+            if (entity.EnClassParentId == 0)
                 ClassParentName.Text = "信息分类列表";
             else
-                ClassParentName.Text = oc.GetEnOtherClassTitle(ocColEntitiy.EnClassParentId);
+                ClassParentName.Text = oc.GetEnOtherClassTitle(entity.EnClassParentId);
 
-            ClassKey_Input.Text = ocColEntitiy.EnClassKey;
-            ClassTpath_Input.Text = ocColEntitiy.EnClassTpath;
-            ClassDescp_Input.Text = ocColEntitiy.EnClassDescp;
+            ClassKey_Input.Text = entity.EnClassKey;
+            ClassTpath_Input.Text = entity.EnClassTpath;
+            ClassDescp_Input.Text = entity.EnClassDescp;
 
             this.CatListTitle.Text = string.Format("<a href='EnAdminOtherClass.aspx'>信息分类列表</a>{0}", oc.GetEnOtherClassTitlePath(EnOtherClassID, "EnAdminEditOtherClass.aspx?EnOtherClassID"));
 
@@ -48,29 +48,29 @@ namespace CALDARIO.Admin.en.Others
 
                 DeleteCat(EnOtherClassID);
 
-                ocColEntitiy.DataTable_Action_ = DataTable_Action.Delete;
-                oc.RUD_EnOtherClassEntity(ocColEntitiy);
+                entity.DataTable_Action_ = DataTable_Action.Delete;
+                oc.RUD_EnOtherClassEntity(entity);
 
-                if (ocColEntitiy.EnClassParentId != 0)
+                if (entity.EnClassParentId != 0)
                 {
                     //操作上级顶级分类
-                    oc.UpdateEnOtherClass("EnClassChildCount=EnClassChildCount-1", string.Format("ID = {0}", ocColEntitiy.EnClassParentId));
+                    oc.UpdateEnOtherClass("EnClassChildCount=EnClassChildCount-1", string.Format("ID = {0}", entity.EnClassParentId));
 
                     //删除后,顺便排序
                     int Total = 0;
                     QueryParam qp = new QueryParam();
-                    qp.Where = string.Format("Where EnClassParentId={0}", ocColEntitiy.EnClassParentId);
+                    qp.Where = string.Format("Where EnClassParentId={0}", entity.EnClassParentId);
                     qp.Orderfld = "EnClassLeaf,EnClassOrder";
                     qp.OrderType = (int)EnumHelper.OrderType.Asc;
                     List<EnOtherClassEntity> ocElist = oc.GetEnOtherClassList(qp, ref Total);
-                    int a = 1;
-                    foreach (EnOtherClassEntity e1 in ocElist)
+                    int order = 1;
+                    foreach (EnOtherClassEntity sibling in ocElist)
                     {
-                        oc.UpdateEnOtherClass(string.Format("EnClassOrder={0}", a), string.Format("ID={0}", e1.ID));
-                        a++;
+                        oc.UpdateEnOtherClass(string.Format("EnClassOrder={0}", order), string.Format("ID={0}", sibling.ID));
+                        order++;
                     }
                 }
-                EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!", ocColEntitiy.EnClassName), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"), Common.BuildJs);
+                EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("删除分类({0})成功!", entity.EnClassName), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"), Common.BuildJs);
             }
         }
 
@@ -97,17 +97,17 @@ namespace CALDARIO.Admin.en.Others
         {
             CheckCurrentRole("LJ0017", PopedomType.Edit);
 
-            EnOtherClassEntity ocElist = oc.GetEnOtherClassEntity(EnOtherClassID);
+            EnOtherClassEntity entity = oc.GetEnOtherClassEntity(EnOtherClassID);
 
-            ocElist.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
-            ocElist.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
-            ocElist.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
-            ocElist.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
-            ocElist.DataTable_Action_ = DataTable_Action.Update;
+            entity.EnClassName = (string)Common.sink(ClassName_Input.UniqueID, MethodType.Form, 50, (int)DataRequired.Required, DataType.String);
+            entity.EnClassTpath = (string)Common.sink(ClassTpath_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            entity.EnClassKey = (string)Common.sink(ClassKey_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            entity.EnClassDescp = (string)Common.sink(ClassDescp_Input.UniqueID, MethodType.Form, 500, (int)DataRequired.NoRequired, DataType.String);
+            entity.DataTable_Action_ = DataTable_Action.Update;
 
-            oc.RUD_EnOtherClassEntity(ocElist);
+            oc.RUD_EnOtherClassEntity(entity);
 
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改信息分类ID({0})成功!", ocElist.ID), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改信息分类ID({0})成功!", entity.ID), Icon_Type.Error, Common.GetHomeBaseUrl("EnAdminOtherClass.aspx"));
         }
 
         private void DeleteCat(int EnOtherClassID)
@@ -118,12 +118,12 @@ namespace CALDARIO.Admin.en.Others
             QueryParam qp = new QueryParam();
             qp.Where = string.Format("Where EnClassParentId={0}", EnOtherClassID);
             List<EnOtherClassEntity> ocElist = oc.GetEnOtherClassList(qp, ref Total);
-            foreach (EnOtherClassEntity e1 in ocElist)
+            foreach (EnOtherClassEntity child in ocElist)
             {
-                e1.DataTable_Action_ = DataTable_Action.Delete;
-                oc.RUD_EnOtherClassEntity(e1);
+                child.DataTable_Action_ = DataTable_Action.Delete;
+                oc.RUD_EnOtherClassEntity(child);
 
-                DeleteCat(e1.ID);
+                DeleteCat(child.ID);
             }
         }
     }

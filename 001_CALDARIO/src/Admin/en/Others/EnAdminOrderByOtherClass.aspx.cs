@@ -89,20 +89,20 @@ namespace CALDARIO.Admin.en.Others
         protected void Button2_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0017", PopedomType.Edit);
-            string orListItems = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
+            string orderedIds = (string)Common.sink(OrderByListItems.UniqueID, MethodType.Form, 100000, (int)DataRequired.Required, DataType.String);
 
-            if (orListItems.Length > 0)
+            if (orderedIds.Length > 0)
             {
-                string[] oList = orListItems.Split(',');
-                for (int i = 0; i < oList.Length; i++)
+                string[] idArray = orderedIds.Split(',');
+                for (int i = 0; i < idArray.Length; i++)
                 {
                     int id;
-                    if (int.TryParse(oList[i], out id))
+                    if (int.TryParse(idArray[i], out id))
                         oc.UpdateEnOtherClass(String.Format("EnClassOrder={0}", i + 1), String.Format("ID={0}", id));
                 }
             }
 
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", String.Format("排序子分类成功!"), Icon_Type.None, Common.GetHomeBaseUrl(String.Format("EnAdminOtherClass.aspx?EnOtherClassID={0}", EnOtherClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序子分类成功!", Icon_Type.None, Common.GetHomeBaseUrl(String.Format("EnAdminOtherClass.aspx?EnOtherClassID={0}", EnOtherClassID)));
         }
     }
 }

@@ -53,8 +53,8 @@ namespace CALDARIO.Admin.en.Others
             param.Orderfld = "EnClassPath,EnClassOrder,EnClassLeaf";
             param.OrderType = (int)EnumHelper.OrderType.Asc;
             param.ReturnFields = "*";
-            int recordcout = 0;
-            List<EnOtherClassEntity> enocl = enoc.GetEnOtherClassList(param, ref recordcout);
+            int count = 0;
+            List<EnOtherClassEntity> enocl = enoc.GetEnOtherClassList(param, ref count);
 
             GridView1.DataSource = enocl;
             GridView1.DataBind();
@@ -146,20 +146,20 @@ namespace CALDARIO.Admin.en.Others
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
                 ltf = (Literal)e.Row.FindControl("LitFirst");
-                string spanStr = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
-                string forClsIco = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
-                string forIco = "<img src=\"../../images/file.gif\" align=absmiddle />";
-                string forT = "<img src=\"../../images/t.gif\" align=absmiddle />";
+                string spanFormat = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
+                string folderImg = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
+                string fileImg = "<img src=\"../../images/file.gif\" align=absmiddle />";
+                string lineImg = "<img src=\"../../images/t.gif\" align=absmiddle />";
                 EnOtherClassEntity en = (EnOtherClassEntity)e.Row.DataItem;
                 int level = en.EnClassLeaf;
                 //有效栏目
                 if (level == 1)
                 {
-                    ltf.Text = forClsIco;
+                    ltf.Text = folderImg;
                 }
                 else
                 {
-                    ltf.Text = string.Format(spanStr,level*20,forT,forIco);
+                    ltf.Text = string.Format(spanFormat,level*20,lineImg,fileImg);
                 }
             }
         }

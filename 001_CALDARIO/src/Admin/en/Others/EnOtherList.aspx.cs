@@ -142,8 +142,8 @@ namespace CALDARIO.Admin.en.Others
                     {
                         if (c.Controls[0] is LinkButton)
                         {
-                            string sid = ((LinkButton)c.Controls[0]).CommandArgument;
-                            if (sid == Orderfld)
+                            string sortField = ((LinkButton)c.Controls[0]).CommandArgument;
+                            if (sortField == Orderfld)
                             {
                                 LinkButton lb = (LinkButton)c.Controls[0];
                                 lb.Text += string.Format("<img src='{0}' border='0'>", OrderType == 0 ? this.Page.ResolveUrl("~/Admin/images/sort_asc.gif") : this.Page.ResolveUrl("~/Admin/images/sort_desc.gif"));

@@ -28,29 +28,27 @@ namespace CALDARIO.Admin.en.Others
         private void OutJs()
         {
             int totalCount = 0;
-            string JsDescription;
-            int CountNum = 0;
+            string id;
             DataLayer.Components.QueryParam p = new DataLayer.Components.QueryParam();
             p.Orderfld = "EnClassLeaf,EnClassOrder";
             p.OrderType = (int)EnumHelper.OrderType.Asc;
-            List<DataLayer.Components.EnOtherClassEntity> li = enoc.GetEnOtherClassList(p,ref totalCount);
+            List<DataLayer.Components.EnOtherClassEntity> list = enoc.GetEnOtherClassList(p,ref totalCount);
             StringBuilder sb = new StringBuilder();
             sb.Append("<script language='JavaScript'>\n");
             sb.Append("Fold_id='';\n");
             sb.Append("treeRoot = gFld(\"mainbody\", \"信息分类列表\", \"0\",\"0\")\n");
-            foreach (DataLayer.Components.EnOtherClassEntity c in li)
+            foreach (DataLayer.Components.EnOtherClassEntity c in list)
             {
-                CountNum++;
-                JsDescription = c.ID.ToString();
+                id = c.ID.ToString();
                 if (c.EnClassLeaf == 1)
                 {
                     if (c.EnClassChildCount == 0)//无子类
                     {
-                        sb.AppendFormat("insDoc(treeRoot,gLnk(\"mainbody\",\"{0}\",\"\",\"{1}\"))\n", DataLayer.Common.ReplaceJs(c.EnClassName), JsDescription);
+                        sb.AppendFormat("insDoc(treeRoot,gLnk(\"mainbody\",\"{0}\",\"\",\"{1}\"))\n", DataLayer.Common.ReplaceJs(c.EnClassName), id);
                     }
                     else
                     {
-                        sb.AppendFormat("N{0}=insFld(treeRoot,gFld(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n", c.ID, DataLayer.Common.ReplaceJs(c.EnClassName), JsDescription);
+                        sb.AppendFormat("N{0}=insFld(treeRoot,gFld(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n", c.ID, DataLayer.Common.ReplaceJs(c.EnClassName), id);
                     }
 
                 }
@@ -58,11 +56,11 @@ namespace CALDARIO.Admin.en.Others
                 {
                     if (c.EnClassChildCount == 0)//无子类
                     {
-                        sb.AppendFormat("insDoc(N{0},gLnk(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n", c.EnClassParentId, DataLayer.Common.ReplaceJs(c.EnClassName), JsDescription);
+                        sb.AppendFormat("insDoc(N{0},gLnk(\"mainbody\",\"{1}\",\"\",\"{2}\"))\n", c.EnClassParentId, DataLayer.Common.ReplaceJs(c.EnClassName), id);
                     }
                     else
                     {
-                        sb.AppendFormat("N{0}=insFld(N{1},gFld(\"mainbody\",\"{2}\",\"\",\"{3}\"))\n", c.ID, c.EnClassParentId, DataLayer.Common.ReplaceJs(c.EnClassName), JsDescription);
+                        sb.AppendFormat("N{0}=insFld(N{1},gFld(\"mainbody\",\"{2}\",\"\",\"{3}\"))\n", c.ID, c.EnClassParentId, DataLayer.Common.ReplaceJs(c.EnClassName), id);
                     }
                 }
             }

@@ -56,7 +56,7 @@ namespace CALDARIO.Admin.en.Products
         protected void Button1_Click(object sender, EventArgs e)
         {
             CheckCurrentRole("LJ0012", PopedomType.Add);
-            int iresult = 0;
+            int count = 0;
             int faclassid = 0;
             int.TryParse(HFClassID.Value, out faclassid);
             EnProClassEntity en = pc.GetEnProClassEntity(faclassid);
@@ -64,8 +64,8 @@ namespace CALDARIO.Admin.en.Products
             if (en.ID == 0)
             {
                 en.EnClassLeaf = 1;
-                pc.GetEnProClassList(new QueryParam(), ref iresult);
-                en.EnClassOrder = iresult + 1;
+                pc.GetEnProClassList(new QueryParam(), ref count);
+                en.EnClassOrder = count + 1;
                 en.EnClassPath = string.Format(",{0},", DateTime.Now.ToString("yyyyMMddHHmmssffff"));
             }
             else

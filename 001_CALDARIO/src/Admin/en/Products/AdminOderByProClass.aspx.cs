@@ -80,7 +80,7 @@ namespace CALDARIO.Admin.en.Products
                     }
                 }
             }
-            EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("排序子分类成功!"), Icon_Type.Error, Common.GetHomeBaseUrl(string.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID)));
+            EventMessage.MessageBox((int)MessageType.Success, "操作成功", "排序子分类成功!", Icon_Type.Error, Common.GetHomeBaseUrl(string.Format("EnAdminProClass.aspx?ProClassID={0}", ProClassID)));
         }
     }
 }

@@ -90,11 +90,11 @@ namespace CALDARIO.Admin.en.Products
                     qp.OrderType = (int)EnumHelper.OrderType.Asc;
 
                     List<EnProClassEntity> pList = pc.GetEnProClassList(qp, ref rc);
-                    rc = 1;
+                    int order = 1;
                     foreach (EnProClassEntity pl in pList)
                     {
-                        pc.UpdateEnProClass(String.Format("EnClassOrder={0}", rc), String.Format("ID={0}", pl.ID));
-                        rc++;
+                        pc.UpdateEnProClass(String.Format("EnClassOrder={0}", order), String.Format("ID={0}", pl.ID));
+                        order++;
                     }
                 }
 
@@ -153,12 +153,12 @@ namespace CALDARIO.Admin.en.Products
             int rc = 0;
             QueryParam qp = new QueryParam();
             qp.Where = String.Format("Where EnClassParentId={0}", ProClassID);
-            List<EnProClassEntity> pro = pc.GetEnProClassList(qp, ref rc);
-            foreach (EnProClassEntity pp in pro)
+            List<EnProClassEntity> children = pc.GetEnProClassList(qp, ref rc);
+            foreach (EnProClassEntity child in children)
             {
-                pp.DataTable_Action_ = DataTable_Action.Delete;
-                pc.RUD_EnProClassEntity(pp);
-                DeleteCat(pp.ID);
+                child.DataTable_Action_ = DataTable_Action.Delete;
+                pc.RUD_EnProClassEntity(child);
+                DeleteCat(child.ID);
             }
         }
     }

@@ -32,9 +32,9 @@ namespace CALDARIO.Admin.en.Products
             qp.Orderfld = Orderfld;
             qp.OrderType = OrderType;
             int totalRecord = 0;
-            // The filter is fixed to order language 0, the value this English order list pulls
-            // out.
-            qp.Where = string.Format(" where Orderlanguage = {0}", 0);
+            // The filter is fixed to order language Language.En, the value this English order list
+            // pulls out.
+            qp.Where = string.Format(" where Orderlanguage = {0}", (int)Language.En);
 
             System.Collections.Generic.List<OrderListEntity> list = ol.GetOrderListList(qp, ref totalRecord);
             GridView1.DataSource = list;
@@ -132,10 +132,10 @@ namespace CALDARIO.Admin.en.Products
                     {
                         if (c.Controls[0] is LinkButton)
                         {
-                            string sid = ((LinkButton)c.Controls[0]).CommandArgument;
+                            string sortField = ((LinkButton)c.Controls[0]).CommandArgument;
                             // Only the header whose sort field matches the current Orderfld gets
                             // the arrow image.
-                            if (sid == Orderfld)
+                            if (sortField == Orderfld)
                             {
                                 LinkButton lb = (LinkButton)c.Controls[0];
                                 lb.Text += string.Format("<img src='{0}' border='0'>", OrderType == 0 ? this.Page.ResolveUrl("~/Admin/images/sort_asc.gif") : this.Page.ResolveUrl("~/Admin/images/sort_desc.gif"));
@@ -171,10 +171,10 @@ namespace CALDARIO.Admin.en.Products
                 // separately.
                 if (int.TryParse(al[iii], out ii))
                 {
-                    OrderListEntity ine = new OrderListEntity();
-                    ine.DataTable_Action_ = DataTable_Action.Delete;
-                    ine.ID = ii;
-                    ol.RUD_OrderListEntity(ine);
+                    OrderListEntity order = new OrderListEntity();
+                    order.DataTable_Action_ = DataTable_Action.Delete;
+                    order.ID = ii;
+                    ol.RUD_OrderListEntity(order);
                 }
             }
             EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", cid), Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));

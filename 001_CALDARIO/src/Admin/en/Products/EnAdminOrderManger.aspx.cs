@@ -36,12 +36,12 @@ namespace CALDARIO.Admin.en.Products
             QueryParam q = new QueryParam();
             q.PageIndex = AspNetPager1.CurrentPageIndex;
             q.PageSize = AspNetPager1.PageSize;
-            q.Where = string.Format(" where OrderNum = '{0}' and Olanguage = {1}", (OrderNum ?? "").Replace("'", "''"), 0);
+            q.Where = string.Format(" where OrderNum = '{0}' and Olanguage = {1}", (OrderNum ?? "").Replace("'", "''"), (int)Language.En);
 
             int count = 0;
-            List<OrderDetailEntity> nel = odl.GetOrderDetailList(q, ref count);
+            List<OrderDetailEntity> details = odl.GetOrderDetailList(q, ref count);
 
-            this.GridView1.DataSource = nel;
+            this.GridView1.DataSource = details;
             this.GridView1.DataBind();
             this.AspNetPager1.RecordCount = count;
 
@@ -77,15 +77,15 @@ namespace CALDARIO.Admin.en.Products
              * ProId 产品id
              * typeint 请求方式：1 产品编号 2 短简介
              * **/
-            EnProductsEntity ne = enpro.GetEnProductsEntity(ProId);
+            EnProductsEntity product = enpro.GetEnProductsEntity(ProId);
             string backstr = "";
             if (typeint == 1)
             {
-                backstr = ne.EnProNum;
+                backstr = product.EnProNum;
             }
             if (typeint == 2)
             {
-                backstr = ne.EnProShortName;
+                backstr = product.EnProShortName;
             }
 
             return backstr;
@@ -95,14 +95,14 @@ namespace CALDARIO.Admin.en.Products
         {
             this.CheckCurrentRole("LJ0038", PopedomType.Edit);
 
-            int a = 0;
+            int result = 0;
            OrderListEntity ae=ol.GetOrderListEntity(OrderId);
            if (rd1.Checked) ae.OState = 1;
            if (rd2.Checked) ae.OState = 2;
            if (rd3.Checked) ae.OState = 3;
            ae.DataTable_Action_ = DataTable_Action.Update;
-           a=ol.RUD_OrderListEntity(ae);
-           if (a > 0)
+           result=ol.RUD_OrderListEntity(ae);
+           if (result > 0)
            {
                EventMessage.MessageBox((int)MessageType.Success, "操作成功", "处理成功!", Icon_Type.Success, Common.GetHomeBaseUrl("EnAdminOrderList.aspx"));
            }

@@ -28,8 +28,8 @@ namespace CALDARIO.Admin.en.Products
             q.Orderfld = "EnClassPath,EnClassOrder,EnClassLeaf";
             q.OrderType = (int)EnumHelper.OrderType.Asc;
             q.ReturnFields = "*";
-            int index = 0;
-            List<EnProClassEntity> elist = enpc.GetEnProClassList(q, ref index);
+            int count = 0;
+            List<EnProClassEntity> elist = enpc.GetEnProClassList(q, ref count);
             GridView1.DataSource = elist;
             GridView1.DataBind();
         }
@@ -70,10 +70,10 @@ namespace CALDARIO.Admin.en.Products
             {
                 if (int.TryParse(iarr[i], out iid))
                 {
-                    EnProClassEntity enpc1 = enpc.GetEnProClassEntity(iid);
-                    enpc1.DataTable_Action_ = DataTable_Action.Delete;
-                    enpc1.ID = iid;
-                    enpc.DeteteCatClass(enpc1);
+                    EnProClassEntity entity = enpc.GetEnProClassEntity(iid);
+                    entity.DataTable_Action_ = DataTable_Action.Delete;
+                    entity.ID = iid;
+                    enpc.DeteteCatClass(entity);
                 }
             }
             EventMessage.MessageBox((int)MessageType.Success, "批量删除成功", string.Format("批量删除({0})成功!", iitem), Icon_Type.Information, Common.GetHomeBaseUrl("EnAdminProClass.aspx"));
@@ -81,16 +81,16 @@ namespace CALDARIO.Admin.en.Products
 
         public string ReturnClassName(int id)
         {
-            string unit = "";
+            string className = "";
             if (id == 0)
             {
-                unit = "顶级分类";
+                className = "顶级分类";
             }
             else
             {
-                unit = enpc.GetEnProClassTitle(id);
+                className = enpc.GetEnProClassTitle(id);
             }
-            return unit;
+            return className;
         }
 
         protected void GridView1_RowDataBound(object sender, System.Web.UI.WebControls.GridViewRowEventArgs e)
@@ -99,19 +99,19 @@ namespace CALDARIO.Admin.en.Products
             {
                 System.Web.UI.WebControls.Literal LitFirst = (System.Web.UI.WebControls.Literal)e.Row.FindControl("LitFirst");
                 //要改变对齐的字符串列表
-                string sstr = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
-                string cimg = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
-                string cimgF = "<img src=\"../../images/file.gif\" align=absmiddle />";
-                string cimgt = "<img src=\"../../images/t.gif\" align=absmiddle />";
-                EnProClassEntity enpc = (EnProClassEntity)e.Row.DataItem;
-                int isIndex = enpc.EnClassLeaf;
-                if (isIndex == 1)
+                string spanFormat = "<span style=width:{0}px;text-align:right;display:inline-block;>{1}{2}</span>";
+                string folderImg = "<img src=\"../../images/openfolder.gif\" align=absmiddle />";
+                string fileImg = "<img src=\"../../images/file.gif\" align=absmiddle />";
+                string lineImg = "<img src=\"../../images/t.gif\" align=absmiddle />";
+                EnProClassEntity rowData = (EnProClassEntity)e.Row.DataItem;
+                int level = rowData.EnClassLeaf;
+                if (level == 1)
                 {
-                    LitFirst.Text = cimg;
+                    LitFirst.Text = folderImg;
                 }
                 else
                 {
-                    LitFirst.Text = string.Format(sstr, isIndex * 20, cimgt, cimgF);
+                    LitFirst.Text = string.Format(spanFormat, level * 20, lineImg, fileImg);
                 }
             }
         }

@@ -105,11 +105,11 @@ namespace CALDARIO.Admin.en.Products
             ProClassId_Input.Text = pc.GetEnProClassTitle(proe.EnProClassId);
             ProNum_Input.Text = proe.EnProNum;
             ProGuChun_Input.Text = proe.EnProGuChun.ToString();
-            ProIsHot_Input.Checked = proe.EnProIsHot == 1 ? true : false;
-            ProIsNew_Input.Checked = proe.EnProIsNew == 1 ? true : false;
-            ProIsRec_Input.Checked = proe.EnProIsRec == 1 ? true : false;
-            ProIsSpec_Input.Checked = proe.EnProIsSpec == 1 ? true : false;
-            ProIsUp_Input.Checked = proe.EnProIsUp == 1 ? true : false;
+            ProIsHot_Input.Checked = proe.EnProIsHot == 1;
+            ProIsNew_Input.Checked = proe.EnProIsNew == 1;
+            ProIsRec_Input.Checked = proe.EnProIsRec == 1;
+            ProIsSpec_Input.Checked = proe.EnProIsSpec == 1;
+            ProIsUp_Input.Checked = proe.EnProIsUp == 1;
             ProLookCount_Input.Text = proe.EnProLookCount.ToString();
             ProSortOrder_Input.Text = proe.EnProSortOrder.ToString();
             ProJF_Input.Text = proe.EnProJF.ToString();
@@ -146,8 +146,7 @@ namespace CALDARIO.Admin.en.Products
             {
                 for (int i = 0; i < list.Length; i++)
                 {
-                    System.Web.UI.WebControls.ListItem li = new System.Web.UI.WebControls.ListItem();
-                    li = MultiListBox2.FirstListBox.Items.FindByValue(list[i]);
+                    System.Web.UI.WebControls.ListItem li = MultiListBox2.FirstListBox.Items.FindByValue(list[i]);
                     if (li != null)
                     {
                         MultiListBox2.FirstListBox.Items.Remove(li);
@@ -173,8 +172,7 @@ namespace CALDARIO.Admin.en.Products
             {
                 for (int i = 0; i < list.Length; i++)
                 {
-                    System.Web.UI.WebControls.ListItem li = new System.Web.UI.WebControls.ListItem();
-                    li = MultiListBox1.FirstListBox.Items.FindByValue(list[i]);
+                    System.Web.UI.WebControls.ListItem li = MultiListBox1.FirstListBox.Items.FindByValue(list[i]);
                     if (li != null)
                     {
                         MultiListBox1.FirstListBox.Items.Remove(li);
@@ -190,11 +188,11 @@ namespace CALDARIO.Admin.en.Products
         {
             List<RolesEntity> relist = new List<RolesEntity>();
            
-            RolesEntity r1 = new RolesEntity();
-            r1.ID = 0;
-            r1.RoleName = "匿名用户";
-            r1.Description = "匿名用户";
-            relist.Add(r1);
+            RolesEntity anonymous = new RolesEntity();
+            anonymous.ID = 0;
+            anonymous.RoleName = "匿名用户";
+            anonymous.Description = "匿名用户";
+            relist.Add(anonymous);
             int count = 0;
             QueryParam qp = new QueryParam();
             List<RolesEntity> list = us.GetRolesList(qp, ref count);
@@ -202,56 +200,56 @@ namespace CALDARIO.Admin.en.Products
             {
                 relist.Add(r);
             }
-            string unitem = pro.GetEnProductsEntity(EnProId).EnProRole;
-            string aUp = "";
+            string roleIds = pro.GetEnProductsEntity(EnProId).EnProRole;
+            string html = "";
             if (relist.Count > 0)
             {
                 for (int i = 0; i < relist.Count; i++)
                 {
                     string rid = "," + relist[i].ID + ",";
-                    string boolunit = "";
-                    if (string.IsNullOrEmpty(unitem))
+                    string ck = "";
+                    if (string.IsNullOrEmpty(roleIds))
                     {
                         if (i == 0)
-                            boolunit = "checked";
+                            ck = "checked";
                         else
-                            boolunit = "";
+                            ck = "";
                     }
                     else
                     {
-                        if (unitem.Contains(rid))
+                        if (roleIds.Contains(rid))
                         {
-                            boolunit = "checked";
+                            ck = "checked";
                         }
                         else
                         {
-                            boolunit = "";
+                            ck = "";
                         }
                     }
-                    aUp += string.Format("<input type='checkbox' name='checkbox1' id='checkbox1' value='{0}' {1} />{2}", relist[i].ID, boolunit, HttpUtility.HtmlEncode(relist[i].RoleName));
+                    html += string.Format("<input type='checkbox' name='checkbox1' id='checkbox1' value='{0}' {1} />{2}", relist[i].ID, ck, HttpUtility.HtmlEncode(relist[i].RoleName));
                 }
             }
-            LiProRole.Text = aUp;
+            LiProRole.Text = html;
         }
         /// <summary>
         /// 绑定属性
         /// </summary>
         private void AddASPLit()
         {
-            EnProductsEntity pea = pro.GetEnProductsEntity(EnProId);
-            string unit = pea.EnProAttName;
-            string unit1 = pea.EnProAttValue;
-            if (!string.IsNullOrEmpty(unit) && !string.IsNullOrEmpty(unit1))
+            EnProductsEntity product = pro.GetEnProductsEntity(EnProId);
+            string attNames = product.EnProAttName;
+            string attValues = product.EnProAttValue;
+            if (!string.IsNullOrEmpty(attNames) && !string.IsNullOrEmpty(attValues))
             {
-                string[] unitarr, unit1arr;
-                unitarr = unit.Split('§');
-                unit1arr = unit1.Split('§');
-                if (unitarr.Length > 0 && unit1arr.Length > 0)
+                string[] attNameArr, attValueArr;
+                attNameArr = attNames.Split('§');
+                attValueArr = attValues.Split('§');
+                if (attNameArr.Length > 0 && attValueArr.Length > 0)
                 {
-                    Num.Text = (unitarr.Length - 1).ToString();
-                    for (int i = 0; i < unitarr.Length - 1; i++)
+                    Num.Text = (attNameArr.Length - 1).ToString();
+                    for (int i = 0; i < attNameArr.Length - 1; i++)
                     {
-                        aspLit.Text += string.Format("属性：<input type='text' id='proAtt{0}' name='proAtt{0}' value=\"{1}\"/>值：<input type='text' id='proAttValue{0}' name='proAttValue{0}' value=\"{2}\"/><br/>", i + 1, HttpUtility.HtmlEncode(unitarr[i]), HttpUtility.HtmlEncode(unit1arr[i]));
+                        aspLit.Text += string.Format("属性：<input type='text' id='proAtt{0}' name='proAtt{0}' value=\"{1}\"/>值：<input type='text' id='proAttValue{0}' name='proAttValue{0}' value=\"{2}\"/><br/>", i + 1, HttpUtility.HtmlEncode(attNameArr[i]), HttpUtility.HtmlEncode(attValueArr[i]));
                     }
                 }
             }
@@ -261,19 +259,19 @@ namespace CALDARIO.Admin.en.Products
         /// </summary>
         private void AddUserPirce()
         {
-            int index = 0;
+            int count = 0;
             QueryParam qp = new QueryParam();
-            List<RolesEntity> relist = us.GetRolesList(qp, ref index);
-            string scode = "<table>{0}</table>";
-            string actU = "";
+            List<RolesEntity> relist = us.GetRolesList(qp, ref count);
+            string tableFormat = "<table>{0}</table>";
+            string rows = "";
             foreach (RolesEntity r in relist)
             {
-                string scodeU = rp.GetRolesPriceEntityBy(r.ID, EnProId, 0).Price.ToString("0.00");
-                actU += string.Format("<tr><td><input name=\"uprice{0}\" id=\"uprice{0}\"  value=\"{1}\"/>{2}</td></tr>", r.ID, scodeU, HttpUtility.HtmlEncode(r.RoleName));
+                string price = rp.GetRolesPriceEntityBy(r.ID, EnProId, (int)Language.En).Price.ToString("0.00");
+                rows += string.Format("<tr><td><input name=\"uprice{0}\" id=\"uprice{0}\"  value=\"{1}\"/>{2}</td></tr>", r.ID, price, HttpUtility.HtmlEncode(r.RoleName));
             }
-            if (actU != "")
+            if (rows != "")
             {
-                LiUR.Text = string.Format(scode, actU);
+                LiUR.Text = string.Format(tableFormat, rows);
             }
         }
         /// <summary>
@@ -283,26 +281,23 @@ namespace CALDARIO.Admin.en.Products
         {
             if (CMD == "New")
             {
-                bool stype = true;
-                string rudnum = "";
-                while (stype)
+                bool exists = true;
+                string proNum = "";
+                while (exists)
                 {
-                    rudnum =string.Format("P-{0}",Common.sRndNum(5));
-                    stype = BoolNum(rudnum);
+                    proNum =string.Format("P-{0}",Common.sRndNum(5));
+                    exists = ProNumExists(proNum);
                 }
-                ProNum_Input.Text = rudnum;
+                ProNum_Input.Text = proNum;
             }
         }
-        private bool BoolNum(string rudnum)
+        private bool ProNumExists(string proNum)
         {
             QueryParam qp = new QueryParam();
-            qp.Where = string.Format("where EnProNum = '{0}'", rudnum);
+            qp.Where = string.Format("where EnProNum = '{0}'", proNum);
             int count = 0;
             pro.GetEnProductsList(qp, ref count);
-            if (count > 0)
-                return true;
-            else
-                return false;
+            return count > 0;
         }
         /// <summary>
         /// 保存
@@ -364,8 +359,8 @@ namespace CALDARIO.Admin.en.Products
                     proe.DataTable_Action_ = DataTable_Action.Update;
                     proe.ID = EnProId;
                     //保存值
-                    int nid = pro.RUD_EnProductsEntity(proe);
-                    if (nid > 0)
+                    int result = pro.RUD_EnProductsEntity(proe);
+                    if (result > 0)
                     {
                         SaveRolePrice(EnProId);
                         EventMessage.MessageBox((int)MessageType.Success, "操作成功", string.Format("修改ID({0})成功!", EnProId), Icon_Type.Information, Common.GetHomeBaseUrl("EnPro.aspx"));
@@ -385,15 +380,15 @@ namespace CALDARIO.Admin.en.Products
         private void DelData(int id)
         {
             CheckCurrentRole("LJ0014", PopedomType.Delete);
-            int index = 0;
+            int result = 0;
             EnProductsEntity proe = new EnProductsEntity();
             proe.ID = EnProId;
             proe.DataTable_Action_ = DataTable_Action.Delete;
-            index = pro.RUD_EnProductsEntity(proe);
+            result = pro.RUD_EnProductsEntity(proe);
             //删除价格
-            if(index>0)
+            if(result>0)
             {
-                List<RolesPriceEntity> rlist = rp.GetRolesPriceListByProId(EnProId, 0);
+                List<RolesPriceEntity> rlist = rp.GetRolesPriceListByProId(EnProId, (int)Language.En);
                 foreach(RolesPriceEntity rpe in rlist)
                 {
                     rpe.DataTable_Action_ = DataTable_Action.Delete;
@@ -405,13 +400,13 @@ namespace CALDARIO.Admin.en.Products
         private string SaveAttName()
         {
             string arr = "";
-            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
-            if (numindex > 0)
+            int attCount = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
+            if (attCount > 0)
             {
-                for (int i = 0; i < numindex; i++)
+                for (int i = 0; i < attCount; i++)
                 {
-                    string unit = (string)Common.sink(string.Format("ProAtt{0}", i + 1), MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
-                    arr += string.Format("{0}§", unit);
+                    string attName = (string)Common.sink(string.Format("ProAtt{0}", i + 1), MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
+                    arr += string.Format("{0}§", attName);
                 }
             }
             return arr;
@@ -420,13 +415,13 @@ namespace CALDARIO.Admin.en.Products
         private string SaveAttValue()
         {
             string arr = "";
-            int numindex = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
-            if (numindex > 0)
+            int attCount = (int)Common.sink(Num.UniqueID, MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Int32);
+            if (attCount > 0)
             {
-                for (int i = 0; i < numindex; i++)
+                for (int i = 0; i < attCount; i++)
                 {
-                    string unit = (string)Common.sink(string.Format("ProAttValue{0}", i + 1), MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
-                    arr += string.Format("{0}§", unit);
+                    string attValue = (string)Common.sink(string.Format("ProAttValue{0}", i + 1), MethodType.Form, 20, (int)DataRequired.NoRequired, DataType.String);
+                    arr += string.Format("{0}§", attValue);
                 }
             }
             return arr;
@@ -437,15 +432,15 @@ namespace CALDARIO.Admin.en.Products
         /// <param name="id"></param>
         private void SaveRolePrice(int id)
         {
-            int index = 0;
+            int count = 0;
             QueryParam qp = new QueryParam();
-            List<RolesEntity> relist = us.GetRolesList(qp, ref index);
-            if (index > 0)
+            List<RolesEntity> relist = us.GetRolesList(qp, ref count);
+            if (count > 0)
             {
                 foreach (RolesEntity r in relist)
                 {
                     decimal price = decimal.Parse(Common.sink(string.Format("uprice{0}", r.ID), MethodType.Form, 10, (int)DataRequired.NoRequired, DataType.Float).ToString());
-                    RolesPriceEntity rpe = rp.GetRolesPriceEntityBy(r.ID, id, 0);
+                    RolesPriceEntity rpe = rp.GetRolesPriceEntityBy(r.ID, id, (int)Language.En);
                     if (rpe.ID > 0)
                     {
                         rpe.DataTable_Action_ = DataTable_Action.Delete;
@@ -454,7 +449,7 @@ namespace CALDARIO.Admin.en.Products
                     rpe.RoleId = r.ID;
                     rpe.ProId = id;
                     rpe.Price = price;
-                    rpe.Language = 0;
+                    rpe.Language = (int)Language.En;
                     rpe.DataTable_Action_ = DataTable_Action.Insert;
                     rp.RUD_RolesPriceEntity(rpe);
                 }

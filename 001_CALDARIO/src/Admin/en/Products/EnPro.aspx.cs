@@ -109,7 +109,7 @@ namespace CALDARIO.Admin.en.Products
         }
 
         /// <summary>
-        /// 排序方式：0为降序；1为升序
+        /// 排序方式：0为升序；1为降序
         /// </summary>
         public int OrderType
         {
@@ -144,10 +144,10 @@ namespace CALDARIO.Admin.en.Products
                 {
                     if (T.Controls.Count > 0 && T.Controls[0] is LinkButton)
                     {
-                        string LinkButtonName = ((LinkButton)T.Controls[0]).CommandArgument;
+                        string sortField = ((LinkButton)T.Controls[0]).CommandArgument;
                         // The sort image is added only to the header link whose CommandArgument
                         // matches the current sort field.
-                        if (LinkButtonName == Orderfld)
+                        if (sortField == Orderfld)
                         {
                             LinkButton sortLinkButton = (LinkButton)T.Controls[0];
                             sortLinkButton.Text += string.Format("<img src='{0}' border='0'>", OrderType == 0 ? this.Page.ResolveUrl("~/Admin/images/sort_asc.gif") : this.Page.ResolveUrl("~/Admin/images/sort_desc.gif"));
@@ -190,10 +190,10 @@ namespace CALDARIO.Admin.en.Products
                 // delete call.
                 if (int.TryParse(cc[i], out Code))
                 {
-                    EnProductsEntity newInfo = new EnProductsEntity();
-                    newInfo.DataTable_Action_ = DataTable_Action.Delete;
-                    newInfo.ID = Code;
-                    Enpro.RUD_EnProductsEntity(newInfo);
+                    EnProductsEntity product = new EnProductsEntity();
+                    product.DataTable_Action_ = DataTable_Action.Delete;
+                    product.ID = Code;
+                    Enpro.RUD_EnProductsEntity(product);
                 }
             }
 
