@@ -57,10 +57,9 @@ namespace CALDARIO.Module
             SetTitle(down.DName, down.DKey, down.DDescp, (int)Language.Font);
             if (downList.Count != 0)
             {
-                DownsEntity row = downList[0];
-                row.Hits += 1;
-                row.DataTable_Action_ = DataTable_Action.Update;
-                ds.RUD_DownsEntity(row);
+                down.Hits += 1;
+                down.DataTable_Action_ = DataTable_Action.Update;
+                ds.RUD_DownsEntity(down);
             }
         }
         #endregion

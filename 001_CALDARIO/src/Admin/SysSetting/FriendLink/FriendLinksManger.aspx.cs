@@ -138,7 +138,7 @@ namespace CALDARIO.Admin.SysSetting.FriendLink
             // stored values.
             FriendLinksEntity flEntity = flk.GetFrindLinksEntity(FlId);
             flEntity.Title = (string)Common.sink(Title_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
-            // Pic may be empty (the fourth argument is NoRequired). Title and Url are Required.
+            // Pic may be empty (read with DataRequired.NoRequired); Title and Url are Required.
             flEntity.Pic = (string)Common.sink(Pic_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.NoRequired, DataType.String);
             flEntity.Url = (string)Common.sink(Url_Input.UniqueID, MethodType.Form, 200, (int)DataRequired.Required, DataType.String);
             // Writes back the same Font/En values that OnStartData reads.

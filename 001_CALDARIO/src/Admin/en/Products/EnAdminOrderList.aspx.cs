@@ -32,8 +32,7 @@ namespace CALDARIO.Admin.en.Products
             qp.Orderfld = Orderfld;
             qp.OrderType = OrderType;
             int totalRecord = 0;
-            // The filter is fixed to order language Language.En, the value this English order list
-            // pulls out.
+            // The filter is fixed to the English orders (Orderlanguage Language.En).
             qp.Where = string.Format(" where Orderlanguage = {0}", (int)Language.En);
 
             System.Collections.Generic.List<OrderListEntity> list = ol.GetOrderListList(qp, ref totalRecord);
